@@ -1,0 +1,45 @@
+using System;
+using System.Runtime.InteropServices;
+using TwainControlX;
+namespace AxTwainControlX
+{
+    /// <summary>
+    /// Sink for the control's COM event interface; ClassInterfaceType.None exposes only the
+    /// implemented ITwainEvents to COM, so calls from the control arrive through that interface
+    /// alone.
+    /// </summary>
+    [ClassInterface(ClassInterfaceType.None)]
+    public class AxTwainEventMulticaster : TwainControlX.ITwainEvents
+    {
+        private AxTwain parent;
+
+        public AxTwainEventMulticaster(AxTwain parent)
+        {
+            this.parent = parent;
+
+        }
+        virtual public void OnAcquire()
+        {
+            EventArgs eventArgs = new EventArgs();
+            // Sender is the wrapper, not this sink, so handlers see the form-side control.
+            parent.RaiseOnOnAcquire(parent, eventArgs);
+        }
+
+
+
+        virtual public void OnCancel()
+        {
+            EventArgs eventArgs = new EventArgs();
+            parent.RaiseOnOnCancel(parent, eventArgs);
+        }
+
+        virtual public void OnFinish()
+        {
+            EventArgs eventArgs = new EventArgs();
+            parent.RaiseOnOnFinish(parent, eventArgs);
+
+
+        }
+
+    }
+}

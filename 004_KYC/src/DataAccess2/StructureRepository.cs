@@ -1,0 +1,73 @@
+namespace DataAccess2
+{
+internal class StructureRepository
+{
+	private static string EscapeSql(string value)
+	{
+		return value == null ? null : value.Replace("'", "''");
+	}
+
+	public bool InsertStructureAccess(long structureCode, string userCode, string creationDate, long createdBy)
+	{
+		try
+		{
+			string sql = Utilities.DecodeBase64Unicode("SQBOAFMARQBSAFQAIABJAE4AVABPACAAUwB0AHIAdQBjAHQAdQByAGUAQQBjAGMAZQBzAHMAKABTAHQAcgB1AGMAdAB1AHIAZQBDAG8AZABlACwAVQBzAGUAcgBDAG8AZABlACwAQwByAGUAYQB0AGkAbwBuAEQAYQB0AGUALABDAHIAZQBhAHQAZQBkAEIAeQApAFYAQQBMAFUARQBTACgA") + structureCode + Utilities.DecodeBase64Unicode("LAAnAA==") + EscapeSql(userCode) + Utilities.DecodeBase64Unicode("") + EscapeSql(creationDate) + Utilities.DecodeBase64Unicode("JwAsAA==") + createdBy + Utilities.DecodeBase64Unicode("KQA=");
+			j6pBdi14HaUab4Kfia.DatabaseHelper helper = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+			return helper.ExecuteCommand(sql);
+		}
+		catch
+		{
+			return false;
+		}
+	}
+
+	public string GetStructureValue(long structureCode)
+	{
+		string text = "";
+		string result;
+		try
+		{
+			string sql = Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABVAHMAZQByAEMAbwBkAGUAIABGAFIATwBNACAAUwB0AHIAdQBjAHQAdQByAGUAQQBjAGMAZQBzAHMAIABXAEgARQBSAEUAIABTAHQAcgB1AGMAdAB1AHIAZQBDAG8AZABlAD0AIAA=") + structureCode;
+			j6pBdi14HaUab4Kfia.DatabaseHelper helper = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+			object obj = helper.GetScalar(sql);
+			if (System.Convert.ToString(obj) != "")
+			{
+				text = obj.ToString();
+			}
+			else
+			{
+				text = "";
+			}
+			result = text;
+		}
+		catch
+		{
+			result = "";
+		}
+		return result;
+	}
+
+	public string GetStructureText(long structureCode)
+	{
+		string sql = Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABVAHMAZQByAEMAbwBkAGUAIABGAFIATwBNACAAUwB0AHIAdQBjAHQAdQByAGUAQQBjAGMAZQBzAHMAIABXAEgARQBSAEUAIABTAHQAcgB1AGMAdAB1AHIAZQBDAG8AZABlAD0AIAA=") + structureCode;
+		j6pBdi14HaUab4Kfia.DatabaseHelper helper = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+		object obj = helper.GetScalar(sql);
+		return System.Convert.ToString(obj);
+	}
+
+	public bool DeleteStructure(long structureCode)
+	{
+		string sql = Utilities.DecodeBase64Unicode("RABFAEwARQBUAEUAIABGAFIATwBNACAAUwB0AHIAdQBjAHQAdQByAGUAQQBjAGMAZQBzAHMAIAB3AGgAZQByAGUAIABTAHQAcgB1AGMAdAB1AHIAZQBDAG8AZABlAD0A") + structureCode;
+		j6pBdi14HaUab4Kfia.DatabaseHelper helper = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+		return helper.ExecuteCommand(sql);
+	}
+
+	public bool UpdateStructureUser(long structureCode, string userCode)
+	{
+		string sql = Utilities.DecodeBase64Unicode("VQBQAEQAQQBUAEUAIABTAHQAcgB1AGMAdAB1AHIAZQBBAGMAYwBlAHMAcwAgAFMARQBUACAAVQBzAGUAcgBDAG8AZABlACAAPQAgACcA") + EscapeSql(userCode) + Utilities.DecodeBase64Unicode("JwAgAFcASABFAFIARQAgAFMAdAByAHUAYwB0AHUAcgBlAEMAbwBkAGUAPQA=") + structureCode;
+		j6pBdi14HaUab4Kfia.DatabaseHelper helper = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+		return helper.ExecuteCommand(sql);
+	}
+}
+
+}

@@ -1,0 +1,108 @@
+using System;
+
+namespace LicenseChecks
+{
+  internal class LicenseValidator
+  {
+    #region Methods
+
+    public LicenseValidator()
+    {
+    }
+
+    static LicenseValidator()
+    {
+    }
+
+    public bool InsertUserRight(Int64 userCode, string rightsCode)
+    {
+      String query = (Utilities.DecodeBase64Unicode("SQBOAFMARQBSAFQAIABJAE4AVABPACAAVQBzAGUAcgBSAGkAZwBoAHQAcwAoAFUAcwBlAHIAQwBvAGQAZQAsAFIAaQBnAGgAdABzAEMAbwBkAGUAKQAgAHYAYQBsAHUAZQBzACgA")) + userCode + (Utilities.DecodeBase64Unicode("LAAnAA==")) + (rightsCode ?? "").Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")) + (Utilities.DecodeBase64Unicode("JwApAA=="));
+      j6pBdi14HaUab4Kfia.DatabaseHelper database = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+      return database.ExecuteCommand(query);
+    }
+    public bool UpdateRightsCode(Int64 userCode, string rightsCode)
+    {
+      String query = (Utilities.DecodeBase64Unicode("VQBQAEQAQQBUAEUAIABVAHMAZQByAFIAaQBnAGgAdABzACAAcwBlAHQAIABSAGkAZwBoAHQAcwBDAG8AZABlACAAPQAgACcA")) + (rightsCode ?? "").Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")) + (Utilities.DecodeBase64Unicode("")) + userCode + "";
+      j6pBdi14HaUab4Kfia.DatabaseHelper database = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+      return database.ExecuteCommand(query);
+    }
+    public Int64 FindRightCode(String rightName)
+    {
+      Int64 result = 0;
+      try
+        {
+        String query = (Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABSAGkAZwBoAHQAcwBDAG8AZABlACAARgBSAE8ATQAgAFIASQBHAEgAVABTACAAdwBoAGUAcgBlACAAUgBpAGcAaAB0AE4AYQBtAGUAIAA9ACAAJwA=")) + (rightName ?? "").Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")) + (Utilities.DecodeBase64Unicode("JwA="));
+
+        j6pBdi14HaUab4Kfia.DatabaseHelper database = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+        Object value = database.GetScalar(query);
+        if (Convert.ToInt64(value) != 0) result = Convert.ToInt64(value);
+        return result;
+
+        }
+      catch
+      {
+        return result;
+      }
+    }
+    public string GetRightName(Int64 rightsCode)
+    {
+      String result = "";
+      try
+        {
+        String query = (Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABSAGkAZwBoAHQATgBhAG0AZQAgAEYAUgBPAE0AIABSAEkARwBIAFQAUwAgAHcAaABlAHIAZQAgAFIAaQBnAGgAdABzAEMAbwBkAGUAIAA9ACAA")) + rightsCode + "";
+
+        j6pBdi14HaUab4Kfia.DatabaseHelper database = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+        Object value = database.GetScalar(query);
+        if (Convert.ToString(value) != "") result = Convert.ToString(value);
+        return result;
+
+        }
+      catch
+      {
+        return result;
+      }
+    }
+    public bool HasUserRight(Int64 userCode)
+    {
+      bool result = false;
+      try
+        {
+        String query = (Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABDAE8AVQBOAFQAKAAqACkAIABGAFIATwBNACAAVQBzAGUAcgBSAGkAZwBoAHQAcwAgAFcASABFAFIARQAgAFUAcwBlAHIAQwBvAGQAZQAgAD0AIAA=")) + userCode + "";
+
+        j6pBdi14HaUab4Kfia.DatabaseHelper database = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+        Object value = database.GetScalar(query);
+        if (Convert.ToInt64(value) == 0)  result = false; else result = true;
+        return result;
+
+        }
+      catch
+      {
+        return result;
+      }
+    }
+    public string GetUserName(Int64 userCode)
+    {
+      String result = "";
+      try
+        {
+        String query = (Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABBAGMAYwBlAHMAcwBSAGkAZwBoAHQAcwAgAEYAUgBPAE0AIABLAFkAQwBVAHMAZQByAHMAIABXAEgARQBSAEUAIABVAFMARQBSAEMATwBEAEUAIAA9ACAA")) + userCode + "";
+
+        j6pBdi14HaUab4Kfia.DatabaseHelper database = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+        Object value = database.GetScalar(query);
+        if (Convert.ToString(value) != "") result = value.ToString();
+          else result = "";
+        return result;
+
+        }
+      catch
+      {
+        return result;
+      }
+    }
+
+    #endregion
+    #region Fields
+
+    #endregion
+  }
+}

@@ -1,0 +1,68 @@
+using System;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+using System.Data;
+namespace LogMaintenance
+{
+	internal class LogMaintenanceTasks
+	{
+		public static void UpdateLoginTimestamp()
+		{
+			string cmdText = Utilities.DecodeBase64Unicode("ZABlAGwAZQB0AGUAIABmAHIAbwBtACAAbABvAGcAaQBuAHUAcwBlAHIAIAB3AGgAZQByAGUAIAB1AHMAZQByAGMAbwBkAGUAPQAgAA==") + Session.AppState.MaxRecordCount + Utilities.DecodeBase64Unicode("LAAnAA==") + Session.AppState.GetServerTimeText() + Utilities.DecodeBase64Unicode("JwApAA==");
+			DataAccess.DatabaseHelper db = new DataAccess.DatabaseHelper();
+			db.ExecuteCommand(cmdText);
+		}
+		public static void DeleteUserLogins()
+		{
+			string cmdText = Utilities.DecodeBase64Unicode("ZABlAGwAZQB0AGUAIABmAHIAbwBtACAAbABvAGcAaQBuAHUAcwBlAHIAIAB3AGgAZQByAGUAIAB1AHMAZQByAGMAbwBkAGUAPQAgAA==") + Session.AppState.MaxRecordCount;
+			DataAccess.DatabaseHelper db = new DataAccess.DatabaseHelper();
+			db.ExecuteCommand(cmdText);
+		}
+		public static void UpdateLoginDate()
+		{
+			string cmdText = Utilities.DecodeBase64Unicode("dQBwAGQAYQB0AGUAIABsAG8AZwBpAG4AdQBzAGUAcgAgAHMAZQB0ACAAbABvAGcAaQBuAGQAYQB0AGUAdABpAG0AZQAgAD0AJwA=") + Session.AppState.GetServerTimeText() + Utilities.DecodeBase64Unicode("JwAgAHcAaABlAHIAZQAgAHUAcwBlAHIAYwBvAGQAZQA9ACAA") + Session.AppState.MaxRecordCount;
+			DataAccess.DatabaseHelper db = new DataAccess.DatabaseHelper();
+			db.ExecuteCommand(cmdText);
+		}
+		public void DeleteUserLogin(long userCode)
+		{
+			string cmdText = Utilities.DecodeBase64Unicode("ZABlAGwAZQB0AGUAIABmAHIAbwBtACAAbABvAGcAaQBuAHUAcwBlAHIAIAB3AGgAZQByAGUAIAB1AHMAZQByAGMAbwBkAGUAPQAgAA==") + userCode;
+			DataAccess.DatabaseHelper db = new DataAccess.DatabaseHelper();
+			db.ExecuteCommand(cmdText);
+		}
+		public static void ClearOldLogins()
+		{
+			string cmdText = Utilities.DecodeBase64Unicode("ZABlAGwAZQB0AGUAIABmAHIAbwBtACAAbABvAGcAaQBuAHUAcwBlAHIAIAB3AGgAZQByAGUAIAB1AHMAZQByAGMAbwBkAGUAIABpAG4AIAAoAHMAZQBsAGUAYwB0ACAAVQBzAGUAcgBDAG8AZABlACAAZgByAG8AbQAgAEwAbwBnAGkAbgBVAHMAZQByACAAdwBoAGUAcgBlACAAYwBvAG4AdgBlAHIAdAAoAGIAaQBnAGkAbgB0ACwAIABjAG8AbgB2AGUAcgB0ACgAdgBhAHIAYwBoAGEAcgAsAGwAbwBnAGkAbgBEAGEAdABlAFQAaQBtAGUALAAxADEAMgApACsAcgBlAHAAbABhAGMAZQAoAGMAbwBuAHYAZQByAHQAKAB2AGEAcgBjAGgAYQByACwAbABvAGcAaQBuAEQAYQB0AGUAVABpAG0AZQAsADEAMQA0ACkALAAnADoAJwAsACcAJwApACkAKwAxADUAMAAwADAAIAA8ACAAYwBvAG4AdgBlAHIAdAAoAGIAaQBnAGkAbgB0ACwAIABjAG8AbgB2AGUAcgB0ACgAdgBhAHIAYwBoAGEAcgAsAGcAZQB0AGQAYQB0AGUAKAApACwAMQAxADIAKQArAHIAZQBwAGwAYQBjAGUAKABjAG8AbgB2AGUAcgB0ACgAdgBhAHIAYwBoAGEAcgAsAGcAZQB0AGQAYQB0AGUAKAApACwAMQAxADQAKQAsACcAOgAnACwAJwAnACkAKQApAA==");
+			DataAccess.DatabaseHelper db = new DataAccess.DatabaseHelper();
+			db.ExecuteCommand(cmdText);
+		}
+		public bool HasLoginRecords(long userCode)
+		{
+			bool def = false;
+			string cmdText = Utilities.DecodeBase64Unicode("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAbABvAGcAaQBuAHUAcwBlAHIAIAB3AGgAZQByAGUAIAB1AHMAZQByAGMAbwBkAGUAIAA9AA==") + userCode;
+			DataAccess.DatabaseHelper db = new DataAccess.DatabaseHelper();
+			Object x = db.GetScalar(cmdText);
+			if (Convert.ToString(x) == "" || (Convert.ToInt32(x) == 0))
+				def = false;
+			else def = true;
+			return def;
+		}
+		public static int CountLogins()
+		{
+			int def;
+			string cmdText = Utilities.DecodeBase64Unicode("");
+			DataAccess.DatabaseHelper db = new DataAccess.DatabaseHelper();
+			Object x = db.GetScalar(cmdText);
+			if (Convert.ToString(x) == "" || (Convert.ToInt32(x) == 0))
+				def = 0;
+			else def = Convert.ToInt32(x);
+			return def;
+		}
+		public System.Data.DataTable GetLoginNames()
+		{
+			string cmdText = Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABMAG8AZwBpAG4ATgBhAG0AZQAgAEYAUgBPAE0AIABLAFkAQwBVAHMAZQByAHMALABMAG8AZwBpAG4AVQBzAGUAcgAgAFcASABFAFIARQAgAEsAWQBDAFUAcwBlAHIAcwAuAFUAcwBlAHIAQwBvAGQAZQAgAD0AIABMAG8AZwBpAG4AVQBzAGUAcgAuAFUAcwBlAHIAQwBvAGQAZQA=");
+			DataAccess.DatabaseHelper db = new DataAccess.DatabaseHelper();
+			return db.GetDataTable(cmdText);
+		}
+	}
+}

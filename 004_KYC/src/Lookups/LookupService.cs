@@ -1,0 +1,30 @@
+namespace Lookups
+{
+
+internal class LookupService
+{
+	public long GetCurrentId()
+	{
+		long result = 0L;
+		string sql = Utilities.DecodeBase64Unicode("cwBlAGwAZQBjAHQAIABNAEEAWAAoAGMAbwBuAHYAZQByAHQAKABiAGkAZwBpAG4AdAAsAHIAZQBmAHIAZQBzAGgAYwBvAGQAZQApACkAIABmAHIAbwBtACAAZABvAGMAcgBlAGYAcgBlAHMAaAA=");
+		j6pBdi14HaUab4Kfia.DatabaseHelper helper = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+		object obj = helper.GetScalar(sql);
+		if (System.Convert.ToString(obj) == "")
+		{
+			result = 0L;
+		}
+		else
+		{
+			result = System.Convert.ToInt64(obj);
+		}
+		return result;
+	}
+
+	public System.Data.DataTable GetRefreshRows(long refreshCode)
+	{
+		string sql = Utilities.DecodeBase64Unicode("cwBlAGwAZQBjAHQAIAAqACAAZgByAG8AbQAgAGQAbwBjAHIAZQBmAHIAZQBzAGgAIAB3AGgAZQByAGUAIABjAG8AbgB2AGUAcgB0ACgAYgBpAGcAaQBuAHQALABSAGUAZgByAGUAcwBoAEMAbwBkAGUAKQA+AA==") + refreshCode;
+		j6pBdi14HaUab4Kfia.DatabaseHelper helper = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+		return helper.GetDataTable(sql);
+	}
+}
+}
