@@ -191,13 +191,13 @@ namespace Winnovative
 		{
 			if (@string.Equals(string.Empty))
 			{
-				// An empty string still gets a block from Module1.b, sized 0, with no terminator
+				// An empty string still gets a block from Marshal.AllocHGlobal, sized 0, with no terminator
 				// written.
-				return (byte*)((void*)Module1.b((uint)0));
+				return (byte*)((void*)Marshal.AllocHGlobal(0));
 			}
 			byte[] bytes = Encoding.ASCII.GetBytes(@string);
 			// One extra byte holds the zero terminator; "abc" needs 4 bytes.
-			byte* ptr = (byte*)((void*)Module1.b((uint)(bytes.Length + 1)));
+			byte* ptr = (byte*)((void*)Marshal.AllocHGlobal(bytes.Length + 1));
 			IntPtr destination = (IntPtr)((void*)ptr);
 			Marshal.Copy(bytes, 0, destination, bytes.Length);
 			ptr[bytes.Length] = 0;
@@ -208,12 +208,12 @@ namespace Winnovative
 		{
 			if (@string.Equals(string.Empty))
 			{
-				return (byte*)((void*)Module1.b((uint)0));
+				return (byte*)((void*)Marshal.AllocHGlobal(0));
 			}
 			byte[] bytes = Encoding.UTF8.GetBytes(@string);
 			// Unlike the ASCII version, no terminator is added, so the caller must pass the length
 			// along.
-			byte* ptr = (byte*)((void*)Module1.b((uint)bytes.Length));
+			byte* ptr = (byte*)((void*)Marshal.AllocHGlobal(bytes.Length));
 			IntPtr destination = (IntPtr)((void*)ptr);
 			Marshal.Copy(bytes, 0, destination, bytes.Length);
 			return ptr;
