@@ -305,7 +305,7 @@ public class IEMulti : Control
     // The getter reads the display mode from the engine as an integer. DisplayModeType values are
     // Grid 0 and Single 1.
     get {return (DisplayModeType)RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetDisplayMode(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetThumbHeight(hmulti,(int)value);}
+    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetDisplayMode(hmulti,(int)value);}
   }
 
   /// <summary>
@@ -1213,7 +1213,8 @@ public class IEMulti : Control
     /// Around is 0 and ACD is 1. These are the values the engine receives.
     /// </summary>
     Around=0,
-    ACD
+    ACD,
+    Normal
   }
 
 
@@ -1267,7 +1268,8 @@ public class IEMulti : Control
     /// </summary>
     Normal,
     Stretch,
-    Tile
+    Tile,
+    Centered
   }
 
 

@@ -53,6 +53,7 @@ namespace RenviTra.IEvolution
         Internal = -1,
         Unknown = 0,
         TIFF = 1,
+        TIF = 1,
         GIF = 2,
         JPEG = 3,
         PCX = 4,

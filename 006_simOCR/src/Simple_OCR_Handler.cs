@@ -198,6 +198,7 @@ namespace simOCR
 				catch
 				{
 				}
+				GC.KeepAlive(outputHandler);
 				Cursor.Current=Cursors.Default;
 				successed=true;
 			}
