@@ -1,5 +1,6 @@
 namespace InstanceSetup {
     using System;
+    using StringDecoder = global::Utilities;
     internal class SetupLauncher {
         public SetupLauncher() { }
         static SetupLauncher() { }

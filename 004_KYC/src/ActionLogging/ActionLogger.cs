@@ -52,8 +52,12 @@ namespace ActionLogging
 			Option41,
 			Option42,
 			Option43,
-			Option44
+			Option44,
+			StructureImported
 		}
+		public void AddLog(ActionLogOperation operation, string actionName) { LogAction(operation, actionName); }
+		public void CreateNewAuditUpdateLog(ActionLogOperation operation, string actionName) { LogAction(operation, actionName); }
+		public void SaveLogRecord(ActionLogOperation operation, string actionName) { LogAction(operation, actionName); }
 		public bool LogAction(ActionLogOperation operation, string actionName)
 		{
 			try
@@ -63,11 +67,11 @@ namespace ActionLogging
 				object[] parts = new object[11];
 				parts[0] = Utilities.DecodeBase64Unicode("SQBOAFMARQBSAFQAIABJAE4AVABPACAAQQBjAHQAaQBvAG4ATABvAGcAKABBAGMAdABpAG8AbgBMAG8AZwBJAEQALABBAGMAdABpAG8AbgBfAE4AYQBtAGUALABBAGMAdABpAG8AbgAsAEEAYwB0AGkAbwBuAF8ARABhAHQAZQAsAFUAcwBlAHIAQwBvAGQAZQApAFYAQQBMAFUARQBTACgAJwA=");
 				parts[1] = Session.AppState.GetCurrentTimeStamp();
-				parts[2] = Utilities.DecodeBase64Unicode("");
+				parts[2] = "','";
 				parts[3] = operation.ToString();
-				parts[4] = Utilities.DecodeBase64Unicode("");
+				parts[4] = "','";
 				parts[5] = actionName.Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA=="));
-				parts[6] = Utilities.DecodeBase64Unicode("");
+				parts[6] = "','";
 				parts[7] = JL4kBMIec9l5x2lJmX.SettingsHelper.GetServerDateTime();
 				parts[8] = Utilities.DecodeBase64Unicode("JwAsAA==");
 				parts[9] = Session.AppState.MaxRecordCount;

@@ -11,7 +11,7 @@ internal class StructureRepository
 	{
 		try
 		{
-			string sql = Utilities.DecodeBase64Unicode("SQBOAFMARQBSAFQAIABJAE4AVABPACAAUwB0AHIAdQBjAHQAdQByAGUAQQBjAGMAZQBzAHMAKABTAHQAcgB1AGMAdAB1AHIAZQBDAG8AZABlACwAVQBzAGUAcgBDAG8AZABlACwAQwByAGUAYQB0AGkAbwBuAEQAYQB0AGUALABDAHIAZQBhAHQAZQBkAEIAeQApAFYAQQBMAFUARQBTACgA") + structureCode + Utilities.DecodeBase64Unicode("LAAnAA==") + EscapeSql(userCode) + Utilities.DecodeBase64Unicode("") + EscapeSql(creationDate) + Utilities.DecodeBase64Unicode("JwAsAA==") + createdBy + Utilities.DecodeBase64Unicode("KQA=");
+			string sql = Utilities.DecodeBase64Unicode("SQBOAFMARQBSAFQAIABJAE4AVABPACAAUwB0AHIAdQBjAHQAdQByAGUAQQBjAGMAZQBzAHMAKABTAHQAcgB1AGMAdAB1AHIAZQBDAG8AZABlACwAVQBzAGUAcgBDAG8AZABlACwAQwByAGUAYQB0AGkAbwBuAEQAYQB0AGUALABDAHIAZQBhAHQAZQBkAEIAeQApAFYAQQBMAFUARQBTACgA") + structureCode + Utilities.DecodeBase64Unicode("LAAnAA==") + EscapeSql(userCode) + "','" + EscapeSql(creationDate) + Utilities.DecodeBase64Unicode("JwAsAA==") + createdBy + Utilities.DecodeBase64Unicode("KQA=");
 			j6pBdi14HaUab4Kfia.DatabaseHelper helper = new j6pBdi14HaUab4Kfia.DatabaseHelper();
 			return helper.ExecuteCommand(sql);
 		}

@@ -264,7 +264,7 @@ namespace DocumentManagement
         }
         public void MoveDocumentToParent(long documentCode, long parentCode, string referenceNumber)
         {
-            string query = Utilities.DecodeBase64Unicode("dQBwAGQAYQB0AGUAIABnAGUAbgBlAHIAYQBsAGQAbwBjAHUAbQBlAG4AdAAgAHMAZQB0ACAAcABhAHIAZQBuAHQAYwBvAGQAZQA9AA==") + parentCode + ",referenceno='" + (referenceNumber ?? string.Empty).Replace("'", "''") + "',currentlocation='" + Session.AppState.MaxRecordCount + Utilities.DecodeBase64Unicode("IAB3AGgAZQByAGUAIABkAG8AYwB1AG0AZQBuAHQAYwBvAGQAZQA9AA==") + documentCode;
+            string query = Utilities.DecodeBase64Unicode("dQBwAGQAYQB0AGUAIABnAGUAbgBlAHIAYQBsAGQAbwBjAHUAbQBlAG4AdAAgAHMAZQB0ACAAcABhAHIAZQBuAHQAYwBvAGQAZQA9AA==") + parentCode + ",referenceno='" + (referenceNumber ?? string.Empty).Replace("'", "''") + "',currentlocation='" + Session.AppState.MaxRecordCount + "'" + Utilities.DecodeBase64Unicode("IAB3AGgAZQByAGUAIABkAG8AYwB1AG0AZQBuAHQAYwBvAGQAZQA9AA==") + documentCode;
 
             DataAccess.DatabaseHelper database = new DataAccess.DatabaseHelper();
             database.ExecuteCommand(query);
@@ -282,6 +282,21 @@ namespace DocumentManagement
 
             DataAccess.DatabaseHelper database = new DataAccess.DatabaseHelper();
             return database.GetDataTable(query);
+        }
+        #endregion
+
+        #region Method: GetDocumentList
+        // The approved documents of a general folder. Columns: DocumentCode, DocumentName, CreationDate, FiledDate.
+        public DataTable GetDocumentList(long parentCode)
+        {
+            using (System.Data.SqlClient.SqlConnection connection = new System.Data.SqlClient.SqlConnection(Session.AppState.StatusText))
+            using (System.Data.SqlClient.SqlDataAdapter adapter = new System.Data.SqlClient.SqlDataAdapter("SELECT DocumentCode, DocumentName, CreationDate, FiledDate FROM GeneralDocument WHERE ParentCode = @ParentCode AND Deleted = 0 AND Approved = 1 ORDER BY DocumentName", connection))
+            {
+                adapter.SelectCommand.Parameters.AddWithValue("@ParentCode", parentCode);
+                DataTable table = new DataTable();
+                adapter.Fill(table);
+                return table;
+            }
         }
         #endregion
 

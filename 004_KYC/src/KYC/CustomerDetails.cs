@@ -8,6 +8,7 @@ using Microsoft.Win32;
 using CustomerStructures;
 using Session;
 using System.Drawing;
+using static KYC.StructureAccess;
 
 namespace KYC
 {
@@ -478,24 +479,6 @@ namespace KYC
 
         }
         /// <summary>
-        /// CheckifNodeExistsinList check if the parentnode contains a childnode containg the given key(node name or 
-        /// in our case structure code)
-        /// </summary>
-        /// <param name="ParentNode"></param>
-        /// <param name="NodeKey"></param>
-        /// <returns></returns>
-        public bool CheckifNodeExistsinList(TreeNode ParentNode, string NodeKey)
-        {
-            bool blnresults = false;
-            TreeNode[] tnsarry = ParentNode.Nodes.Find(NodeKey, false);
-            if (tnsarry.Length == 0)
-                blnresults = false;
-            else
-                blnresults = true;
-
-            return blnresults;
-        }
-        /// <summary>
         /// Removes All nodes whose tag is Dummy
         /// <remarks>
         /// In My Tree i have nodes which are empty(we populate them only when we click on the +) and i place a trick
@@ -515,65 +498,6 @@ namespace KYC
         }
 
 
-        public bool CanAccess(long StructureCode)
-        {
-            bool strcanaccess = false;
-            try
-            {
-                DataAccess2.StructureRepository acg = new DataAccess2.StructureRepository();
-                string access_ids = acg.GetStructureValue(StructureCode);
-                if (access_ids != "")
-                {
-                    string[] arrids = access_ids.Split(new char[] { ',' });
-                    for (int i = 0; i < arrids.Length; i++)
-                        if (AppState.MaxRecordCount == Convert.ToInt64(arrids[i]) || AppState.UserName == Utilities.DecodeBase64Unicode("TQBBAFMAVABFAFIAVQBTAEUAUgA="))
-                        {
-
-                            strcanaccess = true;
-                            break;
-                        }
-                    if (strcanaccess == false)
-                    {
-                        MessageBox.Show(Utilities.DecodeBase64Unicode("WQBvAHUAIABkAG8AIABuAG8AdAAgAGgAYQB2AGUAIABwAGUAcgBtAGkAcwBzAGkAbwBuACAAdABvACAAYQBjAGMAZQBzAHMAIAB0AGgAaQBzACAAcwB0AHIAdQBjAHQAdQByAGUALgA="), Utilities.DecodeBase64Unicode(""), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        strcanaccess = false;
-                    }
-                }
-                else
-                    strcanaccess = true;           
-
-                return strcanaccess;
-            }
-            catch (Exception ex)
-            {
-                ErrorLogger.addNewLogEntry(Utilities.DecodeBase64Unicode("SwBZAEMA"),
-                Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAEQAZQB0AGEAaQBsAHMA"), Utilities.DecodeBase64Unicode(""), ex.Message);
-
-                return strcanaccess;
-            }
-        }
-        public bool PasswordProtected(long structureCode)
-        {
-            bool strpasswordvalid = true; ;
-            try
-            {
-                PasswordSecurity.PasswordStore pp = new PasswordSecurity.PasswordStore();
-                if (pp.PasswordExists(structureCode) && AppState.UserName != Utilities.DecodeBase64Unicode("TQBBAFMAVABFAFIAVQBTAEUAUgA="))
-                {
-                    Password pw = new Password(true);
-                    pw.StructureCode = structureCode;
-                    pw.ShowDialog();
-                    if (pw.bSuccess == false)
-                        strpasswordvalid = false;                   
-                }         
-                return strpasswordvalid;
-            }
-            catch (Exception ex)
-            {
-                ErrorLogger.addNewLogEntry(Utilities.DecodeBase64Unicode("SwBZAEMA"), Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAEQAZQB0AGEAaQBsAHMA"),
-                    Utilities.DecodeBase64Unicode("UABhAHMAcwB3AG8AcgBkAFAAcgBvAHQAZQBjAHQAZQBkAA=="), ex.Message);
-                return strpasswordvalid;
-            }
-        }
 
         protected override void Dispose(bool disposing)
         {

@@ -4,6 +4,7 @@ using DataAccess;
 using DocumentStore;
 using RightsData;
 using Session;
+using static KYC.StructureAccess;
 using System;
 using System.Data;
 using System.Drawing;
@@ -169,8 +170,8 @@ namespace KYC
                     }
                 }
 
-                documentsStamp = cacheIndex.GetLatestVersion();
-                customerPollTimer2.Enabled = true;
+                lastStructureVersion = searchFilter.GetRefreshCode();
+                structurePollTimer.Enabled = true;
             }
             catch (Exception exception)
             {
@@ -201,7 +202,7 @@ namespace KYC
                 foreach (TreeNode customerNode in customersNode.Nodes)
                 {
                     done = false;
-                    if (Convert.ToInt64(customerNode.Name) == customerCode)
+                    if (Convert.ToInt64(customerNode.Name) == customerCode && parentCode != 0)
                         ApplyStructureChangeToNode(customerNode, customerCode, parentCode, structureCode, operation);
                     else if (parentCode == 0 && customerCode == 0)
                     {
@@ -220,6 +221,7 @@ namespace KYC
                                         dummyNode.Tag = Utilities.DecodeBase64Unicode("RABVAE0A");
                                         newNode = customerNode.Nodes.Add(Convert.ToString(structures.Rows[0][0]), Convert.ToString(structures.Rows[0][1]), 1);
                                         newNode.Name = Convert.ToString(structures.Rows[0][0]);
+                                        newNode.Tag = Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAHMA");
                                         newNode.Nodes.Add(dummyNode);
                                     }
                                 }
@@ -272,6 +274,7 @@ namespace KYC
                                         dummyNode.Tag = Utilities.DecodeBase64Unicode("RABVAE0A");
                                         newNode = customerNode.Nodes.Add(Convert.ToString(structures.Rows[0][0]), Convert.ToString(structures.Rows[0][1]), 1);
                                         newNode.Name = Convert.ToString(structures.Rows[0][0]);
+                                        newNode.Tag = Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAHMA");
                                         newNode.Nodes.Add(dummyNode);
                                         done = true;
                                         break;
@@ -328,6 +331,7 @@ namespace KYC
                                     dummyNode.Tag = Utilities.DecodeBase64Unicode("RABVAE0A");
                                     newNode = node.Nodes.Add(Convert.ToString(structures.Rows[0][0]), Convert.ToString(structures.Rows[0][1]), 1);
                                     newNode.Name = Convert.ToString(structures.Rows[0][0]);
+                                    newNode.Tag = Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAHMA");
                                     newNode.Nodes.Add(dummyNode);
                                 }
                             }
@@ -411,7 +415,7 @@ namespace KYC
         {
             try
             {
-                DataTable changes = cacheIndex.GetRowsSince(customersStamp);
+                DataTable changes = cacheIndex.GetRowsSince(documentsStamp);
                 if (changes != null && changes.Rows.Count > 0)
                 {
                     for (int i = 0; i < changes.Rows.Count; i++)
@@ -735,7 +739,7 @@ namespace KYC
                             importStructureMenuItem.Enabled = true;
                             exportStructureMenuItem.Enabled = true;
                             if (Convert.ToString(e.Node.Tag) == Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAA="))
-                                ReghKx8res.Enabled = true;
+                                markPendingMenuItem.Enabled = true;
                         }
                     }
                     else
@@ -759,7 +763,7 @@ namespace KYC
                         }
 
                         if (Convert.ToString(e.Node.Tag) == Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAA="))
-                            ReghKx8res.Enabled = true;
+                            markPendingMenuItem.Enabled = true;
                     }
                 }
                 else

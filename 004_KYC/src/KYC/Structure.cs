@@ -1,25 +1,20 @@
 namespace KYC
 {
-    using ApplicationUpdater;
     using ICSharpCode.SharpZipLib.Zip;
     using KYC;
     using KYC.Properties;
     using Logging;
     using Lookups;
-    using Manco.Licensing;
-    using Microsoft.SqlServer.Management.Smo;
     using Microsoft.Win32;
     using Refresh;
     using StructRefreshData;
     using simOCR;
-    using Versioning;
     using System.Collections;
     using System.ComponentModel;
     using System.Data;
     using System.Runtime.CompilerServices;
     using System.Threading;
     using System.Timers;
-    using System.Web.Services.Protocols;
     using System.Windows.Forms;
 
     public partial class Structure : Form

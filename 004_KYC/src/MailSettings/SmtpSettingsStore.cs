@@ -18,9 +18,9 @@ namespace MailSettings
     public bool InsertSmtpSettings(string emailFrom, string smtpServer, string userName, string password, Int32 port, Int32 ssl)
     {
       String query = (Utilities.DecodeBase64Unicode("SQBOAFMARQBSAFQAIABJAE4AVABPACAAUwBNAFQAUABfAFMAZQB0AHQAaQBuAGcAcwAoAEUAbQBhAGkAbABfAEYAcgBvAG0ALABTAE0AVABQAF8AUwBlAHIAdgBlAHIALABVAHMAZQByAE4AYQBtAGUALABQAGEAcwBzAHcAbwByAGQALABQAG8AcgB0ACwAUwBTAEwAKQBWAEEATABVAEUAUwAoACcA")) + emailFrom.Replace((Utilities.DecodeBase64Unicode("JwA=")), (Utilities.DecodeBase64Unicode("JwAnAA==")))
-       + (Utilities.DecodeBase64Unicode("")) + smtpServer.Replace((Utilities.DecodeBase64Unicode("JwA=")), (Utilities.DecodeBase64Unicode("JwAnAA==")))
-       + (Utilities.DecodeBase64Unicode("")) + userName.Replace((Utilities.DecodeBase64Unicode("JwA=")), (Utilities.DecodeBase64Unicode("JwAnAA==")))
-       + (Utilities.DecodeBase64Unicode("")) + KYC.LogicData.Encryption.EncryptString(password)
+       + "','" + smtpServer.Replace((Utilities.DecodeBase64Unicode("JwA=")), (Utilities.DecodeBase64Unicode("JwAnAA==")))
+       + "','" + userName.Replace((Utilities.DecodeBase64Unicode("JwA=")), (Utilities.DecodeBase64Unicode("JwAnAA==")))
+       + "','" + KYC.LogicData.Encryption.EncryptString(password)
        + (Utilities.DecodeBase64Unicode("JwAsAA==")) + port
        + (Utilities.DecodeBase64Unicode("LAA=")) + ssl
        + (Utilities.DecodeBase64Unicode("KQA="));
@@ -32,8 +32,8 @@ namespace MailSettings
     {
       String query = (Utilities.DecodeBase64Unicode("VQBQAEQAQQBUAEUAIABTAE0AVABQAF8AUwBlAHQAdABpAG4AZwBzACAAUwBFAFQAIABFAG0AYQBpAGwAXwBGAHIAbwBtAD0AJwA=")) + (emailFrom ?? "").Replace((Utilities.DecodeBase64Unicode("JwA=")), (Utilities.DecodeBase64Unicode("JwAnAA==")))
         + (Utilities.DecodeBase64Unicode("JwAsAFMATQBUAFAAXwBTAGUAcgB2AGUAcgAgAD0AIAAnAA==")) + (smtpServer ?? "").Replace((Utilities.DecodeBase64Unicode("JwA=")), (Utilities.DecodeBase64Unicode("JwAnAA==")))
-        + (Utilities.DecodeBase64Unicode("")) + (userName ?? "").Replace((Utilities.DecodeBase64Unicode("JwA=")), (Utilities.DecodeBase64Unicode("JwAnAA==")))
-        + (Utilities.DecodeBase64Unicode("JwSlFAYWFWFcNSYEarFuVNUGMJEqGV3NLUEwAP==")) + KYC.LogicData.Encryption.EncryptString(password)
+        + "',UserName = '" + (userName ?? "").Replace((Utilities.DecodeBase64Unicode("JwA=")), (Utilities.DecodeBase64Unicode("JwAnAA==")))
+        + "',Password = '" + KYC.LogicData.Encryption.EncryptString(password)
         + (Utilities.DecodeBase64Unicode("JwAsAFAAbwByAHQAIAA9ACAA")) + port
         + (Utilities.DecodeBase64Unicode("LABTAFMATAA9AA==")) + ssl
         + "";

@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
-using KYC.Active_Directory;
 using System.Data.SqlClient;
-using Microsoft.SqlServer.Management.Smo;
-using Microsoft.SqlServer.Management.Common;
 using System.Collections.Generic;
 using System.Data.Sql;
 using System.Web.Services.Protocols;

@@ -120,7 +120,7 @@ namespace KYC.Administration
                     System.Data.DataTable dtLock = settings.GetModifierNames(Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgA="), Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgBJAEQA"), System.Convert.ToInt64(inspectionGrid.SelectedRows[0].Cells[Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgBJAEQA")].Value));
                     if (dtLock.Rows.Count > 0)
                     {
-                        int iInspectionCurrentStatus = System.Convert.ToInt32(dtLock.Rows[0][Utilities.DecodeBase64Unicode("")]);
+                        int iInspectionCurrentStatus = System.Convert.ToInt32(dtLock.Rows[0][0]);
                         if (iInspectionCurrentStatus == 1)
                         {
                             string sInspectionCurrentUser = System.Convert.ToString(dtLock.Rows[0][Utilities.DecodeBase64Unicode("TgBhAG0AZQA=")]);
@@ -188,7 +188,7 @@ namespace KYC.Administration
         {
             try
             {
-                isEditing = true;
+                isEditing = false;
                 for (int i = 0; i < structuresCheckedList.Items.Count; i++)
                 {
                     structuresCheckedList.SetItemCheckState(i, CheckState.Unchecked);
@@ -236,7 +236,7 @@ namespace KYC.Administration
                             DataTable dt = InsCla.GetModifierNames(Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgA="), Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgBJAEQA"), System.Convert.ToInt64(inspectionGrid.SelectedRows[i].Cells[Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgBJAEQA")].Value));
                             if (dt.Rows.Count > 0)
                             {
-                                int iInspectionCurrentStatus = System.Convert.ToInt32(dt.Rows[0][Utilities.DecodeBase64Unicode("")]);
+                                int iInspectionCurrentStatus = System.Convert.ToInt32(dt.Rows[0][0]);
                                 if (iInspectionCurrentStatus == 1)
                                 {
                                     string sInspectionCurrentUser = System.Convert.ToString(dt.Rows[0][Utilities.DecodeBase64Unicode("TgBhAG0AZQA=")]);
@@ -346,7 +346,7 @@ namespace KYC.Administration
                 DataTable dt = oCDB.GetLoginNames();
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    if (dt.Rows[i]["CM_Code"].ToString().ToUpper() == e)
+                    if (dt.Rows[i][0].ToString().ToUpper() == e)
                     {
                         result = true;
                         break;
@@ -364,7 +364,7 @@ namespace KYC.Administration
         {
             if (Security.PermissionLoader.Permission02 || Session.AppState.UserName == Utilities.DecodeBase64Unicode("TQBBAFMAVABFAFIAVQBTAEUAUgA="))
             {
-                if (!UserExists(Session.AppState.UserName))
+                if (!UserExists(SelectedLogin().ToUpper()))
                 {
                     OnDeleteUserClick(e, m);
                 }

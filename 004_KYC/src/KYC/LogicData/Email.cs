@@ -19,7 +19,7 @@ namespace KYC.LogicData
         {
         }
 
-        static bool ProcessEmail(MailMessage mail, bool useSsl, string host, string userName, string password)
+        static bool ProcessEmail(MailMessage mail, bool useSsl, string host, string userName, string password, int port)
         {
             bool bReturn = false;
             if (host == "")
@@ -35,6 +35,7 @@ namespace KYC.LogicData
 
             smtp.Credentials = new NetworkCredential(userName, password);
             smtp.Host = host;
+            smtp.Port = port;
             try
             {
                 smtp.Send(mail);
@@ -77,7 +78,7 @@ namespace KYC.LogicData
             }
             try
             {
-                if (ProcessEmail(myMail, ssl, smtp, smtpuser, smtppass))
+                if (ProcessEmail(myMail, ssl, smtp, smtpuser, smtppass, smtpport))
                     return Utilities.DecodeBase64Unicode("UwBVAEMAQwBFAFMAUwA=");
                 return Utilities.DecodeBase64Unicode("TgBTAFUAQwBDAEUAUwBTAA==");
             }
@@ -108,7 +109,7 @@ namespace KYC.LogicData
             }
             try
             {
-                if (ProcessEmail(myMail, ssl, smtp, smtpuser, smtppass))
+                if (ProcessEmail(myMail, ssl, smtp, smtpuser, smtppass, smtpport))
                     return Utilities.DecodeBase64Unicode("UwBVAEMAQwBFAFMAUwA=");
                 return Utilities.DecodeBase64Unicode("TgBTAFUAQwBDAEUAUwBTAA==");
             }

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Drawing;
 //Zip lib include
 using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 
 
 namespace KYC.LogicData

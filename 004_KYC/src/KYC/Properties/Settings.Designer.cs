@@ -34,5 +34,49 @@ namespace KYC.Properties
                 return ((string)(this[Utilities.DecodeBase64Unicode("")]));
             }
         }
+
+        // The program's database; Startup puts it into Session.AppState.StatusText.
+        [global::System.Configuration.ApplicationScopedSettingAttribute(),
+         global::System.Diagnostics.DebuggerNonUserCodeAttribute(),
+         global::System.Configuration.DefaultSettingValueAttribute("Data Source=127.0.0.1,1433;Initial Catalog=KYC;User ID=sa;Password=sa")]
+        public string ConnectionString
+        {
+            get
+            {
+                return ((string)(this["ConnectionString"]));
+            }
+        }
+
+        // How many users may be logged in at once (the login seats).
+        [global::System.Configuration.UserScopedSettingAttribute(),
+         global::System.Diagnostics.DebuggerNonUserCodeAttribute(),
+         global::System.Configuration.DefaultSettingValueAttribute("5")]
+        public int LoginSeats
+        {
+            get
+            {
+                return ((int)(this["LoginSeats"]));
+            }
+            set
+            {
+                this["LoginSeats"] = value;
+            }
+        }
+
+        // Records each record view shows; set on the Administration form.
+        [global::System.Configuration.UserScopedSettingAttribute(),
+         global::System.Diagnostics.DebuggerNonUserCodeAttribute(),
+         global::System.Configuration.DefaultSettingValueAttribute("100")]
+        public int RecordsToDisplay
+        {
+            get
+            {
+                return ((int)(this["RecordsToDisplay"]));
+            }
+            set
+            {
+                this["RecordsToDisplay"] = value;
+            }
+        }
     }
 }

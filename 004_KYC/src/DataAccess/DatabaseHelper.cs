@@ -1,0 +1,4 @@
+namespace DataAccess
+{
+	class DatabaseHelper : global::DatabaseHelper { }
+}

@@ -1,0 +1,6 @@
+namespace FormHelpers
+{
+	internal class FormResetter
+	{
+	}
+}

@@ -1,0 +1,837 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace KYC.Administration
+{
+    public partial class Administration : Form
+    {
+        // true while an inspection picked from the grid is on the form (Save updates it)
+        private bool isEditing;
+        // true while a user picked from the grid is on the form (Save updates it, the login stays)
+        private bool isReadOnlyView;
+        // the rejected-documents grid that was clicked last, for "View Notes"
+        private DataGridView activeGrid;
+
+        private void OnFormLoad(object sender, EventArgs e)
+        {
+            foreach (ComboBox combo in new ComboBox[] { filterUserComboBox, filterStatusComboBox, filterRoleComboBox, DateOperatorCombo, ComparisonCombo })
+                combo.SelectedIndex = 0;
+            SelectedTabChanged(sender, e);
+        }
+
+        private void MaximizeOnLoad(object sender, EventArgs e)
+        {
+            WindowState = FormWindowState.Maximized;
+        }
+
+        private void OnFormClosing(object sender, FormClosingEventArgs e)
+        {
+            // release the record locks this user holds
+            try
+            {
+                JL4kBMIec9l5x2lJmX.SettingsManager settings = new JL4kBMIec9l5x2lJmX.SettingsManager();
+                settings.ClearSettingEditMode(Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgA="), Utilities.DecodeBase64Unicode(""), Session.AppState.MaxRecordCount);
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.addNewLogEntry("", Utilities.DecodeBase64Unicode("QQBkAG0AaQBuAGkAcwB0AHIAYQB0AGkAbwBuAA=="), "OnFormClosing", ex.Message);
+            }
+        }
+
+        private void DoNothing(object sender, EventArgs e)
+        {
+            Utilities.DoNothing();
+        }
+
+        private void SelectedTabChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                TabPage tab = adminTabs.SelectedTab;
+                if (tab == usersTab) LoadUsers();
+                else if (tab == structureTab) LoadStructures();
+                else if (tab == inspectionTab) LoadInspections();
+                else if (tab == otherTab) LoadOtherSettings();
+                else if (tab == protectionTab) OnMainTabChanged(sender, e);
+                else if (tab == deletedTab) { OnTabSelectedIndexChanged(sender, e); LoadStructureGrid(sender, e); LoadDateFilteredGrid(sender, e); }
+                else if (tab == rejectedTab) { FillCustomers(SectionCombo); RefreshDocumentGrid(sender, e); LoadRejectedGeneral(); }
+                else if (tab == actionLogTab) LoadLogFilters();
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.addNewLogEntry("", Utilities.DecodeBase64Unicode("QQBkAG0AaQBuAGkAcwB0AHIAYQB0AGkAbwBuAA=="), "SelectedTabChanged", ex.Message);
+            }
+        }
+
+        #region Users
+        private void LoadUsers()
+        {
+            RightsData.UserStore userStore = new RightsData.UserStore();
+            UserGrid.DataSource = userStore.GetUsers();
+            UserGrid.Columns["UserCode"].Visible = false;
+            ApplyUserFilter();
+        }
+
+        private void ApplyUserFilter()
+        {
+            DataTable users = UserGrid.DataSource as DataTable;
+            if (users == null)
+                return;
+            string text = searchTextBox.Text.Trim().Replace("'", "''").Replace("[", "[[]").Replace("*", "[*]").Replace("%", "[%]");
+            string filter = text == "" ? "" : "(FirstName LIKE '" + text + "*' OR LastName LIKE '" + text + "*' OR DisplayName LIKE '" + text + "*')";
+            if (!searchAllCheckBox.Checked)
+                filter += (filter == "" ? "" : " AND ") + "Active = true";
+            users.DefaultView.RowFilter = filter;
+        }
+
+        private void SearchCheckChanged(object sender, EventArgs e)
+        {
+            ApplyUserFilter();
+        }
+
+        private void SearchTextChanged(object sender, EventArgs e)
+        {
+            ApplyUserFilter();
+        }
+
+        private void SaveUserClick(object sender, EventArgs e)
+        {
+            try
+            {
+                string message = "";
+                if (firstNameTextBox.Text.Trim() == "") message = "Enter the first name.";
+                else if (displayNameTextBox.Text.Trim() == "") message = "Enter the display name.";
+                else if (loginNameTextBox.Text.Trim() == "") message = "Enter the login ID.";
+                else if (!isReadOnlyView && passwordTextBox.Text == "") message = "Enter the password.";
+                else if (passwordTextBox.Text != confirmPasswordTextBox.Text) message = "The passwords do not match.";
+                if (message != "")
+                {
+                    MessageBox.Show(message, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+                RightsData.UserStore userStore = new RightsData.UserStore();
+                ActionLogging.ActionLogger logger = new ActionLogging.ActionLogger();
+                bool saved;
+                if (isReadOnlyView)
+                {
+                    saved = userStore.UpdateUser(Convert.ToInt64(loginNameTextBox.Tag), firstNameTextBox.Text.Trim(), lastNameTextBox.Text.Trim(), displayNameTextBox.Text.Trim(), passwordTextBox.Text, nameTextBox.Text.Trim(), contactNoTextBox.Text.Trim(), addressTextBox.Text.Trim(), activeCheckBox.Checked);
+                    if (saved) logger.LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option16, "Login ID : " + loginNameTextBox.Text.Trim());
+                }
+                else
+                {
+                    if (userStore.GetUserIdByLogin(loginNameTextBox.Text.Trim()) != "")
+                    {
+                        MessageBox.Show("This login ID is already in use.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        return;
+                    }
+                    saved = userStore.InsertUser(firstNameTextBox.Text.Trim(), lastNameTextBox.Text.Trim(), displayNameTextBox.Text.Trim(), loginNameTextBox.Text.Trim(), passwordTextBox.Text, nameTextBox.Text.Trim(), contactNoTextBox.Text.Trim(), addressTextBox.Text.Trim(), activeCheckBox.Checked);
+                    if (saved) logger.LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option14, "Login ID : " + loginNameTextBox.Text.Trim());
+                }
+                MessageBox.Show(saved ? "Record saved successfully." : "Failed to save.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                if (saved)
+                {
+                    ClearAndEnableInput(sender, e);
+                    LoadUsers();
+                }
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.addNewLogEntry("", Utilities.DecodeBase64Unicode("QQBkAG0AaQBuAGkAcwB0AHIAYQB0AGkAbwBuAA=="), "SaveUserClick", ex.Message);
+            }
+        }
+
+        private void OnEditUserClick(object sender, EventArgs e)
+        {
+            if (UserGrid.SelectedRows.Count == 0)
+                return;
+            DataGridViewRow row = UserGrid.SelectedRows[0];
+            firstNameTextBox.Text = Convert.ToString(row.Cells["FirstName"].Value);
+            lastNameTextBox.Text = Convert.ToString(row.Cells["LastName"].Value);
+            displayNameTextBox.Text = Convert.ToString(row.Cells["DisplayName"].Value);
+            loginNameTextBox.Text = Convert.ToString(row.Cells["LoginName"].Value);
+            loginNameTextBox.Tag = row.Cells["UserCode"].Value;
+            passwordTextBox.Text = "";
+            confirmPasswordTextBox.Text = "";
+            nameTextBox.Text = Convert.ToString(row.Cells["Email"].Value);
+            contactNoTextBox.Text = Convert.ToString(row.Cells["ContactNo"].Value);
+            addressTextBox.Text = Convert.ToString(row.Cells["Address"].Value);
+            activeCheckBox.Checked = Convert.ToBoolean(row.Cells["Active"].Value);
+            loginNameTextBox.ReadOnly = true;
+            isReadOnlyView = true;
+        }
+
+        private string SelectedLogin()
+        {
+            return UserGrid.SelectedRows.Count == 0 ? "" : Convert.ToString(UserGrid.SelectedRows[0].Cells["LoginName"].Value);
+        }
+
+        private void OnDeleteUserClick(object sender, EventArgs e)
+        {
+            try
+            {
+                string login = SelectedLogin();
+                if (login == "")
+                    return;
+                DataGridViewRow row = UserGrid.SelectedRows[0];
+                if (login.ToUpper() == Session.AppState.UserName.ToUpper())
+                {
+                    MessageBox.Show("Can not delete login user.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+                if (MessageBox.Show("Are you sure to delete user '" + login + "'?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                    return;
+                RightsData.UserStore userStore = new RightsData.UserStore();
+                if (userStore.DeleteUser(Convert.ToInt64(row.Cells["UserCode"].Value)))
+                {
+                    new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option17, "Login ID : " + login);
+                    ClearAndEnableInput(sender, e);
+                    LoadUsers();
+                }
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.addNewLogEntry("", Utilities.DecodeBase64Unicode("QQBkAG0AaQBuAGkAcwB0AHIAYQB0AGkAbwBuAA=="), "OnDeleteUserClick", ex.Message);
+            }
+        }
+
+        private void OnUserGridCellMouse(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
+                UserGrid.Rows[e.RowIndex].Selected = true;
+        }
+
+        private void UserGridMouseUp(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right && UserGrid.HitTest(e.X, e.Y).RowIndex >= 0)
+                RowContextMenu.Show(UserGrid, e.Location);
+        }
+
+        private void OnAccessRightsClick(object sender, EventArgs e)
+        {
+            if (UserGrid.SelectedRows.Count == 0)
+                return;
+            long userCode = Convert.ToInt64(UserGrid.SelectedRows[0].Cells["UserCode"].Value);
+            LicenseChecks.LicenseValidator rights = new LicenseChecks.LicenseValidator();
+            string current = "," + rights.GetUserName(userCode).Replace(" ", "") + ",";
+            Form dialog = new Form();
+            dialog.Text = Convert.ToString(UserGrid.SelectedRows[0].Cells["LoginName"].Value);
+            dialog.StartPosition = FormStartPosition.CenterParent;
+            CheckedListBox list = new CheckedListBox();
+            list.Dock = DockStyle.Fill;
+            list.CheckOnClick = true;
+            Button ok = new Button();
+            ok.Text = "&Save";
+            ok.Dock = DockStyle.Bottom;
+            ok.DialogResult = DialogResult.OK;
+            dialog.Controls.Add(list);
+            dialog.Controls.Add(ok);
+            dialog.AcceptButton = ok;
+            DataTable all = rights.GetRights();
+            foreach (DataRow right in all.Rows)
+                list.Items.Add(Convert.ToString(right[1]), current.Contains("," + Convert.ToString(right[0]) + ","));
+            if (dialog.ShowDialog(this) != DialogResult.OK)
+                return;
+            string codes = "";
+            foreach (int index in list.CheckedIndices)
+                codes += (codes == "" ? "" : ",") + Convert.ToString(all.Rows[index][0]);
+            if (rights.HasUserRight(userCode))
+                rights.UpdateRightsCode(userCode, codes);
+            else
+                rights.InsertUserRight(userCode, codes);
+        }
+        #endregion
+
+        #region Storage structures
+        private void LoadStructures()
+        {
+            CustomerStructures.CustomerStructureRepository repository = new CustomerStructures.CustomerStructureRepository();
+            ListGrid.DataSource = repository.GetChildCustomers(0, 0);
+            ListGrid.Columns[0].Visible = false;
+        }
+
+        private void ListGridMouseDown(object sender, MouseEventArgs e)
+        {
+            int rowIndex = ListGrid.HitTest(e.X, e.Y).RowIndex;
+            if (e.Button == MouseButtons.Right && rowIndex >= 0)
+            {
+                ListGrid.Rows[rowIndex].Selected = true;
+                ListContextMenu.Show(ListGrid, e.Location);
+            }
+        }
+
+        private void CancelStructureClick(object sender, EventArgs e)
+        {
+            structureNameTextBox.Clear();
+            structureDescriptionTextBox.Clear();
+        }
+
+        private void CreateStructureClick(object sender, EventArgs e)
+        {
+            string name = structureNameTextBox.Text.Trim();
+            if (name == "")
+            {
+                MessageBox.Show("Enter structure name.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            CustomerStructures.CustomerStructureRepository repository = new CustomerStructures.CustomerStructureRepository();
+            if (repository.StructureCodeExists(0, 0, name))
+            {
+                MessageBox.Show("This structure name already exists.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            if (repository.InsertRecord(name, structureDescriptionTextBox.Text.Trim(), 0, 0))
+            {
+                new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option37, "Structure : " + name);
+                CancelStructureClick(sender, e);
+                LoadStructures();
+            }
+        }
+
+        private void DeleteStructureClick(object sender, EventArgs e)
+        {
+            if (ListGrid.SelectedRows.Count == 0)
+                return;
+            string name = Convert.ToString(ListGrid.SelectedRows[0].Cells[1].Value);
+            if (MessageBox.Show("Are you sure to delete structure '" + name + "'?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            CustomerStructures.CustomerStructureRepository repository = new CustomerStructures.CustomerStructureRepository();
+            if (repository.DeleteRecord(Convert.ToInt64(ListGrid.SelectedRows[0].Cells[0].Value)))
+            {
+                new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option38, "Structure : " + name);
+                LoadStructures();
+            }
+            else
+                MessageBox.Show("The structure is in use and can not be deleted.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+        #endregion
+
+        #region Inspections
+        private void LoadInspections()
+        {
+            Inspections.InspectionRecords inspectionRecords = new Inspections.InspectionRecords();
+            inspectionGrid.DataSource = inspectionRecords.GetInspections(yesRadioButton.Checked ? 1 : noRadioButton.Checked ? 0 : -1);
+            inspectionGrid.Columns[0].Visible = false;
+            structuresCheckedList.Items.Clear();
+            CustomerStructures.CustomerStructureRepository structures = new CustomerStructures.CustomerStructureRepository();
+            foreach (DataRow row in structures.GetChildCustomers(0, 0).Rows)
+                structuresCheckedList.Items.Add(Convert.ToString(row[1]));
+            usersCheckedList.Items.Clear();
+            userComboBox.AutoCompleteCustomSource.Clear();
+            foreach (DataRow row in new RightsData.UserStore().GetUsers().Rows)
+            {
+                usersCheckedList.Items.Add(Convert.ToString(row["LoginName"]));
+                userComboBox.AutoCompleteCustomSource.Add(Convert.ToString(row["LoginName"]));
+            }
+        }
+        #endregion
+
+        #region Other settings
+        private void LoadOtherSettings()
+        {
+            accessLimitUpDown.Value = Math.Max(accessLimitUpDown.Minimum, Math.Min(accessLimitUpDown.Maximum, Properties.Settings.Default.LoginSeats));
+            recordLimitUpDown.Value = Math.Max(recordLimitUpDown.Minimum, Math.Min(recordLimitUpDown.Maximum, Properties.Settings.Default.RecordsToDisplay));
+            DataTable smtp = new MailSettings.SmtpSettingsStore().GetSmtpSettings();
+            if (smtp != null && smtp.Rows.Count > 0)
+            {
+                smtpFromTextBox.Text = Convert.ToString(smtp.Rows[0]["Email_From"]);
+                smtpServerTextBox.Text = Convert.ToString(smtp.Rows[0]["SMTP_Server"]);
+                smtpUserNameTextBox.Text = Convert.ToString(smtp.Rows[0]["UserName"]);
+                smtpPasswordTextBox.Text = KYC.LogicData.Encryption.DecryptString(Convert.ToString(smtp.Rows[0]["Password"]));
+                smtpPortTextBox.Text = Convert.ToString(smtp.Rows[0]["Port"]);
+                smtpSslCheckBox.Checked = Convert.ToInt32(smtp.Rows[0]["SSL"]) != 0;
+            }
+        }
+
+        private void AccessLimitKeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = !char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar);
+        }
+
+        private void RecordLimitKeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = !char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar);
+        }
+
+        private void SaveUserAccessClick(object sender, EventArgs e)
+        {
+            Properties.Settings.Default.LoginSeats = (int)accessLimitUpDown.Value;
+            Properties.Settings.Default.Save();
+            MessageBox.Show("Record saved successfully.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        private void SaveDisplayClick(object sender, EventArgs e)
+        {
+            Properties.Settings.Default.RecordsToDisplay = (int)recordLimitUpDown.Value;
+            Properties.Settings.Default.Save();
+            MessageBox.Show("Record saved successfully.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        private void SaveSmtpClick(object sender, EventArgs e)
+        {
+            int port;
+            if (smtpFromTextBox.Text.Trim() == "" || smtpServerTextBox.Text.Trim() == "" || !int.TryParse(smtpPortTextBox.Text.Trim(), out port))
+            {
+                MessageBox.Show("Enter the sender, the SMTP server and a port number.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            MailSettings.SmtpSettingsStore store = new MailSettings.SmtpSettingsStore();
+            DataTable current = store.GetSmtpSettings();
+            bool saved;
+            if (current != null && current.Rows.Count > 0)
+                saved = store.UpdateSmtpSettings(smtpFromTextBox.Text.Trim(), smtpServerTextBox.Text.Trim(), smtpUserNameTextBox.Text.Trim(), smtpPasswordTextBox.Text, port, smtpSslCheckBox.Checked ? 1 : 0);
+            else
+                saved = store.InsertSmtpSettings(smtpFromTextBox.Text.Trim(), smtpServerTextBox.Text.Trim(), smtpUserNameTextBox.Text.Trim(), smtpPasswordTextBox.Text, port, smtpSslCheckBox.Checked ? 1 : 0);
+            MessageBox.Show(saved ? "Record saved successfully." : "Failed to save.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+        #endregion
+
+        #region Structure protection
+        private void OnMainTabChanged(object sender, EventArgs e)
+        {
+            DataAccess.StructureRepository structures = new DataAccess.StructureRepository();
+            if (MainTabs.SelectedTab == readOnlyTab)
+                readOnlyCountLabel.Text = FillProtectionGrid(SelectionGrid, structures.GetReadOnlyStructures()).ToString();
+            else if (MainTabs.SelectedTab == passwordTab)
+                CountLabel.Text = FillProtectionGrid(CustomerGrid, new PasswordSecurity.PasswordStore().GetPasswordStructures()).ToString();
+            else
+            {
+                FillProtectionGrid(StructureGrid, structures.GetAllStructures());
+                ReasonList.Items.Clear();
+                foreach (DataRow row in new RightsData.UserStore().GetUsers().Rows)
+                    ReasonList.Items.Add(Convert.ToString(row["LoginName"]));
+            }
+        }
+
+        // rows: code, name, location, created, protected on, protected by[, protected]; the code goes into the row's Tag
+        private int FillProtectionGrid(DataGridView grid, DataTable rows)
+        {
+            grid.Rows.Clear();
+            foreach (DataRow row in rows.Rows)
+            {
+                object[] values = new object[grid.Columns.Count];
+                values[0] = false;
+                for (int i = 1; i < values.Length && i < row.ItemArray.Length; i++)
+                    values[i] = row[i];
+                grid.Rows[grid.Rows.Add(values)].Tag = row[0];
+            }
+            return rows.Rows.Count;
+        }
+
+        private void ToggleCheck(DataGridView grid, int rowIndex)
+        {
+            if (rowIndex >= 0)
+                grid.Rows[rowIndex].Cells[0].Value = !Convert.ToBoolean(grid.Rows[rowIndex].Cells[0].Value);
+        }
+
+        private System.Collections.Generic.List<DataGridViewRow> CheckedRows(DataGridView grid)
+        {
+            System.Collections.Generic.List<DataGridViewRow> rows = new System.Collections.Generic.List<DataGridViewRow>();
+            foreach (DataGridViewRow row in grid.Rows)
+                if (Convert.ToBoolean(row.Cells[0].Value))
+                    rows.Add(row);
+            return rows;
+        }
+
+        private void ToggleRowCheck(object sender, DataGridViewCellEventArgs e)
+        {
+            ToggleCheck(SelectionGrid, e.RowIndex);
+        }
+
+        private void CustomerGridCellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            ToggleCheck(CustomerGrid, e.RowIndex);
+        }
+
+        private void SelectAllChanged(object sender, EventArgs e)
+        {
+            foreach (DataGridViewRow row in SelectionGrid.Rows)
+                row.Cells[0].Value = SelectAllCheck.Checked;
+        }
+
+        private void SelectAllCheckedChanged(object sender, EventArgs e)
+        {
+            foreach (DataGridViewRow row in CustomerGrid.Rows)
+                row.Cells[0].Value = AdminOnlyCheck.Checked;
+        }
+
+        private void RemoveCheckedStructures(object sender, EventArgs e)
+        {
+            DataAccess.StructureRepository structures = new DataAccess.StructureRepository();
+            foreach (DataGridViewRow row in CheckedRows(SelectionGrid))
+                if (structures.SetReadOnly(Convert.ToInt64(row.Tag), false))
+                    new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option41, "Structure : " + Convert.ToString(row.Cells[1].Value));
+            OnMainTabChanged(sender, e);
+        }
+
+        private void ChangeCustomerPassword(object sender, EventArgs e)
+        {
+            foreach (DataGridViewRow row in CheckedRows(CustomerGrid))
+            {
+                Password password = new Password(false);
+                password.StructureCode = Convert.ToInt64(row.Tag);
+                password.ShowDialog(this);
+            }
+            OnMainTabChanged(sender, e);
+        }
+
+        private void RemoveCustomer(object sender, EventArgs e)
+        {
+            PasswordSecurity.PasswordStore passwords = new PasswordSecurity.PasswordStore();
+            foreach (DataGridViewRow row in CheckedRows(CustomerGrid))
+                if (passwords.RemovePassword(Convert.ToInt64(row.Tag)))
+                    new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option42, "Structure : " + Convert.ToString(row.Cells[1].Value));
+            OnMainTabChanged(sender, e);
+        }
+
+        private void StructureGridCellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0)
+                return;
+            string users = "," + new DataAccess2.StructureRepository().GetStructureValue(Convert.ToInt64(StructureGrid.Rows[e.RowIndex].Tag)) + ",";
+            for (int i = 0; i < ReasonList.Items.Count; i++)
+                ReasonList.SetItemChecked(i, users.Contains("," + new RightsData.UserStore().GetUserIdByLogin(ReasonList.Items[i].ToString()) + ","));
+        }
+
+        private void ChangeSecuritySettings(object sender, EventArgs e)
+        {
+            if (StructureGrid.SelectedRows.Count == 0 || ReasonList.CheckedItems.Count == 0)
+            {
+                MessageBox.Show("Select a structure and the users allowed to open it.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            long structureCode = Convert.ToInt64(StructureGrid.SelectedRows[0].Tag);
+            RightsData.UserStore userStore = new RightsData.UserStore();
+            string userCodes = "";
+            foreach (object login in ReasonList.CheckedItems)
+                userCodes += (userCodes == "" ? "" : ",") + userStore.GetUserIdByLogin(login.ToString());
+            DataAccess2.StructureRepository access = new DataAccess2.StructureRepository();
+            if (access.GetStructureValue(structureCode) == "")
+                access.InsertStructureAccess(structureCode, userCodes, DateTime.Now.ToString("MM/dd/yyyy"), Session.AppState.MaxRecordCount);
+            else
+                access.UpdateStructureUser(structureCode, userCodes);
+            new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option44, "Structure : " + Convert.ToString(StructureGrid.SelectedRows[0].Cells[1].Value));
+            OnMainTabChanged(sender, e);
+        }
+
+        private void RemoveStructure(object sender, EventArgs e)
+        {
+            if (StructureGrid.SelectedRows.Count == 0)
+                return;
+            if (new DataAccess2.StructureRepository().DeleteStructure(Convert.ToInt64(StructureGrid.SelectedRows[0].Tag)))
+                new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option44, "Structure : " + Convert.ToString(StructureGrid.SelectedRows[0].Cells[1].Value));
+            OnMainTabChanged(sender, e);
+        }
+        #endregion
+
+        #region Deleted items
+        // "Any", then on/before/after as the data classes' comparison operators
+        private string DateOperator(ComboBox combo)
+        {
+            switch (combo.SelectedIndex)
+            {
+                case 1: return "=";
+                case 2: return "<";
+                case 3: return ">";
+                default: return combo.Items[0].ToString();
+            }
+        }
+
+        private long SelectedCode(DataGridView grid)
+        {
+            return grid.SelectedRows.Count == 0 ? 0 : Convert.ToInt64(grid.SelectedRows[0].Cells[0].Value);
+        }
+
+        private bool Confirm(string text)
+        {
+            return MessageBox.Show(text, "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+        }
+
+        private void FillCustomers(ComboBox combo)
+        {
+            combo.DataSource = new CustomerData.CustomerDatabase().GetCustomerList();
+            combo.DisplayMember = combo.DataSource is DataTable ? ((DataTable)combo.DataSource).Columns[1].ColumnName : "";
+            combo.ValueMember = combo.DataSource is DataTable ? ((DataTable)combo.DataSource).Columns[0].ColumnName : "";
+        }
+
+        private void OnTabSelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (mainTabs.SelectedTab == customersTab)
+            {
+                customerGrid.Rows.Clear();
+                foreach (DataRow row in new CustomerData.CustomerDatabase().GetDeletedCustomers().Rows)
+                    customerGrid.Rows.Add(row.ItemArray);
+            }
+            else
+                FillCustomers(customerComboBox);
+        }
+
+        private void OnRestoreCustomerClick(object sender, EventArgs e)
+        {
+            long code = SelectedCode(customerGrid);
+            if (code != 0 && new CustomerData.CustomerDatabase().RestoreCustomer(code))
+                new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option01, "Restored customer : " + Convert.ToString(customerGrid.SelectedRows[0].Cells[1].Value));
+            OnTabSelectedIndexChanged(sender, e);
+        }
+
+        private void OnDeleteCustomerClick(object sender, EventArgs e)
+        {
+            long code = SelectedCode(customerGrid);
+            if (code == 0 || !Confirm("The customer and its documents will be removed for good. Continue?"))
+                return;
+            if (new CustomerData.CustomerDatabase().PurgeCustomer(code))
+                new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option03, "Customer : " + Convert.ToString(customerGrid.SelectedRows[0].Cells[1].Value));
+            OnTabSelectedIndexChanged(sender, e);
+        }
+
+        private void ShowCustomerDocumentsClick(object sender, EventArgs e)
+        {
+            long customerCode = customerComboBox.SelectedValue == null ? 0 : Convert.ToInt64(customerComboBox.SelectedValue);
+            ArchiveGrid.DataSource = new DocumentStore.DocumentRepository().GetDeletedDocuments(customerCode, DateOperator(filterUserComboBox), DateFilterPicker.Value);
+            ArchiveGrid.Columns[0].Visible = false;
+        }
+
+        private void RestoreArchivedClick(object sender, EventArgs e)
+        {
+            DocumentStore.DocumentRepository documents = new DocumentStore.DocumentRepository();
+            foreach (DataGridViewRow row in ArchiveGrid.SelectedRows)
+                if (documents.RestoreDocument(Convert.ToInt64(row.Cells[0].Value)))
+                    new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option29, "Document : " + Convert.ToString(row.Cells[1].Value));
+            ShowCustomerDocumentsClick(sender, e);
+        }
+
+        private void DeleteArchivedClick(object sender, EventArgs e)
+        {
+            if (ArchiveGrid.SelectedRows.Count == 0 || !Confirm("Are you sure to delete selected record/s?"))
+                return;
+            DocumentStore.DocumentRepository documents = new DocumentStore.DocumentRepository();
+            foreach (DataGridViewRow row in ArchiveGrid.SelectedRows)
+                if (documents.DeleteDocument(Convert.ToInt64(row.Cells[0].Value), true))
+                    new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option25, "Document : " + Convert.ToString(row.Cells[1].Value));
+            ShowCustomerDocumentsClick(sender, e);
+        }
+
+        private void LoadStructureGrid(object sender, EventArgs e)
+        {
+            structureGrid.DataSource = new DataAccess.StructureRepository().GetDeletedStructures(DateOperator(filterStatusComboBox), toDatePicker.Value);
+            structureGrid.Columns[0].Visible = false;
+        }
+
+        private void OnRestoreStructureClick(object sender, EventArgs e)
+        {
+            long code = SelectedCode(structureGrid);
+            if (code != 0 && new DataAccess.StructureRepository().RestoreStructure(code))
+                new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option43, "Structure : " + Convert.ToString(structureGrid.SelectedRows[0].Cells[1].Value));
+            LoadStructureGrid(sender, e);
+        }
+
+        private void OnDeleteStructureClick(object sender, EventArgs e)
+        {
+            long code = SelectedCode(structureGrid);
+            if (code == 0 || !Confirm("The structure and its documents will be removed for good. Continue?"))
+                return;
+            if (new DataAccess.StructureRepository().PurgeStructure(code))
+                new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option38, "Structure : " + Convert.ToString(structureGrid.SelectedRows[0].Cells[1].Value));
+            LoadStructureGrid(sender, e);
+        }
+
+        private void LoadDateFilteredGrid(object sender, EventArgs e)
+        {
+            DocumentGrid2.DataSource = new DocumentManagement.DocumentRepository().GetDocumentHistory(DateOperator(filterRoleComboBox), fromDatePicker.Value.ToString("MM/dd/yyyy"));
+            if (DocumentGrid2.Columns.Count > 0)
+                DocumentGrid2.Columns[0].Visible = false;
+        }
+
+        private void RestoreDocumentsClick(object sender, EventArgs e)
+        {
+            DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
+            foreach (DataGridViewRow row in DocumentGrid2.SelectedRows)
+                if (documents.RestoreDocument(Convert.ToInt64(row.Cells[0].Value)))
+                    new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option30, "Document : " + Convert.ToString(row.Cells[1].Value));
+            LoadDateFilteredGrid(sender, e);
+        }
+
+        private void DeleteDocumentsClick(object sender, EventArgs e)
+        {
+            if (DocumentGrid2.SelectedRows.Count == 0 || !Confirm("Are you sure to delete selected record/s?"))
+                return;
+            DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
+            foreach (DataGridViewRow row in DocumentGrid2.SelectedRows)
+                if (documents.PurgeDocument(Convert.ToInt64(row.Cells[0].Value)))
+                    new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option26, "Document : " + Convert.ToString(row.Cells[1].Value));
+            LoadDateFilteredGrid(sender, e);
+        }
+
+        // Opening a document needs the document viewer, which is not in the program yet.
+        private void OpenDocument(DataGridView grid, int rowIndex)
+        {
+            Utilities.DoNothing();
+        }
+
+        private void ReceivedGridCellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            OpenDocument(ArchiveGrid, e.RowIndex);
+        }
+
+        private void SentGridCellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            OpenDocument(DocumentGrid2, e.RowIndex);
+        }
+        #endregion
+
+        #region Rejected documents
+        private void RefreshDocumentGrid(object sender, EventArgs e)
+        {
+            long customerCode = SectionCombo.SelectedValue == null ? 0 : Convert.ToInt64(SectionCombo.SelectedValue);
+            DocumentGrid.DataSource = new DocumentStore.DocumentRepository().GetRejectedDocuments(customerCode, DateOperator(DateOperatorCombo), CutoffDatePicker.Value);
+            DocumentGrid.Columns[0].Visible = false;
+        }
+
+        private void LoadRejectedGeneral()
+        {
+            SecondaryGrid.DataSource = new DocumentManagement.DocumentRepository().GetRejectedDocuments();
+            if (SecondaryGrid.Columns.Count > 0)
+                SecondaryGrid.Columns[0].Visible = false;
+        }
+
+        private void ApproveSelectedDocument(object sender, EventArgs e)
+        {
+            DocumentStore.DocumentRepository documents = new DocumentStore.DocumentRepository();
+            foreach (DataGridViewRow row in DocumentGrid.SelectedRows)
+                if (documents.ApproveDocument(Convert.ToInt64(row.Cells[0].Value), NoteBox.Text.Trim()))
+                    new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option27, "Document : " + Convert.ToString(row.Cells[1].Value));
+            NoteBox.Clear();
+            RefreshDocumentGrid(sender, e);
+        }
+
+        private void DeleteCustomerDocumentClick(object sender, EventArgs e)
+        {
+            if (DocumentGrid.SelectedRows.Count == 0 || !Confirm("Are you sure to delete selected record/s?"))
+                return;
+            DocumentStore.DocumentRepository documents = new DocumentStore.DocumentRepository();
+            foreach (DataGridViewRow row in DocumentGrid.SelectedRows)
+                if (documents.DeleteDocument(Convert.ToInt64(row.Cells[0].Value), false))
+                    new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option23, "Document : " + Convert.ToString(row.Cells[1].Value));
+            RefreshDocumentGrid(sender, e);
+        }
+
+        private void OnApproveDocumentClick(object sender, EventArgs e)
+        {
+            DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
+            foreach (DataGridViewRow row in SecondaryGrid.SelectedRows)
+                if (documents.ApproveDocument(Convert.ToInt64(row.Cells[0].Value), remarksTextBox.Text.Trim()))
+                    new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option27, "Document : " + Convert.ToString(row.Cells[1].Value));
+            remarksTextBox.Clear();
+            LoadRejectedGeneral();
+        }
+
+        private void DeleteRecordsClick(object sender, EventArgs e)
+        {
+            if (SecondaryGrid.SelectedRows.Count == 0 || !Confirm("Are you sure to delete selected record/s?"))
+                return;
+            DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
+            foreach (DataGridViewRow row in SecondaryGrid.SelectedRows)
+                if (documents.DeleteDocument(Convert.ToInt64(row.Cells[0].Value), false))
+                    new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option24, "Document : " + Convert.ToString(row.Cells[1].Value));
+            LoadRejectedGeneral();
+        }
+
+        private void ActivateMainGrid(object sender, EventArgs e)
+        {
+            activeGrid = DocumentGrid;
+        }
+
+        private void ActivateSecondaryGrid(object sender, EventArgs e)
+        {
+            activeGrid = SecondaryGrid;
+        }
+
+        private void MainGridMouseDown(object sender, MouseEventArgs e)
+        {
+            activeGrid = DocumentGrid;
+            if (e.Button == MouseButtons.Right && DocumentGrid.SelectedRows.Count > 0)
+                MainContextMenu.Show(DocumentGrid, e.Location);
+        }
+
+        private void SecondaryGridMouseDown(object sender, MouseEventArgs e)
+        {
+            activeGrid = SecondaryGrid;
+            if (e.Button == MouseButtons.Right && SecondaryGrid.SelectedRows.Count > 0)
+                MainContextMenu.Show(SecondaryGrid, e.Location);
+        }
+
+        private void OpenNotes(object sender, EventArgs e)
+        {
+            if (activeGrid == null || activeGrid.SelectedRows.Count == 0)
+                return;
+            DataGridViewRow row = activeGrid.SelectedRows[0];
+            MessageBox.Show(Convert.ToString(row.Cells[row.Cells.Count - 1].Value), Convert.ToString(row.Cells[1].Value), MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        private void MainGridCellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            OpenDocument(DocumentGrid, e.RowIndex);
+        }
+
+        private void SecondaryGridCellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            OpenDocument(SecondaryGrid, e.RowIndex);
+        }
+        #endregion
+
+        #region Action log
+        private void LoadLogFilters()
+        {
+            DataTable users = new RightsData.UserStore().GetUsers();
+            DataRow all = users.NewRow();
+            all["UserCode"] = 0;
+            all["LoginName"] = "";
+            users.Rows.InsertAt(all, 0);
+            UserCombo.DataSource = users;
+            UserCombo.DisplayMember = "LoginName";
+            UserCombo.ValueMember = "UserCode";
+        }
+
+        private void TypeFilterChanged(object sender, EventArgs e)
+        {
+            actionDatePicker.Enabled = ComparisonCombo.SelectedIndex > 0;
+        }
+
+        private void NameFilterChanged(object sender, EventArgs e)
+        {
+            RowCountLabel.Text = "";
+        }
+
+        private void UserComboChanged(object sender, EventArgs e)
+        {
+            RowCountLabel.Text = "";
+        }
+
+        private void SearchActionLog(object sender, EventArgs e)
+        {
+            try
+            {
+                long userCode = UserCombo.SelectedValue == null ? 0 : Convert.ToInt64(UserCombo.SelectedValue);
+                // the list starts with an empty entry, then the operations in their order
+                string action = ActionCombo.SelectedIndex <= 0 ? "" : ((ActionLogging.ActionLogger.ActionLogOperation)(ActionCombo.SelectedIndex - 1)).ToString();
+                ActionLogGrid.DataSource = new ActionLogging.ActionLogger().SelectLogs(userCode, action, DateOperator(ComparisonCombo), actionDatePicker.Value.ToString("MM/dd/yyyy"));
+                RowCountLabel.Text = ActionLogGrid.Rows.Count.ToString();
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.addNewLogEntry("", Utilities.DecodeBase64Unicode("QQBkAG0AaQBuAGkAcwB0AHIAYQB0AGkAbwBuAA=="), "SearchActionLog", ex.Message);
+            }
+        }
+
+        private void DeleteSelectedLogs(object sender, EventArgs e)
+        {
+            if (ActionLogGrid.SelectedRows.Count == 0 || !Confirm("Are you sure to delete selected record/s?"))
+                return;
+            ActionLogging.ActionLogger logger = new ActionLogging.ActionLogger();
+            foreach (DataGridViewRow row in ActionLogGrid.SelectedRows)
+                logger.DeleteLog(Convert.ToString(row.Cells[0].Value));
+            SearchActionLog(sender, e);
+        }
+        #endregion
+    }
+}

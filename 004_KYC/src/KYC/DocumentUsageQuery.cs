@@ -1,0 +1,4 @@
+namespace KYC
+{
+	class DocumentUsageQuery : JL4kBMIec9l5x2lJmX.DeleteCheckUtilities { }
+}

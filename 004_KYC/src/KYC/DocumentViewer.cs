@@ -1,0 +1,45 @@
+using System;
+using System.Windows.Forms;
+
+namespace KYC
+{
+	// An MDI child that shows one document (a temp file) in a Viewer. While it is open the document counts as in use
+	// (DocumentUse), so the cabinet neither opens nor deletes it again; closing lets the document and the file go.
+	public class DocumentViewer : Form
+	{
+		private Viewer viewer;
+		private long documentCode;
+		private int documentType;
+
+		// type: 0 personal, 1 customer, 2 general document.
+		public DocumentViewer(string path, long code, int type)
+		{
+			documentCode = code;
+			documentType = type;
+			viewer = new Viewer();
+			viewer.Dock = DockStyle.Fill;
+			viewer.DocumentPath = path;
+			viewer.DocumentCode = code;
+			viewer.DocumentType = type;
+			viewer.Editable = true;
+			Controls.Add(viewer);
+			Width = 900;
+			Height = 700;
+			new JL4kBMIec9l5x2lJmX.DeleteCheckUtilities().MarkDocumentInUse(code, type, Session.AppState.MaxRecordCount);
+			Load += new EventHandler(DocumentViewer_Load);
+			FormClosed += new FormClosedEventHandler(DocumentViewer_FormClosed);
+		}
+
+		private void DocumentViewer_Load(object sender, EventArgs e)
+		{
+			viewer.LoadFile();
+		}
+
+		private void DocumentViewer_FormClosed(object sender, FormClosedEventArgs e)
+		{
+			new JL4kBMIec9l5x2lJmX.DeleteCheckUtilities().ReleaseDocument(documentCode, documentType);
+			viewer.ClearFile();
+			viewer.CloseControl();
+		}
+	}
+}

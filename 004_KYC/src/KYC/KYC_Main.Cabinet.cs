@@ -1,0 +1,10 @@
+namespace KYC
+{
+    public partial class KYC_Main
+    {
+        partial void OpenCabinet()
+        {
+            ShowChild(new Structure());
+        }
+    }
+}

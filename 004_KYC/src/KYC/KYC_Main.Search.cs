@@ -1,0 +1,10 @@
+namespace KYC
+{
+    public partial class KYC_Main
+    {
+        partial void OpenSearch()
+        {
+            ShowChild(new Search());
+        }
+    }
+}

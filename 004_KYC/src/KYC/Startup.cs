@@ -1,0 +1,85 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+
+namespace KYC
+{
+    // The login window: the program's database from its setting, the user's login against the users the database holds,
+    // the user's rights and login seat. Closing it without a login ends the program.
+    public partial class Startup : Form
+    {
+        private bool loggedIn = false;
+
+        public Startup()
+        {
+            InitializeComponent();
+            Session.AppState.StatusText = Properties.Settings.Default.ConnectionString;
+        }
+
+        // Logs the user in; returns "" when the login is accepted, otherwise the reason it is refused.
+        internal string LogIn(string loginName, string password)
+        {
+            DataTable users = new DataTable();
+            try
+            {
+                LogMaintenance.LogMaintenanceTasks.ClearOldLogins();
+                using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
+                using (SqlDataAdapter adapter = new SqlDataAdapter("SELECT UserCode, DisplayName FROM KYCUsers WHERE LoginName = @LoginName AND Password = @Password AND Active = 1", connection))
+                {
+                    adapter.SelectCommand.Parameters.AddWithValue("@LoginName", loginName);
+                    adapter.SelectCommand.Parameters.AddWithValue("@Password", LogicData.Encryption.EncryptString(password));
+                    adapter.Fill(users);
+                }
+            }
+            catch (SqlException ex)
+            {
+                return "The database cannot be reached: " + ex.Message;
+            }
+            if (users.Rows.Count == 0)
+                return "Wrong login name or password.";
+            long userCode = Convert.ToInt64(users.Rows[0]["UserCode"]);
+            LogMaintenance.LogMaintenanceTasks seats = new LogMaintenance.LogMaintenanceTasks();
+            if (seats.HasLoginRecords(userCode))
+                return "This user is logged in already.";
+            if (seats.GetLoginNames().Rows.Count >= Properties.Settings.Default.LoginSeats)
+                return "No free login seat: " + Properties.Settings.Default.LoginSeats + " users are logged in.";
+            Session.AppState.UserName = loginName;
+            Session.AppState.MaxRecordCount = userCode;
+            Session.AppState.ServerName = Convert.ToString(users.Rows[0]["DisplayName"]);
+            new Security.PermissionLoader().LoadPermissions(userCode);
+            // The user's login seat; KYC_Main keeps its time fresh and removes it on close.
+            using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
+            using (SqlCommand command = new SqlCommand("INSERT INTO LoginUser(UserCode, LoginDateTime) VALUES(@UserCode, getdate())", connection))
+            {
+                command.Parameters.AddWithValue("@UserCode", userCode);
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+            return "";
+        }
+
+        private void btnLogin_Click(object sender, EventArgs e)
+        {
+            string refusal = LogIn(txtLoginName.Text.Trim(), txtPassword.Text);
+            if (refusal != "")
+            {
+                MessageBox.Show(refusal, Text, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return;
+            }
+            loggedIn = true;
+            Close();
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void Startup_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (!loggedIn)
+                Environment.Exit(0);
+        }
+    }
+}

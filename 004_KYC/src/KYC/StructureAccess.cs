@@ -1,0 +1,65 @@
+using System;
+using System.Windows.Forms;
+using Session;
+
+namespace KYC
+{
+    // The structure checks both the cabinet (Structure) and CustomerDetails use, moved here from CustomerDetails.
+    internal static partial class StructureAccess
+    {
+        /// <summary>
+        /// CheckifNodeExistsinList check if the parentnode contains a childnode containg the given key(node name or 
+        /// in our case structure code)
+        /// </summary>
+        /// <param name="ParentNode"></param>
+        /// <param name="NodeKey"></param>
+        /// <returns></returns>
+        public static bool CheckifNodeExistsinList(TreeNode ParentNode, string NodeKey)
+        {
+            bool blnresults = false;
+            TreeNode[] tnsarry = ParentNode.Nodes.Find(NodeKey, false);
+            if (tnsarry.Length == 0)
+                blnresults = false;
+            else
+                blnresults = true;
+
+            return blnresults;
+        }
+        public static bool CanAccess(long StructureCode)
+        {
+            bool strcanaccess = false;
+            try
+            {
+                DataAccess2.StructureRepository acg = new DataAccess2.StructureRepository();
+                string access_ids = acg.GetStructureValue(StructureCode);
+                if (access_ids != "")
+                {
+                    string[] arrids = access_ids.Split(new char[] { ',' });
+                    for (int i = 0; i < arrids.Length; i++)
+                        if (AppState.MaxRecordCount == Convert.ToInt64(arrids[i]) || AppState.UserName == Utilities.DecodeBase64Unicode("TQBBAFMAVABFAFIAVQBTAEUAUgA="))
+                        {
+
+                            strcanaccess = true;
+                            break;
+                        }
+                    if (strcanaccess == false)
+                    {
+                        MessageBox.Show(Utilities.DecodeBase64Unicode("WQBvAHUAIABkAG8AIABuAG8AdAAgAGgAYQB2AGUAIABwAGUAcgBtAGkAcwBzAGkAbwBuACAAdABvACAAYQBjAGMAZQBzAHMAIAB0AGgAaQBzACAAcwB0AHIAdQBjAHQAdQByAGUALgA="), Utilities.DecodeBase64Unicode(""), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        strcanaccess = false;
+                    }
+                }
+                else
+                    strcanaccess = true;           
+
+                return strcanaccess;
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.addNewLogEntry(Utilities.DecodeBase64Unicode("SwBZAEMA"),
+                Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAEQAZQB0AGEAaQBsAHMA"), Utilities.DecodeBase64Unicode(""), ex.Message);
+
+                return strcanaccess;
+            }
+        }
+    }
+}

@@ -1,0 +1,57 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace PersonnelRecords
+{
+	// Each user's own folders for personal documents (PersonalStructure table).
+	internal class PersonnelStore
+	{
+		public bool AddStructure(string unicode, string structureName, long parentCode)
+		{
+			return Execute("INSERT INTO PersonalStructure(Unicode,StructureName,ParentCode,UserCode,CreationDate) VALUES(@p0,@p1,@p2,@p3,getdate())", unicode, structureName, parentCode, Session.AppState.MaxRecordCount) > 0;
+		}
+
+		public bool HasStructureName(string structureName, long parentCode)
+		{
+			return Convert.ToInt64(Query("SELECT COUNT(*) FROM PersonalStructure WHERE StructureName = @p0 AND ParentCode = @p1 AND UserCode = @p2", structureName, parentCode, Session.AppState.MaxRecordCount).Rows[0][0]) > 0;
+		}
+
+		public long ParseUnicodeCode(string unicode)
+		{
+			DataTable table = Query("SELECT StructureCode FROM PersonalStructure WHERE Unicode = @p0", unicode);
+			return table.Rows.Count == 0 ? 0L : Convert.ToInt64(table.Rows[0][0]);
+		}
+
+		// The current user's folders under parentCode. Columns: StructureCode, StructureName.
+		public DataTable FindStructureByUserCode(long parentCode)
+		{
+			return Query("SELECT StructureCode, StructureName FROM PersonalStructure WHERE ParentCode = @p0 AND UserCode = @p1 ORDER BY StructureName", parentCode, Session.AppState.MaxRecordCount);
+		}
+
+		private static DataTable Query(string sql, params object[] values)
+		{
+			using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
+			using (SqlDataAdapter adapter = new SqlDataAdapter(sql, connection))
+			{
+				for (int i = 0; i < values.Length; i++)
+					adapter.SelectCommand.Parameters.AddWithValue("@p" + i, values[i]);
+				DataTable table = new DataTable();
+				adapter.Fill(table);
+				return table;
+			}
+		}
+
+		private static int Execute(string sql, params object[] values)
+		{
+			using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
+			using (SqlCommand command = new SqlCommand(sql, connection))
+			{
+				for (int i = 0; i < values.Length; i++)
+					command.Parameters.AddWithValue("@p" + i, values[i]);
+				connection.Open();
+				return command.ExecuteNonQuery();
+			}
+		}
+	}
+}

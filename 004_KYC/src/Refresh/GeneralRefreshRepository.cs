@@ -1,0 +1,49 @@
+using System.Data;
+using System.Data.SqlClient;
+
+namespace Refresh
+{
+	// Reads the general-structure change feed (GeneralRefresh rows: RefreshCode, StructureCode, ParentCode, UserCode,
+	// Operation).
+	internal class GeneralRefreshRepository
+	{
+		public long GetLatestVersion()
+		{
+			object value = new DatabaseHelper().GetScalar("SELECT MAX(RefreshCode) FROM GeneralRefresh");
+			return System.Convert.ToString(value) == "" ? 0L : System.Convert.ToInt64(value);
+		}
+
+		public DataTable GetRowsSince(long refreshCode)
+		{
+			return Query("SELECT RefreshCode, StructureCode, ParentCode, UserCode, Operation FROM GeneralRefresh WHERE RefreshCode > @p0 ORDER BY RefreshCode", refreshCode);
+		}
+
+		// Records a change for the other running cabinets: operation as Structure compares it.
+		public void AddChange(long structureCode, long parentCode, string operation)
+		{
+			using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
+			using (SqlCommand command = new SqlCommand("INSERT INTO GeneralRefresh(StructureCode, ParentCode, UserCode, Operation) VALUES(@StructureCode, @ParentCode, @UserCode, @Operation)", connection))
+			{
+				command.Parameters.AddWithValue("@StructureCode", structureCode);
+				command.Parameters.AddWithValue("@ParentCode", parentCode);
+				command.Parameters.AddWithValue("@UserCode", Session.AppState.MaxRecordCount);
+				command.Parameters.AddWithValue("@Operation", operation);
+				connection.Open();
+				command.ExecuteNonQuery();
+			}
+		}
+
+		private static DataTable Query(string sql, params object[] values)
+		{
+			using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
+			using (SqlDataAdapter adapter = new SqlDataAdapter(sql, connection))
+			{
+				for (int i = 0; i < values.Length; i++)
+					adapter.SelectCommand.Parameters.AddWithValue("@p" + i, values[i]);
+				DataTable table = new DataTable();
+				adapter.Fill(table);
+				return table;
+			}
+		}
+	}
+}

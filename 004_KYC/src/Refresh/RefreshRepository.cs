@@ -1,0 +1,47 @@
+using System.Data;
+using System.Data.SqlClient;
+
+namespace Refresh
+{
+	// Reads the customer change feed (CustomerRefresh rows: RefreshCode, CustomerCode, UserCode, Operation).
+	internal class RefreshRepository
+	{
+		public long GetLatestVersion()
+		{
+			object value = new DatabaseHelper().GetScalar("SELECT MAX(RefreshCode) FROM CustomerRefresh");
+			return System.Convert.ToString(value) == "" ? 0L : System.Convert.ToInt64(value);
+		}
+
+		public DataTable GetRowsSince(long refreshCode)
+		{
+			return Query("SELECT RefreshCode, CustomerCode, UserCode, Operation FROM CustomerRefresh WHERE RefreshCode > @p0 ORDER BY RefreshCode", refreshCode);
+		}
+
+		// Records a change for the other running cabinets: operation as Structure compares it.
+		public void AddChange(long customerCode, string operation)
+		{
+			using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
+			using (SqlCommand command = new SqlCommand("INSERT INTO CustomerRefresh(CustomerCode, UserCode, Operation) VALUES(@CustomerCode, @UserCode, @Operation)", connection))
+			{
+				command.Parameters.AddWithValue("@CustomerCode", customerCode);
+				command.Parameters.AddWithValue("@UserCode", Session.AppState.MaxRecordCount);
+				command.Parameters.AddWithValue("@Operation", operation);
+				connection.Open();
+				command.ExecuteNonQuery();
+			}
+		}
+
+		private static DataTable Query(string sql, params object[] values)
+		{
+			using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
+			using (SqlDataAdapter adapter = new SqlDataAdapter(sql, connection))
+			{
+				for (int i = 0; i < values.Length; i++)
+					adapter.SelectCommand.Parameters.AddWithValue("@p" + i, values[i]);
+				DataTable table = new DataTable();
+				adapter.Fill(table);
+				return table;
+			}
+		}
+	}
+}

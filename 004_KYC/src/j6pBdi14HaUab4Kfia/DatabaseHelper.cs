@@ -1,0 +1,4 @@
+namespace j6pBdi14HaUab4Kfia
+{
+	class DatabaseHelper : global::DatabaseHelper { }
+}

@@ -1,0 +1,167 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+// The Administration form's tabs, driven through its own handlers against the SQL Server stand-in.
+public class AdministrationTests : IDisposable
+{
+    readonly KYC.Administration.Administration form;
+    readonly Timer answer = new Timer { Interval = 50 };
+
+    public AdministrationTests()
+    {
+        Session.AppState.StatusText = KYC.Properties.Settings.Default.ConnectionString;
+        form = new KYC.Administration.Administration();
+        form.Show();
+        // every message box the handlers show is answered Yes
+        answer.Tick += (s, e) => { foreach (Form open in Application.OpenForms.Cast<Form>().ToArray()) if (open != form && open.Modal) open.DialogResult = DialogResult.Yes; };
+        answer.Start();
+    }
+
+    public void Dispose()
+    {
+        answer.Dispose();
+        form.Dispose();
+    }
+
+    T Control<T>(string name) => (T)typeof(KYC.Administration.Administration).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+    void Handle(string handler) => typeof(KYC.Administration.Administration).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(EventArgs) }, null).Invoke(form, new object[] { form, EventArgs.Empty });
+
+    void Tab(string tab) => Control<TabControl>("adminTabs").SelectedTab = Control<TabPage>(tab);
+
+    static DataGridViewRow Select(DataGridView grid, Func<DataGridViewRow, bool> which)
+    {
+        grid.ClearSelection();
+        DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(which);
+        if (row != null)
+            row.Selected = true;
+        return row;
+    }
+
+    static string Unique(string prefix) => prefix + DateTime.Now.Ticks % 100000000;
+
+    DataGridViewRow UserRow(string login)
+    {
+        Handle("SearchCheckChanged");
+        return Select(Control<DataGridView>("UserGrid"), r => Convert.ToString(r.Cells["LoginName"].Value) == login);
+    }
+
+    [Fact]
+    public void UserIsSavedEditedAndDeletedButNotTheLoggedInOne()
+    {
+        string login = Unique("user");
+        Tab("usersTab");
+        Control<CheckBox>("searchAllCheckBox").Checked = true;
+        Control<TextBox>("firstNameTextBox").Text = "Ann";
+        Control<TextBox>("displayNameTextBox").Text = "Ann " + login;
+        Control<TextBox>("loginNameTextBox").Text = login;
+        Control<TextBox>("passwordTextBox").Text = "secret";
+        Control<TextBox>("confirmPasswordTextBox").Text = "secret";
+        Handle("SaveUserClick");
+        Assert.NotNull(UserRow(login));
+
+        Handle("OnEditUserClick");
+        Control<TextBox>("displayNameTextBox").Text = "Ann Edited";
+        Handle("SaveUserClick");
+        Assert.Equal("Ann Edited", new RightsData.UserStore().GetUserNameById(Convert.ToInt64(new RightsData.UserStore().GetUserIdByLogin(login))));
+
+        Security.PermissionLoader.Permission02 = true;
+        Session.AppState.UserName = login;
+        UserRow(login);
+        Handle("DeleteUser");
+        Assert.NotNull(UserRow(login));
+
+        Session.AppState.UserName = "someone else";
+        Handle("DeleteUser");
+        Assert.Null(UserRow(login));
+    }
+
+    [Fact]
+    public void InspectionIsAddedEditedUnderItsLockAndDeleted()
+    {
+        string name = Unique("insp");
+        new CustomerStructures.CustomerStructureRepository().InsertRecord(name + "s", "", 0, 0);
+        RightsData.UserStore users = new RightsData.UserStore();
+        users.InsertUser("Ins", "", "Ins " + name, name + "u", "pw", "", "", "", true);
+        Session.AppState.MaxRecordCount = Convert.ToInt64(users.GetUserIdByLogin(name + "u"));
+        Session.AppState.ServerName = "Ins " + name;
+        Tab("inspectionTab");
+        CheckedListBox structures = Control<CheckedListBox>("structuresCheckedList"), people = Control<CheckedListBox>("usersCheckedList");
+        structures.SetItemChecked(structures.Items.IndexOf(name + "s"), true);
+        people.SetItemChecked(people.Items.IndexOf(name + "u"), true);
+        Control<TextBox>("inspectionNameTextBox").Text = name;
+        Control<DateTimePicker>("endDatePicker").Value = DateTime.Now.AddDays(5);
+        Handle("SaveRecord");
+        DataGridView grid = Control<DataGridView>("inspectionGrid");
+        Func<DataGridViewRow, bool> ours = r => r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value) == name);
+        DataGridViewRow row = Select(grid, ours);
+        Assert.NotNull(row);
+
+        long code = Convert.ToInt64(row.Cells[0].Value);
+        JL4kBMIec9l5x2lJmX.SettingsManager locks = new JL4kBMIec9l5x2lJmX.SettingsManager();
+        string table = "Inspection", key = "InspectionID";
+        locks.RecordSettingChange(table, key, code, 1);
+        Handle("RecordsSelectionChanged");
+        Assert.False(Control<bool>("isEditing"));
+
+        locks.ClearSettingEditMode(table, key, code);
+        Select(grid, ours);
+        Handle("RecordsSelectionChanged");
+        Assert.True(Control<bool>("isEditing"));
+        Assert.Equal(1, Convert.ToInt32(locks.GetModifierNames(table, key, code).Rows[0][0]));
+        Control<TextBox>("inspectionNameTextBox").Text = name + "e";
+        Handle("SaveRecord");
+        Assert.Equal(0, Convert.ToInt32(locks.GetModifierNames(table, key, code).Rows[0][0]));
+        Assert.NotNull(Select(grid, r => r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value) == name + "e")));
+
+        Handle("DeleteRecord");
+        Assert.Equal(0, locks.GetModifierNames(table, key, code).Rows.Count);
+    }
+
+    [Fact]
+    public void DeletedDocumentIsRestoredAndRejectedDocumentApproved()
+    {
+        DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
+        string unicode = Session.AppState.GetCurrentTimeStamp();
+        documents.InsertDocumentFromBytes(unicode, unicode + ".pdf", new byte[] { 1, 2 }, 1, DateTime.Now.ToString("MM/dd/yyyy"), "Tests");
+        long code = documents.GetDocumentCodeByUnicode(unicode);
+        documents.DeleteDocument(code, false);
+        Tab("deletedTab");
+        Select(Control<DataGridView>("DocumentGrid2"), r => Convert.ToInt64(r.Cells[0].Value) == code);
+        Handle("RestoreDocumentsClick");
+        Assert.DoesNotContain(Control<DataGridView>("DocumentGrid2").Rows.Cast<DataGridViewRow>(), r => Convert.ToInt64(r.Cells[0].Value) == code);
+
+        documents.RejectDocument(code, "blurred");
+        Tab("rejectedTab");
+        Select(Control<DataGridView>("SecondaryGrid"), r => Convert.ToInt64(r.Cells[0].Value) == code);
+        Control<TextBox>("remarksTextBox").Text = "fine now";
+        Handle("OnApproveDocumentClick");
+        Assert.False(documents.IsDocumentRejected(code));
+    }
+
+    [Fact]
+    public void ActionLogIsFilteredByUserAndDate()
+    {
+        RightsData.UserStore users = new RightsData.UserStore();
+        string login = Unique("log");
+        users.InsertUser("Log", "", "Log " + login, login, "pw", "", "", "", true);
+        Session.AppState.MaxRecordCount = Convert.ToInt64(users.GetUserIdByLogin(login));
+        new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option15, "Login ID : " + login);
+        Tab("actionLogTab");
+        ComboBox user = Control<ComboBox>("UserCombo"), when = Control<ComboBox>("ComparisonCombo");
+        user.SelectedValue = Session.AppState.MaxRecordCount;
+        when.SelectedIndex = 1;
+        Control<DateTimePicker>("actionDatePicker").Value = DateTime.Now;
+        Handle("SearchActionLog");
+        DataGridView grid = Control<DataGridView>("ActionLogGrid");
+        Assert.Equal(1, grid.Rows.Count);
+
+        when.SelectedIndex = 2;
+        Handle("SearchActionLog");
+        Assert.Equal(0, grid.Rows.Count);
+    }
+}

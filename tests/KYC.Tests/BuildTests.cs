@@ -1,7 +1,0 @@
-using Xunit;
-
-public class BuildTests
-{
-    [Fact]
-    public void Runs() { Assert.True(true); }
-}

@@ -1,0 +1,73 @@
+using System;
+using System.Data;
+using System.Linq;
+using Xunit;
+
+// The folder data classes (general, personal, password) against the SQL Server stand-in.
+public class FolderDataTests
+{
+	readonly string name = "F" + Guid.NewGuid().ToString("N").Substring(0, 12);
+
+	public FolderDataTests()
+	{
+		Session.AppState.StatusText = KYC.Properties.Settings.Default.ConnectionString;
+		Session.AppState.MaxRecordCount = 7002;
+	}
+
+	[Fact]
+	public void GeneralFolderIsAddedFoundAndDeleted()
+	{
+		DataAccess.StructureRepository folders = new DataAccess.StructureRepository();
+		Assert.True(folders.InsertStructure(name, name, 0, "General"));
+		long code = folders.GetStructureCode(name);
+		Assert.True(folders.StructureNameExists(name, 0));
+		Assert.False(folders.StructureNameExists(name, code));
+		Assert.Equal(name, folders.GetStructureName(0, code));
+		Assert.True(folders.InsertStructure(name + "c", name + "c", code, "General\\" + name));
+		Assert.True(folders.HasActiveChildStructures(code));
+		Assert.Equal(name + "c", folders.GetChildStructures(code).Rows[0][1]);
+		Assert.False(folders.IsStructureReadOnly(code));
+		folders.DeleteStructure(folders.GetStructureCode(name + "c"), "General\\" + name);
+		Assert.False(folders.HasActiveChildStructures(code));
+		Assert.Empty(folders.GetActiveChildStructures(code).Rows);
+	}
+
+	[Fact]
+	public void OnlyDocumentsNotDeletedKeepAFolderInUse()
+	{
+		DataAccess.StructureRepository folders = new DataAccess.StructureRepository();
+		folders.InsertStructure(name, name, 0, "General");
+		long code = folders.GetStructureCode(name);
+		Assert.False(folders.HasActiveDocuments(code));
+		DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
+		string unicode = Session.AppState.GetCurrentTimeStamp();
+		Assert.True(documents.InsertDocumentFromBytes(unicode, name + ".tif", new byte[] { 1 }, code, "12/01/2026", "General"));
+		Assert.True(folders.HasActiveDocuments(code));
+		documents.DeleteDocument(documents.GetDocumentCodeByUnicode(unicode), false);
+		Assert.False(folders.HasActiveDocuments(code));
+	}
+
+	[Fact]
+	public void PersonalFoldersAreTheirOwnersOnly()
+	{
+		PersonnelRecords.PersonnelStore folders = new PersonnelRecords.PersonnelStore();
+		Assert.True(folders.AddStructure(name, name, 0));
+		long code = folders.ParseUnicodeCode(name);
+		Assert.True(folders.HasStructureName(name, 0));
+		Assert.Contains(code, folders.FindStructureByUserCode(0).Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r[0])));
+		Session.AppState.MaxRecordCount = 7003;
+		Assert.False(folders.HasStructureName(name, 0));
+		Assert.DoesNotContain(code, folders.FindStructureByUserCode(0).Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r[0])));
+		Assert.Equal(0L, folders.ParseUnicodeCode(name + "x"));
+	}
+
+	[Fact]
+	public void PasswordIsAskedOnlyForAFolderThatHasOne()
+	{
+		long code = DateTime.Now.Ticks % 1000000000;
+		PasswordSecurity.PasswordStore passwords = new PasswordSecurity.PasswordStore();
+		Assert.False(passwords.PasswordExists(code));
+		Assert.True(passwords.SetPassword(code, "secret"));
+		Assert.True(passwords.PasswordExists(code));
+	}
+}

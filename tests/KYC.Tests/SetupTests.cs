@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using Xunit;
+
+// 001's setup dialog against the SQL Server stand-in.
+public class SetupTests
+{
+	[Fact]
+	public void CreatesTheDatabaseThatTheProgramUses()
+	{
+		string name = "KYCSetup" + DateTime.Now.Ticks;
+		List<string> messages = new List<string>();
+		CreateDatabase.InstanceName dialog = new CreateDatabase.InstanceName();
+		dialog.setMessage += messages.Add;
+		Assert.True(dialog.CreateDatabase("127.0.0.1,1433", name, "sa", "sa"));
+		Assert.Contains(messages, m => m.Contains("is created"));
+		string saved = Session.AppState.StatusText;
+		try
+		{
+			Session.AppState.StatusText = "Data Source=127.0.0.1,1433;Initial Catalog=" + name + ";User ID=sa;Password=sa";
+			Assert.Equal(1, Convert.ToInt32(new DatabaseHelper().GetScalar("select count(*) from KYCUsers")));
+		}
+		finally
+		{
+			Session.AppState.StatusText = saved;
+		}
+	}
+
+	[Fact]
+	public void UnreachableServerIsReported()
+	{
+		List<string> messages = new List<string>();
+		CreateDatabase.InstanceName dialog = new CreateDatabase.InstanceName();
+		dialog.setMessage += messages.Add;
+		Assert.False(dialog.CreateDatabase("127.0.0.1,1", "KYC", "sa", "sa"));
+		Assert.Contains(messages, m => m.Contains("cannot be used"));
+	}
+}
