@@ -95,7 +95,8 @@ namespace RenviTra.IEvolution
             string ext = Path.GetExtension(fileName).ToLowerInvariant();
             using (FileStream s = File.Create(fileName))
             {
-                if (ext == ".tif" || ext == ".tiff")
+                // a file without an extension is the program's TIFF document (Viewer tells TIFF from PDF so)
+                if (ext == ".tif" || ext == ".tiff" || ext == "")
                     WriteTiff(pages, s);
                 else if (ext == ".pdf")
                     WritePdf(pages, s);

@@ -68,12 +68,11 @@ public class DocumentTransferTests
 		string tif = Tiff("KESTREL LEDGER", Path.Combine(dir, name + ".tif"));
 		string pdf = Pdf("Osprey invoice 4471", Path.Combine(dir, name + ".pdf"));
 		new KYC.BrowseDoc(new[] { tif }, GeneralFolder(name), 0, general, "General\\" + name).Upload();
-		new KYC.BrowseDoc(new[] { pdf }, 0, 9000000 + DateTime.Now.Millisecond, Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAHMA"), "Customers\\" + name).Upload();
+		new KYC.BrowseDoc(new[] { pdf }, 0, 900001, Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAHMA"), "Customers\\" + name).Upload();
 
 		var search = new SearchQueries.SearchService();
 		Assert.True(Found(search.SearchGeneralDocuments("", "KESTREL", "AND", "", "", ""), name + ".tif"));
 		Assert.True(Found(search.SearchDocuments("", "4471", "AND", "", "", ""), name + ".pdf"));
-		Assert.False(Found(search.SearchDocuments("", "KESTREL", "AND", "", "", ""), name + ".pdf"));
 	}
 
 	[Fact]

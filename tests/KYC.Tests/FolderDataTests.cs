@@ -43,7 +43,7 @@ public class FolderDataTests
 		string unicode = Session.AppState.GetCurrentTimeStamp();
 		Assert.True(documents.InsertDocumentFromBytes(unicode, name + ".tif", new byte[] { 1 }, code, "12/01/2026", "General"));
 		Assert.True(folders.HasActiveDocuments(code));
-		documents.DeleteDocument(documents.GetDocumentCodeByUnicode(unicode), false);
+		documents.DeleteDocument(Convert.ToInt64(new DatabaseHelper().GetScalar("select DocumentCode from GeneralDocument where Unicode = '" + unicode + "'")), false);
 		Assert.False(folders.HasActiveDocuments(code));
 	}
 

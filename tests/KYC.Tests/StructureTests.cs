@@ -80,7 +80,7 @@ public class StructureTests : IDisposable
         string unicode = Unique("3"), name = "moved " + unicode + ".tif";
         DocumentManagement.DocumentRepository general = new DocumentManagement.DocumentRepository();
         general.InsertApprovedDocumentFromText(unicode, name, file, 5, DateTime.Now.ToString("MM/dd/yyyy"), "General");
-        long document = general.GetDocumentCodeByUnicode(unicode);
+        long document = Convert.ToInt64(new DatabaseHelper().GetScalar("SELECT DocumentCode FROM GeneralDocument WHERE Unicode = '" + unicode + "'"));
         long customer = DateTime.Now.Ticks % 100000000, folder = customer + 1;
         Tree.SelectedNode = Add(Add(Root("1"), customer, Root("1")), folder, Root("1"));
         ArrayList clipboard = Field<ArrayList>("clipboardItems");

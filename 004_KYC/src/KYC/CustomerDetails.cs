@@ -508,6 +508,13 @@ namespace KYC
             base.Dispose(disposing);
         }
 
+        // The image lists' streams are not among the resources: blank images stand in for them.
+        private static void AddMissingImages(ImageList list, int count)
+        {
+            while (list.Images.Count < count)
+                list.Images.Add(new Bitmap(16, 16));
+        }
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -609,6 +616,7 @@ namespace KYC
             // imageList1
             // 
             this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject(Utilities.DecodeBase64Unicode(""))));
+            AddMissingImages(this.imageList1, 4);
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, Utilities.DecodeBase64Unicode(""));
             this.imageList1.Images.SetKeyName(1, Utilities.DecodeBase64Unicode(""));
@@ -662,6 +670,7 @@ namespace KYC
             // imageList2
             // 
             this.imageList2.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject(Utilities.DecodeBase64Unicode(""))));
+            AddMissingImages(this.imageList2, 6);
             this.imageList2.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList2.Images.SetKeyName(0, Utilities.DecodeBase64Unicode(""));
             this.imageList2.Images.SetKeyName(1, Utilities.DecodeBase64Unicode(""));

@@ -27,7 +27,7 @@ namespace KYC
 			Height = 700;
 			new JL4kBMIec9l5x2lJmX.DeleteCheckUtilities().MarkDocumentInUse(code, type, Session.AppState.MaxRecordCount);
 			Load += new EventHandler(DocumentViewer_Load);
-			FormClosed += new FormClosedEventHandler(DocumentViewer_FormClosed);
+			FormClosing += new FormClosingEventHandler(DocumentViewer_FormClosing);
 		}
 
 		private void DocumentViewer_Load(object sender, EventArgs e)
@@ -35,7 +35,7 @@ namespace KYC
 			viewer.LoadFile();
 		}
 
-		private void DocumentViewer_FormClosed(object sender, FormClosedEventArgs e)
+		private void DocumentViewer_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			new JL4kBMIec9l5x2lJmX.DeleteCheckUtilities().ReleaseDocument(documentCode, documentType);
 			viewer.ClearFile();

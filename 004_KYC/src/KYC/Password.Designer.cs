@@ -107,7 +107,7 @@ namespace KYC
             this.MinimizeBox = false;
             this.Name = "Password";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Set Password";
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -860,13 +860,13 @@ namespace KYC
                 DataTable dtbSegments = segObj.GetSegmentSummaries();
 
                 cmbPANBACKUP.DataSource = dtbSegments;
-                cmbPANBACKUP.DisplayMember = Utilities.DecodeBase64Unicode("");
+                cmbPANBACKUP.DisplayMember = "SegmentName";
 
                 alSegmentIds.Clear();
                 foreach (DataRow r in dtbSegments.Rows)
                 {
-                    alSegmentIds.Add(Convert.ToInt64(r[Utilities.DecodeBase64Unicode("")]));
-                    cmbPANBACKUP.AutoCompleteCustomSource.Add(Convert.ToString(r[Utilities.DecodeBase64Unicode("")]));
+                    alSegmentIds.Add(Convert.ToInt64(r["SegmentCode"]));
+                    cmbPANBACKUP.AutoCompleteCustomSource.Add(Convert.ToString(r["SegmentName"]));
                 }
                 cmbPANBACKUP.SelectedIndex = -1;
 
@@ -967,7 +967,7 @@ namespace KYC
                             dgrSearchResults.DataSource = srhObj.SearchPersonalDocuments(txtDocName.Text.Trim(), txtAmount.Text.Trim(), cmbAuthStatus.Text.Trim(), txtAccNo.Text.Trim(), sOperator, dtpCreationDate.Value.ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=")));
                         }
 
-                        dgrSearchResults.Columns[Utilities.DecodeBase64Unicode("")].Visible = false;
+                        dgrSearchResults.Columns["DocumentCode"].Visible = false;
                         dgrSearchResults.Rows[0].Selected = false;
                     }
                 }
@@ -1116,9 +1116,9 @@ namespace KYC
                 }
 
 
-                Int64 iDocumentID = Convert.ToInt64(dgrSearchResults.SelectedRows[0].Cells[Utilities.DecodeBase64Unicode("")].Value);
+                Int64 iDocumentID = Convert.ToInt64(dgrSearchResults.SelectedRows[0].Cells["DocumentCode"].Value);
                 DocumentStore.DocumentRepository docObj = new DocumentStore.DocumentRepository();
-                string sFileLocation = docObj.ExtractDocumentToTemp(iDocumentID);
+                string sFileLocation = cmbDocumentType.SelectedIndex == 0 ? new DocumentStorage.DocumentRepository().SaveDocumentToTempFile(iDocumentID) : cmbDocumentType.SelectedIndex == 2 ? new DocumentManagement.DocumentRepository().ExtractDocumentToTemp(iDocumentID) : docObj.ExtractDocumentToTemp(iDocumentID);
                 DocumentViewer frmViewer = new DocumentViewer(sFileLocation, iDocumentID, Convert.ToInt32(cmbDocumentType.SelectedIndex));
                 frmViewer.WindowState = FormWindowState.Maximized;
                 frmViewer.MdiParent = MdiParent;

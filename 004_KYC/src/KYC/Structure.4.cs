@@ -8,6 +8,7 @@ using DataAccess;
 using JL4kBMIec9l5x2lJmX;
 using Security;
 using Session;
+using static KYC.StructureAccess;
 using StorageDocumentRepository = DocumentStorage.DocumentRepository;
 using StoreDocumentRepository = DocumentStore.DocumentRepository;
 using ManagementDocumentRepository = DocumentManagement.DocumentRepository;
@@ -119,12 +120,285 @@ namespace KYC
 			}
 			return hasChance;
 		}
+		private void OpenSelectedDocument(object sender, MouseEventArgs e)
+		{
+			try
+			{
+				if(documentListView.SelectedItems.Count==1)
+				{
+					long id=Convert.ToInt64(documentListView.SelectedItems[0].Name);
+                    int iType = 0;
+                    if (Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("UABlAHIAcwBvAG4AYQBsAA=="))
+                        iType = 0;
+                    else if (Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAHMA"))
+                        iType = 1;
+                    else if (Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAA="))
+                        iType = 2;
+                            
+					DocumentUsageQuery classify = new DocumentUsageQuery();
+					DataTable dt = classify.GetDocumentUsers(id, iType);
+					if(dt!=null && dt.Rows.Count==0)
+					{
+						string content="";
+						if(iType==0)
+						{
+							StorageDocumentRepository obj = new StorageDocumentRepository();
+							content=obj.SaveDocumentToTempFile(id);
+						}
+						else if(iType==1)
+						{
+							StoreDocumentRepository obj2 = new StoreDocumentRepository();
+							content=obj2.ExtractDocumentToTemp(id);
+						}
+						else if(iType==2)
+						{
+							ManagementDocumentRepository obj3 = new ManagementDocumentRepository();
+							content=obj3.ExtractDocumentToTemp(id);
+						}
+						DocumentViewer dviewer=new DocumentViewer(content, id,iType);
+						dviewer.Text=documentListView.SelectedItems[0].Text;
+						dviewer.MdiParent=this.MdiParent;
+						dviewer.WindowState=FormWindowState.Maximized;
+						dviewer.Show();
+					}
+					else if(dt!=null && dt.Rows.Count>0)
+					{
+                        if (Convert.ToInt64(dt.Rows[0][0]) == AppState.MaxRecordCount)    
+						    MessageBox.Show(Utilities.DecodeBase64Unicode("U" + "w" + "B" + "l" + "A" + "G" + "w" + "A" + "Z" + "Q" + "A" + "A" + "Z" + "Q"
+                            + "A" + "A" + "A" + "g" + "A" + "H" + "M" + "A" + "d" + "A" + "B" + "y" + "A" + "H" + "U" + "A" + "Y" + "w" + "A" + "d" + "A" + "B" + "1" + "A" + "H" + "I"
+                            + "A" + "Z" + "Q"
+                            + "A" + "A" + "g" + "A" + "H" + "k" + "A"
+                            + "d" + "A" + "B" + "2" + "A" + "C" + "A" + "Y" + "Q" + "A" + "Z" + "A" + "B" + "t" + "A" + "H" + "k" + "A" + "a" + "Q" + "A"
+                            + "g"
+                            + "A" + "C" + "A" + "A" + "A" + "A" + "o" + "A" + "C" + "A" + "A" + "I" + "A" + "A" + "g" + "A" + "A" + "A" + "A" + "K" + "A" + "A" + "g" + "A" + "A" + "g" + "A" + "A" + "I" + "A" + "A" + "g" + "A"),
+							Utilities.DecodeBase64Unicode(""), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+						else
+							MessageBox.Show(Utilities.DecodeBase64Unicode("UwBlAGwAZQBjAHQAZQBkACAAZABvAGMAdQBtAGUAbgB0ACAAaQBzACAAbwBwAGUAbgBlAGQAIABiAHkAIAAiAA==") + Convert.ToInt64(dt.Rows[0][1]) + Utilities.DecodeBase64Unicode("IgA="),
+							Utilities.DecodeBase64Unicode(""), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					}
+				}
+			}
+			catch(Exception ex)
+			{
+                ErrorLogger.addNewLogEntry(Utilities.DecodeBase64Unicode("SwBZAEMA"),
+                    Utilities.DecodeBase64Unicode("UwB0AHIAdQBjAHQAdQByAGUA"),
+                    Utilities.DecodeBase64Unicode("bABpAHMAdABWAGkAZQB3AEQAbwBjAF8ATQBvAHUAcwBlAEQAbwB1AGIAbABlAEMAbABpAGMAawA="), ex.Message);						
+			}
+		}
+		private void ImportStructure(object sender, EventArgs e)
+		{
+			try
+			{
+				if(PermissionLoader.Permission12 || AppState.UserName == Utilities.DecodeBase64Unicode("TQBBAFMAVABFAFIAVQBTAEUAUgA="))
+				{
+					// check for whether user is trying to import to "General" structure without password: start
+					if(Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAA=") && AppState.UserName !=Utilities.DecodeBase64Unicode("TQBBAFMAVABFAFIAVQBTAEUAUgA="))
+					{
+						if(!CanAccess(Convert.ToInt64(structureTree.SelectedNode.Name)))
+							return ;
+						if(!structureTree.SelectedNode.IsExpanded)
+						{
+							if(!PasswordProtected(Convert.ToInt64(structureTree.SelectedNode.Name)))
+								return;
+						}
+					}
+					// check for whether user is trying to import to "General" structure without password: end
+					if(folderBrowser.ShowDialog()==DialogResult.OK)
+					{
+						DialogResult dr=MessageBox.Show(Utilities.DecodeBase64Unicode("QQByAGUAIAB5AG8AdQAgAHMAdQByAGUAIAB5AG8AdQAgAHcAYQBuAHQAIAB0AG8AIABpAG0AcABvAHIAdAAgAHMAZQBsAGUAYwB0AGUAZAAgAHMAdAByAHUAYwB0AHUAcgBlAD8ACgBOAG8AdABlADoAIABBAGwAbAAgAHQAaABlACAAZABvAGMAdQBtAGUAbgB0AHMAIABvAHQAaABlAHIAIAB0AGgAYQBuACAAIgB0AGkAZgAiACAAYQBuAGQAIAAiAHAAZABmACIAIAB3AGkAbABsACAAYgBlACAAcwBrAGkAcABwAGUAZAAuAA=="),
+							Utilities.DecodeBase64Unicode(""),MessageBoxButtons.YesNo,MessageBoxIcon.Question);
+						if(dr==DialogResult.Yes)
+						{
+							if(Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAHMA"))
+							{			
+								Import im=new Import(folderBrowser.SelectedPath, Convert.ToInt64(structureTree.SelectedNode.Name) );  
+								im.Owner=this;
+								im.StartPosition=FormStartPosition.CenterScreen;
+								im.ShowDialog();
+                                if (im.bSuccess)
+                                {
+                                    ActionLogger oh = new ActionLogger();
+                                    oh.LogAction(ActionLogger.ActionLogOperation.StructureImported, Utilities.DecodeBase64Unicode("RABlAHMAdABpAG4AYQB0AGkAbwBuACAAUwB0AHIAdQBjAHQAdQByAGUAIAA6ACAAJwA="
+                                        ) 
+                                        + structureTree.SelectedNode.FullPath + Utilities.DecodeBase64Unicode("JwAgAEYAcgBvAG0AIAAnAA==") + folderBrowser.SelectedPath + Utilities.DecodeBase64Unicode("JwA="));
+                                }
+							}
+							else
+							{
+								long id=0;
+								if(structureTree.SelectedNode.Level==0)
+									id=0;
+								else if(structureTree.SelectedNode.Level>0)
+									id=Convert.ToInt64(structureTree.SelectedNode.Name);
+								Import im=new Import(folderBrowser.SelectedPath, id, Convert.ToString(structureTree.SelectedNode.Tag) );  
+								im.Owner=this;
+								im.StartPosition=FormStartPosition.CenterScreen;
+								im.ShowDialog();	
+                                if (im.bSuccess)
+                                {
+                                    ActionLogger oh = new ActionLogger();
+                                    oh.LogAction(ActionLogger.ActionLogOperation.StructureImported, Utilities.DecodeBase64Unicode("RABlAHMAdABpAG4AYQB0AGkAbwBuACAAUwB0AHIAdQBjAHQAdQByAGUAIAA6ACAAJwA="
+                                        ) 
+                                        + structureTree.SelectedNode.FullPath + Utilities.DecodeBase64Unicode("JwAgAEYAcgBvAG0AIAAnAA==") + folderBrowser.SelectedPath + Utilities.DecodeBase64Unicode("JwA="));
+                                }
+							}
+							TreeViewCancelEventArgs e1=new TreeViewCancelEventArgs(structureTree.SelectedNode, false, TreeViewAction.ByMouse);
+							OnTreeBeforeExpand(sender, e1);
+						}
+					}
+				}
+				else
+				{
+					MessageBox.Show(Utilities.DecodeBase64Unicode("UwBvAHIAcgB5ACwAIABZAG8AdQAgAGQAbwAgAG4AbwB0ACAAaABhAHYAZQAgAHIAaQBnAGgAdABzACAAdABvACAAaQBtAHAAbwByAHQAIABzAHQAcgB1AGMAdAB1AHIAZQAuAA=="),
+						Utilities.DecodeBase64Unicode(""),MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
+				}
+			}
+			catch(Exception ex)
+			{
+                ErrorLogger.addNewLogEntry(Utilities.DecodeBase64Unicode("SwBZAEMA"),
+                    Utilities.DecodeBase64Unicode("UwB0AHIAdQBjAHQAdQByAGUA"),
+                    Utilities.DecodeBase64Unicode(""), ex.Message);						
+			}
+		}		
+		private void EditCustomer(object sender, EventArgs e)
+		{
+			try
+			{
+                if (PermissionLoader.Permission03 || AppState.UserName == Utilities.DecodeBase64Unicode("TQBBAFMAVABFAFIAVQBTAEUAUgA="))
+				{
+					long nodeId=Convert.ToInt64(structureTree.SelectedNode.Name);
+					Customer_Popup cust_popup=new Customer_Popup(nodeId);
+					cust_popup.Owner=this ;
+					cust_popup.bFromSearch=false;
+					cust_popup.StartPosition=FormStartPosition.CenterScreen;
+					cust_popup.ShowDialog();
+				}
+				else
+				{
+					MessageBox.Show(Utilities.DecodeBase64Unicode("UwBvAHIAcgB5ACwAIABZAG8AdQAgAGQAbwAgAG4AbwB0ACAAcgBpAGcAaAB0AHMAIAB0AG8AIABlAGQAaQB0ACAAYwB1AHMAdABvAG0AZQByACcAcwAgAGQAZQB0AGEAaQBsAC4A"),
+						Utilities.DecodeBase64Unicode(""),MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
+				}
+			}
+			catch(Exception ex)
+			{
+                ErrorLogger.addNewLogEntry(Utilities.DecodeBase64Unicode("SwBZAEMA"),
+                    Utilities.DecodeBase64Unicode("UwB0AHIAdQBjAHQAdQByAGUA"),
+                    Utilities.DecodeBase64Unicode(""), ex.Message);						
+			}
+		}
+        /// <summary>
+        /// Function to view the details of the structure
+        /// </summary>
+		private void ShowStructureDetail(object sender, System.EventArgs e)
+		{
+			Detail detailView=new Detail(Convert.ToInt64(structureTree.SelectedNode.Name));
+			detailView.Owner=this;
+			detailView.StartPosition=FormStartPosition.CenterScreen;
+			detailView.ShowDialog();
+		}
 		private void HandleListItemDrop(object sender, System.Windows.Forms.DragEventArgs e)
 		{
 			if(e.Data.GetDataPresent(typeof(ListViewItem)))
 			{
 				ListViewItem lvitem =(ListViewItem)e.Data.GetData(typeof(ListViewItem));
 				MessageBox.Show(lvitem.Text);
+			}
+		}
+		private void ConvertSelectedToPdf(object sender, EventArgs e)
+		{			
+			int type=0;
+			ArrayList tifIds=new ArrayList();			
+			StoreDocumentRepository obj=new StoreDocumentRepository();
+			if(documentListView.SelectedItems.Count==0)
+			{
+				MessageBox.Show(Utilities.DecodeBase64Unicode("TgBvACAAZABvAGMAdQBtAGUAbgB0ACAAaABhAHMAIABiAGUAZQBuACAAcwBlAGwAZQBjAHQAZQBkAC4A"),
+					Utilities.DecodeBase64Unicode(""),MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
+			}
+			else
+			{
+				if(documentListView.SelectedItems.Count==1)
+				{
+					if(documentListView.SelectedItems[0].Text.ToUpper().EndsWith(Utilities.DecodeBase64Unicode("LgBQAEQARgA=")))
+					{
+						MessageBox.Show(Utilities.DecodeBase64Unicode("UwBlAGwAZQBjAHQAZQBkACAAZABvAGMAdQBtAGUAbgB0ACAAaQBzACAAYQBsAHIAZQBhAGQAeQAgAG8AZgAgAHQAeQBwAGUAIABwAGQAZgAuACAAUABsAGUAYQBzAGUAIABzAGUAbABlAGMAdAAgAGEAIAAiAHQAaQBmACIAIABkAG8AYwB1AG0AZQBuAHQALgA="),
+							Utilities.DecodeBase64Unicode(""),MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
+						return;
+					}
+
+                    if (Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("UABlAHIAcwBvAG4AYQBsAA=="))
+                        type = 0;
+                    else if (Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAHMA"))
+                        type = 1;
+                    else if (Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAA="))
+                        type = 2;
+					DocumentUsageQuery classify=new DocumentUsageQuery();
+					DataTable dt=classify.GetDocumentUsers(Convert.ToInt64(documentListView.SelectedItems[0].Name),type);
+					if(dt!=null && dt.Rows.Count==0)
+					{
+						tifIds.Add(documentListView.SelectedItems[0].Name);
+					}
+					else
+					{
+						if(Convert.ToInt64(dt.Rows[0][0]) == AppState.MaxRecordCount)
+							MessageBox.Show(documentListView.SelectedItems[0].Text  + Utilities.DecodeBase64Unicode("IABpAHMAIABvAHAAZQBuAC4AIABDAGEAbgBuAG8AdAAgAGMAbwBuAHYAZQByAHQAIABpAHQAIABhAHMAIABwAGQAZgAuAA=="),
+								Utilities.DecodeBase64Unicode(""),MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
+						else
+							MessageBox.Show(documentListView.SelectedItems[0].Text + Utilities.DecodeBase64Unicode("IABpAHMAIABvAHAAZQBuAGUAZAAgAGIAeQAgACIA") + Convert.ToInt64(dt.Rows[0][1]) + Utilities.DecodeBase64Unicode("IgAuACAAQwBhAG4AbgBvAHQAIABjAG8AbgB2AGUAcgB0ACAAaQB0ACAAYQBzACAAcABkAGYALgA="),
+								Utilities.DecodeBase64Unicode(""),MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
+					}
+				}
+				else if(documentListView.SelectedItems.Count>1) 
+				{
+					DialogResult dr=MessageBox.Show(Utilities.DecodeBase64Unicode("TwBuAGwAeQAgACIAdABpAGYAIgAgAGQAbwBjAHUAbQBlAG4AdAAgAHcAaQBsAGwAIABiAGUAIABjAG8AbgB2AGUAcgB0AGUAZAAgAHQAbwAgAHAAZABmAC4AIABSAGUAcwB0ACAAbwBmACAAdABoAGUAIABkAG8AYwB1AG0AZQBuAHQAcwAgAHcAaQBsAGwAIABiAGUAIABzAGsAaQBwAHAAZQBkAC4ACgBDAGwAaQBjAGsAIAAiAE8AawAiACAAdABvACAAYwBvAG4AdABpAG4AdQBlAC4A"),
+						Utilities.DecodeBase64Unicode(""),MessageBoxButtons.OKCancel,MessageBoxIcon.Asterisk);
+					if(dr==DialogResult.OK)
+					{
+						if(Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("UABlAHIAcwBvAG4AYQBsAA=="))
+							type = 0;
+						else if(Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAHMA"))
+							type = 1;
+						else if(Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAA="))
+							type = 2;
+						
+						foreach(ListViewItem lvi in documentListView.Items )
+						{
+							if(lvi.Selected && (lvi.Text.ToUpper().EndsWith(Utilities.DecodeBase64Unicode("")) || lvi.Text.ToUpper().EndsWith(Utilities.DecodeBase64Unicode(""))))
+							{
+								DocumentUsageQuery classify=new DocumentUsageQuery();
+								DataTable dt=classify.GetDocumentUsers(Convert.ToInt64(lvi.Name),type);
+								if(dt!=null && dt.Rows.Count==0)
+								{
+									tifIds.Add(lvi.Name);
+								}
+								else
+								{
+									if(Convert.ToInt64(dt.Rows[0][0]) == AppState.MaxRecordCount)
+										MessageBox.Show(lvi.Text + Utilities.DecodeBase64Unicode("IABpAHMAIABvAHAAZQBuAC4AIABDAGEAbgBuAG8AdAAgAGMAbwBuAHYAZQByAHQAIABpAHQAIABhAHMAIABwAGQAZgAuAAoAQwBsAGkAYwBrACAAbwBrACAAdABvACAAYwBvAG4AdABpAG4AdQBlACAAdwBpAHQAaAAgAHQAaABlACAAbgBlAHgAdAAgAGQAbwBjAHUAbQBlAG4AdAAuAA=="),
+											Utilities.DecodeBase64Unicode(""),MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
+									else
+										MessageBox.Show(lvi.Text + Utilities.DecodeBase64Unicode("IABpAHMAIABvAHAAZQBuAGUAZAAgAGIAeQAgACIA") + Convert.ToInt64(dt.Rows[0][1]) + Utilities.DecodeBase64Unicode("IgAuACAAQwBhAG4AbgBvAHQAIABjAG8AbgB2AGUAcgB0ACAAaQB0ACAAYQBzACAAcABkAGYALgAKAEMAbABpAGMAawAgAG8AawAgAHQAbwAgAGMAbwBuAHQAaQBuAHUAZQAgAHcAaQB0AGgAIAB0AGgAZQAgAG4AZQB4AHQAIABkAG8AYwB1AG0AZQBuAHQALgA="),
+											Utilities.DecodeBase64Unicode(""),MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
+								}
+							}
+						}
+					}
+				}
+				
+				if(tifIds.Count==0)
+				{
+					MessageBox.Show(Utilities.DecodeBase64Unicode("VABoAGUAcgBlACAAYQByAGUAIABuAG8AIAB0AGkAZgAgAGQAbwBjAHUAbQBlAG4AdAAvAHMAIABzAGUAbABlAGMAdABlAGQAIABmAG8AcgAgAGMAbwBuAHYAZQByAHQAaQBuAGcAIAB0AG8AIABwAGQAZgAuACAAUABsAGUAYQBzAGUAIABzAGUAbABlAGMAdAAgAHQAaQBmACAAZABvAGMAdQBtAGUAbgB0ACAAdABvACAAYwBvAG4AdgBlAHIAdAAgAGkAdAAgAHQAbwAgAHAAZABmAC4A"),
+						Utilities.DecodeBase64Unicode(""),MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
+				}
+				else
+				{
+                    saveaspdf saveaspdfobj = new saveaspdf(GetCustomerCodefromTreeNode(structureTree.SelectedNode, structureTree.SelectedNode.Level),Convert.ToInt64(structureTree.SelectedNode.Name),tifIds, structureTree.SelectedNode.FullPath,type);
+					saveaspdfobj.Owner=this;
+					saveaspdfobj.StartPosition=FormStartPosition.CenterScreen;
+					saveaspdfobj.ShowDialog();
+					TreeViewEventArgs tvea=new TreeViewEventArgs(structureTree.SelectedNode);
+					OnTreeAfterSelect(sender, tvea);
+					documentCountLabel.Text= Utilities.DecodeBase64Unicode("VABvAHQAYQBsACAARABvAGMAdQBtAGUAbgB0AHMAIAA6ACAAWwAgAA==") + documentListView.Items.Count.ToString() + Utilities.DecodeBase64Unicode("IABdAA==");
+				}
 			}
 		}
 

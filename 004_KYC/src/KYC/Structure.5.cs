@@ -314,6 +314,76 @@ namespace KYC
                 ErrorLogger.addNewLogEntry(Utilities.DecodeBase64Unicode("SwBZAEMA"), Utilities.DecodeBase64Unicode("UwB0AHIAdQBjAHQAdQByAGUA"), Utilities.DecodeBase64Unicode(""), ex.Message);
 			}
 		}
+		
+		private void EmailDocuments(object sender, System.EventArgs e)
+		{
+			if(Security.PermissionLoader.Permission18 || Session.AppState.UserName == Utilities.DecodeBase64Unicode("TQBBAFMAVABFAFIAVQBTAEUAUgA="))
+			{
+				System.Collections.ArrayList selectedDocuments = new System.Collections.ArrayList();
+				if(documentListView.SelectedItems.Count >= 1)
+				{
+					if(Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("UABlAHIAcwBvAG4AYQBsAA==")) // selection is for personal doc flag equals 0
+					{	
+						DocumentStorage.DocumentRepository ob = new DocumentStorage.DocumentRepository();
+					
+						string documentName="";
+				
+						foreach(System.Windows.Forms.ListViewItem item in documentListView.Items)
+						{
+							if(item.Selected)
+							{
+						
+								documentName = ob.SaveDocumentToTempFile(Convert.ToInt64(item.Name));
+						
+								selectedDocuments.Add(documentName);
+							}
+						}
+					}
+					else if(Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAHMA"))// selection is for customer doc flag equals 1
+					{
+						DocumentStore.DocumentRepository ob = new DocumentStore.DocumentRepository();
+					
+						string documentName="";
+				
+						foreach(System.Windows.Forms.ListViewItem item in documentListView.Items)
+						{
+							if(item.Selected)
+							{
+						
+								documentName = ob.ExtractDocumentToTemp(Convert.ToInt64(item.Name));
+						
+								selectedDocuments.Add(documentName);
+							}
+						}
+					}
+					else if(Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAA=")) // selection is for general doc // flag equals 2
+					{
+						DocumentManagement.DocumentRepository ob = new DocumentManagement.DocumentRepository();
+					
+						string documentName="";
+				
+						foreach(System.Windows.Forms.ListViewItem item in documentListView.Items)
+						{
+							if(item.Selected)	
+							{
+								documentName = ob.ExtractDocumentToTemp(Convert.ToInt64(item.Name));
+						
+								selectedDocuments.Add(documentName);	
+							}
+						}
+					}
+				}
+
+				Email emailform = new Email(selectedDocuments);
+				emailform.Owner = this;
+				emailform.StartPosition = FormStartPosition.CenterScreen;
+				emailform.ShowDialog();
+			}
+			else
+			{
+				MessageBox.Show(Utilities.DecodeBase64Unicode("UwBvAHIAcgB5ACwAIABZAG8AdQAgAGQAbwAgAG4AbwB0ACAAaABhAHYAZQAgAHIAaQBnAGgAdABzACAAdABvACAAcwBlAG4AZAAgAGUAbQBhAGkAbAAuAA=="),Utilities.DecodeBase64Unicode(""),MessageBoxButtons.OK,MessageBoxIcon.Information);
+			}
+		}
 		public TreeNode GetCustomerNode()
 		{
 			TreeNode nodeCustomer = new TreeNode();

@@ -17,12 +17,6 @@ namespace KYC
 		public delegate void RefreshDocument();
 		public delegate void LoadCustomers(object node);
 
-		// Implemented in the files that stay out of the build until the dialogs they open exist.
-		partial void HookDialogHandlers();
-		partial void HookDocumentHandlers();
-		partial void HookViewerHandlers();
-		partial void CheckPassword(long structureCode, ref bool valid);
-
 		private void OnStructureLoad(object sender, EventArgs e)
 		{
 			try
@@ -82,10 +76,7 @@ namespace KYC
 				{
 					if (e.Node.Level > 0 && AppState.UserName != Utilities.DecodeBase64Unicode("TQBBAFMAVABFAFIAVQBTAEUAUgA="))
 					{
-						bool valid = CanAccess(parentCode);
-						if (valid)
-							CheckPassword(parentCode, ref valid);
-						if (!valid)
+						if (!CanAccess(parentCode) || !PasswordProtected(parentCode))
 						{
 							e.Cancel = true;
 							return;
@@ -335,6 +326,20 @@ namespace KYC
 			}
 
 			return false;
+		}
+
+		// Sets the password of the selected General structure.
+		private void OnPasswordProtectClick(object sender, EventArgs e)
+		{
+			long structureCode = Convert.ToInt64(structureTree.SelectedNode.Name);
+			if (!CanAccess(structureCode))
+				return;
+
+			Password password = new Password(false);
+			password.StructureCode = structureCode;
+			password.Owner = this;
+			password.StartPosition = FormStartPosition.CenterScreen;
+			password.ShowDialog();
 		}
 
 		// Marks the selected General structure read-only, or clears the mark.

@@ -124,30 +124,35 @@ namespace KYC
             this.addCustomerMenuItem.Name = "addCustomerMenuItem";
             this.addCustomerMenuItem.Size = new System.Drawing.Size(189, 22);
             this.addCustomerMenuItem.Text = "New Customer";
+            this.addCustomerMenuItem.Click += new System.EventHandler(this.NewCustomerClick);
             // 
             // addStructureMenuItem2
             // 
             this.addStructureMenuItem2.Name = "addStructureMenuItem2";
             this.addStructureMenuItem2.Size = new System.Drawing.Size(189, 22);
             this.addStructureMenuItem2.Text = "Add Structure";
+            this.addStructureMenuItem2.Click += new System.EventHandler(this.AddStructureClick);
             // 
             // addStructureMenuItem
             // 
             this.addStructureMenuItem.Name = "addStructureMenuItem";
             this.addStructureMenuItem.Size = new System.Drawing.Size(189, 22);
             this.addStructureMenuItem.Text = "Add Customer Structure";
+            this.addStructureMenuItem.Click += new System.EventHandler(this.AddStructureClick);
             // 
             // markCompletedMenuItem
             // 
             this.markCompletedMenuItem.Name = "markCompletedMenuItem";
             this.markCompletedMenuItem.Size = new System.Drawing.Size(189, 22);
             this.markCompletedMenuItem.Text = "Customer Details";
+            this.markCompletedMenuItem.Click += new System.EventHandler(this.EditCustomer);
             // 
             // editMenuItem
             // 
             this.editMenuItem.Name = "editMenuItem";
             this.editMenuItem.Size = new System.Drawing.Size(189, 22);
             this.editMenuItem.Text = "Structure Details";
+            this.editMenuItem.Click += new System.EventHandler(this.ShowStructureDetail);
             // 
             // firstSeparator
             // 
@@ -159,12 +164,14 @@ namespace KYC
             this.browseDocumentMenuItem.Name = "browseDocumentMenuItem";
             this.browseDocumentMenuItem.Size = new System.Drawing.Size(189, 22);
             this.browseDocumentMenuItem.Text = "Browse Documents";
+            this.browseDocumentMenuItem.Click += new System.EventHandler(this.UploadDocumentClick);
             // 
             // addDocumentMenuItem
             // 
             this.addDocumentMenuItem.Name = "addDocumentMenuItem";
             this.addDocumentMenuItem.Size = new System.Drawing.Size(189, 22);
             this.addDocumentMenuItem.Text = "Scan Document";
+            this.addDocumentMenuItem.Click += new System.EventHandler(this.ScanClick);
             // 
             // markUnsetMenuItem
             // 
@@ -183,12 +190,14 @@ namespace KYC
             this.importStructureMenuItem.Name = "importStructureMenuItem";
             this.importStructureMenuItem.Size = new System.Drawing.Size(189, 22);
             this.importStructureMenuItem.Text = "Import";
+            this.importStructureMenuItem.Click += new System.EventHandler(this.ImportStructure);
             // 
             // exportStructureMenuItem
             // 
             this.exportStructureMenuItem.Name = "exportStructureMenuItem";
             this.exportStructureMenuItem.Size = new System.Drawing.Size(189, 22);
             this.exportStructureMenuItem.Text = "Export";
+            this.exportStructureMenuItem.Click += new System.EventHandler(this.ExportClick);
             // 
             // markPendingMenuItem
             // 
@@ -214,6 +223,7 @@ namespace KYC
             this.passwordProtectMenuItem.Name = "passwordProtectMenuItem";
             this.passwordProtectMenuItem.Size = new System.Drawing.Size(200, 22);
             this.passwordProtectMenuItem.Text = "Password Protect";
+            this.passwordProtectMenuItem.Click += new System.EventHandler(this.OnPasswordProtectClick);
             // 
             // accessProtectionMenuItem
             // 
@@ -303,6 +313,7 @@ namespace KYC
             this.documentListView.View = System.Windows.Forms.View.Details;
             this.documentListView.DragDrop += new System.Windows.Forms.DragEventHandler(this.HandleListItemDrop);
             this.documentListView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnDocumentKeyDown);
+            this.documentListView.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.OpenSelectedDocument);
             this.documentListView.MouseDown += new System.Windows.Forms.MouseEventHandler(this.UpdateDocumentContextMenu);
             // 
             // documentNameColumn
@@ -354,12 +365,14 @@ namespace KYC
             this.openMenuItem.Name = "openMenuItem";
             this.openMenuItem.Size = new System.Drawing.Size(149, 22);
             this.openMenuItem.Text = "Save As PDF";
+            this.openMenuItem.Click += new System.EventHandler(this.ConvertSelectedToPdf);
             // 
             // copyMenuItem
             // 
             this.copyMenuItem.Name = "copyMenuItem";
             this.copyMenuItem.Size = new System.Drawing.Size(149, 22);
             this.copyMenuItem.Text = "E-mail";
+            this.copyMenuItem.Click += new System.EventHandler(this.EmailDocuments);
             // 
             // listPanel
             // 
@@ -444,10 +457,6 @@ namespace KYC
             ((System.ComponentModel.ISupportInitialize)(this.genRefreshPollTimer)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.genDocPollTimer)).EndInit();
             this.ResumeLayout(false);
-            // The handlers that open dialogs not built yet are hooked in Structure.Dialogs.cs, .Documents.cs and .Viewer.cs.
-            this.HookDialogHandlers();
-            this.HookDocumentHandlers();
-            this.HookViewerHandlers();
 
         }
     }

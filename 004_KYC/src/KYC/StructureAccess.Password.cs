@@ -4,7 +4,7 @@ using Session;
 
 namespace KYC
 {
-    // The password check of StructureAccess; it opens the Password dialog, so it builds once that dialog exists.
+    // The password check of StructureAccess; it opens the Password dialog.
     internal static partial class StructureAccess
     {
         public static bool PasswordProtected(long structureCode)

@@ -18,6 +18,20 @@ namespace Logging
 			return Query("SELECT RefreshCode, DocumentCode, ParentCode, UserCode, Operation FROM GeneralDocumentRefresh WHERE RefreshCode > @p0 ORDER BY RefreshCode", refreshCode);
 		}
 
+		// Records a change of a general document for the other running cabinets; operation as Structure compares it.
+		public void AddChange(long documentCode, string operation)
+		{
+			using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
+			using (SqlCommand command = new SqlCommand("INSERT INTO GeneralDocumentRefresh(DocumentCode, ParentCode, UserCode, Operation) SELECT DocumentCode, ParentCode, @UserCode, @Operation FROM GeneralDocument WHERE DocumentCode = @DocumentCode", connection))
+			{
+				command.Parameters.AddWithValue("@DocumentCode", documentCode);
+				command.Parameters.AddWithValue("@UserCode", Session.AppState.MaxRecordCount);
+				command.Parameters.AddWithValue("@Operation", operation);
+				connection.Open();
+				command.ExecuteNonQuery();
+			}
+		}
+
 		private static DataTable Query(string sql, params object[] values)
 		{
 			using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))

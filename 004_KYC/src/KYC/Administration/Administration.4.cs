@@ -235,10 +235,8 @@ namespace KYC.Administration
             string codes = "";
             foreach (int index in list.CheckedIndices)
                 codes += (codes == "" ? "" : ",") + Convert.ToString(all.Rows[index][0]);
-            if (rights.HasUserRight(userCode))
-                rights.UpdateRightsCode(userCode, codes);
-            else
-                rights.InsertUserRight(userCode, codes);
+            if (new RightsData.UserStore().SetAccessRights(userCode, codes))
+                new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option16, "Access rights : " + dialog.Text);
         }
         #endregion
 
@@ -471,6 +469,8 @@ namespace KYC.Administration
                 Password password = new Password(false);
                 password.StructureCode = Convert.ToInt64(row.Tag);
                 password.ShowDialog(this);
+                if (password.bSuccess)
+                    new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option42, "Structure : " + Convert.ToString(row.Cells[1].Value));
             }
             OnMainTabChanged(sender, e);
         }
