@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace KYC
 {
     // The login window: the program's database from its setting, the user's login against the users the database holds,
-    // the user's rights and login seat. Closing it without a login ends the program.
+    // the user's rights and login seat. A refused login, or closing it without a login, ends the program.
     public partial class Startup : Form
     {
         private bool loggedIn = false;
@@ -65,6 +65,7 @@ namespace KYC
             if (refusal != "")
             {
                 MessageBox.Show(refusal, Text, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                Close();
                 return;
             }
             loggedIn = true;
