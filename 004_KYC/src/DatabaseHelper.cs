@@ -128,4 +128,30 @@ class DatabaseHelper
             return true;
         return false;
     }
+
+    // Statements with their values as parameters @p0, @p1, ... (the data classes that the first version lacked).
+    internal static DataTable Query(string sql, params object[] values)
+    {
+        using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
+        using (SqlDataAdapter adapter = new SqlDataAdapter(sql, connection))
+        {
+            for (int i = 0; i < values.Length; i++)
+                adapter.SelectCommand.Parameters.AddWithValue("@p" + i, values[i]);
+            DataTable table = new DataTable();
+            adapter.Fill(table);
+            return table;
+        }
+    }
+
+    internal static int Execute(string sql, params object[] values)
+    {
+        using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
+        using (SqlCommand command = new SqlCommand(sql, connection))
+        {
+            for (int i = 0; i < values.Length; i++)
+                command.Parameters.AddWithValue("@p" + i, values[i]);
+            connection.Open();
+            return command.ExecuteNonQuery();
+        }
+    }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using static DatabaseHelper;
 
 namespace CustomerStructures
 {
@@ -46,31 +47,6 @@ namespace CustomerStructures
 		public bool DeleteRecord(long structureCode)
 		{
 			return Execute("DELETE FROM CustomerStructure WHERE StructureCode = @p0 AND NOT EXISTS (SELECT 1 FROM CustomerDocument WHERE StructureCode = @p0)", structureCode) > 0;
-		}
-
-		private static DataTable Query(string sql, params object[] values)
-		{
-			using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
-			using (SqlDataAdapter adapter = new SqlDataAdapter(sql, connection))
-			{
-				for (int i = 0; i < values.Length; i++)
-					adapter.SelectCommand.Parameters.AddWithValue("@p" + i, values[i]);
-				DataTable table = new DataTable();
-				adapter.Fill(table);
-				return table;
-			}
-		}
-
-		private static int Execute(string sql, params object[] values)
-		{
-			using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
-			using (SqlCommand command = new SqlCommand(sql, connection))
-			{
-				for (int i = 0; i < values.Length; i++)
-					command.Parameters.AddWithValue("@p" + i, values[i]);
-				connection.Open();
-				return command.ExecuteNonQuery();
-			}
 		}
 	}
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using static DatabaseHelper;
 
 namespace DataAccess
 {
@@ -107,31 +108,6 @@ namespace DataAccess
 		{
 			Execute("DELETE FROM GeneralDocument WHERE ParentCode = @p0", structureCode);
 			return Execute("DELETE FROM GeneralStructure WHERE StructureCode = @p0 AND Active = 0", structureCode) > 0;
-		}
-
-		private static DataTable Query(string sql, params object[] values)
-		{
-			using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
-			using (SqlDataAdapter adapter = new SqlDataAdapter(sql, connection))
-			{
-				for (int i = 0; i < values.Length; i++)
-					adapter.SelectCommand.Parameters.AddWithValue("@p" + i, values[i]);
-				DataTable table = new DataTable();
-				adapter.Fill(table);
-				return table;
-			}
-		}
-
-		private static int Execute(string sql, params object[] values)
-		{
-			using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
-			using (SqlCommand command = new SqlCommand(sql, connection))
-			{
-				for (int i = 0; i < values.Length; i++)
-					command.Parameters.AddWithValue("@p" + i, values[i]);
-				connection.Open();
-				return command.ExecuteNonQuery();
-			}
 		}
 	}
 }

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
+using static DatabaseHelper;
 
 namespace DocumentStore
 {
@@ -113,31 +114,6 @@ namespace DocumentStore
 		internal static string DateFilter(string column, string dateOperator, string parameter)
 		{
 			return dateOperator == "=" || dateOperator == "<" || dateOperator == ">" ? " AND CAST(" + column + " AS date) " + dateOperator + " " + parameter : "";
-		}
-
-		private static DataTable Query(string sql, params object[] values)
-		{
-			using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
-			using (SqlDataAdapter adapter = new SqlDataAdapter(sql, connection))
-			{
-				for (int i = 0; i < values.Length; i++)
-					adapter.SelectCommand.Parameters.AddWithValue("@p" + i, values[i]);
-				DataTable table = new DataTable();
-				adapter.Fill(table);
-				return table;
-			}
-		}
-
-		private static int Execute(string sql, params object[] values)
-		{
-			using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
-			using (SqlCommand command = new SqlCommand(sql, connection))
-			{
-				for (int i = 0; i < values.Length; i++)
-					command.Parameters.AddWithValue("@p" + i, values[i]);
-				connection.Open();
-				return command.ExecuteNonQuery();
-			}
 		}
 	}
 }

@@ -1,5 +1,6 @@
 using System.Data;
 using System.Data.SqlClient;
+using static DatabaseHelper;
 
 namespace Inspections
 {
@@ -44,30 +45,5 @@ namespace Inspections
 			return names;
 		}
 
-
-		private static int Execute(string sql, params object[] values)
-		{
-			using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
-			using (SqlCommand command = new SqlCommand(sql, connection))
-			{
-				for (int i = 0; i < values.Length; i++)
-					command.Parameters.AddWithValue("@p" + i, values[i]);
-				connection.Open();
-				return command.ExecuteNonQuery();
-			}
-		}
-
-		private static DataTable Query(string sql, params object[] values)
-		{
-			using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
-			using (SqlDataAdapter adapter = new SqlDataAdapter(sql, connection))
-			{
-				for (int i = 0; i < values.Length; i++)
-					adapter.SelectCommand.Parameters.AddWithValue("@p" + i, values[i]);
-				DataTable table = new DataTable();
-				adapter.Fill(table);
-				return table;
-			}
-		}
 	}
 }

@@ -1,5 +1,6 @@
 using System.Data;
 using System.Data.SqlClient;
+using static DatabaseHelper;
 
 namespace JL4kBMIec9l5x2lJmX
 {
@@ -38,31 +39,6 @@ namespace JL4kBMIec9l5x2lJmX
 		public void ClearSettingEditMode(string tableName, string keyColumn, long recordCode)
 		{
 			Execute("UPDATE " + tableName + " SET EditMode = 0 WHERE " + (keyColumn == "" ? "ModifiedBy" : keyColumn) + " = @p0", recordCode);
-		}
-
-		private static DataTable Query(string sql, params object[] values)
-		{
-			using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
-			using (SqlDataAdapter adapter = new SqlDataAdapter(sql, connection))
-			{
-				for (int i = 0; i < values.Length; i++)
-					adapter.SelectCommand.Parameters.AddWithValue("@p" + i, values[i]);
-				DataTable table = new DataTable();
-				adapter.Fill(table);
-				return table;
-			}
-		}
-
-		private static int Execute(string sql, params object[] values)
-		{
-			using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
-			using (SqlCommand command = new SqlCommand(sql, connection))
-			{
-				for (int i = 0; i < values.Length; i++)
-					command.Parameters.AddWithValue("@p" + i, values[i]);
-				connection.Open();
-				return command.ExecuteNonQuery();
-			}
 		}
 	}
 }

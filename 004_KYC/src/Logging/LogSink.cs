@@ -1,5 +1,6 @@
 using System.Data;
 using System.Data.SqlClient;
+using static DatabaseHelper;
 
 namespace Logging
 {
@@ -29,19 +30,6 @@ namespace Logging
 				command.Parameters.AddWithValue("@Operation", operation);
 				connection.Open();
 				command.ExecuteNonQuery();
-			}
-		}
-
-		private static DataTable Query(string sql, params object[] values)
-		{
-			using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
-			using (SqlDataAdapter adapter = new SqlDataAdapter(sql, connection))
-			{
-				for (int i = 0; i < values.Length; i++)
-					adapter.SelectCommand.Parameters.AddWithValue("@p" + i, values[i]);
-				DataTable table = new DataTable();
-				adapter.Fill(table);
-				return table;
 			}
 		}
 	}

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using static DatabaseHelper;
 
 namespace PasswordSecurity
 {
@@ -33,31 +34,6 @@ namespace PasswordSecurity
 		public bool CheckPassword(long structureCode, string password)
 		{
 			return Convert.ToInt64(Query("SELECT COUNT(*) FROM StructurePassword WHERE StructureCode = @p0 AND Password = @p1", structureCode, KYC.LogicData.Encryption.EncryptString(password)).Rows[0][0]) > 0;
-		}
-
-		private static DataTable Query(string sql, params object[] values)
-		{
-			using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
-			using (SqlDataAdapter adapter = new SqlDataAdapter(sql, connection))
-			{
-				for (int i = 0; i < values.Length; i++)
-					adapter.SelectCommand.Parameters.AddWithValue("@p" + i, values[i]);
-				DataTable table = new DataTable();
-				adapter.Fill(table);
-				return table;
-			}
-		}
-
-		private static int Execute(string sql, params object[] values)
-		{
-			using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
-			using (SqlCommand command = new SqlCommand(sql, connection))
-			{
-				for (int i = 0; i < values.Length; i++)
-					command.Parameters.AddWithValue("@p" + i, values[i]);
-				connection.Open();
-				return command.ExecuteNonQuery();
-			}
 		}
 	}
 }
