@@ -125,7 +125,7 @@ namespace KYC
 
 		private void OnCustomerCreated()
 		{
-
+			LoadCustomersInNode(GetCustomerNode());
 		}
 
 		private void ScanClick(object e, System.EventArgs m)
