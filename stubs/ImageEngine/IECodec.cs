@@ -407,6 +407,8 @@ namespace RenviTra.IEvolution
 
         public static bool PrintPreview(IList<Bitmap> pages, string taskName, string caption)
         {
+            if (PrinterSettings.InstalledPrinters.Count == 0)
+                return ShowPages(pages, caption);
             using (PrintDocument doc = new PrintDocument())
             using (PrintPreviewDialog dialog = new PrintPreviewDialog())
             {
@@ -425,6 +427,20 @@ namespace RenviTra.IEvolution
                 dialog.Text = caption;
                 return dialog.ShowDialog() == DialogResult.OK;
             }
+        }
+
+        // Mono's print preview needs an installed printer; without one the pages are shown in a plain window.
+        static bool ShowPages(IList<Bitmap> pages, string caption)
+        {
+            using (Form form = new Form { Text = caption, Width = 800, Height = 700, StartPosition = FormStartPosition.CenterScreen })
+            {
+                FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, BackColor = Color.Gray };
+                foreach (Bitmap b in pages)
+                    panel.Controls.Add(new PictureBox { Image = b, SizeMode = PictureBoxSizeMode.Zoom, Width = 340, Height = 440, BackColor = Color.White, Margin = new Padding(10) });
+                form.Controls.Add(panel);
+                form.ShowDialog();
+            }
+            return false;
         }
     }
 }

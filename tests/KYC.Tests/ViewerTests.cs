@@ -35,7 +35,7 @@ public class ViewerTests : IDisposable
 
 	static void Handle(object o, string handler) => o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { o, EventArgs.Empty });
 
-	// A customer document (a TIFF without extension, as the program names them) whose page i is 100 + 10 * i wide.
+	// A customer TIFF document whose page i is 100 + 10 * i wide.
 	long FileDocument(int pages)
 	{
 		IETIFFHandler tiff = new IETIFFHandler();
@@ -50,7 +50,7 @@ public class ViewerTests : IDisposable
 		}
 		string file = Path.Combine(Path.GetTempPath(), name + "tif");
 		tiff.Write(file);
-		documents.SaveDocumentBytes(name, customer, 0, 1, name, File.ReadAllBytes(file), "12/01/2026", "Customers");
+		documents.SaveDocumentBytes(Session.AppState.GetCurrentTimeStamp(), customer, 0, 1, name + ".tif", File.ReadAllBytes(file), "12/01/2026", "Customers");
 		return Convert.ToInt64(new CustomerData.CustomerDatabase().GetDocumentNotes(customer, 0).Rows[0][0]);
 	}
 
@@ -78,6 +78,20 @@ public class ViewerTests : IDisposable
 		Assert.Empty(new KYC.DocumentUsageQuery().GetDocumentUsers(code, 1).Rows);
 		Assert.False(File.Exists(path));
 		Assert.Equal(new[] { 50, 120 }, StoredWidths(code));
+	}
+
+	[Fact]
+	public void PdfDocumentOpensInThePdfViewerWithoutThePageTools()
+	{
+		string path = Path.Combine(Path.GetTempPath(), name + ".pdf");
+		File.WriteAllText(path, "%PDF-1.4");
+		KYC.DocumentViewer form = new KYC.DocumentViewer(path, -7009, 2);
+		form.Show();
+		KYC.Viewer viewer = Field<KYC.Viewer>(form, "viewer");
+		Assert.False(Field<Panel>(viewer, "thumbnailPanel").Visible);
+		Assert.Contains(name + ".pdf", Field<AxAcroPDFLib.AxAcroPDF>(viewer, "pdfViewer").Text);
+		form.Close();
+		Assert.False(File.Exists(path));
 	}
 
 	[Fact]
@@ -120,7 +134,7 @@ public class ViewerTests : IDisposable
 		Assert.True(details.done);
 		Assert.Equal(1, pages.ImageList.ImageCount);
 		DataRow extracted = new CustomerData.CustomerDatabase().GetDocumentNotes(customer, folder).Rows.Cast<DataRow>().Single();
-		Assert.Equal(name + "x", extracted[1]);
+		Assert.Equal(name + "x.tif", extracted[1]);
 		Assert.Equal(new[] { 110, 120 }, StoredWidths(Convert.ToInt64(extracted[0])));
 		Assert.Empty(documents.GetDocumentList(customer, folder).Rows);
 	}

@@ -151,7 +151,7 @@ namespace KYC
             try
             {
                 IETIFFHandler tif_obj = new IETIFFHandler();
-                string path = System.IO.Path.GetTempPath() + txtname.Text + Utilities.DecodeBase64Unicode("");
+                string path = System.IO.Path.GetTempPath() + txtname.Text + ".tif";
                 CheckedListBox.CheckedIndexCollection chkcoll = chkList.CheckedIndices;
                 int repetitionCount = 100 / chkcoll.Count;
                 for (int i = 0; i < chkcoll.Count; i++)

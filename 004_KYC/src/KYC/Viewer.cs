@@ -550,7 +550,7 @@ namespace KYC
             try
             {
                 string extension = System.IO.Path.GetExtension(documentPath).ToUpper();
-                if (extension == Utilities.DecodeBase64Unicode("") || extension == Utilities.DecodeBase64Unicode(""))
+                if (extension == ".TIF" || extension == ".TIFF")
                 {
                     if (imageViewer != null)
                         imageViewer.Dispose();
@@ -571,7 +571,7 @@ namespace KYC
         {
             // clear group image list and Viewer
             string extension = System.IO.Path.GetExtension(documentPath).ToUpper();
-            if (extension == Utilities.DecodeBase64Unicode("") || extension == Utilities.DecodeBase64Unicode(""))
+            if (extension == ".TIF" || extension == ".TIFF")
             {
                 thumbnailList.ImageList.Clear();
                 imageViewer.Image.Clear();
@@ -602,7 +602,7 @@ namespace KYC
         public void LoadFile()
         {
             string extension = System.IO.Path.GetExtension(documentPath).ToUpper();
-            if (extension == Utilities.DecodeBase64Unicode("") || extension == Utilities.DecodeBase64Unicode(""))
+            if (extension == ".TIF" || extension == ".TIFF")
             {
                 thumbnailPanel.Visible = true;
                 toolbarPanel.Visible = true;
