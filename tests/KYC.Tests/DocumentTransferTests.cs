@@ -57,6 +57,15 @@ public class DocumentTransferTests
 		return folders.GetStructureCode(folder);
 	}
 
+	static DataTable Documents(long folder)
+	{
+		var documents = new DataTable();
+		var adapter = new System.Data.SqlClient.SqlDataAdapter("SELECT DocumentCode, DocumentName, DocumentData FROM GeneralDocument WHERE ParentCode = @ParentCode", Session.AppState.StatusText);
+		adapter.SelectCommand.Parameters.AddWithValue("@ParentCode", folder);
+		adapter.Fill(documents);
+		return documents;
+	}
+
 	static bool Found(object results, string documentName)
 	{
 		return ((DataTable)results).Rows.Cast<DataRow>().Any(r => Convert.ToString(r["DocumentName"]) == documentName);
@@ -94,6 +103,22 @@ public class DocumentTransferTests
 		Assert.Equal(new[] { name + "a.tif", name + "b.pdf" }, Directory.GetFiles(target).Select(Path.GetFileName).OrderBy(f => f));
 		foreach (string file in Directory.GetFiles(target))
 			Assert.Equal(File.ReadAllBytes(Path.Combine(source, Path.GetFileName(file))), File.ReadAllBytes(file));
+	}
+
+	[Fact]
+	public void SaveAsPdfStoresTheTiffPagesAsAPdfDocumentInTheSameStructure()
+	{
+		string tif = Tiff("GANNET", Path.Combine(dir, name + ".tif"));
+		long code = GeneralFolder(name);
+		new KYC.BrowseDoc(new[] { tif }, code, 0, general, "General\\" + name).Upload();
+		DataTable documents = Documents(code);
+
+		new KYC.saveaspdf(0, code, new ArrayList { documents.Rows[0]["DocumentCode"] }, "General\\" + name, 2).SaveAsPdf();
+
+		byte[] pdf = (byte[])Documents(code).Rows.Cast<DataRow>().Single(r => Convert.ToString(r["DocumentName"]) == name + ".pdf")["DocumentData"];
+		using (var document = UglyToad.PdfPig.PdfDocument.Open(pdf))
+			Assert.Equal(1, document.NumberOfPages);
+		Assert.True(Found(new SearchQueries.SearchService().SearchGeneralDocuments("", "GANNET", "AND", "", "", ""), name + ".pdf"));
 	}
 
 	[Fact]

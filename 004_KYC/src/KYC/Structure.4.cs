@@ -362,7 +362,7 @@ namespace KYC
 						
 						foreach(ListViewItem lvi in documentListView.Items )
 						{
-							if(lvi.Selected && (lvi.Text.ToUpper().EndsWith(Utilities.DecodeBase64Unicode("")) || lvi.Text.ToUpper().EndsWith(Utilities.DecodeBase64Unicode(""))))
+							if(lvi.Selected && (lvi.Text.ToUpper().EndsWith(".TIF") || lvi.Text.ToUpper().EndsWith(".TIFF")))
 							{
 								DocumentUsageQuery classify=new DocumentUsageQuery();
 								DataTable dt=classify.GetDocumentUsers(Convert.ToInt64(lvi.Name),type);
