@@ -144,6 +144,24 @@ public class AdministrationTests : IDisposable
     }
 
     [Fact]
+    public void RejectedDocumentOpensInTheDocumentViewer()
+    {
+        DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
+        string unicode = Session.AppState.GetCurrentTimeStamp();
+        documents.InsertDocumentFromBytes(unicode, unicode + ".pdf", new byte[] { 1, 2 }, 1, DateTime.Now.ToString("MM/dd/yyyy"), "Tests");
+        long code = documents.GetDocumentCodeByUnicode(unicode);
+        documents.RejectDocument(code, "blurred");
+        Tab("rejectedTab");
+        DataGridViewRow row = Select(Control<DataGridView>("SecondaryGrid"), r => Convert.ToInt64(r.Cells[0].Value) == code);
+        typeof(KYC.Administration.Administration).GetMethod("SecondaryGridCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, new DataGridViewCellEventArgs(1, row.Index) });
+        KYC.DocumentViewer viewer = Application.OpenForms.OfType<KYC.DocumentViewer>().Single(v => v.Text == unicode + ".pdf");
+        // the viewer holds the general document (type 2) as in use until it closes
+        Assert.Equal(1, new JL4kBMIec9l5x2lJmX.DeleteCheckUtilities().GetDocumentUsers(code, 2).Rows.Count);
+        viewer.Close();
+        documents.DeleteDocument(code, true);
+    }
+
+    [Fact]
     public void ActionLogIsFilteredByUserAndDate()
     {
         RightsData.UserStore users = new RightsData.UserStore();

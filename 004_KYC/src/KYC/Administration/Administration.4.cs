@@ -662,10 +662,20 @@ namespace KYC.Administration
             LoadDateFilteredGrid(sender, e);
         }
 
-        // Opening a document needs the document viewer, which is not in the program yet.
+        // Opens the row's document (code in the first column, name in the second) in the document viewer:
+        // the customer-document grids hold type 1, the general-document grids type 2.
         private void OpenDocument(DataGridView grid, int rowIndex)
         {
-            Utilities.DoNothing();
+            if (rowIndex < 0)
+                return;
+            long code = Convert.ToInt64(grid.Rows[rowIndex].Cells[0].Value);
+            int type = grid == ArchiveGrid || grid == DocumentGrid ? 1 : 2;
+            string path = type == 1 ? new DocumentStore.DocumentRepository().ExtractDocumentToTemp(code) : new DocumentManagement.DocumentRepository().ExtractDocumentToTemp(code);
+            DocumentViewer viewer = new DocumentViewer(path, code, type);
+            viewer.Text = Convert.ToString(grid.Rows[rowIndex].Cells[1].Value);
+            viewer.MdiParent = MdiParent;
+            viewer.WindowState = FormWindowState.Maximized;
+            viewer.Show();
         }
 
         private void ReceivedGridCellClick(object sender, DataGridViewCellEventArgs e)
