@@ -85,6 +85,7 @@ public class SessionDataTests
 		db.ExecuteCommand("insert into DocumentUse (DocumentCode, DocumentType, UserCode) values (" + doc + ", 1, 42)");
 		Assert.Equal(42L, Convert.ToInt64(new JL4kBMIec9l5x2lJmX.DeleteCheckUtilities().GetDocumentUsers(doc, 1).Rows[0][0]));
 		Assert.Empty(new KYC.DocumentUsageQuery().GetDocumentUsers(doc, 2).Rows);
+		db.ExecuteCommand("delete from DocumentUse where DocumentCode = " + doc);
 	}
 
 	[Fact]
