@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -21,14 +20,8 @@ public class SearchTests
 
 	static long Scalar(string sql, params object[] values)
 	{
-		using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
-		using (SqlCommand command = new SqlCommand(sql, connection))
-		{
-			for (int i = 0; i < values.Length; i++)
-				command.Parameters.AddWithValue("@p" + i, values[i]);
-			connection.Open();
-			return Convert.ToInt64(command.ExecuteScalar());
-		}
+		DataTable table = DatabaseHelper.Query(sql, values);
+		return table.Rows.Count == 0 ? 0 : Convert.ToInt64(table.Rows[0][0]);
 	}
 
 	static string[] Column(object results, int column)

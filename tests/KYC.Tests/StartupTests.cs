@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlClient;
 using Xunit;
 
 // The login rules, through the login window's own LogIn against the SQL Server stand-in, with two users of its own.
@@ -31,14 +30,8 @@ public class StartupTests : IDisposable
 
 	static object Run(string sql, params object[] values)
 	{
-		using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
-		using (SqlCommand command = new SqlCommand(sql, connection))
-		{
-			for (int i = 0; i < values.Length; i++)
-				command.Parameters.AddWithValue("@p" + i, values[i]);
-			connection.Open();
-			return command.ExecuteScalar();
-		}
+		System.Data.DataTable table = DatabaseHelper.Query(sql, values);
+		return table.Rows.Count == 0 ? null : table.Rows[0][0];
 	}
 
 	static long AddUser(string login, string name, string password)

@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlClient;
 
 namespace KYC
 {
@@ -10,17 +9,8 @@ namespace KYC
 		{
 			try
 			{
-				using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
-				using (SqlCommand command = new SqlCommand("INSERT INTO ErrorLog(Application,Module,Method,Message,UserCode,LogDate) VALUES(@p0,@p1,@p2,@p3,@p4,getdate())", connection))
-				{
-					command.Parameters.AddWithValue("@p0", application ?? "");
-					command.Parameters.AddWithValue("@p1", module ?? "");
-					command.Parameters.AddWithValue("@p2", method ?? "");
-					command.Parameters.AddWithValue("@p3", message ?? "");
-					command.Parameters.AddWithValue("@p4", Session.AppState.MaxRecordCount);
-					connection.Open();
-					command.ExecuteNonQuery();
-				}
+				DatabaseHelper.Execute("INSERT INTO ErrorLog(Application,Module,Method,Message,UserCode,LogDate) VALUES(@p0,@p1,@p2,@p3,@p4,getdate())",
+					application ?? "", module ?? "", method ?? "", message ?? "", Session.AppState.MaxRecordCount);
 			}
 			catch (Exception)
 			{

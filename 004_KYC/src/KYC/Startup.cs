@@ -20,17 +20,11 @@ namespace KYC
         // Logs the user in; returns "" when the login is accepted, otherwise the reason it is refused.
         internal string LogIn(string loginName, string password)
         {
-            DataTable users = new DataTable();
+            DataTable users;
             try
             {
                 LogMaintenance.LogMaintenanceTasks.ClearOldLogins();
-                using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
-                using (SqlDataAdapter adapter = new SqlDataAdapter("SELECT UserCode, DisplayName FROM KYCUsers WHERE LoginName = @LoginName AND Password = @Password AND Active = 1", connection))
-                {
-                    adapter.SelectCommand.Parameters.AddWithValue("@LoginName", loginName);
-                    adapter.SelectCommand.Parameters.AddWithValue("@Password", LogicData.Encryption.EncryptString(password));
-                    adapter.Fill(users);
-                }
+                users = DatabaseHelper.Query("SELECT UserCode, DisplayName FROM KYCUsers WHERE LoginName = @p0 AND Password = @p1 AND Active = 1", loginName, LogicData.Encryption.EncryptString(password));
             }
             catch (SqlException ex)
             {
@@ -49,13 +43,7 @@ namespace KYC
             Session.AppState.ServerName = Convert.ToString(users.Rows[0]["DisplayName"]);
             new Security.PermissionLoader().LoadPermissions(userCode);
             // The user's login seat; KYC_Main keeps its time fresh and removes it on close.
-            using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
-            using (SqlCommand command = new SqlCommand("INSERT INTO LoginUser(UserCode, LoginDateTime) VALUES(@UserCode, getdate())", connection))
-            {
-                command.Parameters.AddWithValue("@UserCode", userCode);
-                connection.Open();
-                command.ExecuteNonQuery();
-            }
+            DatabaseHelper.Execute("INSERT INTO LoginUser(UserCode, LoginDateTime) VALUES(@p0, getdate())", userCode);
             return "";
         }
 

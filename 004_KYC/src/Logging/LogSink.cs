@@ -1,5 +1,4 @@
 using System.Data;
-using System.Data.SqlClient;
 using static DatabaseHelper;
 
 namespace Logging
@@ -22,15 +21,7 @@ namespace Logging
 		// Records a change of a general document for the other running cabinets; operation as Structure compares it.
 		public void AddChange(long documentCode, string operation)
 		{
-			using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
-			using (SqlCommand command = new SqlCommand("INSERT INTO GeneralDocumentRefresh(DocumentCode, ParentCode, UserCode, Operation) SELECT DocumentCode, ParentCode, @UserCode, @Operation FROM GeneralDocument WHERE DocumentCode = @DocumentCode", connection))
-			{
-				command.Parameters.AddWithValue("@DocumentCode", documentCode);
-				command.Parameters.AddWithValue("@UserCode", Session.AppState.MaxRecordCount);
-				command.Parameters.AddWithValue("@Operation", operation);
-				connection.Open();
-				command.ExecuteNonQuery();
-			}
+			Execute("INSERT INTO GeneralDocumentRefresh(DocumentCode, ParentCode, UserCode, Operation) SELECT DocumentCode, ParentCode, @p1, @p2 FROM GeneralDocument WHERE DocumentCode = @p0", documentCode, Session.AppState.MaxRecordCount, operation);
 		}
 	}
 }

@@ -1,5 +1,4 @@
 using System.Data;
-using System.Data.SqlClient;
 using static DatabaseHelper;
 
 namespace Refresh
@@ -22,16 +21,7 @@ namespace Refresh
 		// Records a change for the other running cabinets: operation as Structure compares it.
 		public void AddChange(long structureCode, long parentCode, string operation)
 		{
-			using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
-			using (SqlCommand command = new SqlCommand("INSERT INTO GeneralRefresh(StructureCode, ParentCode, UserCode, Operation) VALUES(@StructureCode, @ParentCode, @UserCode, @Operation)", connection))
-			{
-				command.Parameters.AddWithValue("@StructureCode", structureCode);
-				command.Parameters.AddWithValue("@ParentCode", parentCode);
-				command.Parameters.AddWithValue("@UserCode", Session.AppState.MaxRecordCount);
-				command.Parameters.AddWithValue("@Operation", operation);
-				connection.Open();
-				command.ExecuteNonQuery();
-			}
+			Execute("INSERT INTO GeneralRefresh(StructureCode, ParentCode, UserCode, Operation) VALUES(@p0, @p1, @p2, @p3)", structureCode, parentCode, Session.AppState.MaxRecordCount, operation);
 		}
 	}
 }

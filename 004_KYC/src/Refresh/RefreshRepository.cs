@@ -1,5 +1,4 @@
 using System.Data;
-using System.Data.SqlClient;
 using static DatabaseHelper;
 
 namespace Refresh
@@ -21,15 +20,7 @@ namespace Refresh
 		// Records a change for the other running cabinets: operation as Structure compares it.
 		public void AddChange(long customerCode, string operation)
 		{
-			using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
-			using (SqlCommand command = new SqlCommand("INSERT INTO CustomerRefresh(CustomerCode, UserCode, Operation) VALUES(@CustomerCode, @UserCode, @Operation)", connection))
-			{
-				command.Parameters.AddWithValue("@CustomerCode", customerCode);
-				command.Parameters.AddWithValue("@UserCode", Session.AppState.MaxRecordCount);
-				command.Parameters.AddWithValue("@Operation", operation);
-				connection.Open();
-				command.ExecuteNonQuery();
-			}
+			Execute("INSERT INTO CustomerRefresh(CustomerCode, UserCode, Operation) VALUES(@p0, @p1, @p2)", customerCode, Session.AppState.MaxRecordCount, operation);
 		}
 	}
 }

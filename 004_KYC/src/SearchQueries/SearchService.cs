@@ -1,5 +1,4 @@
 using System.Data;
-using System.Data.SqlClient;
 
 namespace SearchQueries
 {
@@ -54,15 +53,7 @@ namespace SearchQueries
 			for (int i = 0; i < conditions.Length; i++)
 				if (!"".Equals(values[i]))
 					where += (where == "" ? "" : " " + joiners[i - 1] + " ") + conditions[i];
-			using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
-			using (SqlDataAdapter adapter = new SqlDataAdapter(select + (where == "" ? "" : " AND (" + where + ")"), connection))
-			{
-				for (int i = 0; i < values.Length; i++)
-					adapter.SelectCommand.Parameters.AddWithValue("@p" + i, values[i]);
-				DataTable table = new DataTable();
-				adapter.Fill(table);
-				return table;
-			}
+			return DatabaseHelper.Query(select + (where == "" ? "" : " AND (" + where + ")"), values);
 		}
 
 		// Only the two items of the form's joiner lists are taken; anything else is the first.

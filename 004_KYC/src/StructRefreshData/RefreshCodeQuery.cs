@@ -1,5 +1,4 @@
 using System.Data;
-using System.Data.SqlClient;
 using static DatabaseHelper;
 
 namespace StructRefreshData
@@ -22,17 +21,7 @@ namespace StructRefreshData
 		// Records a change for the other running cabinets: operation as Structure compares it.
 		public void AddChange(long customerCode, long structureCode, long parentCode, string operation)
 		{
-			using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
-			using (SqlCommand command = new SqlCommand("INSERT INTO StructureRefresh(CustomerCode, StructureCode, ParentCode, UserCode, Operation) VALUES(@CustomerCode, @StructureCode, @ParentCode, @UserCode, @Operation)", connection))
-			{
-				command.Parameters.AddWithValue("@CustomerCode", customerCode);
-				command.Parameters.AddWithValue("@StructureCode", structureCode);
-				command.Parameters.AddWithValue("@ParentCode", parentCode);
-				command.Parameters.AddWithValue("@UserCode", Session.AppState.MaxRecordCount);
-				command.Parameters.AddWithValue("@Operation", operation);
-				connection.Open();
-				command.ExecuteNonQuery();
-			}
+			Execute("INSERT INTO StructureRefresh(CustomerCode, StructureCode, ParentCode, UserCode, Operation) VALUES(@p0, @p1, @p2, @p3, @p4)", customerCode, structureCode, parentCode, Session.AppState.MaxRecordCount, operation);
 		}
 	}
 }
