@@ -13,7 +13,7 @@ GO
 create table LoginUser (UserCode bigint, LoginDateTime datetime)
 GO
 -- The first user, to log in with on a new database: login admin, password admin.
-insert into KYCUsers (FirstName, LastName, DisplayName, LoginName, Password, Active, AccessRights) values ('System', 'Administrator', 'Administrator', 'admin', '4rjyA1tt09ffzE/2Wcg7pg==', 1, '1,2,3,4,5,6,7,8,9,10,11,12')
+insert into KYCUsers (FirstName, LastName, DisplayName, LoginName, Password, Active, AccessRights) values ('System', 'Administrator', 'Administrator', 'admin', '4rjyA1tt09ffzE/2Wcg7pg==', 1, '1,2,3,4,5,6,7,8,9,10,11,12,13')
 GO
 -- The data classes of the cabinet (issue 5). Errors the program catches (KYC.ErrorLogger).
 create table ErrorLog (ErrorLogID bigint identity(1,1) primary key, Application nvarchar(100), Module nvarchar(100), Method nvarchar(100), Message nvarchar(max), UserCode bigint, LogDate datetime)
@@ -76,8 +76,9 @@ GO
 -- The rights a user can hold (KYCUsers.AccessRights lists their RightsCode); PermissionLoader reads them at login.
 create table RIGHTS (RightsCode bigint identity(1,1) primary key, RightName nvarchar(100))
 GO
--- The rights that Security.PermissionLoader looks for by name; the first user holds them all.
-insert into RIGHTS (RightName) values ('Create_Edit_User'), ('Delete_User'), ('Create_Edit_Customer'), ('Delete_Customer'), ('Add_Edit_Category'), ('Export_Structure'), ('Import_Structure'), ('Import_Customer'), ('Print'), ('Create_Edit_Agent'), ('Delete_Agent'), ('Document_Delete')
+-- The rights that Security.PermissionLoader looks for by name (eleven of its permissions ask for the empty name);
+-- the first user holds them all.
+insert into RIGHTS (RightName) values ('Create_Edit_User'), ('Delete_User'), ('Create_Edit_Customer'), ('Delete_Customer'), ('Add_Edit_Category'), ('Export_Structure'), ('Import_Structure'), ('Import_Customer'), ('Print'), ('Create_Edit_Agent'), ('Delete_Agent'), ('Document_Delete'), ('')
 GO
 -- The mail server the program sends through (MailSettings.SmtpSettingsStore; one row, Password encrypted).
 create table SMTP_Settings (Email_From nvarchar(200), SMTP_Server nvarchar(200), UserName nvarchar(200), Password nvarchar(200), Port int, SSL int)

@@ -182,4 +182,25 @@ public class AdministrationTests : IDisposable
         Handle("SearchActionLog");
         Assert.Equal(0, grid.Rows.Count);
     }
+
+    [Fact]
+    public void RightWithTheEmptyNameIsHeldOnlyWhenGranted()
+    {
+        RightsData.UserStore users = new RightsData.UserStore();
+        string login = Unique("right");
+        users.InsertUser("Right", "", "Right " + login, login, "pw", "", "", "", true);
+        long user = Convert.ToInt64(users.GetUserIdByLogin(login));
+        DataRow[] rights = new LicenseChecks.LicenseValidator().GetRights().Select();
+        string emptyName = Convert.ToString(rights.First(r => Convert.ToString(r[1]) == "")[0]);
+        string other = Convert.ToString(rights.First(r => Convert.ToString(r[1]) != "")[0]);
+
+        users.SetAccessRights(user, other + "," + emptyName);
+        new Security.PermissionLoader().LoadPermissions(user);
+        Assert.True(Security.PermissionLoader.Permission05 && Security.PermissionLoader.Permission14 && Security.PermissionLoader.Permission18);
+
+        users.SetAccessRights(user, other);
+        new Security.PermissionLoader().LoadPermissions(user);
+        Assert.False(Security.PermissionLoader.Permission05 || Security.PermissionLoader.Permission14 || Security.PermissionLoader.Permission18);
+        users.DeleteUser(user);
+    }
 }

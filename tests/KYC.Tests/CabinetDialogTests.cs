@@ -50,4 +50,23 @@ public class CabinetDialogTests
         check.btnOK_Click(check, EventArgs.Empty);
         Assert.True(check.bSuccess);
     }
+
+    [Fact]
+    public void ImportedCsvAddsItsCustomersAndRefusesADuplicateAndAShortLine()
+    {
+        string code = "I" + DateTime.Now.Ticks, csv = System.IO.Path.GetTempFileName();
+        System.IO.File.WriteAllLines(csv, new[] { "Code,Form,Title,Gender,NationalID,PAN,Name,Address,Phone",
+            code + ",F" + code + ",Mr,M,N1,P" + code + ",First " + code + ",Street 1,555",
+            code + ",F2" + code + ",Ms,F,N2,P2" + code + ",Refused " + code + ",Street 2,556",
+            "3" + code + ",F3" + code });
+        using (KYC.ImportCustomer import = new KYC.ImportCustomer(csv))
+        {
+            import.Show();
+            System.Threading.Thread thread = (System.Threading.Thread)typeof(KYC.ImportCustomer).GetField("this_thread_import__customer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(import);
+            while (thread.IsAlive)
+                System.Windows.Forms.Application.DoEvents();
+        }
+        System.Data.DataRow[] imported = new CustomerData.CustomerDatabase().GetCustomerList().Select("CustomerCode LIKE '%" + code + "'");
+        Assert.Equal("First " + code, Assert.Single(imported)[1]);
+    }
 }

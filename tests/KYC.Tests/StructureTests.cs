@@ -121,4 +121,45 @@ public class StructureTests : IDisposable
         structures.SetReadOnly(parent, false);
         Assert.False((bool)Call("checkIfParentisMarkedReadonly", child));
     }
+
+    [Fact]
+    public void PastedPersonalDocumentStaysMovedAndIsDeletedForGood()
+    {
+        string file = Path.GetTempFileName();
+        File.WriteAllBytes(file, new byte[] { 1, 2, 3 });
+        string unicode = Unique("6");
+        long from = DateTime.Now.Ticks % 100000000, to = from + 1;
+        DocumentStorage.DocumentRepository personal = new DocumentStorage.DocumentRepository();
+        personal.InsertDocument(unicode, "personal " + unicode + ".tif", from, DateTime.Now.ToString("MM/dd/yyyy"), file, "Personal");
+        long document = personal.GetDocumentCode(unicode);
+        Tree.SelectedNode = Add(Root("0"), to, Root("0"));
+        Field<ArrayList>("clipboardItems").Add(new ListViewItem("personal") { Name = document.ToString() });
+        typeof(KYC.Structure).GetField("clipboardSource", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, 0);
+        Call("PasteDocuments", form, EventArgs.Empty);
+
+        Assert.DoesNotContain(personal.GetDocumentList(from).Rows.Cast<System.Data.DataRow>(), r => Convert.ToInt64(r[0]) == document);
+        Assert.Contains(personal.GetDocumentList(to).Rows.Cast<System.Data.DataRow>(), r => Convert.ToInt64(r[0]) == document);
+        Assert.True(personal.DeleteDocument(document));
+        Assert.Equal(0, personal.GetDocument(document).Rows.Count);
+    }
+
+    [Fact]
+    public void DetailsShowTheStructureOfTheNodesOwnKind()
+    {
+        string unicode = Unique("7");
+        PersonnelRecords.PersonnelStore personal = new PersonnelRecords.PersonnelStore();
+        personal.AddStructure(unicode, "own " + unicode, 0);
+        long customer = DateTime.Now.Ticks % 100000000;
+        CustomerStructures.CustomerStructureRepository folders = new CustomerStructures.CustomerStructureRepository();
+        folders.InsertRecord("folder " + unicode, "", customer, 0);
+
+        Assert.Equal("own " + unicode, Detail(personal.ParseUnicodeCode(unicode), Root("0"), 0));
+        Assert.Equal("folder " + unicode, Detail(Convert.ToInt64(folders.GetCodeByStructName("folder " + unicode)), Root("1"), customer));
+    }
+
+    static string Detail(long structure, TreeNode root, long customer)
+    {
+        using (KYC.Detail detail = new KYC.Detail(structure, Convert.ToString(root.Tag), customer))
+            return ((Label)typeof(KYC.Detail).GetField("lblNameValue", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(detail)).Text;
+    }
 }

@@ -37,6 +37,12 @@ namespace CustomerStructures
 			return Query("SELECT StructureCode, StructureName FROM CustomerStructure WHERE StructureCode = @p2 AND ParentCode = @p1 AND CustomerCode IN (0, @p0)", customerCode, parentCode, structureCode);
 		}
 
+		// The columns of DataAccess.StructureRepository.GetStructureDetails; the documents are the customer's.
+		public DataTable GetStructureDetails(long customerCode, long structureCode)
+		{
+			return Query("SELECT StructureName, NULL, CreationDate, 0, (SELECT COUNT(*) FROM CustomerDocument WHERE CustomerCode = @p0 AND StructureCode = @p1 AND Deleted = 0) FROM CustomerStructure WHERE StructureCode = @p1", customerCode, structureCode);
+		}
+
 		public string GetCodeByStructName(string structureName)
 		{
 			DataTable table = Query("SELECT StructureCode FROM CustomerStructure WHERE StructureName = @p0", structureName);

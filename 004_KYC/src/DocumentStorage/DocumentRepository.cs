@@ -86,13 +86,13 @@ namespace DocumentStorage
 
 		public void MoveDocument(long documentCode, long parentCode, string currentLocation)
 		{
-			string text = Utilities.DecodeBase64Unicode("dQBwAGQAYQB0AGUAIABwAGUAcgBzAG8AbgBhAGwAZABvAGMAdQBtAGUAbgB0ACAAcwBlAHQAIABwAGEAcgBlAG4AdABjAG8AZABlAD0A") + parentCode.ToString() + Utilities.DecodeBase64Unicode("") + currentLocation.Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")) + Utilities.DecodeBase64Unicode("") + documentCode.ToString() + Utilities.DecodeBase64Unicode("IABhAG4AZAAgAHUAcwBlAHIAYwBvAGQAZQA9AA==") + Session.AppState.MaxRecordCount;
+			string text = Utilities.DecodeBase64Unicode("dQBwAGQAYQB0AGUAIABwAGUAcgBzAG8AbgBhAGwAZABvAGMAdQBtAGUAbgB0ACAAcwBlAHQAIABwAGEAcgBlAG4AdABjAG8AZABlAD0A") + parentCode.ToString() + ",currentlocation='" + currentLocation.Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")) + "' where documentcode=" + documentCode.ToString() + Utilities.DecodeBase64Unicode("IABhAG4AZAAgAHUAcwBlAHIAYwBvAGQAZQA9AA==") + Session.AppState.MaxRecordCount;
 			new DatabaseHelper().ExecuteCommand(text);
 		}
 
 		public bool DeleteDocument(long documentCode)
 		{
-			string text = Utilities.DecodeBase64Unicode("") + documentCode.ToString() + Utilities.DecodeBase64Unicode("IABBAE4ARAAgAHUAcwBlAHIAYwBvAGQAZQA9AA==") + Session.AppState.MaxRecordCount;
+			string text = "delete from personaldocument where documentcode=" + documentCode.ToString() + Utilities.DecodeBase64Unicode("IABBAE4ARAAgAHUAcwBlAHIAYwBvAGQAZQA9AA==") + Session.AppState.MaxRecordCount;
 			return new DatabaseHelper().ExecuteCommand(text);
 		}
 

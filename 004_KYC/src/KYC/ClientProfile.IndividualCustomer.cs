@@ -152,17 +152,17 @@ namespace KYC
                 System.IO.TextReader readFile = new StreamReader(varCustomerImportCSV);
                 string readLine;
                 int intReadCounter = 0;
-                string varCustomerCode = "";
-                string varForm = "";
-                string varTitles = "";
-                string varGender = "";
-                string varNationalID = "";
-                string varPAN_No = "";
-                string varCustomerName = Utilities.DecodeBase64Unicode("MAA=");
-                string varAddress = Utilities.DecodeBase64Unicode("MAA=");
-                string varPhone = Utilities.DecodeBase64Unicode("MAA=");
                 while ((readLine = readFile.ReadLine()) != null)
                 {
+                    string varCustomerCode = "";
+                    string varForm = "";
+                    string varTitles = "";
+                    string varGender = "";
+                    string varNationalID = "";
+                    string varPAN_No = "";
+                    string varCustomerName = Utilities.DecodeBase64Unicode("MAA=");
+                    string varAddress = Utilities.DecodeBase64Unicode("MAA=");
+                    string varPhone = Utilities.DecodeBase64Unicode("MAA=");
                     if (intReadCounter == 0)
                     {
                         intReadCounter += 1;

@@ -478,7 +478,7 @@ namespace KYC
                             dummyNode = new TreeNode();
                             dummyNode.Name = Utilities.DecodeBase64Unicode("MAA=");
                             dummyNode.Tag = Utilities.DecodeBase64Unicode("RABVAE0A");
-                            newNode = customersNode.Nodes.Add(Convert.ToString(customerRows.Rows[0][0]), Convert.ToString(customerRows.Rows[0][1]));
+                            newNode = customersNode.Nodes.Add(Convert.ToString(customerRows.Rows[0][0]), Convert.ToString(customerRows.Rows[0][1]) + Utilities.DecodeBase64Unicode("IABbACAA") + Convert.ToString(customerRows.Rows[0][2]) + Utilities.DecodeBase64Unicode("IABdAA=="));
                             newNode.Name = Convert.ToString(customerRows.Rows[0][0]);
                             newNode.Nodes.Add(dummyNode);
                             newNode.Tag = Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAHMA");

@@ -291,7 +291,7 @@ namespace KYC
         /// </summary>
 		private void ShowStructureDetail(object sender, System.EventArgs e)
 		{
-			Detail detailView=new Detail(Convert.ToInt64(structureTree.SelectedNode.Name));
+			Detail detailView=new Detail(Convert.ToInt64(structureTree.SelectedNode.Name), Convert.ToString(structureTree.SelectedNode.Tag), GetCustomerCodefromTreeNode(structureTree.SelectedNode, structureTree.SelectedNode.Level));
 			detailView.Owner=this;
 			detailView.StartPosition=FormStartPosition.CenterScreen;
 			detailView.ShowDialog();

@@ -143,7 +143,7 @@ namespace KYC
 						documents = new DocumentStorage.DocumentRepository().GetDocumentList(parentCode);
 					else if (kind == Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAHMA"))
 						documents = new DocumentStore.DocumentRepository().GetDocumentList(GetCustomerCodefromTreeNode(e.Node, e.Node.Level), e.Node.Level == 1 ? 0 : parentCode);
-					else if (kind == Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAA="))
+					else if (kind == Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAA=") && CanAccess(parentCode) && (e.Node.IsExpanded || PasswordProtected(parentCode)))
 						documents = new DocumentManagement.DocumentRepository().GetDocumentList(parentCode);
 				}
 

@@ -29,5 +29,11 @@ namespace PersonnelRecords
 		{
 			return Query("SELECT StructureCode, StructureName FROM PersonalStructure WHERE ParentCode = @p0 AND UserCode = @p1 ORDER BY StructureName", parentCode, Session.AppState.MaxRecordCount);
 		}
+
+		// The columns of DataAccess.StructureRepository.GetStructureDetails; a personal folder has no location and is never read-only.
+		public DataTable GetStructureDetails(long structureCode)
+		{
+			return Query("SELECT StructureName, NULL, CreationDate, 0, (SELECT COUNT(*) FROM PersonalDocument WHERE ParentCode = @p0) FROM PersonalStructure WHERE StructureCode = @p0", structureCode);
+		}
 	}
 }

@@ -133,7 +133,7 @@ internal class PermissionLoader
 			});
 			j6pBdi14HaUab4Kfia.DatabaseHelper helper = new j6pBdi14HaUab4Kfia.DatabaseHelper();
 			object obj = helper.GetScalar(sql);
-			if (System.Convert.ToString(obj) != "")
+			if (obj != null)
 			{
 				return true;
 			}

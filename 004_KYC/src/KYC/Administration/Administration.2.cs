@@ -1107,7 +1107,7 @@ namespace KYC.Administration
 			this.deleteUserMenuItem.Name = Utilities.DecodeBase64Unicode("dABzAG0AXwBEAGUAbAB1AHMAZQByAA==");
 			this.deleteUserMenuItem.Size = new System.Drawing.Size(149, 22);
 			this.deleteUserMenuItem.Text = Utilities.DecodeBase64Unicode("RABlAGwAZQB0AGUAIABVAHMAZQByAA==");
-			this.deleteUserMenuItem.Click += new System.EventHandler(this.OnDeleteUserClick);
+			this.deleteUserMenuItem.Click += new System.EventHandler(this.DeleteUser);
 			// 
 			// accessRightsMenuItem
 			// 
