@@ -1,7 +1,8 @@
 // Stands in for Microsoft SQL Server: listens on 127.0.0.1 for the TDS protocol of System.Data.SqlClient and hands
 // each statement, rewritten from T-SQL, on to PostgreSQL (one PostgreSQL database per database name) through Npgsql.
 // Settings (environment): SQLSTANDIN_PORT (1433), SQLSTANDIN_LOG (/tmp/sqlserver-standin.log),
-// SQLSTANDIN_PG (the Npgsql connection string of the PostgreSQL server, without a database).
+// SQLSTANDIN_PG (the Npgsql connection string of the PostgreSQL server, without a database),
+// SQLSTANDIN_USER and SQLSTANDIN_PASSWORD (sa, sa: the one SQL login it accepts).
 // "--create NAME FILE" creates the database NAME from the T-SQL schema FILE when it is missing, then exits.
 using System;
 using System.Collections.Generic;
@@ -16,6 +17,7 @@ namespace SqlServerStandIn
 	static class Program
 	{
 		public static string PgConnectionString = Setting("SQLSTANDIN_PG", "Host=127.0.0.1;Port=5432;Username=postgres;Password=postgres");
+		public static string User = Setting("SQLSTANDIN_USER", "sa"), Password = Setting("SQLSTANDIN_PASSWORD", "sa");
 		static string logPath = Setting("SQLSTANDIN_LOG", "/tmp/sqlserver-standin.log");
 		static readonly object logLock = new object();
 

@@ -156,8 +156,14 @@ namespace SqlServerStandIn
 			int size = BitConverter.ToInt32(data, 8);
 			string database = LoginString(data, 68);
 			if (database.Length == 0) database = "master";
+			string user = LoginString(data, 40);
+			int at = BitConverter.ToUInt16(data, 44);
+			byte[] password = new byte[BitConverter.ToUInt16(data, 46) * 2];
+			for (int i = 0; i < password.Length; i++) password[i] = (byte)(((data[at + i] ^ 0xA5) << 4) | ((data[at + i] ^ 0xA5) >> 4));
 			try
 			{
+				if (!string.Equals(user, Program.User, StringComparison.OrdinalIgnoreCase) || Encoding.Unicode.GetString(password) != Program.Password)
+					throw new SqlError(18456, "Login failed for user '" + user + "'.");
 				backend.Open(database);
 			}
 			catch (SqlError e)
