@@ -113,16 +113,6 @@ namespace SqlServerStandIn
 				while (r.Read()) declaredNames[r.GetString(0)] = r.GetString(1);
 		}
 
-		bool transactionOpen;
-
-		// Rolls back a transaction the previous user of the connection left open, as sp_reset_connection does.
-		public void Reset()
-		{
-			if (transactionOpen && connection != null)
-				Exec(connection, "rollback");
-			transactionOpen = false;
-		}
-
 		public void Dispose()
 		{
 			if (connection != null) connection.Dispose();
@@ -131,51 +121,26 @@ namespace SqlServerStandIn
 		// Runs one T-SQL statement; null when it gives no result set.
 		public Result Run(Translation tr, List<Param> parameters)
 		{
-			if (tr.Unsupported != null)
-				throw new SqlError(102, tr.Unsupported);
-			if (tr.Action == "noop")
-				return new Result();
-			if (tr.Action == "createproc" || tr.Action == "dropproc")
-			{
-				using (NpgsqlCommand cmd = new NpgsqlCommand(tr.Action == "createproc"
-					? "insert into tsql_procedures (name, parameters, body) values (@n, @p, @b) on conflict (name) do update set parameters = excluded.parameters, body = excluded.body"
-					: "delete from tsql_procedures where name = @n", connection))
-				{
-					cmd.Parameters.AddWithValue("n", tr.Arg);
-					cmd.Parameters.AddWithValue("p", tr.Parameters ?? "");
-					cmd.Parameters.AddWithValue("b", tr.Body ?? "");
-					cmd.ExecuteNonQuery();
-				}
-				return new Result();
-			}
-			if (tr.Action == "createdb" || tr.Action == "dropdb")
+			if (tr.Action == "createdb")
 			{
 				string pgName = PgName(tr.Arg);
 				if (!Regex.IsMatch(pgName, "^[a-z_][a-z0-9_]*$"))
 					throw new SqlError(102, "The stand-in takes database names of letters, digits and underscores only.");
 				using (NpgsqlConnection master = Connect("postgres"))
 				{
-					bool exists = Exists(master, pgName);
-					if (tr.Action == "createdb" && exists)
+					if (Exists(master, pgName))
 						throw new SqlError(1801, "Database '" + tr.Arg + "' already exists. Choose a different database name.");
-					if (tr.Action == "dropdb" && !exists)
-						throw new SqlError(3701, "Cannot drop the database '" + tr.Arg + "', because it does not exist or you do not have permission.");
-					Exec(master, tr.Action == "createdb" ? "create database " + pgName + " encoding 'UTF8' lc_collate 'C' lc_ctype 'C' template template0" : "drop database " + pgName + " with (force)");
+					Exec(master, "create database " + pgName + " encoding 'UTF8' lc_collate 'C' lc_ctype 'C' template template0");
 					lock (prepared) prepared.Remove(pgName);
 				}
 				return new Result();
 			}
-			if (tr.Sql == "begin") transactionOpen = true;
-			if (tr.Sql == "commit" || tr.Sql == "rollback") transactionOpen = false;
 			using (NpgsqlCommand cmd = new NpgsqlCommand(tr.Sql, connection))
 			{
 				foreach (Param p in parameters)
 					if (p.Name != null && tr.Sql.IndexOf(p.Name, StringComparison.OrdinalIgnoreCase) >= 0)
 						cmd.Parameters.Add(new NpgsqlParameter(p.Name.TrimStart('@').ToLowerInvariant(), p.Type) { Value = p.Value ?? DBNull.Value });
 				Result result = new Result();
-				// in a transaction a failed statement is undone alone, as on SQL Server, not the whole transaction
-				bool savepoint = transactionOpen && tr.Sql != "begin";
-				if (savepoint) Exec(connection, "savepoint tsql_statement");
 				try
 				{
 					using (NpgsqlDataReader r = cmd.ExecuteReader())
@@ -212,27 +177,11 @@ namespace SqlServerStandIn
 				}
 				catch (PostgresException e)
 				{
-					if (savepoint) Exec(connection, "rollback to savepoint tsql_statement");
 					throw new SqlError(Number(e.SqlState), e.MessageText + (e.Detail != null ? " (" + e.Detail + ")" : ""));
 				}
 				if (tr.Ddl)
 					RecordNames(tr);
 				return result;
-			}
-		}
-
-		// The statements a procedure call runs: the procedure's body with the call's arguments in place.
-		public string Expand(Translation tr)
-		{
-			using (NpgsqlCommand cmd = new NpgsqlCommand("select parameters, body from tsql_procedures where name = @n", connection))
-			{
-				cmd.Parameters.AddWithValue("n", tr.Arg);
-				using (NpgsqlDataReader r = cmd.ExecuteReader())
-				{
-					if (!r.Read())
-						throw new SqlError(2812, "Could not find stored procedure '" + tr.Arg + "'.");
-					return Translator.Bind(r.GetString(0), r.GetString(1), tr.Arguments);
-				}
 			}
 		}
 

@@ -2,8 +2,6 @@
 -- run once in each database it serves. Text columns are citext (SQL Server's default collation ignores case).
 create extension if not exists citext;
 create table if not exists tsql_names (lname text primary key, name text not null);
--- the T-SQL procedures of the database, run by the stand-in on exec
-create table if not exists tsql_procedures (name text primary key, parameters text not null, body text not null);
 
 -- bit columns are boolean: 0/1 are assigned to them and compared with them.
 update pg_cast set castcontext = 'a' where castsource = 'integer'::regtype and casttarget = 'boolean'::regtype;

@@ -1,5 +1,5 @@
 // Stands in for SQL Server's network side: one TDS 7.4 client connection (pre-login without encryption, SQL login,
-// SQL batches, RPC calls of sp_executesql, transaction requests), answered with typed result sets, DONE and ERROR tokens.
+// SQL batches, RPC calls of sp_executesql), answered with typed result sets, DONE and ERROR tokens.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -21,7 +21,6 @@ namespace SqlServerStandIn
 		readonly Backend backend = new Backend();
 		MemoryStream output = new MemoryStream();
 		int packetSize = 4096;
-		byte[] transaction = new byte[8];
 
 		public TdsSession(TcpClient client)
 		{
@@ -38,15 +37,12 @@ namespace SqlServerStandIn
 					int type;
 					byte[] data = ReadMessage(out type);
 					if (data == null) break;
-					// a connection taken again from the client's pool: what it left open is rolled back
-					if ((status & 0x18) != 0) backend.Reset();
 					switch (type)
 					{
 						case 0x12: PreLogin(); break;
 						case 0x10: if (!Login(data)) return; break;
 						case 0x01: Batch(data); break;
 						case 0x03: Rpc(data); break;
-						case 0x0E: TransactionRequest(data); break;
 						case 0x06: Done(0xFD, DoneAttn, 0, 0); Send(); break;
 						default: Error(50000, "The stand-in does not take TDS messages of type " + type + "."); Done(0xFD, DoneError, 0, 0); Send(); break;
 					}
@@ -61,20 +57,15 @@ namespace SqlServerStandIn
 			}
 		}
 
-		int status;
-
 		byte[] ReadMessage(out int type)
 		{
 			type = 0;
-			bool first = true;
 			MemoryStream message = new MemoryStream();
 			byte[] header = new byte[8];
 			while (true)
 			{
 				if (!ReadExactly(header, 8)) return null;
 				type = header[0];
-				if (first) status = header[1];
-				first = false;
 				int length = (header[2] << 8) | header[3];
 				byte[] body = new byte[length - 8];
 				if (!ReadExactly(body, body.Length)) return null;
@@ -248,33 +239,6 @@ namespace SqlServerStandIn
 			Send();
 		}
 
-		void TransactionRequest(byte[] data)
-		{
-			int at = SkipHeaders(data);
-			int request = BitConverter.ToUInt16(data, at);
-			try
-			{
-				if (request == 5)
-				{
-					backend.Run(new Translation { Sql = "begin" }, new List<Param>());
-					transaction = BitConverter.GetBytes(DateTime.Now.Ticks);
-					B(0xE3); U16(1 + 1 + 8 + 1); B(8); B(8); B(transaction); B(0);
-				}
-				else if (request == 7 || request == 8)
-				{
-					backend.Run(new Translation { Sql = request == 7 ? "commit" : "rollback" }, new List<Param>());
-					B(0xE3); U16(1 + 1 + 1 + 8); B((byte)(request == 7 ? 9 : 10)); B(0); B(8); B(transaction);
-				}
-				Done(0xFD, 0, 0, 0);
-			}
-			catch (SqlError e)
-			{
-				Error(e.Number, e.Message);
-				Done(0xFD, DoneError, 0, 0);
-			}
-			Send();
-		}
-
 		void Rpc(byte[] data)
 		{
 			int at = SkipHeaders(data);
@@ -310,14 +274,7 @@ namespace SqlServerStandIn
 				Execute(text, parameters.GetRange(Math.Min(2, parameters.Count), parameters.Count - Math.Min(2, parameters.Count)), true);
 			}
 			else
-			{
-				StringBuilder call = new StringBuilder("exec " + procedure);
-				for (int i = 0; i < parameters.Count; i++)
-					call.Append(i == 0 ? " " : ", ").Append(parameters[i].Name.Length > 0 ? parameters[i].Name + " = " + parameters[i].Name : "@p" + i);
-				for (int i = 0; i < parameters.Count; i++)
-					if (parameters[i].Name.Length == 0) parameters[i].Name = "@p" + i;
-				Execute(call.ToString(), parameters, true);
-			}
+				Execute("exec " + procedure, parameters, true);
 			Send();
 		}
 
@@ -479,13 +436,6 @@ namespace SqlServerStandIn
 				try
 				{
 					tr = Translator.Translate(statements[s]);
-					if (tr.Action == "exec")
-					{
-						List<string> body = Translator.Split(backend.Expand(tr));
-						statements.InsertRange(s + 1, body);
-						if (body.Count > 0) continue;
-						tr.Action = "noop";
-					}
 					Result r = backend.Run(tr, parameters);
 					if (r.Columns != null)
 					{

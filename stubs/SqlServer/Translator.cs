@@ -23,21 +23,16 @@ namespace SqlServerStandIn
 		public static Tok R(string text) { return new Tok { Kind = K.Raw, Text = text, Raw = text, Pre = " " }; }
 	}
 
-	// One statement, translated. Action: null (run Sql), "noop", "createdb", "dropdb" (Arg: the name).
+	// One statement, translated. Action: null (run Sql) or "createdb" (Arg: the name).
 	class Translation
 	{
 		public string Original;
 		public string Sql;
 		public string Action;
 		public string Arg;
-		public string Unsupported;
 		public byte CurCmd;
 		public bool Ddl;
 		public Dictionary<string, string> Names = new Dictionary<string, string>();
-		// create procedure: its parameters ("@name" or "@name=default", one a line) and body; exec: the arguments
-		public string Parameters;
-		public string Body;
-		public List<KeyValuePair<string, string>> Arguments;
 	}
 
 	static class Translator
@@ -50,8 +45,7 @@ namespace SqlServerStandIn
 		static readonly HashSet<string> selectEnd = new HashSet<string> { "from", "into", "where", "group", "order",
 			"having", "union", "except", "intersect", "for", "option" };
 		static readonly HashSet<string> statementStart = new HashSet<string> { "insert", "update", "delete", "create",
-			"alter", "drop", "exec", "execute", "truncate", "declare", "print", "use", "set", "select", "if", "begin",
-			"commit", "rollback", "go" };
+			"drop", "select" };
 
 		public static List<Tok> Tokenize(string s, out string tail)
 		{
@@ -167,13 +161,6 @@ namespace SqlServerStandIn
 			{
 				if (t.IsOp("(")) depth++;
 				if (t.IsOp(")")) depth--;
-				// a procedure, trigger, function or view takes the rest of its batch
-				if (current.Count >= 2 && (current[0].Is("create") || current[0].Is("alter"))
-					&& (current[1].Is("procedure") || current[1].Is("proc") || current[1].Is("trigger") || current[1].Is("function") || current[1].Is("view")))
-				{
-					current.Add(t);
-					continue;
-				}
 				if (depth == 0 && (t.IsOp(";") || t.Is("go")))
 				{
 					Flush(result, current);
@@ -193,17 +180,14 @@ namespace SqlServerStandIn
 		{
 			if (!statementStart.Contains(t.Text) || caseDepth > 0) return false;
 			string first = current[0].Text;
-			if (first == "create" || first == "if" || first == "while" || first == "begin" && !(current.Count > 1 && (current[1].Is("tran") || current[1].Is("transaction")))) return false;
+			if (first == "create") return false;
 			Tok prev = current[current.Count - 1];
-			if (t.Text == "if" && prev.Kind == K.Word) return false;
 			if (t.Text == "select")
 			{
 				if (prev.Is("union") || prev.Is("all") || prev.Is("except") || prev.Is("intersect") || prev.IsOp("(")) return false;
 				if (first == "insert" && !current.Any(x => x.Is("values"))) return false;
 				return true;
 			}
-			if (t.Text == "set") return first != "update";
-			if (t.Text == "begin" || t.Text == "commit" || t.Text == "rollback") return first != "begin" || current.Count > 2;
 			return true;
 		}
 
@@ -224,7 +208,6 @@ namespace SqlServerStandIn
 			foreach (Tok x in t)
 				if (x.IsIdent && !tr.Names.ContainsKey(x.Text))
 					tr.Names[x.Text] = x.Kind == K.QId ? x.Raw.Substring(1, x.Raw.Length - 2) : x.Raw;
-			if (t.Count == 0) { tr.Action = "noop"; return tr; }
 			string first = t[0].Text;
 			string second = t.Count > 1 ? t[1].Text : "";
 			// schema prefixes: dbo.x, db.dbo.x
@@ -245,50 +228,10 @@ namespace SqlServerStandIn
 				if (t[i].Is("with") && t[i + 1].IsOp("(") && (t[i + 2].Is("nolock") || t[i + 2].Is("readuncommitted") || t[i + 2].Is("rowlock") || t[i + 2].Is("updlock")) && t[i + 3].IsOp(")"))
 					t.RemoveRange(i, 4);
 
-			if (first == "set")
+			if (first == "create" && second == "database" && t.Count > 2)
 			{
-				if (second == "dateformat" && t.Count > 2)
-				{
-					string f = t[2].Text.Trim('\'').ToLowerInvariant();
-					tr.Sql = "set datestyle = 'ISO, " + f.ToUpperInvariant() + "'";
-					return tr;
-				}
-				if (!second.StartsWith("@")) { tr.Action = "noop"; return tr; }
-			}
-			if (first == "use" || first == "print") { tr.Action = "noop"; return tr; }
-			if ((first == "create" || first == "drop") && second == "database" && t.Count > 2)
-			{
-				tr.Action = first == "create" ? "createdb" : "dropdb";
+				tr.Action = "createdb";
 				tr.Arg = t[2].Text;
-				return tr;
-			}
-			if (first == "begin" && (second == "tran" || second == "transaction")) { tr.Sql = "begin"; return tr; }
-			if ((first == "commit" || first == "rollback") && t.Count <= 3) { tr.Sql = first; return tr; }
-			if ((first == "create" || first == "alter") && (second == "procedure" || second == "proc") && t.Count > 2)
-			{
-				CreateProcedure(t, tr);
-				return tr;
-			}
-			if (first == "drop" && (second == "procedure" || second == "proc") && t.Count > 2)
-			{
-				tr.Action = "dropproc";
-				tr.Arg = t[t.Count - 1].Text;
-				return tr;
-			}
-			if (first == "exec" || first == "execute")
-			{
-				Exec(t, tr);
-				return tr;
-			}
-			if (first == "create" && second == "trigger" && t.Count > 5)
-			{
-				CreateTrigger(t, tr);
-				return tr;
-			}
-			if (first == "if" || first == "while" || first == "declare" || first == "set"
-				|| (first == "create" && second == "function"))
-			{
-				tr.Unsupported = "the stand-in does not translate '" + first + (first == "create" ? " " + second : "") + "' statements";
 				return tr;
 			}
 			if (first == "insert") tr.CurCmd = 0xC3;
@@ -297,10 +240,8 @@ namespace SqlServerStandIn
 			else if (first == "select") tr.CurCmd = 0xC1;
 			if (first == "insert" && second != "into") t.Insert(1, Tok.R("into"));
 			if (first == "delete" && second != "from") t.Insert(1, Tok.R("from"));
-			tr.Ddl = first == "create" || first == "alter";
+			tr.Ddl = first == "create";
 			if (first == "create" && second == "table") CreateTable(t);
-			if (first == "create" && second == "table" && t.Count > 2 && t[2].Text.StartsWith("#")) t.Insert(1, Tok.R("temp"));
-			if (first == "alter" && second == "table") AlterTable(t);
 
 			for (int i = 0; i < t.Count; i++)
 			{
@@ -361,7 +302,6 @@ namespace SqlServerStandIn
 				switch (x.Kind)
 				{
 					case K.QId: sb.Append('"').Append(x.Text.Replace("\"", "\"\"")).Append('"'); break;
-					case K.Word when x.Text.StartsWith("#"): sb.Append("tsql_tmp_" + x.Text.TrimStart('#')); break;
 					case K.Word: sb.Append(pgReserved.Contains(x.Text) && !(x.Text == "isnull") ? "\"" + x.Text + "\"" : x.Text); break;
 					case K.Hex: sb.Append("'\\x").Append(x.Text).Append("'::bytea"); break;
 					case K.Raw: sb.Append(x.Text); break;
@@ -651,148 +591,6 @@ namespace SqlServerStandIn
 					t.RemoveAt(k);
 			}
 			Replace(t, s + 1, typeEnd, Tok.R(pgType));
-		}
-
-		static void AlterTable(List<Tok> t)
-		{
-			// alter table x add col type ... | alter table x alter column col type
-			int k = 3;
-			if (k >= t.Count) return;
-			if (t[k].Is("add") && k + 1 < t.Count && !(t[k + 1].Kind == K.Word && constraintWords.Contains(t[k + 1].Text)))
-			{
-				int open = k;
-				List<int> bounds = Commas(t, open, t.Count);
-				bounds.Insert(0, open);
-				bounds.Add(t.Count);
-				for (int b = bounds.Count - 2; b >= 0; b--)
-				{
-					ColumnDefinition(t, bounds[b] + 1, bounds[b + 1]);
-					if (b > 0) t.Insert(bounds[b] + 1, Tok.R("add"));
-				}
-			}
-			else if (t[k].Is("alter") && k + 2 < t.Count && t[k + 1].Is("column"))
-			{
-				int typeEnd; string kind; int length;
-				string pgType = MapType(t, k + 3, out typeEnd, out kind, out length, true);
-				bool notNull = t.Skip(typeEnd).Any(x => x.Is("not"));
-				t.RemoveRange(k + 3, t.Count - k - 3);
-				t.Add(Tok.R("type " + pgType + (notNull ? ", alter column " + t[k + 2].Text + " set not null" : "")));
-			}
-		}
-
-		static string Text(List<Tok> t, int from, int end)
-		{
-			StringBuilder sb = new StringBuilder();
-			for (int i = from; i < end; i++) sb.Append(t[i].Pre).Append(t[i].Raw);
-			return sb.ToString().Trim();
-		}
-
-		// create procedure name @a type = default, ... as body: kept by the stand-in, run on exec.
-		static void CreateProcedure(List<Tok> t, Translation tr)
-		{
-			tr.Action = "createproc";
-			tr.Arg = t[2].Text;
-			int asAt = t.FindIndex(3, x => x.Is("as"));
-			if (asAt < 0) { tr.Unsupported = "create procedure without 'as'"; return; }
-			List<string> parameters = new List<string>();
-			for (int i = 3; i < asAt; i++)
-			{
-				if (t[i].Kind != K.Word || !t[i].Text.StartsWith("@")) continue;
-				int end = i + 1, depth = 0;
-				while (end < asAt && !(depth == 0 && t[end].IsOp(","))) { if (t[end].IsOp("(")) depth++; if (t[end].IsOp(")")) depth--; end++; }
-				int eq = t.FindIndex(i, end - i, x => x.IsOp("="));
-				int stop = end;
-				if (end - 1 > i && (t[end - 1].Is("output") || t[end - 1].Is("out"))) stop = end - 1;
-				if (stop == asAt && t[stop - 1].IsOp(")")) stop--;
-				parameters.Add(t[i].Text + (eq > 0 ? "=" + Text(t, eq + 1, stop) : ""));
-				i = end;
-			}
-			int bodyFrom = asAt + 1, bodyEnd = t.Count;
-			if (bodyFrom < bodyEnd && t[bodyFrom].Is("begin") && t[bodyEnd - 1].Is("end")) { bodyFrom++; bodyEnd--; }
-			tr.Parameters = string.Join("\n", parameters);
-			tr.Body = Text(t, bodyFrom, bodyEnd);
-		}
-
-		// create trigger name on table after insert, update as body: a PostgreSQL statement trigger per event, over
-		// transition tables named inserted and deleted.
-		static void CreateTrigger(List<Tok> t, Translation tr)
-		{
-			string name = t[2].Text, table = t[4].Text;
-			int asAt = t.FindIndex(5, x => x.Is("as"));
-			if (!t[3].Is("on") || asAt < 0 || t.Skip(5).Take(asAt - 5).Any(x => x.Is("instead")))
-			{
-				tr.Unsupported = "the stand-in takes only 'create trigger name on table after|for events as statements'";
-				return;
-			}
-			int bodyFrom = asAt + 1, bodyEnd = t.Count;
-			if (bodyFrom < bodyEnd && t[bodyFrom].Is("begin") && t[bodyEnd - 1].Is("end")) { bodyFrom++; bodyEnd--; }
-			StringBuilder body = new StringBuilder();
-			foreach (string statement in Split(Text(t, bodyFrom, bodyEnd)))
-			{
-				Translation inner = Translate(statement);
-				if (inner.Action == "noop") continue;
-				if (inner.Unsupported != null || inner.Action != null) { tr.Unsupported = "in the trigger: " + (inner.Unsupported ?? statement); return; }
-				body.Append(inner.CurCmd == 0xC1 ? "perform " + inner.Sql.Substring(6) : inner.Sql).Append(";\n");
-			}
-			StringBuilder sql = new StringBuilder();
-			string function = "tsql_trigger_" + name;
-			sql.Append("create or replace function \"" + function + "\"() returns trigger language plpgsql as $tsql$\nbegin\n")
-				.Append(body).Append("return null;\nend $tsql$;\n");
-			foreach (Tok e in t.Skip(5).Take(asAt - 5))
-			{
-				if (!(e.Is("insert") || e.Is("update") || e.Is("delete"))) continue;
-				string referencing = e.Is("insert") ? "new table as inserted" : e.Is("delete") ? "old table as deleted" : "old table as deleted new table as inserted";
-				sql.Append("create trigger \"" + name + "_" + e.Text + "\" after " + e.Text + " on \"" + table + "\" referencing " + referencing
-					+ " for each statement execute function \"" + function + "\"();\n");
-			}
-			tr.Sql = sql.ToString();
-			tr.Ddl = true;
-		}
-
-		// exec name 1, @b = 'x'
-		static void Exec(List<Tok> t, Translation tr)
-		{
-			tr.Action = "exec";
-			int at = 1;
-			tr.Arg = t[at].Text;
-			tr.Arguments = new List<KeyValuePair<string, string>>();
-			for (int i = at + 1; i < t.Count; i++)
-			{
-				string name = null;
-				if (t[i].Kind == K.Word && t[i].Text.StartsWith("@") && i + 1 < t.Count && t[i + 1].IsOp("="))
-				{
-					name = t[i].Text;
-					i += 2;
-				}
-				int end = i, depth = 0;
-				while (end < t.Count && !(depth == 0 && t[end].IsOp(","))) { if (t[end].IsOp("(")) depth++; if (t[end].IsOp(")")) depth--; end++; }
-				int stop = end;
-				if (stop - 1 > i && (t[stop - 1].Is("output") || t[stop - 1].Is("out"))) stop--;
-				tr.Arguments.Add(new KeyValuePair<string, string>(name, Text(t, i, stop)));
-				i = end;
-			}
-		}
-
-		// The body of a procedure with the arguments of a call put in place of its parameters.
-		public static string Bind(string parameters, string body, List<KeyValuePair<string, string>> arguments)
-		{
-			Dictionary<string, string> values = new Dictionary<string, string>();
-			string[] list = parameters.Length == 0 ? new string[0] : parameters.Split('\n');
-			for (int i = 0; i < list.Length; i++)
-			{
-				int eq = list[i].IndexOf('=');
-				string name = eq < 0 ? list[i] : list[i].Substring(0, eq);
-				values[name] = eq < 0 ? "null" : list[i].Substring(eq + 1);
-				if (i < arguments.Count && arguments[i].Key == null) values[name] = arguments[i].Value;
-			}
-			foreach (KeyValuePair<string, string> a in arguments)
-				if (a.Key != null) values[a.Key] = a.Value;
-			string tail;
-			List<Tok> t = Tokenize(body, out tail);
-			StringBuilder sb = new StringBuilder();
-			foreach (Tok x in t)
-				sb.Append(x.Pre).Append(x.Kind == K.Word && values.ContainsKey(x.Text) ? values[x.Text] : x.Raw);
-			return sb.ToString();
 		}
 	}
 }
