@@ -14,13 +14,6 @@ namespace KYC
             InitializeComponent();
         }
 
-        // Each opens one child window; each is written in its own file (KYC_Main.<window>.cs), which is in the build
-        // once that window builds.
-        partial void OpenCabinet();
-        partial void OpenSearch();
-        partial void OpenAdministration();
-        partial void OpenImportCustomer(string csvFile);
-
         private void ShowChild(Form child)
         {
             child.MdiParent = this;
@@ -58,17 +51,17 @@ namespace KYC
 
         private void cabinetMenuItem_Click(object sender, EventArgs e)
         {
-            OpenCabinet();
+            ShowChild(new Structure());
         }
 
         private void searchMenuItem_Click(object sender, EventArgs e)
         {
-            OpenSearch();
+            ShowChild(new Search());
         }
 
         private void administrationMenuItem_Click(object sender, EventArgs e)
         {
-            OpenAdministration();
+            ShowChild(new Administration.Administration());
         }
 
         private void importCustomerMenuItem_Click(object sender, EventArgs e)
@@ -76,7 +69,7 @@ namespace KYC
             OpenFileDialog dialog = new OpenFileDialog();
             dialog.Filter = "CSV files (*.csv)|*.csv";
             if (dialog.ShowDialog(this) == DialogResult.OK)
-                OpenImportCustomer(dialog.FileName);
+                ShowChild(new ImportCustomer(dialog.FileName));
         }
     }
 }
