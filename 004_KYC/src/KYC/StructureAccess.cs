@@ -5,7 +5,7 @@ using Session;
 namespace KYC
 {
     // The structure checks both the cabinet (Structure) and CustomerDetails use, moved here from CustomerDetails.
-    internal static partial class StructureAccess
+    internal static class StructureAccess
     {
         /// <summary>
         /// CheckifNodeExistsinList check if the parentnode contains a childnode containg the given key(node name or 
@@ -59,6 +59,29 @@ namespace KYC
                 Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAEQAZQB0AGEAaQBsAHMA"), Utilities.DecodeBase64Unicode(""), ex.Message);
 
                 return strcanaccess;
+            }
+        }
+        public static bool PasswordProtected(long structureCode)
+        {
+            bool strpasswordvalid = true; ;
+            try
+            {
+                PasswordSecurity.PasswordStore pp = new PasswordSecurity.PasswordStore();
+                if (pp.PasswordExists(structureCode) && AppState.UserName != Utilities.DecodeBase64Unicode("TQBBAFMAVABFAFIAVQBTAEUAUgA="))
+                {
+                    Password pw = new Password(true);
+                    pw.StructureCode = structureCode;
+                    pw.ShowDialog();
+                    if (pw.bSuccess == false)
+                        strpasswordvalid = false;                   
+                }         
+                return strpasswordvalid;
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.addNewLogEntry(Utilities.DecodeBase64Unicode("SwBZAEMA"), Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAEQAZQB0AGEAaQBsAHMA"),
+                    Utilities.DecodeBase64Unicode("UABhAHMAcwB3AG8AcgBkAFAAcgBvAHQAZQBjAHQAZQBkAA=="), ex.Message);
+                return strpasswordvalid;
             }
         }
     }
