@@ -67,15 +67,11 @@ namespace KYC
                 if (Kind == Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAHMA") && DocumentFiling.SelectedNode(Owner).Level == 1)
                     StructureCode = 0;
                 string file = Path.Combine(Path.GetTempPath(), txtName.Text.Trim() + ".tif");
-                IETIFFHandler tiff = new IETIFFHandler();
+                IEImageList tiff = new IEImageList();
                 for (int i = 0; i < Pages.Count; i++)
-                {
-                    IEImage page = new IEImage();
-                    page.LoadImage(Convert.ToString(Pages[i]));
-                    tiff.InsertPage(page, i);
-                    page.Dispose();
-                }
-                tiff.Write(file);
+                    tiff.SetImage(tiff.AppendImage(), Convert.ToString(Pages[i]));
+                tiff.SaveImages(file);
+                tiff.Dispose();
                 DocumentFiling.Store(file, Path.GetFileName(file), Kind, CustomerCode, StructureCode, Location, DocumentFiling.GetText(file));
                 Close();
             }
