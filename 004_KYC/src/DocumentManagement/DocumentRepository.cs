@@ -295,14 +295,7 @@ namespace DocumentManagement
         // The approved documents of a general folder. Columns: DocumentCode, DocumentName, CreationDate, FiledDate.
         public DataTable GetDocumentList(long parentCode)
         {
-            using (System.Data.SqlClient.SqlConnection connection = new System.Data.SqlClient.SqlConnection(Session.AppState.StatusText))
-            using (System.Data.SqlClient.SqlDataAdapter adapter = new System.Data.SqlClient.SqlDataAdapter("SELECT DocumentCode, DocumentName, CreationDate, FiledDate FROM GeneralDocument WHERE ParentCode = @ParentCode AND Deleted = 0 AND Approved = 1 ORDER BY DocumentName", connection))
-            {
-                adapter.SelectCommand.Parameters.AddWithValue("@ParentCode", parentCode);
-                DataTable table = new DataTable();
-                adapter.Fill(table);
-                return table;
-            }
+            return DatabaseHelper.Query("SELECT DocumentCode, DocumentName, CreationDate, FiledDate FROM GeneralDocument WHERE ParentCode = @p0 AND Deleted = 0 AND Approved = 1 ORDER BY DocumentName", parentCode);
         }
         #endregion
 

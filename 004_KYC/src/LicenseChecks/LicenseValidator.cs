@@ -103,12 +103,7 @@ namespace LicenseChecks
     // Columns: RightsCode, RightName.
     public System.Data.DataTable GetRights()
     {
-      using (System.Data.SqlClient.SqlDataAdapter adapter = new System.Data.SqlClient.SqlDataAdapter("SELECT RightsCode, RightName FROM Rights ORDER BY RightName", Session.AppState.StatusText))
-      {
-        System.Data.DataTable table = new System.Data.DataTable();
-        adapter.Fill(table);
-        return table;
-      }
+      return DatabaseHelper.Query("SELECT RightsCode, RightName FROM Rights ORDER BY RightName");
     }
     #endregion
     #region Fields
