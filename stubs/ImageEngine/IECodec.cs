@@ -35,6 +35,11 @@ namespace RenviTra.IEvolution
                     if (count > 1)
                         img.SelectActiveFrame(FrameDimension.Page, i);
                     float dpiX = img.HorizontalResolution > 0 ? img.HorizontalResolution : 96, dpiY = img.VerticalResolution > 0 ? img.VerticalResolution : 96;
+                    if (tiff != null && tiff.SetDirectory((short)i) && tiff.GetFieldDefaulted(TiffTag.RESOLUTIONUNIT)[0].ToInt() == (int)ResUnit.CENTIMETER)
+                    {
+                        dpiX *= 2.54f;
+                        dpiY *= 2.54f;
+                    }
                     Bitmap b = new Bitmap(img.Width, img.Height, PixelFormat.Format24bppRgb);
                     b.SetResolution(dpiX, dpiY);
                     using (Graphics g = Graphics.FromImage(b))

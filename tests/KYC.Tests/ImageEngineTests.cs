@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
+using BitMiracle.LibTiff.Classic;
 using RenviTra.IEvolution;
 using Xunit;
 
@@ -86,5 +87,33 @@ public class ImageEngineTests : IDisposable
 		multi.DrawToBitmap(shot, new Rectangle(0, 0, 85, 300));
 		Assert.Equal(Color.Lime.ToArgb(), shot.GetPixel(8, 86).ToArgb()); // the page's mark, scaled to 56x28 at 6,84
 		Assert.NotEqual(shot.GetPixel(4, 30).ToArgb(), shot.GetPixel(4, 100).ToArgb()); // only the second cell shows the selection
+	}
+
+	[Fact]
+	public void A_tiff_in_pixels_per_centimetre_saves_as_pdf_pages_of_its_size()
+	{
+		string tif = Path.Combine(dir, "cm.tif"), pdf = Path.Combine(dir, "cm.pdf");
+		using (var t = Tiff.Open(tif, "w"))
+		{
+			t.SetField(TiffTag.IMAGEWIDTH, 300);
+			t.SetField(TiffTag.IMAGELENGTH, 150);
+			t.SetField(TiffTag.BITSPERSAMPLE, 8);
+			t.SetField(TiffTag.SAMPLESPERPIXEL, 1);
+			t.SetField(TiffTag.PHOTOMETRIC, Photometric.MINISBLACK);
+			t.SetField(TiffTag.XRESOLUTION, 150 / 2.54);
+			t.SetField(TiffTag.YRESOLUTION, 150 / 2.54);
+			t.SetField(TiffTag.RESOLUTIONUNIT, ResUnit.CENTIMETER);
+			for (int y = 0; y < 150; y++)
+				t.WriteScanline(new byte[300], y);
+		}
+		var list = new IEImageList();
+		list.LoadImages(tif);
+		list.SaveImages(pdf);
+		using (var document = UglyToad.PdfPig.PdfDocument.Open(pdf))
+		{
+			var page = document.GetPage(1); // 300 x 150 pixels at 150 dpi: 2 x 1 inches
+			Assert.Equal(144, page.Width, 0);
+			Assert.Equal(72, page.Height, 0);
+		}
 	}
 }
