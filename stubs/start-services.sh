@@ -23,10 +23,11 @@ if [ "${1:-}" = "--recreate" ]; then
 	su postgres -c "dropdb --if-exists --force kyc"
 fi
 dotnet "$standin" --create KYC 004_KYC/Database/KYC.sql || echo "some schema statements failed: see the log"
-# The SMTP server the program's mail goes to (Debian python3-aiosmtpd) on 127.0.0.1:2525; each mail received is a
-# file in the Maildir /tmp/kyc-mail (new/).
-if ! (exec 3<>/dev/tcp/127.0.0.1/2525) 2>/dev/null; then
-	nohup /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:2525 -c aiosmtpd.handlers.Mailbox /tmp/kyc-mail >/tmp/smtp.out 2>&1 &
-	for i in $(seq 1 20); do (exec 3<>/dev/tcp/127.0.0.1/2525) 2>/dev/null && break; sleep 0.5; done
+# The SMTP server the program's mail goes to (Debian python3-aiosmtpd) on KYC_SMTP (host:port, the tests read it too);
+# each mail received is a file in the Maildir /tmp/kyc-mail (new/).
+smtp="${KYC_SMTP:-127.0.0.1:2525}"
+if ! (exec 3<>/dev/tcp/${smtp/://}) 2>/dev/null; then
+	nohup /usr/bin/python3 -m aiosmtpd -n -l "$smtp" -c aiosmtpd.handlers.Mailbox /tmp/kyc-mail >/tmp/smtp.out 2>&1 &
+	for i in $(seq 1 20); do (exec 3<>/dev/tcp/${smtp/://}) 2>/dev/null && break; sleep 0.5; done
 fi
 echo "SQL Server stand-in on 127.0.0.1:$port (log ${SQLSTANDIN_LOG:-/tmp/sqlserver-standin.log})"

@@ -134,6 +134,7 @@ public class AdministrationTests : IDisposable
         Select(Control<DataGridView>("DocumentGrid2"), r => Convert.ToInt64(r.Cells[0].Value) == code);
         Handle("RestoreDocumentsClick");
         Assert.DoesNotContain(Control<DataGridView>("DocumentGrid2").Rows.Cast<DataGridViewRow>(), r => Convert.ToInt64(r.Cells[0].Value) == code);
+        Assert.False(Convert.ToBoolean(DatabaseHelper.Query("SELECT Deleted FROM GeneralDocument WHERE DocumentCode = @p0", code).Rows.Cast<DataRow>().Single()[0]));
 
         documents.RejectDocument(code, "blurred");
         Tab("rejectedTab");

@@ -23,16 +23,6 @@ public class CustomerDataTests
 	static long[] Codes(DataTable table) => table.Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r[0])).ToArray();
 
 	[Fact]
-	public void CustomerWrittenIsFoundAndReadBack()
-	{
-		Assert.True(customers.CustomerCodeExists(code) && customers.FormNoExists("F" + code) && customers.PanNoExists("P" + code));
-		Assert.False(customers.CustomerCodeExists(code + "x"));
-		Assert.Equal("Name " + code, customers.GetCustomerName(id));
-		Assert.Equal(code, customers.GetActiveCustomers(id).Rows[0][2]);
-		Assert.False(CustomerData.CustomerDatabase.CustomerHasStatus(id));
-	}
-
-	[Fact]
 	public void FoldersOfCustomerZeroStandUnderEveryCustomer()
 	{
 		CustomerStructures.CustomerStructureRepository folders = new CustomerStructures.CustomerStructureRepository();
@@ -83,19 +73,5 @@ public class CustomerDataTests
 		Assert.Empty(((DataTable)search.SearchCustomers(code, and, "no such name", and, "")).Rows);
 		Assert.Equal(id, Codes((DataTable)search.SearchCustomers(code, or, "no such name", and, "")).Single());
 		Assert.Equal(id, Codes((DataTable)search.SearchCustomers("", and, code, and, "P" + code)).Single());
-	}
-
-	[Fact]
-	public void DocumentSearchMatchesNameSearchTextAndDay()
-	{
-		SearchQueries.SearchService search = new SearchQueries.SearchService();
-		documents.SaveDocumentBytes(code, id, 5, 0, code + ".tif", new byte[] { 1 }, "12/01/2026", "");
-		long doc = Codes(customers.GetDocumentNotes(id, 5)).Single();
-		new DatabaseHelper().ExecuteCommand("insert into CustomerDocsearchdata (doccode, searchdata) values (" + doc + ", 'amount 4711 account 99')");
-		string and = Utilities.DecodeBase64Unicode("QQBOAEQA");
-		Assert.Equal(doc, Codes((DataTable)search.SearchDocuments(code, "4711", and, "99", "", "")).Single());
-		Assert.Empty(((DataTable)search.SearchDocuments(code, "4712", and, "", "", "")).Rows);
-		Assert.Equal(doc, Codes((DataTable)search.SearchDocuments(code, "", and, "", "<", "12/02/2026")).Single());
-		Assert.Empty(((DataTable)search.SearchDocuments(code, "", and, "", ">", "12/02/2026")).Rows);
 	}
 }

@@ -59,11 +59,7 @@ public class DocumentTransferTests
 
 	static DataTable Documents(long folder)
 	{
-		var documents = new DataTable();
-		var adapter = new System.Data.SqlClient.SqlDataAdapter("SELECT DocumentCode, DocumentName, DocumentData FROM GeneralDocument WHERE ParentCode = @ParentCode", Session.AppState.StatusText);
-		adapter.SelectCommand.Parameters.AddWithValue("@ParentCode", folder);
-		adapter.Fill(documents);
-		return documents;
+		return DatabaseHelper.Query("SELECT DocumentCode, DocumentName, DocumentData FROM GeneralDocument WHERE ParentCode = @p0", folder);
 	}
 
 	static bool Found(object results, string documentName)
@@ -126,7 +122,9 @@ public class DocumentTransferTests
 	{
 		string attachment = Pdf("mail", Path.Combine(dir, name + ".pdf"));
 
-		string result = KYC.LogicData.Email.SendEmail("to@kyc.test", "from@kyc.test", name, "body", new ArrayList { attachment }, "127.0.0.1", "", "", false, 2525);
+		// the server stubs/start-services.sh starts
+		string[] smtp = (Environment.GetEnvironmentVariable("KYC_SMTP") ?? "127.0.0.1:2525").Split(':');
+		string result = KYC.LogicData.Email.SendEmail("to@kyc.test", "from@kyc.test", name, "body", new ArrayList { attachment }, smtp[0], "", "", false, int.Parse(smtp[1]));
 
 		Assert.Equal(Utilities.DecodeBase64Unicode("UwBVAEMAQwBFAFMAUwA="), result);
 		string mail = Directory.GetFiles("/tmp/kyc-mail/new").Select(File.ReadAllText).Single(m => m.Contains(name + ".pdf"));

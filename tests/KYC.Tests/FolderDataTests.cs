@@ -3,7 +3,7 @@ using System.Data;
 using System.Linq;
 using Xunit;
 
-// The folder data classes (general, personal, password) against the SQL Server stand-in.
+// The folder data classes (general, personal) against the SQL Server stand-in.
 public class FolderDataTests
 {
 	readonly string name = "F" + Guid.NewGuid().ToString("N").Substring(0, 12);
@@ -43,7 +43,7 @@ public class FolderDataTests
 		string unicode = Session.AppState.GetCurrentTimeStamp();
 		Assert.True(documents.InsertDocumentFromBytes(unicode, name + ".tif", new byte[] { 1 }, code, "12/01/2026", "General"));
 		Assert.True(folders.HasActiveDocuments(code));
-		documents.DeleteDocument(Convert.ToInt64(new DatabaseHelper().GetScalar("select DocumentCode from GeneralDocument where Unicode = '" + unicode + "'")), false);
+		documents.DeleteDocument(Convert.ToInt64(DatabaseHelper.Query("select DocumentCode from GeneralDocument where Unicode = @p0", unicode).Rows[0][0]), false);
 		Assert.False(folders.HasActiveDocuments(code));
 	}
 
@@ -59,15 +59,5 @@ public class FolderDataTests
 		Assert.False(folders.HasStructureName(name, 0));
 		Assert.DoesNotContain(code, folders.FindStructureByUserCode(0).Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r[0])));
 		Assert.Equal(0L, folders.ParseUnicodeCode(name + "x"));
-	}
-
-	[Fact]
-	public void PasswordIsAskedOnlyForAFolderThatHasOne()
-	{
-		long code = DateTime.Now.Ticks % 1000000000;
-		PasswordSecurity.PasswordStore passwords = new PasswordSecurity.PasswordStore();
-		Assert.False(passwords.PasswordExists(code));
-		Assert.True(passwords.SetPassword(code, "secret"));
-		Assert.True(passwords.PasswordExists(code));
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using Xunit;
 
 // 001's setup dialog against the SQL Server stand-in.
@@ -12,12 +13,14 @@ public class SetupTests
 		List<string> messages = new List<string>();
 		CreateDatabase.InstanceName dialog = new CreateDatabase.InstanceName();
 		dialog.setMessage += messages.Add;
-		Assert.True(dialog.CreateDatabase("127.0.0.1,1433", name, "sa", "sa"));
+		SqlConnectionStringBuilder server = new SqlConnectionStringBuilder(KYC.Properties.Settings.Default.ConnectionString);
+		Assert.True(dialog.CreateDatabase(server.DataSource, name, server.UserID, server.Password));
 		Assert.Contains(messages, m => m.Contains("is created"));
 		string saved = Session.AppState.StatusText;
 		try
 		{
-			Session.AppState.StatusText = "Data Source=127.0.0.1,1433;Initial Catalog=" + name + ";User ID=sa;Password=sa";
+			server.InitialCatalog = name;
+			Session.AppState.StatusText = server.ConnectionString;
 			Assert.Equal(1, Convert.ToInt32(new DatabaseHelper().GetScalar("select count(*) from KYCUsers")));
 		}
 		finally

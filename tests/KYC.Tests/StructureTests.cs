@@ -80,7 +80,7 @@ public class StructureTests : IDisposable
         string unicode = Unique("3"), name = "moved " + unicode + ".tif";
         DocumentManagement.DocumentRepository general = new DocumentManagement.DocumentRepository();
         general.InsertApprovedDocumentFromText(unicode, name, file, 5, DateTime.Now.ToString("MM/dd/yyyy"), "General");
-        long document = Convert.ToInt64(new DatabaseHelper().GetScalar("SELECT DocumentCode FROM GeneralDocument WHERE Unicode = '" + unicode + "'"));
+        long document = Convert.ToInt64(DatabaseHelper.Query("SELECT DocumentCode FROM GeneralDocument WHERE Unicode = @p0", unicode).Rows[0][0]);
         long customer = DateTime.Now.Ticks % 100000000, folder = customer + 1;
         Tree.SelectedNode = Add(Add(Root("1"), customer, Root("1")), folder, Root("1"));
         ArrayList clipboard = Field<ArrayList>("clipboardItems");
@@ -95,7 +95,7 @@ public class StructureTests : IDisposable
         Call("PasteDocuments", form, EventArgs.Empty);
         Assert.Empty(clipboard);
         Assert.Equal(0, general.GetDocumentContent(document).Rows.Count);
-        Assert.Equal(1L, Convert.ToInt64(new DatabaseHelper().GetScalar("SELECT COUNT(*) FROM CustomerDocument WHERE DocumentName = '" + name + "' AND CustomerCode = " + customer + " AND StructureCode = " + folder + " AND Approved = 0")));
+        Assert.Equal(1L, Convert.ToInt64(DatabaseHelper.Query("SELECT COUNT(*) FROM CustomerDocument WHERE DocumentName = @p0 AND CustomerCode = @p1 AND StructureCode = @p2 AND Approved = 0", name, customer, folder).Rows[0][0]));
     }
 
     [Fact]
@@ -119,6 +119,8 @@ public class StructureTests : IDisposable
         Assert.Single(documents.Items);
 
         structures.SetReadOnly(parent, false);
-        Assert.False((bool)Call("checkIfParentisMarkedReadonly", child));
+        Call("CutDocuments", form, EventArgs.Empty);
+        Assert.Single(Field<ArrayList>("clipboardItems"));
+        Assert.Empty(documents.Items);
     }
 }

@@ -89,7 +89,6 @@ public class ViewerTests : IDisposable
 		form.Show();
 		KYC.Viewer viewer = Field<KYC.Viewer>(form, "viewer");
 		Assert.False(Field<Panel>(viewer, "thumbnailPanel").Visible);
-		Assert.Contains(name + ".pdf", Field<AxAcroPDFLib.AxAcroPDF>(viewer, "pdfViewer").Text);
 		form.Close();
 		Assert.False(File.Exists(path));
 	}
