@@ -30,12 +30,13 @@ public class SetupTests
 	}
 
 	[Fact]
-	public void UnreachableServerIsReported()
+	public void RefusedLoginIsReported()
 	{
 		List<string> messages = new List<string>();
 		CreateDatabase.InstanceName dialog = new CreateDatabase.InstanceName();
 		dialog.setMessage += messages.Add;
-		Assert.False(dialog.CreateDatabase("127.0.0.1,1", "KYC", "sa", "sa"));
-		Assert.Contains(messages, m => m.Contains("cannot be used"));
+		SqlConnectionStringBuilder server = new SqlConnectionStringBuilder(KYC.Properties.Settings.Default.ConnectionString);
+		Assert.False(dialog.CreateDatabase(server.DataSource, "KYC", server.UserID, server.Password + "wrong"));
+		Assert.Contains(messages, m => m.Contains("cannot be used") && m.Contains("Login failed"));
 	}
 }
