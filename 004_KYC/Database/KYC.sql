@@ -12,6 +12,11 @@ GO
 -- The login seats: one row per logged-in user, its time kept fresh while the user works.
 create table LoginUser (UserCode bigint, LoginDateTime datetime)
 GO
+-- How many users may be logged in at once; set in Administration, the login window refuses a login past it.
+create table LoginSeats (Seats int)
+GO
+insert into LoginSeats (Seats) values (5)
+GO
 -- The first user, to log in with on a new database: login admin, password admin.
 insert into KYCUsers (FirstName, LastName, DisplayName, LoginName, Password, Active, AccessRights) values ('System', 'Administrator', 'Administrator', 'admin', '4rjyA1tt09ffzE/2Wcg7pg==', 1, '1,2,3,4,5,6,7,8,9,10,11,12,13')
 GO

@@ -16,8 +16,18 @@ public class AdministrationTests : IDisposable
         Session.AppState.StatusText = KYC.Properties.Settings.Default.ConnectionString;
         form = new KYC.Administration.Administration();
         form.Show();
-        // every message box the handlers show is answered Yes
-        answer.Tick += (s, e) => { foreach (Form open in Application.OpenForms.Cast<Form>().ToArray()) if (open != form && open.Modal) open.DialogResult = DialogResult.Yes; };
+        // every message box the handlers show is answered Yes; the access-rights dialog is saved with every right checked
+        answer.Tick += (s, e) =>
+        {
+            foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
+                if (open != form && open.Modal)
+                {
+                    foreach (CheckedListBox rights in open.Controls.OfType<CheckedListBox>())
+                        for (int i = 0; i < rights.Items.Count; i++)
+                            rights.SetItemChecked(i, true);
+                    open.DialogResult = open.Controls.OfType<CheckedListBox>().Any() ? DialogResult.OK : DialogResult.Yes;
+                }
+        };
         answer.Start();
     }
 
@@ -44,6 +54,15 @@ public class AdministrationTests : IDisposable
 
     static string Unique(string prefix) => prefix + DateTime.Now.Ticks % 100000000;
 
+    // A General structure of the test's own, to file its documents in.
+    static long OwnStructure()
+    {
+        string name = Unique("adm");
+        DataAccess.StructureRepository folders = new DataAccess.StructureRepository();
+        folders.InsertStructure(name, name, 0, "General");
+        return folders.GetStructureCode(name);
+    }
+
     DataGridViewRow UserRow(string login)
     {
         Handle("SearchCheckChanged");
@@ -61,8 +80,23 @@ public class AdministrationTests : IDisposable
         Control<TextBox>("loginNameTextBox").Text = login;
         Control<TextBox>("passwordTextBox").Text = "secret";
         Control<TextBox>("confirmPasswordTextBox").Text = "secret";
+        Session.AppState.UserName = "someone else";
+        Security.PermissionLoader.Permission01 = false;
+        Handle("SaveUserClick");
+        Assert.Null(UserRow(login));
+        Security.PermissionLoader.Permission01 = true;
         Handle("SaveUserClick");
         Assert.NotNull(UserRow(login));
+
+        Func<string> rights = () => Convert.ToString(DatabaseHelper.Query("SELECT AccessRights FROM KYCUsers WHERE LoginName = @p0", login).Rows[0][0]);
+        Security.PermissionLoader.Permission01 = false;
+        UserRow(login);
+        Handle("OnAccessRightsClick");
+        Assert.Equal("", rights());
+        Security.PermissionLoader.Permission01 = true;
+        UserRow(login);
+        Handle("OnAccessRightsClick");
+        Assert.NotEqual("", rights());
 
         Handle("OnEditUserClick");
         Control<TextBox>("displayNameTextBox").Text = "Ann Edited";
@@ -127,7 +161,7 @@ public class AdministrationTests : IDisposable
     {
         DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
         string unicode = Session.AppState.GetCurrentTimeStamp();
-        documents.InsertDocumentFromBytes(unicode, unicode + ".pdf", new byte[] { 1, 2 }, 1, DateTime.Now.ToString("MM/dd/yyyy"), "Tests");
+        documents.InsertDocumentFromBytes(unicode, unicode + ".pdf", new byte[] { 1, 2 }, OwnStructure(), DateTime.Now.ToString("MM/dd/yyyy"), "Tests");
         long code = documents.GetDocumentCodeByUnicode(unicode);
         documents.DeleteDocument(code, false);
         Tab("deletedTab");
@@ -149,7 +183,7 @@ public class AdministrationTests : IDisposable
     {
         DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
         string unicode = Session.AppState.GetCurrentTimeStamp();
-        documents.InsertDocumentFromBytes(unicode, unicode + ".pdf", new byte[] { 1, 2 }, 1, DateTime.Now.ToString("MM/dd/yyyy"), "Tests");
+        documents.InsertDocumentFromBytes(unicode, unicode + ".pdf", new byte[] { 1, 2 }, OwnStructure(), DateTime.Now.ToString("MM/dd/yyyy"), "Tests");
         long code = documents.GetDocumentCodeByUnicode(unicode);
         documents.RejectDocument(code, "blurred");
         Tab("rejectedTab");

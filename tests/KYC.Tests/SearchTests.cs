@@ -61,7 +61,7 @@ public class SearchTests
 		DocumentStorage.DocumentRepository personal = new DocumentStorage.DocumentRepository();
 		Action<string, string, string>[] store =
 		{
-			(doc, day, text) => { customer.SaveDocumentBytes(doc, 1, 0, 1, doc, new byte[] { 1 }, day, ""); customer.InsertSearchData(doc, text); },
+			(doc, day, text) => { customer.SaveDocumentBytes(doc, 0, 0, 1, doc, new byte[] { 1 }, day, ""); customer.InsertSearchData(doc, text); },
 			(doc, day, text) => { string unicode = DateTime.Now.Ticks.ToString(); general.InsertDocumentFromBytes(unicode, doc, new byte[] { 1 }, 0, day, ""); general.InsertSearchData(Scalar("SELECT DocumentCode FROM GeneralDocument WHERE Unicode = @p0", unicode), text); },
 			(doc, day, text) => { string unicode = DateTime.Now.Ticks.ToString(); personal.InsertDocument(unicode, doc, 0, day, file, ""); personal.AddDocumentSearchData(Scalar("SELECT DocumentCode FROM PersonalDocument WHERE Unicode = @p0", unicode), text); },
 		};

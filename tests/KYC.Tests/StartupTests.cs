@@ -1,11 +1,14 @@
 using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 // The login rules, through the login window's own LogIn against the SQL Server stand-in, with two users of its own.
 public class StartupTests : IDisposable
 {
 	readonly KYC.Startup form = new KYC.Startup();
-	readonly int seats = KYC.Properties.Settings.Default.LoginSeats;
+	readonly object seats = Run("SELECT Seats FROM LoginSeats");
 	readonly long first, second;
 
 	public StartupTests()
@@ -25,7 +28,7 @@ public class StartupTests : IDisposable
 	{
 		Run("DELETE FROM LoginUser WHERE UserCode IN (SELECT UserCode FROM KYCUsers WHERE LoginName LIKE 'logintest%')");
 		Run("DELETE FROM KYCUsers WHERE LoginName LIKE 'logintest%'");
-		KYC.Properties.Settings.Default.LoginSeats = seats;
+		Run("UPDATE LoginSeats SET Seats = @p0", seats);
 	}
 
 	static object Run(string sql, params object[] values)
@@ -69,7 +72,16 @@ public class StartupTests : IDisposable
 	[Fact]
 	public void NoFreeSeatIsRefused()
 	{
-		KYC.Properties.Settings.Default.LoginSeats = 1;
+		// the limit that Administration saves binds every copy of the login window
+		using (KYC.Administration.Administration admin = new KYC.Administration.Administration())
+		using (Timer answer = new Timer { Interval = 50 })
+		{
+			answer.Tick += (s, e) => { foreach (Form open in Application.OpenForms.Cast<Form>().ToArray()) if (open.Modal) open.DialogResult = DialogResult.OK; };
+			answer.Start();
+			admin.Show();
+			((NumericUpDown)typeof(KYC.Administration.Administration).GetField("accessLimitUpDown", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(admin)).Value = 1;
+			typeof(KYC.Administration.Administration).GetMethod("SaveUserAccessClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(admin, new object[] { admin, EventArgs.Empty });
+		}
 		form.LogIn("logintest1", "secret1");
 		Assert.StartsWith("No free login seat", form.LogIn("logintest2", "secret2"));
 		Assert.False(LoggedIn(second));

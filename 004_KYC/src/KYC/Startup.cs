@@ -36,8 +36,9 @@ namespace KYC
             LogMaintenance.LogMaintenanceTasks seats = new LogMaintenance.LogMaintenanceTasks();
             if (seats.HasLoginRecords(userCode))
                 return "This user is logged in already.";
-            if (seats.GetLoginNames().Rows.Count >= Properties.Settings.Default.LoginSeats)
-                return "No free login seat: " + Properties.Settings.Default.LoginSeats + " users are logged in.";
+            int allowed = Convert.ToInt32(DatabaseHelper.Query("SELECT Seats FROM LoginSeats").Rows[0][0]);
+            if (seats.GetLoginNames().Rows.Count >= allowed)
+                return "No free login seat: " + allowed + " users are logged in.";
             Session.AppState.UserName = loginName;
             Session.AppState.MaxRecordCount = userCode;
             Session.AppState.ServerName = Convert.ToString(users.Rows[0]["DisplayName"]);

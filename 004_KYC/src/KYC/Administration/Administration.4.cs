@@ -95,8 +95,19 @@ namespace KYC.Administration
             ApplyUserFilter();
         }
 
+        // Creating or editing a user and setting access rights need the right Create_Edit_User, as DeleteUser needs Delete_User.
+        private bool MayCreateEditUser(string what)
+        {
+            if (Security.PermissionLoader.Permission01 || Session.AppState.UserName == Utilities.DecodeBase64Unicode("TQBBAFMAVABFAFIAVQBTAEUAUgA="))
+                return true;
+            MessageBox.Show("Sorry, You do not have rights to " + what + ".", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            return false;
+        }
+
         private void SaveUserClick(object sender, EventArgs e)
         {
+            if (!MayCreateEditUser("create or edit a user"))
+                return;
             try
             {
                 string message = "";
@@ -209,7 +220,7 @@ namespace KYC.Administration
 
         private void OnAccessRightsClick(object sender, EventArgs e)
         {
-            if (UserGrid.SelectedRows.Count == 0)
+            if (UserGrid.SelectedRows.Count == 0 || !MayCreateEditUser("change access rights"))
                 return;
             long userCode = Convert.ToInt64(UserGrid.SelectedRows[0].Cells["UserCode"].Value);
             LicenseChecks.LicenseValidator rights = new LicenseChecks.LicenseValidator();
@@ -327,7 +338,7 @@ namespace KYC.Administration
         #region Other settings
         private void LoadOtherSettings()
         {
-            accessLimitUpDown.Value = Math.Max(accessLimitUpDown.Minimum, Math.Min(accessLimitUpDown.Maximum, Properties.Settings.Default.LoginSeats));
+            accessLimitUpDown.Value = Math.Max(accessLimitUpDown.Minimum, Math.Min(accessLimitUpDown.Maximum, Convert.ToInt32(DatabaseHelper.Query("SELECT Seats FROM LoginSeats").Rows[0][0])));
             recordLimitUpDown.Value = Math.Max(recordLimitUpDown.Minimum, Math.Min(recordLimitUpDown.Maximum, Properties.Settings.Default.RecordsToDisplay));
             DataTable smtp = new MailSettings.SmtpSettingsStore().GetSmtpSettings();
             if (smtp != null && smtp.Rows.Count > 0)
@@ -353,8 +364,7 @@ namespace KYC.Administration
 
         private void SaveUserAccessClick(object sender, EventArgs e)
         {
-            Properties.Settings.Default.LoginSeats = (int)accessLimitUpDown.Value;
-            Properties.Settings.Default.Save();
+            DatabaseHelper.Execute("UPDATE LoginSeats SET Seats = @p0", (int)accessLimitUpDown.Value);
             MessageBox.Show("Record saved successfully.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 

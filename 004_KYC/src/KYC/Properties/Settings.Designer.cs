@@ -47,22 +47,6 @@ namespace KYC.Properties
             }
         }
 
-        // How many users may be logged in at once (the login seats).
-        [global::System.Configuration.UserScopedSettingAttribute(),
-         global::System.Diagnostics.DebuggerNonUserCodeAttribute(),
-         global::System.Configuration.DefaultSettingValueAttribute("5")]
-        public int LoginSeats
-        {
-            get
-            {
-                return ((int)(this["LoginSeats"]));
-            }
-            set
-            {
-                this["LoginSeats"] = value;
-            }
-        }
-
         // Records each record view shows; set on the Administration form.
         [global::System.Configuration.UserScopedSettingAttribute(),
          global::System.Diagnostics.DebuggerNonUserCodeAttribute(),
