@@ -48,8 +48,8 @@ public class SearchTests
 		string a = Customer("a", agent, category, segment).ToString(), b = Customer("b", agent, 0, 0).ToString(), c = Customer("c", 0, 0, segment).ToString();
 
 		Assert.Equal(new[] { a }, Column(search.SearchCustomersByIds(agent, and, category, and, 0), 0));
-		Assert.Equal(new[] { a, b }, Column(search.SearchCustomersByIds(agent, or, category, and, 0), 0));
-		Assert.Equal(new[] { a, c }, Column(search.SearchCustomersByIds(0, and, category, or, segment), 0));
+		Assert.Equal(new[] { a, b }.OrderBy(v => v), Column(search.SearchCustomersByIds(agent, or, category, and, 0), 0));
+		Assert.Equal(new[] { a, c }.OrderBy(v => v), Column(search.SearchCustomersByIds(0, and, category, or, segment), 0));
 	}
 
 	[Fact]
