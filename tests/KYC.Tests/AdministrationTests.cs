@@ -22,10 +22,10 @@ public class AdministrationTests : IDisposable
             foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
                 if (open != form && open.Modal)
                 {
-                    foreach (CheckedListBox rights in open.Controls.OfType<CheckedListBox>())
-                        for (int i = 0; i < rights.Items.Count; i++)
-                            rights.SetItemChecked(i, true);
-                    open.DialogResult = open.Controls.OfType<CheckedListBox>().Any() ? DialogResult.OK : DialogResult.Yes;
+                    CheckedListBox rights = open.Controls.OfType<CheckedListBox>().FirstOrDefault();
+                    for (int i = 0; rights != null && i < rights.Items.Count; i++)
+                        rights.SetItemChecked(i, true);
+                    open.DialogResult = rights != null ? DialogResult.OK : DialogResult.Yes;
                 }
         };
         answer.Start();
