@@ -138,9 +138,12 @@ public class AdministrationTests : IDisposable
         long code = Convert.ToInt64(row.Cells[0].Value);
         JL4kBMIec9l5x2lJmX.SettingsManager locks = new JL4kBMIec9l5x2lJmX.SettingsManager();
         string table = "Inspection", key = "InspectionID";
+        Handle("RecordsSelectionChanged");
+        // another user now holds the record: selecting it again leaves no edit of it open
         locks.RecordSettingChange(table, key, code, 1);
         Handle("RecordsSelectionChanged");
         Assert.False(Control<bool>("isEditing"));
+        Assert.Equal("", Control<TextBox>("inspectionNameTextBox").Text);
 
         locks.ClearSettingEditMode(table, key, code);
         Select(grid, ours);

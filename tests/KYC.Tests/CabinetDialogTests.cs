@@ -51,22 +51,35 @@ public class CabinetDialogTests
         Assert.True(check.bSuccess);
     }
 
-    [Fact]
-    public void ImportedCsvAddsItsCustomersAndRefusesADuplicateAndAShortLine()
+    // Imports the file through the import form; true when its button is enabled at the end.
+    static bool Import(string csv)
     {
-        string code = "I" + DateTime.Now.Ticks, csv = System.IO.Path.GetTempFileName();
-        System.IO.File.WriteAllLines(csv, new[] { "Code,Form,Title,Gender,NationalID,PAN,Name,Address,Phone",
-            code + ",F" + code + ",Mr,M,N1,P" + code + ",First " + code + ",Street 1,555",
-            code + ",F2" + code + ",Ms,F,N2,P2" + code + ",Refused " + code + ",Street 2,556",
-            "3" + code + ",F3" + code });
         using (KYC.ImportCustomer import = new KYC.ImportCustomer(csv))
+        using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 50 })
         {
+            answer.Tick += (s, e) => { foreach (System.Windows.Forms.Form open in System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Cast<System.Windows.Forms.Form>(System.Windows.Forms.Application.OpenForms))) if (open.Modal) open.DialogResult = System.Windows.Forms.DialogResult.OK; };
+            answer.Start();
             import.Show();
             System.Threading.Thread thread = (System.Threading.Thread)typeof(KYC.ImportCustomer).GetField("this_thread_import__customer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(import);
             while (thread.IsAlive)
                 System.Windows.Forms.Application.DoEvents();
+            return ((System.Windows.Forms.Button)typeof(KYC.ImportCustomer).GetField("btnImportNow", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(import)).Enabled;
         }
+    }
+
+    [Fact]
+    public void ImportedCsvAddsItsCustomersWithQuotedCommasAndRefusesADuplicateAndAShortLine()
+    {
+        string code = "I" + DateTime.Now.Ticks, csv = System.IO.Path.GetTempFileName();
+        System.IO.File.WriteAllLines(csv, new[] { "Code,Form,Title,Gender,NationalID,PAN,Name,Address,Phone",
+            code + ",F" + code + ",Mr,M,N1,P" + code + ",First " + code + ",\"Street 1, Flat 2\",555",
+            code + ",F2" + code + ",Ms,F,N2,P2" + code + ",Refused " + code + ",Street 2,556",
+            "3" + code + ",F3" + code });
+        Assert.True(Import(csv));
+        // a file that cannot be read ends the import with the form's button back
+        Assert.True(Import(csv + ".missing"));
         System.Data.DataRow[] imported = new CustomerData.CustomerDatabase().GetCustomerList().Select("CustomerCode LIKE '%" + code + "'");
         Assert.Equal("First " + code, Assert.Single(imported)[1]);
+        Assert.Equal("Street 1, Flat 2", DatabaseHelper.Query("SELECT Address FROM Customer WHERE CustomerCode = @p0", code).Rows[0][0]);
     }
 }

@@ -136,6 +136,10 @@ public class StructureTests : IDisposable
         long document = personal.GetDocumentCode(unicode);
         Tree.SelectedNode = Add(Root("0"), to, Root("0"));
         Field<ArrayList>("clipboardItems").Add(new ListViewItem("personal") { Name = document.ToString() });
+        // cut from a General structure, the code is another store's: the personal document with that code stays
+        typeof(KYC.Structure).GetField("clipboardSource", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, 2);
+        Call("PasteDocuments", form, EventArgs.Empty);
+        Assert.Contains(personal.GetDocumentList(from).Rows.Cast<System.Data.DataRow>(), r => Convert.ToInt64(r[0]) == document);
         typeof(KYC.Structure).GetField("clipboardSource", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, 0);
         Call("PasteDocuments", form, EventArgs.Empty);
 
@@ -143,6 +147,22 @@ public class StructureTests : IDisposable
         Assert.Contains(personal.GetDocumentList(to).Rows.Cast<System.Data.DataRow>(), r => Convert.ToInt64(r[0]) == document);
         Assert.True(personal.DeleteDocument(document));
         Assert.Equal(0, personal.GetDocument(document).Rows.Count);
+    }
+
+    [Fact]
+    public void DocumentPollingGoesOnAfterARefreshThatFailed()
+    {
+        Session.AppState.StatusText = new System.Data.SqlClient.SqlConnectionStringBuilder(Session.AppState.StatusText) { Password = "refused" }.ConnectionString;
+        try
+        {
+            Call("Refreshdocument");
+        }
+        finally
+        {
+            Session.AppState.StatusText = KYC.Properties.Settings.Default.ConnectionString;
+        }
+        Assert.True(Field<System.Timers.Timer>("customerPollTimer").Enabled);
+        Field<System.Timers.Timer>("customerPollTimer").Enabled = false;
     }
 
     [Fact]

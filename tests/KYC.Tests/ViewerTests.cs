@@ -14,6 +14,7 @@ using Xunit;
 public class ViewerTests : IDisposable
 {
 	readonly Timer answer = new Timer { Interval = 50 };
+	readonly System.Collections.Generic.HashSet<Form> asked = new System.Collections.Generic.HashSet<Form>();
 	readonly DocumentStore.DocumentRepository documents = new DocumentStore.DocumentRepository();
 	readonly string name = "V" + Guid.NewGuid().ToString("N").Substring(0, 10);
 	readonly long customer;
@@ -22,7 +23,7 @@ public class ViewerTests : IDisposable
 	{
 		Session.AppState.StatusText = KYC.Properties.Settings.Default.ConnectionString;
 		Session.AppState.MaxRecordCount = 7009;
-		answer.Tick += (s, e) => { foreach (Form open in Application.OpenForms.Cast<Form>().ToArray()) if (open.Modal) open.DialogResult = DialogResult.Yes; };
+		answer.Tick += (s, e) => { foreach (Form open in Application.OpenForms.Cast<Form>().ToArray()) if (open.Modal && asked.Add(open)) open.DialogResult = DialogResult.Yes; };
 		answer.Start();
 		CustomerData.CustomerDatabase customers = new CustomerData.CustomerDatabase();
 		customers.InsertCustomer(name, "F" + name, "Street 1", "555", "Name " + name, "Ms", "N" + name, "P" + name, 1);
@@ -81,6 +82,19 @@ public class ViewerTests : IDisposable
 	}
 
 	[Fact]
+	public void PageDeletedFromADocumentRemovedMeanwhileIsReportedAsNotSaved()
+	{
+		long code = FileDocument(2);
+		KYC.DocumentViewer form = new KYC.DocumentViewer(documents.ExtractDocumentToTemp(code), code, 1);
+		form.Show();
+		documents.DeleteDocument(code, true);
+		Handle(Field<KYC.Viewer>(form, "viewer"), "deletePageMenuItem_Click");
+		form.Close();
+		// the question, then the failure
+		Assert.Equal(2, asked.Count);
+	}
+
+	[Fact]
 	public void PdfDocumentOpensInThePdfViewerWithoutThePageTools()
 	{
 		string path = Path.Combine(Path.GetTempPath(), name + ".pdf");
@@ -117,19 +131,29 @@ public class ViewerTests : IDisposable
 		pages.ImageList.LoadImages(documents.ExtractDocumentToTemp(FileDocument(3)));
 		KYC.CustomerDetails details = new KYC.CustomerDetails(customer, 3, 1, pages, 1);
 		details.Show();
-		CheckedListBox chosen = Field<CheckedListBox>(details, "chkList");
-		chosen.SetItemChecked(0, false);
-		chosen.SetItemChecked(1, true);
-		chosen.SetItemChecked(2, true);
-		Field<TextBox>(details, "txtname").Text = name + "x";
 		TreeView tree = Field<TreeView>(details, "tvStructure");
 		tree.Nodes[0].Expand();
 		tree.Nodes[0].Nodes[0].Expand();
 		tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes.Find(folder.ToString(), false)[0];
-		Handle(details, "btnSave_Click");
-		System.ComponentModel.BackgroundWorker worker = Field<System.ComponentModel.BackgroundWorker>(details, "backgroundWorker1");
-		while (worker.IsBusy)
-			Application.DoEvents();
+		Action<string> save = title =>
+		{
+			CheckedListBox chosen = Field<CheckedListBox>(details, "chkList");
+			chosen.SetItemChecked(0, false);
+			chosen.SetItemChecked(1, true);
+			chosen.SetItemChecked(2, true);
+			Field<TextBox>(details, "txtname").Text = title;
+			Handle(details, "btnSave_Click");
+			System.ComponentModel.BackgroundWorker worker = Field<System.ComponentModel.BackgroundWorker>(details, "backgroundWorker1");
+			while (worker.IsBusy)
+				Application.DoEvents();
+		};
+		// the database refuses the new document: the viewer keeps its pages
+		Session.AppState.StatusText = new System.Data.SqlClient.SqlConnectionStringBuilder(Session.AppState.StatusText) { Password = "refused" }.ConnectionString;
+		save(name + "x");
+		Session.AppState.StatusText = KYC.Properties.Settings.Default.ConnectionString;
+		Assert.False(details.done);
+		Assert.Equal(3, pages.ImageList.ImageCount);
+		save(name + "x");
 		Assert.True(details.done);
 		Assert.Equal(1, pages.ImageList.ImageCount);
 		DataRow extracted = new CustomerData.CustomerDatabase().GetDocumentNotes(customer, folder).Rows.Cast<DataRow>().Single();

@@ -146,10 +146,11 @@ namespace KYC
         
         private void importCatCustomerDB()
         {
+            System.IO.TextReader readFile = null;
             try
             {
                 CustomerDatabase obj_tier = new CustomerDatabase();
-                System.IO.TextReader readFile = new StreamReader(varCustomerImportCSV);
+                readFile = new StreamReader(varCustomerImportCSV);
                 string readLine;
                 int intReadCounter = 0;
                 while ((readLine = readFile.ReadLine()) != null)
@@ -169,39 +170,39 @@ namespace KYC
                         continue;
                     }
                     try {
-                        varCustomerCode = readLine.Split(',')[0];
+                        varCustomerCode = SplitCsvLine(readLine)[0];
                     }
                     catch { }
                     try {
-                        varForm = readLine.Split(',')[1];
+                        varForm = SplitCsvLine(readLine)[1];
                     }
                     catch { }
                     try {
-                        varTitles = readLine.Split(',')[2];
+                        varTitles = SplitCsvLine(readLine)[2];
                     }
                     catch { }
                     try {
-                        varGender = readLine.Split(',')[3];
+                        varGender = SplitCsvLine(readLine)[3];
                     }
                     catch { }
                     try {
-                        varNationalID = readLine.Split(',')[4];
+                        varNationalID = SplitCsvLine(readLine)[4];
                     }
                     catch { }
                     try {
-                        varPAN_No = readLine.Split(',')[5];
+                        varPAN_No = SplitCsvLine(readLine)[5];
                     }
                     catch { }
                     try {
-                        varCustomerName = readLine.Split(',')[6];
+                        varCustomerName = SplitCsvLine(readLine)[6];
                     }
                     catch { }
                     try {
-                        varAddress = readLine.Split(',')[7];
+                        varAddress = SplitCsvLine(readLine)[7];
                     }
                     catch { }
                     try {
-                        varPhone = readLine.Split(',')[8];
+                        varPhone = SplitCsvLine(readLine)[8];
                     } 
                     catch { }
 
@@ -253,7 +254,36 @@ namespace KYC
             catch (Exception Er)
             {
                 ErrorLogger.addNewLogEntry(Utilities.DecodeBase64Unicode("SwBZAEMA"), Utilities.DecodeBase64Unicode("SQBtAHAAbwByAHQAQwB1AHMAdABvAG0AZQByAA=="), Utilities.DecodeBase64Unicode("aQBtAHAAbwByAHQAQwB1AHMAbwB0AG0AZQByAEQAZQB0AGEAaQBsAA=="), Er.Message);
+                if (readFile != null)
+                    readFile.Close();
+                this.progressBarUpdate.Visible = false;
+                this.btnImportNow.Enabled = true;
+                throw;
             }
+        }
+
+        // The fields of a CSV line: a field in double quotes may hold commas, and "" in it stands for one quote.
+        private static string[] SplitCsvLine(string line)
+        {
+            System.Collections.Generic.List<string> fields = new System.Collections.Generic.List<string>();
+            System.Text.StringBuilder field = new System.Text.StringBuilder();
+            bool quoted = false;
+            for (int i = 0; i < line.Length; i++)
+            {
+                if (line[i] == '"' && quoted && i + 1 < line.Length && line[i + 1] == '"')
+                    field.Append(line[++i]);
+                else if (line[i] == '"')
+                    quoted = !quoted;
+                else if (line[i] == ',' && !quoted)
+                {
+                    fields.Add(field.ToString());
+                    field.Length = 0;
+                }
+                else
+                    field.Append(line[i]);
+            }
+            fields.Add(field.ToString());
+            return fields.ToArray();
         }
 
     }

@@ -112,7 +112,7 @@ namespace KYC
                         Utilities.DecodeBase64Unicode(""), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                if (tvStructure.SelectedNode.Level == 0)
+                if (tvStructure.SelectedNode == null || tvStructure.SelectedNode.Level == 0)
                 {
                     MessageBox.Show(Utilities.DecodeBase64Unicode("UABsAGUAYQBzAGUAIABzAGUAbABlAGMAdAAgAGEAIABwAHIAbwBwAGUAcgAgAHMAdAByAHUAYwB1AHQAcgBlACAAdABvACAAZgBpAGwAZQAgAHQAaABlACAAbgBlAHcAIABkAG8AYwB1AG0AZQBuAHQALgA="),
                         Utilities.DecodeBase64Unicode(""), MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -151,10 +151,19 @@ namespace KYC
             try
             {
                 IETIFFHandler tif_obj = new IETIFFHandler();
-                string path = System.IO.Path.GetTempPath() + txtname.Text + ".tif";
-                CheckedListBox.CheckedIndexCollection chkcoll = chkList.CheckedIndices;
-                int repetitionCount = 100 / chkcoll.Count;
-                for (int i = 0; i < chkcoll.Count; i++)
+                // the dialog's controls are read on the thread that owns them
+                string name = "", location = "";
+                int[] chkcoll = null;
+                Invoke(new MethodInvoker(delegate
+                {
+                    name = txtname.Text;
+                    location = tvStructure.SelectedNode.FullPath;
+                    chkcoll = new int[chkList.CheckedIndices.Count];
+                    chkList.CheckedIndices.CopyTo(chkcoll, 0);
+                }));
+                string path = System.IO.Path.GetTempPath() + System.IO.Path.GetFileName(name) + ".tif";
+                int repetitionCount = 100 / chkcoll.Length;
+                for (int i = 0; i < chkcoll.Length; i++)
                 {
                     IEImage img = new IEImage();
                     multiImageViewer.ImageList.CopyTo(chkcoll[i], img);
@@ -164,10 +173,6 @@ namespace KYC
                 }
                 strErrorMsg = Utilities.DecodeBase64Unicode("");
                 backgroundWorker1.ReportProgress(1);
-                for (int i = chkcoll.Count; i > 0; i--)
-                {
-                    multiImageViewer.ImageList.DeleteImage(chkcoll[i - 1]);
-                }
                 tif_obj.Write(path);
                 strErrorMsg = Utilities.DecodeBase64Unicode("");
                 backgroundWorker1.ReportProgress(2);
@@ -179,26 +184,31 @@ namespace KYC
                 {
 
                     DocumentStorage.DocumentRepository uploader = new DocumentStorage.DocumentRepository();
-                    uploader.InsertDocument(emp_code, System.IO.Path.GetFileName(path), SelectedNodeID, creationtime.ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=")), path, tvStructure.SelectedNode.FullPath);
+                    uploader.InsertDocument(emp_code, System.IO.Path.GetFileName(path), SelectedNodeID, creationtime.ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=")), path, location);
                 }
                 else if(docType==1)
                 {
                     DocumentStore.DocumentRepository uploader = new DocumentStore.DocumentRepository();
-                    uploader.SaveDocumentWithApproval(emp_code, StructGenCode, SelectedNodeID, 0, System.IO.Path.GetFileName(path), path, creationtime.ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=")), tvStructure.SelectedNode.FullPath);
+                    uploader.SaveDocumentWithApproval(emp_code, StructGenCode, SelectedNodeID, 0, System.IO.Path.GetFileName(path), path, creationtime.ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=")), location);
 
                 }
                 else if(docType==2)
                 {
                     DocumentManagement.DocumentRepository uploader = new DocumentManagement.DocumentRepository();
                     uploader.InsertDocumentFromText(emp_code, System.IO.Path.GetFileName(path), path, SelectedNodeID, 
-                        creationtime.ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=")), tvStructure.SelectedNode.FullPath);
+                        creationtime.ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=")), location);
+                }
+                // the pages leave the viewer once they are stored in their own document
+                for (int i = chkcoll.Length; i > 0; i--)
+                {
+                    multiImageViewer.ImageList.DeleteImage(chkcoll[i - 1]);
                 }
                 // Successful Completion
                 done = true;
             }
             catch (Exception ex)
             {
-                MessageBox.Show(Utilities.DecodeBase64Unicode("RQByAHIAbwByACAAOgAgAA==") + ex.Message, Utilities.DecodeBase64Unicode(""), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Invoke(new MethodInvoker(delegate { MessageBox.Show(this, Utilities.DecodeBase64Unicode("RQByAHIAbwByACAAOgAgAA==") + ex.Message, Utilities.DecodeBase64Unicode(""), MessageBoxButtons.OK, MessageBoxIcon.Error); }));
             }
             finally
             {

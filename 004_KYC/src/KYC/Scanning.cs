@@ -66,7 +66,7 @@ namespace KYC
                 Application.DoEvents();
                 if (Kind == Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAHMA") && DocumentFiling.SelectedNode(Owner).Level == 1)
                     StructureCode = 0;
-                string file = Path.Combine(Path.GetTempPath(), txtName.Text.Trim() + ".tif");
+                string file = Path.Combine(Path.GetTempPath(), Path.GetFileName(txtName.Text.Trim()) + ".tif");
                 IEImageList tiff = new IEImageList();
                 for (int i = 0; i < Pages.Count; i++)
                     tiff.SetImage(tiff.AppendImage(), Convert.ToString(Pages[i]));

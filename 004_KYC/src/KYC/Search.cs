@@ -890,7 +890,8 @@ namespace KYC
                         srhObj = new SearchQueries.SearchService();
                         dgrSearchResults.DataSource = srhObj.SearchCustomers(txtCustomerCode.Text.Trim(), cmbAdvSearchBET_OPR.Text.Trim(), txtTSurName.Text.Trim(), cmbTNsameOption.Text.Trim(), txtAdvSearchPAN.Text.Trim());
                         dgrSearchResults.Columns[Utilities.DecodeBase64Unicode("QwB1AHMAdABJAEQA")].Visible = false;
-                        dgrSearchResults.Rows[0].Selected = false;
+                        if (dgrSearchResults.Rows.Count > 0)
+                            dgrSearchResults.Rows[0].Selected = false;
                     }
                 }
                 else if (optAdvSearchCustomers.Checked == true && groupBox3.Enabled == true)
@@ -913,7 +914,8 @@ namespace KYC
                         srhObj = new SearchQueries.SearchService();
                         dgrSearchResults.DataSource = srhObj.SearchCustomersByIds(cmbCusCodeInt, cmbAdvSearchPAN_BACKUP.Text.Trim(), cmbCusCityInt, cmbTBackupOption.Text.Trim(), cmbCusCodeBakupInt);
                         dgrSearchResults.Columns[Utilities.DecodeBase64Unicode("QwB1AHMAdABJAEQA")].Visible = false;
-                        dgrSearchResults.Rows[0].Selected = false;
+                        if (dgrSearchResults.Rows.Count > 0)
+                            dgrSearchResults.Rows[0].Selected = false;
                     }
                 }
             }
@@ -968,7 +970,8 @@ namespace KYC
                         }
 
                         dgrSearchResults.Columns["DocumentCode"].Visible = false;
-                        dgrSearchResults.Rows[0].Selected = false;
+                        if (dgrSearchResults.Rows.Count > 0)
+                            dgrSearchResults.Rows[0].Selected = false;
                     }
                 }
 
@@ -1066,6 +1069,7 @@ namespace KYC
                 Customer_Popup frmPinfo = new Customer_Popup(iCustomerID);
                 frmPinfo.bFromSearch = true;
                 frmPinfo.ShowDialog();
+                frmPinfo.Dispose();
                 btnAdvSearch_Find_Click(e, m);
             
             

@@ -171,12 +171,12 @@ namespace KYC
                 }
 
                 lastStructureVersion = searchFilter.GetRefreshCode();
-                structurePollTimer.Enabled = true;
             }
             catch (Exception exception)
             {
                 ErrorLogger.addNewLogEntry(Utilities.DecodeBase64Unicode("SwBZAEMA"), Utilities.DecodeBase64Unicode("UwB0AHIAdQBjAHQAdQByAGUA"), "", exception.Message);
             }
+            structurePollTimer.Enabled = true;
         }
 
         public void UpdateStrucutre(long CustomerCode, long StructureCode, long ParentCode, long Usercode, string Operation)
@@ -234,6 +234,7 @@ namespace KYC
                                     {
                                         childNode.Remove();
                                         structureTree.SelectedNode = customerNode;
+                                        break;
                                     }
                                 }
                             }
@@ -425,14 +426,14 @@ namespace KYC
                 }
 
                 documentsStamp = cacheIndex.GetLatestVersion();
-                customerPollTimer2.Enabled = true;
                 lastStructureVersion = searchFilter.GetRefreshCode();
-                structurePollTimer.Enabled = true;
             }
             catch (Exception exception)
             {
                 ErrorLogger.addNewLogEntry(Utilities.DecodeBase64Unicode("SwBZAEMA"), Utilities.DecodeBase64Unicode("UwB0AHIAdQBjAHQAdQByAGUA"), Utilities.DecodeBase64Unicode("UgBlAGYAcgBlAHMAaABjAHUAcwB0AG8AbQBlAHIA"), exception.Message);
             }
+            customerPollTimer2.Enabled = true;
+            structurePollTimer.Enabled = true;
         }
 
         private void ApplyCustomerChange(long customerCode, string operation, long userCode)
@@ -494,15 +495,22 @@ namespace KYC
 
         public void Refreshdocument()
         {
-            DataTable changes = customerTracker.GetRefreshRows(customersStamp);
-            if (changes != null && changes.Rows.Count > 0)
+            try
             {
-                for (int i = 0; i < changes.Rows.Count; i++)
+                DataTable changes = customerTracker.GetRefreshRows(customersStamp);
+                if (changes != null && changes.Rows.Count > 0)
                 {
-                    UpdateDocument(Convert.ToString(changes.Rows[i][5]), Convert.ToInt64(changes.Rows[i][2]), Convert.ToInt64(changes.Rows[i][3]), Convert.ToInt64(changes.Rows[i][1]));
+                    for (int i = 0; i < changes.Rows.Count; i++)
+                    {
+                        UpdateDocument(Convert.ToString(changes.Rows[i][5]), Convert.ToInt64(changes.Rows[i][2]), Convert.ToInt64(changes.Rows[i][3]), Convert.ToInt64(changes.Rows[i][1]));
+                    }
                 }
+                customersStamp = customerTracker.GetCurrentId();
             }
-            customersStamp = customerTracker.GetCurrentId();
+            catch (Exception exception)
+            {
+                ErrorLogger.addNewLogEntry(Utilities.DecodeBase64Unicode("SwBZAEMA"), Utilities.DecodeBase64Unicode("UwB0AHIAdQBjAHQAdQByAGUA"), "", exception.Message);
+            }
             customerPollTimer.Enabled = true;
         }
 

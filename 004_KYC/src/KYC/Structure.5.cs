@@ -239,8 +239,15 @@ namespace KYC
 										ob.DeleteDocument(Convert.ToInt64(((ListViewItem)clipboardItems[x]).Name));
 										
 									}
+									else
+										throw new Exception("The document " + Convert.ToString(dtDoc.Rows[0][0]) + " could not be saved.");
 								}
-								catch(Exception){}
+								catch(Exception ex)
+								{
+									this.Cursor = Cursors.Default;
+									MessageBox.Show(ex.Message,"",MessageBoxButtons.OK,MessageBoxIcon.Error);
+									return;
+								}
 							}
 							this.Cursor = Cursors.Default ;
 						}
@@ -265,7 +272,12 @@ namespace KYC
 										
 									}
 								}
-								catch(Exception){}
+								catch(Exception ex)
+								{
+									this.Cursor = Cursors.Default;
+									MessageBox.Show(ex.Message,"",MessageBoxButtons.OK,MessageBoxIcon.Error);
+									return;
+								}
 							}
 							
 							this.Cursor = Cursors.Default ;
@@ -274,6 +286,11 @@ namespace KYC
 						{
 							MessageBox.Show(Utilities.DecodeBase64Unicode("WQBvAHUAIABjAGEAbgBuAG8AdAAgAG0AbwB2AGUAIABhAG4AeQAgAGQAbwBjAHUAbQBlAG4AdAAgAGYAcgBvAG0AIABnAGUAbgBlAHIAYQBsACAAcwB0AHIAdQBjAHQAdQByAGUAIAB0AG8AIAB5AG8AdQByACAAcABlAHIAcwBvAG4AYQBsACAAcwB0AHIAdQBjAHQAdQByAGUALgA="),Utilities.DecodeBase64Unicode(""),MessageBoxButtons.OK,MessageBoxIcon.Information);
 							return;	
+						}
+						else if(clipboardSource != destLevelBehaviour)
+						{
+							MessageBox.Show("The document cannot be moved into a structure of another kind.","",MessageBoxButtons.OK,MessageBoxIcon.Information);
+							return;
 						}
 						else if(destLevelBehaviour == 0)
 						{

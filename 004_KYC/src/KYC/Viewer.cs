@@ -613,7 +613,7 @@ namespace KYC
                 {
                     try
                     {
-                        if (pdfViewer != null || !pdfViewer.IsDisposed)
+                        if (pdfViewer != null && !pdfViewer.IsDisposed)
                             pdfViewer.Dispose();
                     }
                     catch { }
@@ -651,7 +651,7 @@ namespace KYC
                 {
                     try
                     {
-                        if (imageViewer != null || !imageViewer.IsDisposed)
+                        if (imageViewer != null && !imageViewer.IsDisposed)
                             imageViewer.Dispose();
                     }
                     catch { }
@@ -788,6 +788,7 @@ namespace KYC
             RenviTra.IEvolution.IEMulti printList = new RenviTra.IEvolution.IEMulti();
             printList.ImageList.LoadFromFiles(documentPath);
             printList.ImageList.PrintPreviewDialog(documentPath, true, Utilities.DecodeBase64Unicode("UAByAGkAbgB0AA=="));
+            printList.Dispose();
         }
         #endregion
 
@@ -846,6 +847,7 @@ namespace KYC
             CustomerDetails customerDetails = new CustomerDetails(CustomerCode, thumbnailList.ImageList.ImageCount, System.Convert.ToInt32(pageNumber.Value), thumbnailList, documentType);
             customerDetails.StartPosition = FormStartPosition.CenterScreen;
             customerDetails.ShowDialog();
+            customerDetails.Dispose();
             if (customerDetails.done)
             {
                 // save extracted page
@@ -869,21 +871,24 @@ namespace KYC
                     pageNumber.Value = 1;
 
                 //save image
+                bool saved = false;
                 if (documentType == 0)
                 {
                     global::DocumentStorage.DocumentRepository storageRepository = new global::DocumentStorage.DocumentRepository();
-                    storageRepository.UpdateDocumentData(documentCode, documentPath);
+                    saved = storageRepository.UpdateDocumentData(documentCode, documentPath);
                 }
                 else if (documentType == 1)
                 {
                     global::DocumentStore.DocumentRepository storeRepository1 = new global::DocumentStore.DocumentRepository();
-                    storeRepository1.UpdateDocumentData(documentCode, documentPath);
+                    saved = storeRepository1.UpdateDocumentData(documentCode, documentPath);
                 }
                 else if (documentType == 2)
                 {
                     global::DocumentManagement.DocumentRepository managementRepository = new global::DocumentManagement.DocumentRepository();
-                    managementRepository.UpdateDocumentData(documentCode, documentPath);
+                    saved = managementRepository.UpdateDocumentData(documentCode, documentPath);
                 }
+                if (!saved)
+                    MessageBox.Show(Utilities.DecodeBase64Unicode("RgBhAGkAbABlAGQAIAB0AG8AIABhAHAAcABsAHkAIAB5AG8AdQByACAAYwBoAGEAbgBnAGUAcwAuAA=="), Utilities.DecodeBase64Unicode(""), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
         private void deletePageMenuItem_Click(object e, System.EventArgs m)
@@ -933,21 +938,24 @@ namespace KYC
                     if (System.Convert.ToDecimal(thumbnailList.ImageList.ImageCount) > 0)
                         pageNumber.Value = 1;
 
+                    bool saved = false;
                     if (documentType == 0)
                     {
                         global::DocumentStorage.DocumentRepository storageRepository = new global::DocumentStorage.DocumentRepository();
-                        storageRepository.UpdateDocumentData(documentCode, documentPath);
+                        saved = storageRepository.UpdateDocumentData(documentCode, documentPath);
                     }
                     else if (documentType == 1)
                     {
                         global::DocumentStore.DocumentRepository storeRepository = new global::DocumentStore.DocumentRepository();
-                        storeRepository.UpdateDocumentData(documentCode, documentPath);
+                        saved = storeRepository.UpdateDocumentData(documentCode, documentPath);
                     }
                     else if (documentType == 2)
                     {
                         global::DocumentManagement.DocumentRepository managementRepository = new global::DocumentManagement.DocumentRepository();
-                        managementRepository.UpdateDocumentData(documentCode, documentPath);
+                        saved = managementRepository.UpdateDocumentData(documentCode, documentPath);
                     }
+                    if (!saved)
+                        MessageBox.Show(Utilities.DecodeBase64Unicode("RgBhAGkAbABlAGQAIAB0AG8AIABhAHAAcABsAHkAIAB5AG8AdQByACAAYwBoAGEAbgBnAGUAcwAuAA=="), Utilities.DecodeBase64Unicode(""), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 catch (System.Exception ex)
                 {
@@ -973,6 +981,7 @@ namespace KYC
             PrintDialog printDialog = new PrintDialog(thumbnailList, documentPath, System.Convert.ToInt32(pageNumber.Value - 1));
             printDialog.StartPosition = FormStartPosition.CenterScreen;
             printDialog.ShowDialog();
+            printDialog.Dispose();
         }
     }
 }

@@ -127,6 +127,7 @@ namespace KYC.Administration
                             if (sInspectionCurrentUser != Session.AppState.ServerName)
                             {
                                 MessageBox.Show(Utilities.DecodeBase64Unicode("QwBhAG4AIABuAG8AdAAgAG8AcABlAG4AIAB0AGgAaQBzACAAcgBlAGMAbwByAGQAIABuAG8AdwAgAGIAZQBjAGEAdQBzAGUAIAAnAA==") + sInspectionCurrentUser + Utilities.DecodeBase64Unicode(""), Utilities.DecodeBase64Unicode(""), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                ResetForm();
                                 return;
                             }
                         }
@@ -243,7 +244,9 @@ namespace KYC.Administration
                                     if (sInspectionCurrentUser != Session.AppState.ServerName)
                                     {
                                         MessageBox.Show(Utilities.DecodeBase64Unicode("QwBhAG4AbgBvAHQAIABkAGUAbABlAHQAZQAgAEkAbgBzAHAAZQBjAHQAaQBvAG4AIAAnAA==") + System.Convert.ToString(inspectionGrid.SelectedRows[i].Cells[Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgAgAE4AYQBtAGUA")].Value) + Utilities.DecodeBase64Unicode("JwAgAGIAZQBjAGEAdQBzAGUAIAAnAA==") + sInspectionCurrentUser + Utilities.DecodeBase64Unicode(""), Utilities.DecodeBase64Unicode(""), MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                        return;
+                                        succ = false;
+                                        errCount++;
+                                        break;
                                     }
                                 }
                             }
