@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -45,6 +46,19 @@ public class FolderDataTests
 		Assert.True(folders.HasActiveDocuments(code));
 		documents.DeleteDocument(Convert.ToInt64(DatabaseHelper.Query("select DocumentCode from GeneralDocument where Unicode = @p0", unicode).Rows[0][0]), false);
 		Assert.False(folders.HasActiveDocuments(code));
+	}
+
+	[Fact]
+	public void GeneralDocumentNamedWithASlashIsExtractedIntoTheTempFolder()
+	{
+		DataAccess.StructureRepository folders = new DataAccess.StructureRepository();
+		folders.InsertStructure(name, name, 0, "General");
+		DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
+		string unicode = Session.AppState.GetCurrentTimeStamp();
+		Assert.True(documents.InsertDocumentFromBytes(unicode, "Statement 03/" + name + ".tif", new byte[] { 4, 5 }, folders.GetStructureCode(name), "12/01/2026", "General"));
+		string path = documents.ExtractDocumentToTemp(documents.GetDocumentCodeByUnicode(unicode));
+		Assert.Equal(Path.Combine(Path.GetTempPath(), name + ".tif"), path);
+		Assert.Equal(new byte[] { 4, 5 }, File.ReadAllBytes(path));
 	}
 
 	[Fact]

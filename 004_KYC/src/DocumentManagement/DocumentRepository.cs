@@ -116,7 +116,7 @@ namespace DocumentManagement
 
             if (table.Rows.Count > 0)
             {
-                documentName = table.Rows[0][0].ToString();
+                documentName = System.IO.Path.GetFileName(table.Rows[0][0].ToString());
                 byte[] data = (byte[])table.Rows[0][1];
 
                 System.IO.FileStream stream = new System.IO.FileStream(System.IO.Path.GetTempPath() + documentName, System.IO.FileMode.Create);
