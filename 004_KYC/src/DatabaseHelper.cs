@@ -22,8 +22,9 @@ class DatabaseHelper
             SqlCommand objCommand = new SqlCommand(qry, objConnection);
             intRowsAffected = objCommand.ExecuteNonQuery();
         }
-        catch (Exception)
+        catch (Exception ex)
         {
+            KYC.ErrorLogger.addNewLogEntry("KYC", "DatabaseHelper", "ExecuteCommand", ex.Message);
         }
         finally
         {
@@ -50,6 +51,7 @@ class DatabaseHelper
         }
         catch (Exception)
         {
+            throw;
         }
         finally
         {
@@ -94,7 +96,7 @@ class DatabaseHelper
         }
         catch
         {
-
+            throw;
         }
         finally 
         {
@@ -117,8 +119,9 @@ class DatabaseHelper
             objCommand.Parameters.Add(Utilities.DecodeBase64Unicode("QABEAE8AQwBEAEEAVABBAA=="), SqlDbType.VarBinary).Value = blob;
             intRowsAffected = objCommand.ExecuteNonQuery();
         }
-        catch (Exception)
+        catch (Exception ex)
         {
+            KYC.ErrorLogger.addNewLogEntry("KYC", "DatabaseHelper", "SaveBinary", ex.Message);
         }
         finally
         {
