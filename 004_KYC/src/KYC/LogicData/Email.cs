@@ -86,6 +86,10 @@ namespace KYC.LogicData
             {
                 return Utilities.DecodeBase64Unicode("TgBTAFUAQwBDAEUAUwBTAA==");
             }
+            finally
+            {
+                myMail.Attachments.Dispose(); // closes the attachments' files, which Mono's MailMessage.Dispose leaves open
+            }
         }
 
 
@@ -116,6 +120,10 @@ namespace KYC.LogicData
             catch 
             {
                 return Utilities.DecodeBase64Unicode("TgBTAFUAQwBDAEUAUwBTAA==");
+            }
+            finally
+            {
+                myMail.Attachments.Dispose(); // closes the attachments' files, which Mono's MailMessage.Dispose leaves open
             }
         }
     }

@@ -124,12 +124,18 @@ namespace KYC.LogicData
             CryptoStream cryptostream = new CryptoStream(fin, Decryptor, CryptoStreamMode.Read);
 
             int data;
-            while ((data = cryptostream.ReadByte()) != -1)
-                fout.WriteByte((byte)data);
+            try
+            {
+                while ((data = cryptostream.ReadByte()) != -1)
+                    fout.WriteByte((byte)data);
 
-            cryptostream.Close();
-            fout.Close();
-            fin.Close();
+                cryptostream.Close();
+            }
+            finally
+            {
+                fout.Close();
+                fin.Close();
+            }
 
         }
     }

@@ -21,6 +21,8 @@ namespace KYC.LogicData
 
         public void ZipFile(string FileToZip, string OutputFile)
         {
+            ZipOutputStream s = null;
+            FileStream fs = null;
             try
             {
                 string temp = Path.GetTempPath() + Utilities.DecodeBase64Unicode("XABaAEkAUAA=");
@@ -28,9 +30,9 @@ namespace KYC.LogicData
                 string filename = Path.GetFileName(FileToZip);
                 File.Copy(FileToZip, temp + Utilities.DecodeBase64Unicode("XAA=") + filename, true);
                 Crc32 crc = new Crc32();
-                ZipOutputStream s = new ZipOutputStream(File.Create(OutputFile));
+                s = new ZipOutputStream(File.Create(OutputFile));
                 s.SetLevel(7);
-                FileStream fs = File.OpenRead(temp + Utilities.DecodeBase64Unicode("XAA=") + filename);
+                fs = File.OpenRead(temp + Utilities.DecodeBase64Unicode("XAA=") + filename);
 
                 byte[] buffer = new byte[fs.Length];
                 fs.Read(buffer, 0, buffer.Length);
@@ -59,6 +61,14 @@ namespace KYC.LogicData
             }
             catch
             {
+                throw;
+            }
+            finally
+            {
+                if (fs != null)
+                    fs.Close();
+                if (s != null)
+                    s.Close();
             }
         }
 
@@ -71,61 +81,69 @@ namespace KYC.LogicData
         {
 
             ZipInputStream s = new ZipInputStream(File.OpenRead(FileToZip));
-
-            ZipEntry theEntry;
-
-            while ((theEntry = s.GetNextEntry()) != null)
+            FileStream streamWriter = null;
+            try
             {
 
-                string directoryName = OutputFile;
-                string fileName = Path.GetFileName(theEntry.Name);
+                ZipEntry theEntry;
 
-                if (directoryName != "")
+                while ((theEntry = s.GetNextEntry()) != null)
                 {
-                    Directory.CreateDirectory(directoryName);
-                }
 
-                if (fileName != String.Empty)
-                {
-                    if (theEntry.Name.IndexOf(Utilities.DecodeBase64Unicode("LgBpAG4AaQA=")) < 0)
+                    string directoryName = OutputFile;
+                    string fileName = Path.GetFileName(theEntry.Name);
+
+                    if (directoryName != "")
                     {
-                        string name = directoryName + Utilities.DecodeBase64Unicode("XAA=") + theEntry.Name;
-
-                        name = name.Replace(Utilities.DecodeBase64Unicode("XAAgAA=="), Utilities.DecodeBase64Unicode("XAA="));
-                        string fullName = Path.GetFullPath(name);
-                        string baseDir = Path.GetFullPath(directoryName + Path.DirectorySeparatorChar);
-                        if (!baseDir.EndsWith(Path.DirectorySeparatorChar.ToString()))
-                            baseDir += Path.DirectorySeparatorChar;
-                        if (!fullName.StartsWith(baseDir, StringComparison.OrdinalIgnoreCase))
-                            continue;
-                        name = fullName;
-                        string directoryName1 = Path.GetDirectoryName(name);
-                        if (!Directory.Exists(directoryName1))
-                            Directory.CreateDirectory(directoryName1);
-
-                        FileStream streamWriter = File.Create(name);
-                        int size = 2048;
-                        byte[] data = new byte[2048];
-                        while (true)
-                        {
-                            size = s.Read(data, 0, data.Length);
-                            if (size > 0)
-                            {
-                                streamWriter.Write(data, 0, size);
-                            }
-                            else
-                            {
-                                break;
-                            }
-                        }
-                        streamWriter.Close();
-
+                        Directory.CreateDirectory(directoryName);
                     }
+
+                    if (fileName != String.Empty)
+                    {
+                        if (theEntry.Name.IndexOf(Utilities.DecodeBase64Unicode("LgBpAG4AaQA=")) < 0)
+                        {
+                            string name = directoryName + Utilities.DecodeBase64Unicode("XAA=") + theEntry.Name;
+
+                            name = name.Replace(Utilities.DecodeBase64Unicode("XAAgAA=="), Utilities.DecodeBase64Unicode("XAA="));
+                            string fullName = Path.GetFullPath(name);
+                            string baseDir = Path.GetFullPath(directoryName + Path.DirectorySeparatorChar);
+                            if (!baseDir.EndsWith(Path.DirectorySeparatorChar.ToString()))
+                                baseDir += Path.DirectorySeparatorChar;
+                            if (!fullName.StartsWith(baseDir, StringComparison.OrdinalIgnoreCase))
+                                continue;
+                            name = fullName;
+                            string directoryName1 = Path.GetDirectoryName(name);
+                            if (!Directory.Exists(directoryName1))
+                                Directory.CreateDirectory(directoryName1);
+
+                            streamWriter = File.Create(name);
+                            int size = 2048;
+                            byte[] data = new byte[2048];
+                            while (true)
+                            {
+                                size = s.Read(data, 0, data.Length);
+                                if (size > 0)
+                                {
+                                    streamWriter.Write(data, 0, size);
+                                }
+                                else
+                                {
+                                    break;
+                                }
+                            }
+                            streamWriter.Close();
+
+                        }
+                    }
+
                 }
-
             }
-
-            s.Close();
+            finally
+            {
+                if (streamWriter != null)
+                    streamWriter.Close();
+                s.Close();
+            }
         }
 
 
@@ -234,12 +252,12 @@ namespace KYC.LogicData
 
             String[] filenames1 = Directory.GetFiles(DirToZip);
 
+            // Set the compression level.
+            s1.SetLevel(7);
+
             //Add files
             foreach (String file in filenames1)
                 WriteFlatZipEntry(file, s1, crc1);
-
-            // Set the compression level.
-            s1.SetLevel(7);
 
             // Must finish the ZipOutputStream.
             s1.Finish();
