@@ -96,15 +96,15 @@ public class IEMulti : Control
   }
   /// <summary>
   /// Arrow, paging, Home and End keys are included so WinForms delivers them to the control instead
-  /// of using them for focus navigation. The expression ORs those keys into keyData and compares
-  /// the result with None.
+  /// of using them for focus navigation. The key code of keyData, without modifiers, is compared
+  /// with each of those keys, so Tab and the others still move the focus.
   /// </summary>
   protected override bool IsInputKey(Keys keyData)
   {
-    return (keyData |
-             Keys.Left | Keys.Right | Keys.Up | Keys.Down |
-             Keys.PageDown | Keys.PageUp |
-             Keys.Home | Keys.End) != Keys.None;
+    Keys key = keyData & Keys.KeyCode;
+    return key == Keys.Left || key == Keys.Right || key == Keys.Up || key == Keys.Down ||
+             key == Keys.PageDown || key == Keys.PageUp ||
+             key == Keys.Home || key == Keys.End;
   }
 
   /// <summary>
@@ -941,11 +941,11 @@ public class IEMulti : Control
   }
   /// <summary>
   /// The engine passes its device context as an int. A Graphics is wrapped around it for each call
-  /// so handlers can draw directly on the thumbnail. The coordinates are passed through without
-  /// change.
+  /// so handlers can draw directly on the thumbnail, and disposed when they return. The coordinates
+  /// are passed through without change.
   /// </summary>
   private void OnImageDrawFunction(int idx,int Left,int Top,int x1,int y1,int x2,int y2,int hdc) {
-    if (eventTable["DrawImage"]!=null) ((DrawImageEventHandler)eventTable["DrawImage"])(this,new IEDrawImageEventArgs(idx,Left,Top,x1,y1,x2,y2,System.Drawing.Graphics.FromHdc((IntPtr)hdc)));
+    if (eventTable["DrawImage"]!=null) using (System.Drawing.Graphics g=System.Drawing.Graphics.FromHdc((IntPtr)hdc)) ((DrawImageEventHandler)eventTable["DrawImage"])(this,new IEDrawImageEventArgs(idx,Left,Top,x1,y1,x2,y2,g));
   }
 
   /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 using BitMiracle.LibTiff.Classic;
 using RenviTra.IEvolution;
 using Xunit;
@@ -9,6 +10,21 @@ public class ImageEngineTests : IDisposable
 	readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ie-" + Guid.NewGuid())).FullName;
 
 	public void Dispose() { Directory.Delete(dir, true); }
+
+	[Fact]
+	public void Tab_on_the_thumbnails_moves_the_focus_on_and_arrows_stay_with_them()
+	{
+		var form = new Form();
+		var thumbnails = new IEMulti();
+		form.Controls.Add(thumbnails);
+		form.Controls.Add(new TextBox());
+		form.Show();
+		Message tab = Message.Create(thumbnails.Handle, 0x100, (IntPtr)Keys.Tab, IntPtr.Zero); // WM_KEYDOWN
+		Message right = Message.Create(thumbnails.Handle, 0x100, (IntPtr)Keys.Right, IntPtr.Zero);
+		Assert.True(thumbnails.PreProcessMessage(ref tab));
+		Assert.False(thumbnails.PreProcessMessage(ref right));
+		form.Dispose();
+	}
 
 	[Fact]
 	public void A_tiff_in_pixels_per_centimetre_saves_as_pdf_pages_of_its_size()
