@@ -21,7 +21,7 @@ namespace simOCR
 		public  string tempLocation="";
 		public string errorMessage = "";
 
-		public event progress OnProgress;
+		public event progress OnProgress = delegate { };
 
 		public string StrOcrResult
 		{
@@ -34,13 +34,14 @@ namespace simOCR
 		}
 		public void DoOCR(string FileName)
 		{
-			string pageFileName = tempLocation + "tempFile_" + getDateTimeString() +".tif";
+			string pageFileName = Path.Combine(tempLocation, "tempFile_" + getDateTimeString() +".tif");
 			int imageIndex=0;
 			int ocrImage=0;
 			int ocrSet=0;
 			int r=0;
 
 			OCRDLL.outputHandlerDelegate outputHandler=null;
+			IEViewer viewer=null;
 			try
 			{
 				if (tempLocation=="" || !Directory.Exists(tempLocation))
@@ -80,7 +81,7 @@ namespace simOCR
 					procStart = DateTime.Now ;
 					OnProgress("Processing the file");
 					IETIFFHandler tfh = new IETIFFHandler();
-					IEViewer viewer = new IEViewer();
+					viewer = new IEViewer();
 					int pageCount = 0 ;
 					bool found = false;
 					//Initialize Component
@@ -113,6 +114,7 @@ namespace simOCR
 					{
 						OnProgress("The processed image file is not accessible");
 						errorMessage = "The processed image file is not accessible";
+						Cursor.Current=Cursors.Default;
 						successed=false;
 						return;
 					}
@@ -149,7 +151,7 @@ namespace simOCR
 				{
 					procStart = DateTime.Now ;
 					OnProgress("Processing the file");
-					IEViewer viewer = new IEViewer();					
+					viewer = new IEViewer();					
 					viewer.Image.NativePixelFormat = false;
 					viewer.Image.Format = IEImage.PixelFormat.BPP_24BGR;
 					//Load Image
@@ -166,6 +168,7 @@ namespace simOCR
 					{
 						OnProgress("The processed image file is not accessible");
 						errorMessage = "The processed image file is not accessible";
+						Cursor.Current=Cursors.Default;
 						successed=false;
 						return;
 					}
@@ -214,6 +217,7 @@ namespace simOCR
 				catch
 				{
 				}
+				if (viewer!=null) viewer.Dispose();
 				errorMessage = ex.Message;
 				Cursor.Current=Cursors.Default;
 				successed=false;

@@ -25,7 +25,7 @@ namespace simOCR
 			Bitmap bwBmp = new Bitmap(w, h, PixelFormat.Format1bppIndexed); 
  
 			//Lock the destination image data
-			BitmapData bwBmpData = bwBmp.LockBits(new Rectangle(0, 0,w, h),(ImageLockMode)bwBmp.Flags,bwBmp.PixelFormat);
+			BitmapData bwBmpData = bwBmp.LockBits(new Rectangle(0, 0,w, h),ImageLockMode.WriteOnly,bwBmp.PixelFormat);
 			//Loop through each pixel of the source image to convert it into one-bit
 
 			//Create a source array to hold the source image

@@ -69,6 +69,18 @@ public class OcrTests
 	}
 
 	[Fact]
+	public void DoOCR_runs_without_a_progress_handler()
+	{
+		string dir = NewFolder();
+		var ocr = new Simple_OCR_Handler { tempLocation = dir };
+
+		ocr.DoOCR(Draw("NO HANDLER PAGE", dir + "page.png"));
+
+		Assert.True(ocr.Successed, ocr.errorMessage);
+		Assert.Contains("NO HANDLER PAGE", ((pageOCRResult)Assert.Single(ocr.OCRResult)).ocrResult);
+	}
+
+	[Fact]
 	public void GetBWBitmap_sets_the_bits_of_light_pixels_only()
 	{
 		string pattern = "1001101000";

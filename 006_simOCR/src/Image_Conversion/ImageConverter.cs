@@ -44,10 +44,11 @@ namespace simOCR.Image_Conversion
         /// </summary>
         private bool convertTifToBlackWhite(string sourceImageFile, string destinationImageFile)
         {
+             IEViewer viewer = null;
              try
              {
                 IETIFFHandler newTIF = new IETIFFHandler();
-                IEViewer viewer = new IEViewer();
+                viewer = new IEViewer();
                 viewer.Image.AsyncMode = false;
                 int pageNumber=0;
                 bool found = false;
@@ -96,14 +97,16 @@ namespace simOCR.Image_Conversion
             }
             catch
             {
+                if (viewer != null) viewer.Dispose();
                 return false;
             }
         }
         private bool convertNonTifToBlackWhite(string sourceImageFile, string destinationImageFile)
         {
+            IEViewer viewer = null;
             try
             {
-                IEViewer viewer = new IEViewer();
+                viewer = new IEViewer();
                 viewer.Image.AsyncMode = false;
                 viewer.Image.NativePixelFormat = false;
                 viewer.Image.Format = IEImage.PixelFormat.BPP_24BGR;
@@ -130,6 +133,7 @@ namespace simOCR.Image_Conversion
             }
             catch 
             {
+                if (viewer != null) viewer.Dispose();
                 return false;
             }
         }
@@ -139,15 +143,17 @@ namespace simOCR.Image_Conversion
         public static int getTotalPages(string imageFile)
         {
             int pageCount = 0;
+            IEViewer viewer = null;
             try
             {
-                IEViewer viewer = new IEViewer();
+                viewer = new IEViewer();
 
                 viewer.Image.AsyncMode = false;
                 viewer.Image.LoadImage(imageFile);
                 pageCount = viewer.Image.IOParams.ImageCount;
             }
             catch { }
+            if (viewer != null) viewer.Dispose();
             return pageCount;
         }
         /// <summary>
