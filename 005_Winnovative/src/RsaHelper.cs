@@ -1,6 +1,6 @@
 /// <summary>
-/// Each call makes and releases its own cipher. The Release calls are skipped if the operation
-/// throws.
+/// Each call makes and releases its own cipher. In the text calls the Release is skipped if the
+/// operation throws; the file and byte calls release it in finally.
 /// </summary>
 internal class RsaHelper {
     public static byte[] EncryptText(RsaKeyContainer key, string text) {
@@ -61,7 +61,7 @@ internal class RsaHelper {
             throw new CryptoException(string.Format("File encryption failed. The file '{0}' does not exist", (object)path));
         }
         System.IO.FileStream stream = null;
-        RsaCipher cipher;
+        RsaCipher cipher = null;
         byte[] data, result;
         try {
             stream = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.None);
@@ -76,27 +76,32 @@ internal class RsaHelper {
                 stream.Read(data, 0, (int)stream.Length);
                 cipher = new RsaCipher();
                 byte[] encrypted = cipher.a(key, data);
-                cipher.Release();
                 result = encrypted;
             } catch (System.Exception encryptError) {
                 throw new CryptoException(string.Format("File encryption failed. {0}", (object)encryptError.Message));
             }
         } finally {
+            if (cipher != null) {
+                cipher.Release();
+            }
             stream.Close();
         }
         return result;
     }
 
     public static byte[] DecryptBytes(RsaKeyContainer key, byte[] data) {
-        RsaCipher cipher;
+        RsaCipher cipher = null;
         byte[] result;
         try {
             cipher = new RsaCipher();
             byte[] decrypted = cipher.d(key, data);
-            cipher.Release();
             result = decrypted;
         } catch (System.Exception error) {
             throw new CryptoException(string.Format("Decryption failed. {0}", (object)error.Message));
+        } finally {
+            if (cipher != null) {
+                cipher.Release();
+            }
         }
         return result;
     }
@@ -104,7 +109,7 @@ internal class RsaHelper {
     public static void DecryptToFile(RsaKeyContainer key, byte[] data, string path) {
         System.IO.FileStream stream = null;
         byte[] decrypted;
-        RsaCipher cipher;
+        RsaCipher cipher = null;
         try {
             // Create truncates an existing file before decryption runs, so a failed decryption
             // leaves an empty file behind.
@@ -116,12 +121,14 @@ internal class RsaHelper {
             try {
                 cipher = new RsaCipher();
                 decrypted = cipher.d(key, data);
-                cipher.Release();
                 stream.Write(decrypted, 0, decrypted.Length);
             } catch (System.Exception decryptError) {
                 throw new CryptoException(string.Format("File decryption to file failed. {0}", (object)decryptError.Message));
             }
         } finally {
+            if (cipher != null) {
+                cipher.Release();
+            }
             stream.Close();
         }
     }

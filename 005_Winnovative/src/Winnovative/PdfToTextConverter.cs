@@ -191,9 +191,11 @@ namespace Winnovative
 		{
 			if (@string.Equals(string.Empty))
 			{
-				// An empty string still gets a block from Marshal.AllocHGlobal, sized 0, with no terminator
-				// written.
-				return (byte*)((void*)Marshal.AllocHGlobal(0));
+				// An empty string still gets a block from Marshal.AllocHGlobal, one byte holding the
+				// zero terminator.
+				byte* empty = (byte*)((void*)Marshal.AllocHGlobal(1));
+				*empty = 0;
+				return empty;
 			}
 			byte[] bytes = Encoding.ASCII.GetBytes(@string);
 			// One extra byte holds the zero terminator; "abc" needs 4 bytes.
