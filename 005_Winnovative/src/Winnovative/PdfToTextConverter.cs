@@ -21,7 +21,7 @@ namespace Winnovative
 		/// Form feed character; PAGE_BREAK_MARK exposes it so callers can split the output into
 		/// pages.
 		/// </summary>
-		private static char page_break_mark = '\u000C';
+		private static char pageBreakMark = '\u000C';
 
 		public TextLayout Layout
 		{
@@ -122,7 +122,7 @@ namespace Winnovative
 			[return: MarshalAs(UnmanagedType.U2)]
 			get
 			{
-				return PdfToTextConverter.page_break_mark;
+				return PdfToTextConverter.pageBreakMark;
 			}
 		}
 		public PdfToTextConverter()
