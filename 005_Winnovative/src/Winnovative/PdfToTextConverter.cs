@@ -169,7 +169,7 @@ namespace Winnovative
 				return string.Empty;
 			}
 			byte[] array = new byte[length];
-			Marshal.Copy((IntPtr)((void*)bytes), array, 0, length);
+			Marshal.Copy((IntPtr)bytes, array, 0, length);
 			return Encoding.UTF8.GetString(array);
 		}
 
@@ -180,7 +180,7 @@ namespace Winnovative
 				return string.Empty;
 			}
 			byte[] array = new byte[length];
-			Marshal.Copy((IntPtr)((void*)bytes), array, 0, length);
+			Marshal.Copy((IntPtr)bytes, array, 0, length);
 			return Encoding.ASCII.GetString(array);
 		}
 
@@ -193,15 +193,14 @@ namespace Winnovative
 			{
 				// An empty string still gets a block from Marshal.AllocHGlobal, one byte holding the
 				// zero terminator.
-				byte* empty = (byte*)((void*)Marshal.AllocHGlobal(1));
+				byte* empty = (byte*)Marshal.AllocHGlobal(1);
 				*empty = 0;
 				return empty;
 			}
 			byte[] bytes = Encoding.ASCII.GetBytes(@string);
 			// One extra byte holds the zero terminator; "abc" needs 4 bytes.
-			byte* ptr = (byte*)((void*)Marshal.AllocHGlobal(bytes.Length + 1));
-			IntPtr destination = (IntPtr)((void*)ptr);
-			Marshal.Copy(bytes, 0, destination, bytes.Length);
+			byte* ptr = (byte*)Marshal.AllocHGlobal(bytes.Length + 1);
+			Marshal.Copy(bytes, 0, (IntPtr)ptr, bytes.Length);
 			ptr[bytes.Length] = 0;
 			return ptr;
 		}
@@ -210,14 +209,13 @@ namespace Winnovative
 		{
 			if (@string.Equals(string.Empty))
 			{
-				return (byte*)((void*)Marshal.AllocHGlobal(0));
+				return (byte*)Marshal.AllocHGlobal(0);
 			}
 			byte[] bytes = Encoding.UTF8.GetBytes(@string);
 			// Unlike the ASCII version, no terminator is added, so the caller must pass the length
 			// along.
-			byte* ptr = (byte*)((void*)Marshal.AllocHGlobal(bytes.Length));
-			IntPtr destination = (IntPtr)((void*)ptr);
-			Marshal.Copy(bytes, 0, destination, bytes.Length);
+			byte* ptr = (byte*)Marshal.AllocHGlobal(bytes.Length);
+			Marshal.Copy(bytes, 0, (IntPtr)ptr, bytes.Length);
 			return ptr;
 		}
 
