@@ -147,17 +147,15 @@ namespace Winnovative
 			// FileShare.Read lets other readers open the file while it is converted; a missing
 			// file throws here, before the try block.
 			FileStream fileStream = new FileStream(pdfFilePath, FileMode.Open, FileAccess.Read, FileShare.Read);
-			string result;
 			try
 			{
-				result = this.ConvertToText(fileStream);
+				return this.ConvertToText(fileStream);
 			}
 			finally
 			{
 				// Closed in finally so the handle is released even when conversion throws.
 				fileStream.Close();
 			}
-			return result;
 		}
 
 		private unsafe string GetStringFromUTF8Bytes(byte* bytes, int length)
