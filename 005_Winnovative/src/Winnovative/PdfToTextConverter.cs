@@ -185,9 +185,9 @@ namespace Winnovative
 		/// <summary>
 		/// Throws NullReferenceException on a null string, since Equals is called on it.
 		/// </summary>
-		private unsafe byte* GetASCIIStringFromString(string @string)
+		private unsafe byte* GetASCIIStringFromString(string text)
 		{
-			if (@string.Equals(string.Empty))
+			if (text.Equals(string.Empty))
 			{
 				// An empty string still gets a block from Marshal.AllocHGlobal, one byte holding the
 				// zero terminator.
@@ -195,7 +195,7 @@ namespace Winnovative
 				*empty = 0;
 				return empty;
 			}
-			byte[] bytes = Encoding.ASCII.GetBytes(@string);
+			byte[] bytes = Encoding.ASCII.GetBytes(text);
 			// One extra byte holds the zero terminator; "abc" needs 4 bytes.
 			byte* ptr = (byte*)Marshal.AllocHGlobal(bytes.Length + 1);
 			Marshal.Copy(bytes, 0, (IntPtr)ptr, bytes.Length);
@@ -203,13 +203,13 @@ namespace Winnovative
 			return ptr;
 		}
 
-		private unsafe byte* GetUTF8BytesFromString(string @string)
+		private unsafe byte* GetUTF8BytesFromString(string text)
 		{
-			if (@string.Equals(string.Empty))
+			if (text.Equals(string.Empty))
 			{
 				return (byte*)Marshal.AllocHGlobal(0);
 			}
-			byte[] bytes = Encoding.UTF8.GetBytes(@string);
+			byte[] bytes = Encoding.UTF8.GetBytes(text);
 			// Unlike the ASCII version, no terminator is added, so the caller must pass the length
 			// along.
 			byte* ptr = (byte*)Marshal.AllocHGlobal(bytes.Length);
