@@ -21,7 +21,7 @@ namespace Winnovative
 		/// Form feed character; PAGE_BREAK_MARK exposes it so callers can split the output into
 		/// pages.
 		/// </summary>
-		private static char page_break_mark = '\u000C';
+		private static char pageBreakMark = '\u000C';
 
 		public TextLayout Layout
 		{
@@ -122,7 +122,7 @@ namespace Winnovative
 			[return: MarshalAs(UnmanagedType.U2)]
 			get
 			{
-				return PdfToTextConverter.page_break_mark;
+				return PdfToTextConverter.pageBreakMark;
 			}
 		}
 		public PdfToTextConverter()
@@ -147,17 +147,15 @@ namespace Winnovative
 			// FileShare.Read lets other readers open the file while it is converted; a missing
 			// file throws here, before the try block.
 			FileStream fileStream = new FileStream(pdfFilePath, FileMode.Open, FileAccess.Read, FileShare.Read);
-			string result;
 			try
 			{
-				result = this.ConvertToText(fileStream);
+				return this.ConvertToText(fileStream);
 			}
 			finally
 			{
 				// Closed in finally so the handle is released even when conversion throws.
 				fileStream.Close();
 			}
-			return result;
 		}
 
 		private unsafe string GetStringFromUTF8Bytes(byte* bytes, int length)
@@ -169,7 +167,7 @@ namespace Winnovative
 				return string.Empty;
 			}
 			byte[] array = new byte[length];
-			Marshal.Copy((IntPtr)((void*)bytes), array, 0, length);
+			Marshal.Copy((IntPtr)bytes, array, 0, length);
 			return Encoding.UTF8.GetString(array);
 		}
 
@@ -180,44 +178,42 @@ namespace Winnovative
 				return string.Empty;
 			}
 			byte[] array = new byte[length];
-			Marshal.Copy((IntPtr)((void*)bytes), array, 0, length);
+			Marshal.Copy((IntPtr)bytes, array, 0, length);
 			return Encoding.ASCII.GetString(array);
 		}
 
 		/// <summary>
 		/// Throws NullReferenceException on a null string, since Equals is called on it.
 		/// </summary>
-		private unsafe byte* GetASCIIStringFromString(string @string)
+		private unsafe byte* GetASCIIStringFromString(string text)
 		{
-			if (@string.Equals(string.Empty))
+			if (text.Equals(string.Empty))
 			{
 				// An empty string still gets a block from Marshal.AllocHGlobal, one byte holding the
 				// zero terminator.
-				byte* empty = (byte*)((void*)Marshal.AllocHGlobal(1));
+				byte* empty = (byte*)Marshal.AllocHGlobal(1);
 				*empty = 0;
 				return empty;
 			}
-			byte[] bytes = Encoding.ASCII.GetBytes(@string);
+			byte[] bytes = Encoding.ASCII.GetBytes(text);
 			// One extra byte holds the zero terminator; "abc" needs 4 bytes.
-			byte* ptr = (byte*)((void*)Marshal.AllocHGlobal(bytes.Length + 1));
-			IntPtr destination = (IntPtr)((void*)ptr);
-			Marshal.Copy(bytes, 0, destination, bytes.Length);
+			byte* ptr = (byte*)Marshal.AllocHGlobal(bytes.Length + 1);
+			Marshal.Copy(bytes, 0, (IntPtr)ptr, bytes.Length);
 			ptr[bytes.Length] = 0;
 			return ptr;
 		}
 
-		private unsafe byte* GetUTF8BytesFromString(string @string)
+		private unsafe byte* GetUTF8BytesFromString(string text)
 		{
-			if (@string.Equals(string.Empty))
+			if (text.Equals(string.Empty))
 			{
-				return (byte*)((void*)Marshal.AllocHGlobal(0));
+				return (byte*)Marshal.AllocHGlobal(0);
 			}
-			byte[] bytes = Encoding.UTF8.GetBytes(@string);
+			byte[] bytes = Encoding.UTF8.GetBytes(text);
 			// Unlike the ASCII version, no terminator is added, so the caller must pass the length
 			// along.
-			byte* ptr = (byte*)((void*)Marshal.AllocHGlobal(bytes.Length));
-			IntPtr destination = (IntPtr)((void*)ptr);
-			Marshal.Copy(bytes, 0, destination, bytes.Length);
+			byte* ptr = (byte*)Marshal.AllocHGlobal(bytes.Length);
+			Marshal.Copy(bytes, 0, (IntPtr)ptr, bytes.Length);
 			return ptr;
 		}
 
