@@ -46,7 +46,7 @@ public class IEMulti : Control
   {
     // Reading Handle forces the window to be created, so the native container is built on a real
     // window handle. The handle is cast to int, so it is assumed to fit in 32 bits.
-    hmulti = RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiContainerCreate((int)this.Handle);
+    hmulti = TImageEnMultiContainer.TImageEnMultiContainerCreate((int)this.Handle);
     // The image list and soft-shadow holders copy hmulti when they are built. They must therefore
     // be created after the native container exists, or they would keep a zero handle.
     imagelist = new IEImageList(hmulti);
@@ -82,7 +82,7 @@ public class IEMulti : Control
     // After this call hmulti no longer refers to a live container. Any later property access or
     // callback registration on this control uses that stale handle.
     if (disposing)
-      RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiContainerDestroy(hmulti);
+      TImageEnMultiContainer.TImageEnMultiContainerDestroy(hmulti);
     base.Dispose(disposing);
   }
   /// <summary>
@@ -92,7 +92,7 @@ public class IEMulti : Control
   protected override void OnResize(EventArgs e)
   {
     base.OnResize(e);
-    RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetBounds(hmulti,0,0,Size.Width,Size.Height);
+    TImageEnMultiContainer.TImageEnMultiSetBounds(hmulti,0,0,Size.Width,Size.Height);
   }
   /// <summary>
   /// Arrow, paging, Home and End keys are included so WinForms delivers them to the control instead
@@ -212,7 +212,7 @@ public class IEMulti : Control
     // call, the engine would keep painting its old background.
     set {
       base.BackColor=value;
-      RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetBackground(hmulti, new IERGB(value));
+      TImageEnMultiContainer.TImageEnMultiSetBackground(hmulti, new IERGB(value));
     }
   }
 
@@ -224,8 +224,8 @@ public class IEMulti : Control
   {
     // These casts rely on the IEScrollBars enum values matching the engine's integer codes.
     // Reordering that enum would change which scroll bars are shown.
-    get {return (IEScrollBars)RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetScrollBars(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetScrollBars(hmulti,(int)value);}
+    get {return (IEScrollBars)TImageEnMultiContainer.TImageEnMultiGetScrollBars(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetScrollBars(hmulti,(int)value);}
   }
 
   /// <summary>
@@ -235,10 +235,10 @@ public class IEMulti : Control
   public bool ScrollBarsAlwaysVisible
   {
     get {
-      return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetScrollBarsAlwaysVisible(hmulti);
+      return TImageEnMultiContainer.TImageEnMultiGetScrollBarsAlwaysVisible(hmulti);
     }
     set {
-      RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetScrollBarsAlwaysVisible(hmulti,value);
+      TImageEnMultiContainer.TImageEnMultiSetScrollBarsAlwaysVisible(hmulti,value);
     }
   }
 
@@ -248,8 +248,8 @@ public class IEMulti : Control
   [DefaultValue(IEBorderStyle.Ctl3D), Category("Display"), Description("Specifies the border style"), Browsable(true)]
   public IEBorderStyle BorderStyle
   {
-    get {return (IEBorderStyle)RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetBorderStyle(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetBorderStyle(hmulti,(int)value);}
+    get {return (IEBorderStyle)TImageEnMultiContainer.TImageEnMultiGetBorderStyle(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetBorderStyle(hmulti,(int)value);}
   }
 
   /// <summary>
@@ -260,8 +260,8 @@ public class IEMulti : Control
   {
     // The getter reads back from the engine and not from a cached field. After an assignment, the
     // value returned is whatever the engine kept.
-    get {return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetGridWidth(hmulti);}
-    set { RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetGridWidth(hmulti,value);}
+    get {return TImageEnMultiContainer.TImageEnMultiGetGridWidth(hmulti);}
+    set { TImageEnMultiContainer.TImageEnMultiSetGridWidth(hmulti,value);}
   }
 
   /// <summary>
@@ -272,8 +272,8 @@ public class IEMulti : Control
   {
     // ImageModeType is cast to and from the engine's store-type integer. Full is 0 and Thumbnail
     // is 1.
-    get {return (ImageModeType)(RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetStoreType(hmulti));}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetStoreType(hmulti,(int)value);}
+    get {return (ImageModeType)(TImageEnMultiContainer.TImageEnMultiGetStoreType(hmulti));}
+    set {TImageEnMultiContainer.TImageEnMultiSetStoreType(hmulti,(int)value);}
   }
 
   /// <summary>
@@ -282,8 +282,8 @@ public class IEMulti : Control
   [DefaultValue(100), Browsable(true), Category("Thumbnails"), Description("The width of the thumbnail")]
   public int ThumbWidth
   {
-    get {return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetThumbWidth(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetThumbWidth(hmulti,value);}
+    get {return TImageEnMultiContainer.TImageEnMultiGetThumbWidth(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetThumbWidth(hmulti,value);}
   }
 
   /// <summary>
@@ -292,8 +292,8 @@ public class IEMulti : Control
   [Category("Thumbnails"), Description("The height of the thumbnail"), Browsable(true), DefaultValue(100)]
   public int ThumbHeight
   {
-    get {return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetThumbHeight(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetThumbHeight(hmulti,value);}
+    get {return TImageEnMultiContainer.TImageEnMultiGetThumbHeight(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetThumbHeight(hmulti,value);}
   }
 
   /// <summary>
@@ -304,8 +304,8 @@ public class IEMulti : Control
   {
     // The getter reads the display mode from the engine as an integer. DisplayModeType values are
     // Grid 0 and Single 1.
-    get {return (DisplayModeType)RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetDisplayMode(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetDisplayMode(hmulti,(int)value);}
+    get {return (DisplayModeType)TImageEnMultiContainer.TImageEnMultiGetDisplayMode(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetDisplayMode(hmulti,(int)value);}
   }
 
   /// <summary>
@@ -314,8 +314,8 @@ public class IEMulti : Control
   [Browsable(true), Category("Thumbnails"), Description("Style specifies the thumbnails style. It can be flat or 3D."), DefaultValue(StyleType.ACD)]
   public StyleType Style
   {
-    get {return (StyleType)RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetStyle(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetStyle(hmulti,(int)value);}
+    get {return (StyleType)TImageEnMultiContainer.TImageEnMultiGetStyle(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetStyle(hmulti,(int)value);}
   }
 
   /// <summary>
@@ -324,8 +324,8 @@ public class IEMulti : Control
   [Browsable(true), DefaultValue(SelectionStyleType.ACD), Category("Thumbnails"), Description("SelectionStyle specifies how a selected thumbnail will be showed.")]
   public SelectionStyleType SelectionStyle
   {
-    get {return (SelectionStyleType)RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetSelectionStyle(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetSelectionStyle(hmulti,(int)value);}
+    get {return (SelectionStyleType)TImageEnMultiContainer.TImageEnMultiGetSelectionStyle(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetSelectionStyle(hmulti,(int)value);}
   }
 
   /// <summary>
@@ -334,8 +334,8 @@ public class IEMulti : Control
   [Browsable(false)]
   public int ViewX
   {
-    get {return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetViewX(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetViewX(hmulti,value);}
+    get {return TImageEnMultiContainer.TImageEnMultiGetViewX(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetViewX(hmulti,value);}
   }
 
   /// <summary>
@@ -344,8 +344,8 @@ public class IEMulti : Control
   [Browsable(false)]
   public int ViewY
   {
-    get {return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetViewY(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetViewY(hmulti,value);}
+    get {return TImageEnMultiContainer.TImageEnMultiGetViewY(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetViewY(hmulti,value);}
   }
 
   /// <summary>
@@ -353,7 +353,7 @@ public class IEMulti : Control
   /// </summary>
   public void CenterSelected()
   {
-    RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiCenterSelected(hmulti);
+    TImageEnMultiContainer.TImageEnMultiCenterSelected(hmulti);
   }
   
   /// <summary>
@@ -361,7 +361,7 @@ public class IEMulti : Control
   /// </summary>
   public void CenterVisibleFrame()
   {
-    RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiCenterFrame(hmulti);
+    TImageEnMultiContainer.TImageEnMultiCenterFrame(hmulti);
   }
 
   /// <summary>
@@ -371,7 +371,7 @@ public class IEMulti : Control
   {
     // Index is passed to the engine unchecked. Range handling for out-of-bounds positions is left
     // to the engine.
-    RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiInsertImageEx(hmulti, Index);
+    TImageEnMultiContainer.TImageEnMultiInsertImageEx(hmulti, Index);
   }
   
   /// <summary>
@@ -379,7 +379,7 @@ public class IEMulti : Control
   /// </summary>
   public void UpdateImage(int Index)
   {
-    RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiUpdateImage(hmulti, Index);
+    TImageEnMultiContainer.TImageEnMultiUpdateImage(hmulti, Index);
   }
 
   /// <summary>
@@ -387,7 +387,7 @@ public class IEMulti : Control
   /// </summary>
   public void DeleteSelectedImages()
   {
-    RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiDeleteSelectedImages(hmulti);
+    TImageEnMultiContainer.TImageEnMultiDeleteSelectedImages(hmulti);
   }
 
   /// <summary>
@@ -397,7 +397,7 @@ public class IEMulti : Control
   {
     // The visibility status comes back as a raw integer from the engine, with no mapping in this
     // wrapper.
-    return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetImageVisibility(hmulti, Index);
+    return TImageEnMultiContainer.TImageEnMultiGetImageVisibility(hmulti, Index);
   }
 
   /// <summary>
@@ -407,7 +407,7 @@ public class IEMulti : Control
   {
     // x and y are passed unchanged, so they must be in the same coordinate space the engine uses
     // for hit testing.
-    return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiImageAtPos(hmulti, x, y);
+    return TImageEnMultiContainer.TImageEnMultiImageAtPos(hmulti, x, y);
   }
 
   /// <summary>
@@ -415,7 +415,7 @@ public class IEMulti : Control
   /// </summary>
   public int ImageAtGridPos(int row, int col)
   {
-    return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiImageAtGridPos(hmulti, row, col);
+    return TImageEnMultiContainer.TImageEnMultiImageAtGridPos(hmulti, row, col);
   }
 
   /// <summary>
@@ -425,7 +425,7 @@ public class IEMulti : Control
   {
     // The result is an index position computed by the engine from the point, suitable for passing
     // to InsertImage.
-    return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiInsertingPoint(hmulti, x, y);
+    return TImageEnMultiContainer.TImageEnMultiInsertingPoint(hmulti, x, y);
   }
 
   /// <summary>
@@ -434,8 +434,8 @@ public class IEMulti : Control
   [Category("Thumbnails"), Browsable(true), Description("If True the images are resampled to fit thumbnail size, otherwise the image is resampled only if it is greater than thumbnail size."), DefaultValue(true)]
   public bool EnableResamplingOnMinor
   {
-    get {return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetEnableResamplingOnMinor(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetEnableResamplingOnMinor(hmulti,value);}
+    get {return TImageEnMultiContainer.TImageEnMultiGetEnableResamplingOnMinor(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetEnableResamplingOnMinor(hmulti,value);}
   }
 
   /// <summary>
@@ -444,8 +444,8 @@ public class IEMulti : Control
   [Browsable(false)]
   public int SelectedImage
   {
-    get {return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetSelectedImage(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetSelectedImage(hmulti,value);}
+    get {return TImageEnMultiContainer.TImageEnMultiGetSelectedImage(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetSelectedImage(hmulti,value);}
   }
 
   /// <summary>
@@ -453,7 +453,7 @@ public class IEMulti : Control
   /// </summary>
   public void Deselect()
   {
-    RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiDeselect(hmulti);
+    TImageEnMultiContainer.TImageEnMultiDeselect(hmulti);
   }
 
   /// <summary>
@@ -461,7 +461,7 @@ public class IEMulti : Control
   /// </summary>
   public void SelectSeek(SelectSeekType position)
   {
-    RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSelectSeek(hmulti, (int)position);
+    TImageEnMultiContainer.TImageEnMultiSelectSeek(hmulti, (int)position);
   }
 
   /// <summary>
@@ -470,8 +470,8 @@ public class IEMulti : Control
   [Browsable(false)]
   public bool MultiSelecting
   {
-    get {return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetMultiSelecting(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetMultiSelecting(hmulti,value);}
+    get {return TImageEnMultiContainer.TImageEnMultiGetMultiSelecting(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetMultiSelecting(hmulti,value);}
   }    
   
   /// <summary>
@@ -481,7 +481,7 @@ public class IEMulti : Control
   {
     // index selects an entry in the engine's multi-selection list. It runs from 0 up to
     // MultiSelectedImagesCount minus 1.
-    return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetMultiSelectedImages(hmulti,index);
+    return TImageEnMultiContainer.TImageEnMultiGetMultiSelectedImages(hmulti,index);
   }    
   
   /// <summary>
@@ -490,7 +490,7 @@ public class IEMulti : Control
   [Browsable(false)]
   public int MultiSelectedImagesCount
   {
-    get {return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetMultiSelectedImagesCount(hmulti);}
+    get {return TImageEnMultiContainer.TImageEnMultiGetMultiSelectedImagesCount(hmulti);}
   }
 
   /// <summary>
@@ -498,7 +498,7 @@ public class IEMulti : Control
   /// </summary>
   public void UnSelectImage(int index)
   {
-    RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiUnSelectImage( hmulti, index );
+    TImageEnMultiContainer.TImageEnMultiUnSelectImage( hmulti, index );
   }
 
   /// <summary>
@@ -506,7 +506,7 @@ public class IEMulti : Control
   /// </summary>
   public void SelectAll()
   {
-    RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSelectAll(hmulti);
+    TImageEnMultiContainer.TImageEnMultiSelectAll(hmulti);
   }
 
   /// <summary>
@@ -515,8 +515,8 @@ public class IEMulti : Control
   [Browsable(false)]
   public bool Playing
   {
-    get {return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetPlaying(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetPlaying(hmulti, value);}
+    get {return TImageEnMultiContainer.TImageEnMultiGetPlaying(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetPlaying(hmulti, value);}
   }
 
   /// <summary>
@@ -525,8 +525,8 @@ public class IEMulti : Control
   [Browsable(false)]
   public bool PlayLoop
   {
-    get {return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetPlayLoop(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetPlayLoop(hmulti, value);}
+    get {return TImageEnMultiContainer.TImageEnMultiGetPlayLoop(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetPlayLoop(hmulti, value);}
   }
   
   /// <summary>
@@ -535,8 +535,8 @@ public class IEMulti : Control
   [Browsable(false)]
   public int VisibleFrame
   {
-    get {return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetVisibleFrame(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetVisibleFrame(hmulti, value);}
+    get {return TImageEnMultiContainer.TImageEnMultiGetVisibleFrame(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetVisibleFrame(hmulti, value);}
   }
 
   /// <summary>
@@ -545,7 +545,7 @@ public class IEMulti : Control
   [Browsable(false)]
   public bool TransitionRunning
   {
-    get {return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetTransitionRunning(hmulti);}
+    get {return TImageEnMultiContainer.TImageEnMultiGetTransitionRunning(hmulti);}
   }
 
 
@@ -555,8 +555,8 @@ public class IEMulti : Control
   [Browsable(true), Category("Thumbnails"), DefaultValue(4), Description("HorizBorder is the horizontal distance of two images.")]
   public int HorizBorder
   {
-    get { return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetHorizBorder(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetHorizBorder(hmulti,value);}
+    get { return TImageEnMultiContainer.TImageEnMultiGetHorizBorder(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetHorizBorder(hmulti,value);}
   }
 
   /// <summary>
@@ -565,8 +565,8 @@ public class IEMulti : Control
   [Browsable(true), DefaultValue(4), Category("Thumbnails"), Description("VertBorder is the vertical distance of two images.")]
   public int VertBorder
   {
-    get {return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetVertBorder(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetVertBorder(hmulti,value);}
+    get {return TImageEnMultiContainer.TImageEnMultiGetVertBorder(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetVertBorder(hmulti,value);}
   }
 
   /// <summary>
@@ -575,8 +575,8 @@ public class IEMulti : Control
   [Category("Thumbnails"), Description("BottomGap is the distance from image and its border."), Browsable(true), DefaultValue(0)]
   public int BottomGap
   {
-    get {return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetBottomGap(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetBottomGap(hmulti,value);}
+    get {return TImageEnMultiContainer.TImageEnMultiGetBottomGap(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetBottomGap(hmulti,value);}
   }
 
   /// <summary>
@@ -585,8 +585,8 @@ public class IEMulti : Control
   [Browsable(true), Category("Thumbnails"), DefaultValue(0), Description("UpperGap is the distance from image and its border.")]
   public int UpperGap
   {
-    get {return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetUpperGap(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetUpperGap(hmulti,value);}
+    get {return TImageEnMultiContainer.TImageEnMultiGetUpperGap(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetUpperGap(hmulti,value);}
   }
 
   /// <summary>
@@ -595,8 +595,8 @@ public class IEMulti : Control
   [Browsable(false)]
   public bool VisibleSelection
   {
-    get {return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetVisibleSelection(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetVisibleSelection(hmulti,value);}
+    get {return TImageEnMultiContainer.TImageEnMultiGetVisibleSelection(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetVisibleSelection(hmulti,value);}
   }
 
   /// <summary>
@@ -608,8 +608,8 @@ public class IEMulti : Control
     // Mouse interaction options share one engine bit mask. Bit 1 is hand-scrolling and bit 2 is
     // image selection. The setter passes the bit and the flag, so the other bits are left as they
     // are.
-    get {return (RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetMouseInteract(hmulti) & 1)!=0;}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetMouseInteract(hmulti,1,value);}
+    get {return (TImageEnMultiContainer.TImageEnMultiGetMouseInteract(hmulti) & 1)!=0;}
+    set {TImageEnMultiContainer.TImageEnMultiSetMouseInteract(hmulti,1,value);}
   }
   
   /// <summary>
@@ -620,8 +620,8 @@ public class IEMulti : Control
   {
     // Bit 2 of the same mask controls mouse selection. For example, a mask of 3 means both
     // scrolling and selection are enabled.
-    get {return (RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetMouseInteract(hmulti)&2)!=0;}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetMouseInteract(hmulti,2,value);}
+    get {return (TImageEnMultiContainer.TImageEnMultiGetMouseInteract(hmulti)&2)!=0;}
+    set {TImageEnMultiContainer.TImageEnMultiSetMouseInteract(hmulti,2,value);}
   }  
 
   /// <summary>
@@ -632,8 +632,8 @@ public class IEMulti : Control
   {
     // Keyboard interaction uses its own mask, where bit 1 enables moving the selection with keys.
     // IsInputKey must still claim these keys, or they never reach the engine.
-    get {return (RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetKeyInteract(hmulti)&1)!=0;}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetKeyInteract(hmulti,1,value);}
+    get {return (TImageEnMultiContainer.TImageEnMultiGetKeyInteract(hmulti)&1)!=0;}
+    set {TImageEnMultiContainer.TImageEnMultiSetKeyInteract(hmulti,1,value);}
   }
 
   /// <summary>
@@ -642,8 +642,8 @@ public class IEMulti : Control
   [Browsable(false)]
   public int SelectionWidth
   {
-    get {return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetSelectionWidth(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetSelectionWidth(hmulti,value);}
+    get {return TImageEnMultiContainer.TImageEnMultiGetSelectionWidth(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetSelectionWidth(hmulti,value);}
   }
 
   /// <summary>
@@ -652,7 +652,7 @@ public class IEMulti : Control
   public void SetSelectionColor(Color color)
   {
     // Colour arguments are converted to IERGB before crossing to the native side.
-    RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetSelectionColor(hmulti,new IERGB(color));
+    TImageEnMultiContainer.TImageEnMultiSetSelectionColor(hmulti,new IERGB(color));
   }
 
   /// <summary>
@@ -661,8 +661,8 @@ public class IEMulti : Control
   [Browsable(false)]
   public bool DrawImageBackground
   {
-    get {return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetDrawImageBackground(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetDrawImageBackground(hmulti,value);}
+    get {return TImageEnMultiContainer.TImageEnMultiGetDrawImageBackground(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetDrawImageBackground(hmulti,value);}
   }
 
   /// <summary>
@@ -673,8 +673,8 @@ public class IEMulti : Control
   {
     // Transition is cast straight to the engine's effect number. Its members must keep their
     // declared order, as explained at the enum.
-    get {return (Transition)RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetTransitionEffect(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetTransitionEffect(hmulti, (int)value);}
+    get {return (Transition)TImageEnMultiContainer.TImageEnMultiGetTransitionEffect(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetTransitionEffect(hmulti, (int)value);}
   }
 
   /// <summary>
@@ -684,8 +684,8 @@ public class IEMulti : Control
   public int TransitionDuration
   {
     // The value is in milliseconds, as noted in the summary.
-    get {return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiTransitionDuration(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetTransitionDuration(hmulti,value);}
+    get {return TImageEnMultiContainer.TImageEnMultiTransitionDuration(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetTransitionDuration(hmulti,value);}
   }
 
   /// <summary>
@@ -693,7 +693,7 @@ public class IEMulti : Control
   /// </summary>
   public void SetThumbnailsBackground(Color color)
   {
-    RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetThumbnailsBackground(hmulti,new IERGB(color));
+    TImageEnMultiContainer.TImageEnMultiSetThumbnailsBackground(hmulti,new IERGB(color));
   }
 
   /// <summary>
@@ -702,8 +702,8 @@ public class IEMulti : Control
   [Browsable(true), DefaultValue(false), Category("Selection"), Description("Enable multi selections")]
   public bool EnableMultiSelect
   {
-    get {return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetEnableMultiSelect(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetEnableMultiSelect(hmulti,value);}
+    get {return TImageEnMultiContainer.TImageEnMultiGetEnableMultiSelect(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetEnableMultiSelect(hmulti,value);}
   }
 
   /// <summary>
@@ -714,8 +714,8 @@ public class IEMulti : Control
   {
     // The getter reads the engine's multi-selection options as a bool, while the setter uses a
     // separate region call.
-    get {return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetMultiSelectionOptions(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetMultiSelectRegion(hmulti,value);}
+    get {return TImageEnMultiContainer.TImageEnMultiGetMultiSelectionOptions(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetMultiSelectRegion(hmulti,value);}
   }
 
   /// <summary>
@@ -724,8 +724,8 @@ public class IEMulti : Control
   [Browsable(false)]
   public int ThumbnailsBorderWidth
   {
-    get {return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetThumbnailsBorderWidth(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetThumbnailsBorderWidth(hmulti,value);}
+    get {return TImageEnMultiContainer.TImageEnMultiGetThumbnailsBorderWidth(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetThumbnailsBorderWidth(hmulti,value);}
   }
 
   /// <summary>
@@ -733,7 +733,7 @@ public class IEMulti : Control
   /// </summary>
   public void SetThumbnailsBorderColor(Color color)
   {
-    RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetThumbnailsBorderColor(hmulti,new IERGB(color));
+    TImageEnMultiContainer.TImageEnMultiSetThumbnailsBorderColor(hmulti,new IERGB(color));
   }
 
   /// <summary>
@@ -743,7 +743,7 @@ public class IEMulti : Control
   {
     // Only the image's native hview handle is passed, so image must not be null. The engine does
     // not get a managed reference that keeps the IEImage alive.
-    RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetWallPaper(hmulti,image.hview);
+    TImageEnMultiContainer.TImageEnMultiSetWallPaper(hmulti,image.hview);
   }
 
   /// <summary>
@@ -752,8 +752,8 @@ public class IEMulti : Control
   [Browsable(false)]
   public WallPaperStyleType WallPaperStyle
   {
-    get {return (WallPaperStyleType)RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetWallPaperStyle(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetWallPaperStyle(hmulti,(int)value);}
+    get {return (WallPaperStyleType)TImageEnMultiContainer.TImageEnMultiGetWallPaperStyle(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetWallPaperStyle(hmulti,(int)value);}
   }
 
   /// <summary>
@@ -772,13 +772,13 @@ public class IEMulti : Control
     // the engine from calling back into an event that nobody listens to.
     add {
       eventTable["Progress"]=(ProgressEventHandler)eventTable["Progress"]+value;
-      RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetOnProgress(hmulti,(eventTable["Progress"]!=null)?onProgressCallBack:null);
+      TImageEnMultiContainer.TImageEnMultiSetOnProgress(hmulti,(eventTable["Progress"]!=null)?onProgressCallBack:null);
     }
     remove {
       // Removing a handler that was never added leaves the delegate unchanged. If the table entry
       // is already null, subtraction yields null and the callback stays unregistered.
       eventTable["Progress"]=(ProgressEventHandler)eventTable["Progress"]-value;
-      RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetOnProgress(hmulti,(eventTable["Progress"]!=null)?onProgressCallBack:null);
+      TImageEnMultiContainer.TImageEnMultiSetOnProgress(hmulti,(eventTable["Progress"]!=null)?onProgressCallBack:null);
     }
   }
   /// <summary>
@@ -802,11 +802,11 @@ public class IEMulti : Control
   {
     add {
       eventTable["ViewChange"]=(ViewChangeEventHandler)eventTable["ViewChange"]+value;
-      RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetOnViewChange(hmulti,(eventTable["ViewChange"]!=null)?onViewChangeCallBack:null);
+      TImageEnMultiContainer.TImageEnMultiSetOnViewChange(hmulti,(eventTable["ViewChange"]!=null)?onViewChangeCallBack:null);
     }
     remove {
       eventTable["ViewChange"]=(ViewChangeEventHandler)eventTable["ViewChange"]-value;
-      RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetOnViewChange(hmulti,(eventTable["ViewChange"]!=null)?onViewChangeCallBack:null);
+      TImageEnMultiContainer.TImageEnMultiSetOnViewChange(hmulti,(eventTable["ViewChange"]!=null)?onViewChangeCallBack:null);
     }
   }
   private void OnViewChangeFunction(int Change) {
@@ -828,11 +828,11 @@ public class IEMulti : Control
   {
     add {
       eventTable["ImageIDRequest"]=(ImageIDRequestEventHandler)eventTable["ImageIDRequest"]+value;
-      RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetOnImageIDRequest(hmulti,(eventTable["ImageIDRequest"]!=null)?onImageIDRequestCallBack:null);
+      TImageEnMultiContainer.TImageEnMultiSetOnImageIDRequest(hmulti,(eventTable["ImageIDRequest"]!=null)?onImageIDRequestCallBack:null);
     }
     remove {
       eventTable["ImageIDRequest"]=(ImageIDRequestEventHandler)eventTable["ImageIDRequest"]-value;
-      RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetOnImageIDRequest(hmulti,(eventTable["ImageIDRequest"]!=null)?onImageIDRequestCallBack:null);
+      TImageEnMultiContainer.TImageEnMultiSetOnImageIDRequest(hmulti,(eventTable["ImageIDRequest"]!=null)?onImageIDRequestCallBack:null);
     }
   }
   /// <summary>
@@ -863,11 +863,11 @@ public class IEMulti : Control
       eventTable["AcquireBitmap"]=(EventHandler)eventTable["AcquireBitmap"]+value;
       // The bitmap-acquire callbacks go through the MIO-prefixed setters on the same hmulti, but
       // follow the same register-while-handled rule as the other events.
-      RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMViewMIOSetOnAcquireBitmap(hmulti,(eventTable["AcquireBitmap"]!=null)?onAcquireBitmapCallBack:null);
+      TImageEnMultiContainer.TImageEnMViewMIOSetOnAcquireBitmap(hmulti,(eventTable["AcquireBitmap"]!=null)?onAcquireBitmapCallBack:null);
     }
     remove {
       eventTable["AcquireBitmap"]=(EventHandler)eventTable["AcquireBitmap"]-value;
-      RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMViewMIOSetOnAcquireBitmap(hmulti,(eventTable["AcquireBitmap"]!=null)?onAcquireBitmapCallBack:null);
+      TImageEnMultiContainer.TImageEnMViewMIOSetOnAcquireBitmap(hmulti,(eventTable["AcquireBitmap"]!=null)?onAcquireBitmapCallBack:null);
     }
   }
 
@@ -878,11 +878,11 @@ public class IEMulti : Control
   {
     add {
       eventTable["AfterAcquireBitmap"]=(AfterAcquireBitmapEventHandler)eventTable["AfterAcquireBitmap"]+value;
-      RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMViewMIOSetOnAfterAcquireBitmap(hmulti,(eventTable["AfterAcquireBitmap"]!=null)?onAfterAcquireBitmapCallBack:null);
+      TImageEnMultiContainer.TImageEnMViewMIOSetOnAfterAcquireBitmap(hmulti,(eventTable["AfterAcquireBitmap"]!=null)?onAfterAcquireBitmapCallBack:null);
     }
     remove {
       eventTable["AfterAcquireBitmap"]=(AfterAcquireBitmapEventHandler)eventTable["AfterAcquireBitmap"]-value;
-      RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMViewMIOSetOnAfterAcquireBitmap(hmulti,(eventTable["AfterAcquireBitmap"]!=null)?onAfterAcquireBitmapCallBack:null);
+      TImageEnMultiContainer.TImageEnMViewMIOSetOnAfterAcquireBitmap(hmulti,(eventTable["AfterAcquireBitmap"]!=null)?onAfterAcquireBitmapCallBack:null);
     }
   }
   /// <summary>
@@ -905,11 +905,11 @@ public class IEMulti : Control
   {
     add {
       eventTable["SelectImage"]=(SelectImageEventHandler)eventTable["SelectImage"]+value;
-      RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetOnImageSelect(hmulti,(eventTable["SelectImage"]!=null)?onImageSelectCallBack:null);
+      TImageEnMultiContainer.TImageEnMultiSetOnImageSelect(hmulti,(eventTable["SelectImage"]!=null)?onImageSelectCallBack:null);
     }
     remove {
       eventTable["SelectImage"]=(SelectImageEventHandler)eventTable["SelectImage"]-value;
-      RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetOnImageSelect(hmulti,(eventTable["SelectImage"]!=null)?onImageSelectCallBack:null);
+      TImageEnMultiContainer.TImageEnMultiSetOnImageSelect(hmulti,(eventTable["SelectImage"]!=null)?onImageSelectCallBack:null);
     }
   }
   /// <summary>
@@ -932,11 +932,11 @@ public class IEMulti : Control
   {
     add {
       eventTable["DrawImage"]=(DrawImageEventHandler)eventTable["DrawImage"]+value;
-      RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetOnImageDraw(hmulti,(eventTable["DrawImage"]!=null)?onImageDrawCallBack:null);
+      TImageEnMultiContainer.TImageEnMultiSetOnImageDraw(hmulti,(eventTable["DrawImage"]!=null)?onImageDrawCallBack:null);
     }
     remove {
       eventTable["DrawImage"]=(DrawImageEventHandler)eventTable["DrawImage"]-value;
-      RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetOnImageDraw(hmulti,(eventTable["DrawImage"]!=null)?onImageDrawCallBack:null);
+      TImageEnMultiContainer.TImageEnMultiSetOnImageDraw(hmulti,(eventTable["DrawImage"]!=null)?onImageDrawCallBack:null);
     }
   }
   /// <summary>
@@ -955,7 +955,7 @@ public class IEMulti : Control
   {
     // This hides Control.Focus, so focus is requested through the engine. Calling it through a
     // Control reference runs the base method instead.
-    RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetFocus(hmulti);
+    TImageEnMultiContainer.TImageEnMultiSetFocus(hmulti);
   }
 
   /// <summary>
@@ -967,11 +967,11 @@ public class IEMulti : Control
     // and not by WinForms' own click processing.
     add {
       eventTable["Click"]=(EventHandler)eventTable["Click"]+value;
-      RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMViewSetOnClick(hmulti,(eventTable["Click"]!=null)?onClickCallBack:null);
+      TImageEnMultiContainer.TImageEnMViewSetOnClick(hmulti,(eventTable["Click"]!=null)?onClickCallBack:null);
     }
     remove {
       eventTable["Click"]=(EventHandler)eventTable["Click"]-value;
-      RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMViewSetOnClick(hmulti,(eventTable["Click"]!=null)?onClickCallBack:null);
+      TImageEnMultiContainer.TImageEnMViewSetOnClick(hmulti,(eventTable["Click"]!=null)?onClickCallBack:null);
     }
   }
   
@@ -984,11 +984,11 @@ public class IEMulti : Control
     // clicks reach subscribers only through this event.
     add {
       eventTable["DblClick"]=(EventHandler)eventTable["DblClick"]+value;
-      RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMViewSetOnDblClick(hmulti,(eventTable["DblClick"]!=null)?onDblClickCallBack:null);
+      TImageEnMultiContainer.TImageEnMViewSetOnDblClick(hmulti,(eventTable["DblClick"]!=null)?onDblClickCallBack:null);
     }
     remove {
       eventTable["DblClick"]=(EventHandler)eventTable["DblClick"]-value;
-      RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMViewSetOnDblClick(hmulti,(eventTable["DblClick"]!=null)?onDblClickCallBack:null);
+      TImageEnMultiContainer.TImageEnMViewSetOnDblClick(hmulti,(eventTable["DblClick"]!=null)?onDblClickCallBack:null);
     }
   }
   /// <summary>
@@ -1019,8 +1019,8 @@ public class IEMulti : Control
   /// </summary>
   public bool EnableAlphaChannel
   {
-    get {return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetEnableAlphaChannel(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetEnableAlphaChannel(hmulti,value);}
+    get {return TImageEnMultiContainer.TImageEnMultiGetEnableAlphaChannel(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetEnableAlphaChannel(hmulti,value);}
   }
 
   /// <summary>
@@ -1028,8 +1028,8 @@ public class IEMulti : Control
   /// </summary>
   public bool FillThumbnail
   {
-    get {return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetFillThumbnail(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetFillThumbnail(hmulti,value);}
+    get {return TImageEnMultiContainer.TImageEnMultiGetFillThumbnail(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetFillThumbnail(hmulti,value);}
   }
 
   /// <summary>
@@ -1039,7 +1039,7 @@ public class IEMulti : Control
   {
     // The index is logical. The result reflects membership in the multi-selection list kept by the
     // engine.
-    return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMViewIsSelected(hmulti,index);
+    return TImageEnMultiContainer.TImageEnMViewIsSelected(hmulti,index);
   }
 
   /// <summary>
@@ -1047,7 +1047,7 @@ public class IEMulti : Control
   /// </summary>
   public void MultiSelectSortList()
   {
-    RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMViewMultiSelectSortList(hmulti);
+    TImageEnMultiContainer.TImageEnMViewMultiSelectSortList(hmulti);
   }
 
   /// <summary>
@@ -1057,7 +1057,7 @@ public class IEMulti : Control
   {
     // The preset index and both colours are passed unchanged. Valid preset numbers are defined by
     // the engine.
-    RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMViewSetPresetThumbnailFrame(hmulti, presetIndex, unSelectedColor, selectedColor);
+    TImageEnMultiContainer.TImageEnMViewSetPresetThumbnailFrame(hmulti, presetIndex, unSelectedColor, selectedColor);
   }
 
   /// <summary>
@@ -1065,8 +1065,8 @@ public class IEMulti : Control
   /// </summary>
   public int LookAhead
   {
-    get {return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMViewGetLookAhead(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMViewSetLookAhead(hmulti,value);}
+    get {return TImageEnMultiContainer.TImageEnMViewGetLookAhead(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMViewSetLookAhead(hmulti,value);}
   }
 
   /// <summary>
@@ -1076,11 +1076,11 @@ public class IEMulti : Control
   {
     add {
       eventTable["MouseDown"]=(MouseEventHandler)eventTable["MouseDown"]+value;
-      RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMViewSetOnMouseDown(hmulti,(eventTable["MouseDown"]!=null)?onMouseDownCallBack:null);
+      TImageEnMultiContainer.TImageEnMViewSetOnMouseDown(hmulti,(eventTable["MouseDown"]!=null)?onMouseDownCallBack:null);
     }
     remove {
       eventTable["MouseDown"]=(MouseEventHandler)eventTable["MouseDown"]-value;
-      RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMViewSetOnMouseDown(hmulti,(eventTable["MouseDown"]!=null)?onMouseDownCallBack:null);
+      TImageEnMultiContainer.TImageEnMViewSetOnMouseDown(hmulti,(eventTable["MouseDown"]!=null)?onMouseDownCallBack:null);
     }
   }
 
@@ -1091,11 +1091,11 @@ public class IEMulti : Control
   {
     add {
       eventTable["MouseUp"]=(MouseEventHandler)eventTable["MouseUp"]+value;
-      RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMViewSetOnMouseUp(hmulti,(eventTable["MouseUp"]!=null)?onMouseUpCallBack:null);
+      TImageEnMultiContainer.TImageEnMViewSetOnMouseUp(hmulti,(eventTable["MouseUp"]!=null)?onMouseUpCallBack:null);
     }
     remove {
       eventTable["MouseUp"]=(MouseEventHandler)eventTable["MouseUp"]-value;
-      RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMViewSetOnMouseUp(hmulti,(eventTable["MouseUp"]!=null)?onMouseUpCallBack:null);
+      TImageEnMultiContainer.TImageEnMViewSetOnMouseUp(hmulti,(eventTable["MouseUp"]!=null)?onMouseUpCallBack:null);
     }
   }
   /// <summary>
@@ -1138,8 +1138,8 @@ public class IEMulti : Control
   public IEResampleFilter ThumbnailDisplayFilter
   {
     // The filter enum is cast to and from the engine's integer code.
-    get {return (IEResampleFilter) RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetThumbnailDisplayFilter(hmulti);}
-    set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetThumbnailDisplayFilter(hmulti,(int)value);}
+    get {return (IEResampleFilter) TImageEnMultiContainer.TImageEnMultiGetThumbnailDisplayFilter(hmulti);}
+    set {TImageEnMultiContainer.TImageEnMultiSetThumbnailDisplayFilter(hmulti,(int)value);}
   }
 
   /// <summary>
@@ -1159,8 +1159,8 @@ public class IEMulti : Control
     /// </summary>
     public bool Enabled
     {
-      get {return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetSoftShadowEnabled(hmulti);}
-      set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetSoftShadowEnabled(hmulti,value);}
+      get {return TImageEnMultiContainer.TImageEnMultiGetSoftShadowEnabled(hmulti);}
+      set {TImageEnMultiContainer.TImageEnMultiSetSoftShadowEnabled(hmulti,value);}
     }
     /// <summary>
     /// Softness of shadows
@@ -1168,24 +1168,24 @@ public class IEMulti : Control
     public double Radius
     {
       // The radius is a double and is passed to the engine unchanged.
-      get {return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetSoftShadowRadius(hmulti);}
-      set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetSoftShadowRadius(hmulti,value);}
+      get {return TImageEnMultiContainer.TImageEnMultiGetSoftShadowRadius(hmulti);}
+      set {TImageEnMultiContainer.TImageEnMultiSetSoftShadowRadius(hmulti,value);}
     }
     /// <summary>
     /// Horizontal offset of shadow
     /// </summary>
     public int OffsetX
     {
-      get {return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetSoftShadowOffsetX(hmulti);}
-      set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetSoftShadowOffsetX(hmulti,value);}
+      get {return TImageEnMultiContainer.TImageEnMultiGetSoftShadowOffsetX(hmulti);}
+      set {TImageEnMultiContainer.TImageEnMultiSetSoftShadowOffsetX(hmulti,value);}
     }
     /// <summary>
     /// Vertical offset of shadow
     /// </summary>
     public int OffsetY
     {
-      get {return RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiGetSoftShadowOffsetY(hmulti);}
-      set {RenviTra.IEvolution.TImageEnMultiContainer.TImageEnMultiSetSoftShadowOffsetY(hmulti,value);}
+      get {return TImageEnMultiContainer.TImageEnMultiGetSoftShadowOffsetY(hmulti);}
+      set {TImageEnMultiContainer.TImageEnMultiSetSoftShadowOffsetY(hmulti,value);}
     }
   }
 
