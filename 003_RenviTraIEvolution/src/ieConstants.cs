@@ -42,8 +42,8 @@ namespace RenviTra.IEvolution
     }
 
     /// <summary>
-    /// Values mirror the native format codes, so members must not be renumbered; hexadecimal and
-    /// decimal literals are mixed but run contiguously from 0 to 0x1c.
+    /// Values mirror the native format codes, so members must not be renumbered; they run
+    /// contiguously from 0 to 28.
     /// </summary>
     public enum IEFileFormats
     {
@@ -68,19 +68,19 @@ namespace RenviTra.IEvolution
         JP2 = 13,
         J2K = 14,
         AVI = 15,
-        WBMP = 0x10,
-        PS = 0x11,
-        PDF = 0x12,
-        DCX = 0x13,
+        WBMP = 16,
+        PS = 17,
+        PDF = 18,
+        DCX = 19,
         RAW = 20,
-        BMPRAW = 0x15,
-        WMV = 0x16,
-        MPEG = 0x17,
-        PSD = 0x18,
-        IEV = 0x19,
-        LYR = 0x1a,
-        ALL = 0x1b,
-        DICOM = 0x1c
+        BMPRAW = 21,
+        WMV = 22,
+        MPEG = 23,
+        PSD = 24,
+        IEV = 25,
+        LYR = 26,
+        ALL = 27,
+        DICOM = 28
     }
 
     /// <summary>
