@@ -2334,12 +2334,12 @@ namespace RenviTra.IEvolution
             public double Degrees;
             public double Minutes;
             public double Seconds;
-            public GPSPosition(GPSCoordinateReference refe, double degr, double minu, double seco)
+            public GPSPosition(GPSCoordinateReference reference, double degrees, double minutes, double seconds)
             {
-                Reference = refe;
-                Degrees = degr;
-                Minutes = minu;
-                Seconds = seco;
+                Reference = reference;
+                Degrees = degrees;
+                Minutes = minutes;
+                Seconds = seconds;
             }
         }
         /// <summary>
@@ -2429,10 +2429,10 @@ namespace RenviTra.IEvolution
             public GPSAltitudeReference Reference;
             public double Altitude;
 
-            public GPSAltitude(GPSAltitudeReference Ref, double Alt)
+            public GPSAltitude(GPSAltitudeReference reference, double altitude)
             {
-                Reference = Ref;
-                Altitude = Alt;
+                Reference = reference;
+                Altitude = altitude;
             }
         }
         /// <summary>
@@ -2460,10 +2460,10 @@ namespace RenviTra.IEvolution
             public GPSSpeedReference Reference;
             public double Speed;
 
-            public GPSSpeed(GPSSpeedReference Ref, double Spe)
+            public GPSSpeed(GPSSpeedReference reference, double speed)
             {
-                Reference = Ref;
-                Speed = Spe;
+                Reference = reference;
+                Speed = speed;
             }
         }
         public GPSSpeed EXIF_GPSSpeed
@@ -2487,10 +2487,10 @@ namespace RenviTra.IEvolution
             public GPSDirectionReference Reference;
             public double Direction;
 
-            public GPSDirection(GPSDirectionReference Ref, double Dir)
+            public GPSDirection(GPSDirectionReference reference, double direction)
             {
-                Reference = Ref;
-                Direction = Dir;
+                Reference = reference;
+                Direction = direction;
             }
         }
         public GPSDirection EXIF_GPSImgDirection
@@ -2514,10 +2514,10 @@ namespace RenviTra.IEvolution
             public GPSDistanceReference Reference;
             public double Distance;
 
-            public GPSDistance(GPSDistanceReference Ref, double Dis)
+            public GPSDistance(GPSDistanceReference reference, double distance)
             {
-                Reference = Ref;
-                Distance = Dis;
+                Reference = reference;
+                Distance = distance;
             }
         }
         public GPSDistance EXIF_GPSDestDistance
