@@ -23,19 +23,19 @@ namespace RenviTra.IEvolution
         public delegate void OnImageDrawCallBack(int idx, int left, int top, int x1, int y1, int x2, int y2, int hdc);
         public delegate void OnAfterAcquireBitmapCallBack(int index);
 
-        private static IEList L(int h)
+        private static IEList ListOf(int h)
         {
             return IEHandles.Get<IEList>(h);
         }
 
-        private static T G<T>(int h, string name, T defaultValue)
+        private static T Get<T>(int h, string name, T defaultValue)
         {
-            return L(h).Get(name, defaultValue);
+            return ListOf(h).Get(name, defaultValue);
         }
 
-        private static void S(int h, string name, object value)
+        private static void Set(int h, string name, object value)
         {
-            IEList l = L(h);
+            IEList l = ListOf(h);
             l.Set(name, value);
             l.Repaint();
         }
@@ -67,18 +67,18 @@ namespace RenviTra.IEvolution
         {
             if (h == 0)
                 return;
-            L(h).Bounds = new Rectangle(x, y, width, height);
-            L(h).Repaint();
+            ListOf(h).Bounds = new Rectangle(x, y, width, height);
+            ListOf(h).Repaint();
         }
 
         // Pages
-        public static int TImageEnMultiGetImageCount(int h) { return L(h).Pages.Count; }
+        public static int TImageEnMultiGetImageCount(int h) { return ListOf(h).Pages.Count; }
         public static void TImageEnMultiInsertImage(int h, int index) { TImageEnMultiInsertImageEx(h, index); }
-        public static int TImageEnMultiAppendImage(int h) { TImageEnMultiInsertImageEx(h, L(h).Pages.Count); return L(h).Pages.Count - 1; }
+        public static int TImageEnMultiAppendImage(int h) { TImageEnMultiInsertImageEx(h, ListOf(h).Pages.Count); return ListOf(h).Pages.Count - 1; }
 
         public static void TImageEnMultiInsertImageEx(int h, int index)
         {
-            IEList l = L(h);
+            IEList l = ListOf(h);
             lock (IEHandles.Sync)
             {
                 l.Pages.Insert(index, new IEPage(null));
@@ -91,7 +91,7 @@ namespace RenviTra.IEvolution
 
         public static void TImageEnMultiDeleteImage(int h, int index)
         {
-            IEList l = L(h);
+            IEList l = ListOf(h);
             lock (IEHandles.Sync)
                 l.Remove(index);
             l.Repaint();
@@ -99,7 +99,7 @@ namespace RenviTra.IEvolution
 
         public static void TImageEnMultiDeleteSelectedImages(int h)
         {
-            IEList l = L(h);
+            IEList l = ListOf(h);
             lock (IEHandles.Sync)
                 foreach (int i in l.Selected.OrderByDescending(i => i).ToList())
                     l.Remove(i);
@@ -108,7 +108,7 @@ namespace RenviTra.IEvolution
 
         public static void TImageEnMultiMoveImage(int h, int index, int destination)
         {
-            IEList l = L(h);
+            IEList l = ListOf(h);
             lock (IEHandles.Sync)
             {
                 IEPage p = l.Pages[index];
@@ -120,7 +120,7 @@ namespace RenviTra.IEvolution
 
         public static void TImageEnMultiClear(int h)
         {
-            IEList l = L(h);
+            IEList l = ListOf(h);
             lock (IEHandles.Sync)
             {
                 foreach (IEPage p in l.Pages)
@@ -134,7 +134,7 @@ namespace RenviTra.IEvolution
 
         private static void Put(int h, int index, IEPage page, bool update)
         {
-            IEList l = L(h);
+            IEList l = ListOf(h);
             lock (IEHandles.Sync)
             {
                 l.Pages[index].Dispose();
@@ -170,19 +170,19 @@ namespace RenviTra.IEvolution
         {
             IEPage p;
             lock (IEHandles.Sync)
-                p = L(h).Pages[index].Clone();
+                p = ListOf(h).Pages[index].Clone();
             IEHandles.Get<IEView>(hview).SetPage(p);
         }
 
         public static void TImageEnMViewGetImageToFile(int h, int index, string fileName)
         {
             lock (IEHandles.Sync)
-                IECodec.Write(L(h).Pages, index, fileName);
+                IECodec.Write(ListOf(h).Pages, index, fileName);
         }
 
         public static void TImageEnMultiReloadImage(int h, int index)
         {
-            IEPage p = L(h).Pages[index];
+            IEPage p = ListOf(h).Pages[index];
             string fileName;
             if (p.Strings.TryGetValue(IEParams.FileName, out fileName) && fileName != "")
                 Put(h, index, IECodec.Read(fileName, p.Int(IEParams.ImageIndex), null)[0], true);
@@ -191,7 +191,7 @@ namespace RenviTra.IEvolution
         // Loading and saving
         private static void Load(int h, IList<IEPage> pages)
         {
-            IEList l = L(h);
+            IEList l = ListOf(h);
             lock (IEHandles.Sync)
             {
                 foreach (IEPage p in l.Pages)
@@ -205,7 +205,7 @@ namespace RenviTra.IEvolution
 
         private static Action<int> Progress(int h)
         {
-            IEList l = L(h);
+            IEList l = ListOf(h);
             return p => { if (l.OnProgress != null) l.OnProgress(p); };
         }
 
@@ -242,7 +242,7 @@ namespace RenviTra.IEvolution
         /// </summary>
         public static void TImageEnMultiSaveToFile(int h, string fileName)
         {
-            IEList l = L(h);
+            IEList l = ListOf(h);
             lock (IEHandles.Sync)
                 IECodec.Write(l.Pages, Math.Max(l.Current, 0), fileName);
         }
@@ -250,12 +250,12 @@ namespace RenviTra.IEvolution
         public static void TImageEnMViewMIOSaveToStreamTIFF(int h, Stream stream)
         {
             lock (IEHandles.Sync)
-                IECodec.WriteTiff(L(h).Pages, stream);
+                IECodec.WriteTiff(ListOf(h).Pages, stream);
         }
 
         public static void TImageEnMViewMIOSaveToStreamGif(int h, Stream stream)
         {
-            IEList l = L(h);
+            IEList l = ListOf(h);
             lock (IEHandles.Sync)
                 IECodec.WriteSingle(l.Pages[Math.Max(l.Current, 0)], ImageFormat.Gif, stream);
         }
@@ -269,7 +269,7 @@ namespace RenviTra.IEvolution
         public static void TImageEnMultiExecuteSaveDialog(int h, string initialDir, string initialFileName, bool alwaysAnimate, int filterIndex, byte[] ret) { throw Unsupported("The save dialog"); }
         public static void TImageEnMViewMIODuplicateCompressionInfo(int h)
         {
-            IEList l = L(h);
+            IEList l = ListOf(h);
             IEPage c = l.Pages[Math.Max(l.Current, 0)];
             foreach (IEPage p in l.Pages)
                 foreach (int slot in new[] { IEParams.BitsPerSample, IEParams.SamplesPerPixel, IEParams.TIFFCompression, IEParams.JPEGQuality })
@@ -279,7 +279,7 @@ namespace RenviTra.IEvolution
         // Printing and devices
         public static bool TImageEnMViewMIODoPrintPreviewDialog(int h, string taskName, bool printAnnotations, string caption)
         {
-            return IECodec.PrintPreview(L(h).Pages.Select(p => p.Bitmap).ToList(), taskName, caption);
+            return IECodec.PrintPreview(ListOf(h).Pages.Select(p => p.Bitmap).ToList(), taskName, caption);
         }
 
         public static void TImageEnMIOPrintImage(int h, int index, double marginLeft, double marginTop, double marginRight, double marginBottom, int verticalPos, int horizontalPos, int size, double specWidth, double specHeight, double gammaCorrection) { throw Unsupported("Printing without a dialog"); }
@@ -293,22 +293,22 @@ namespace RenviTra.IEvolution
         public static void TImageEnMViewMIOAcquireClose(int h) { }
         public static bool TImageEnMultiDoPreviews(int h, int index, int pages) { return false; }
         public static void TImageEnMultiPrepareSpaceFor(int h, int width, int height, int bitCount, int imageCount) { }
-        public static void TImageEnMultiSelectIOParams(int h, int index) { L(h).IOIndex = index; }
+        public static void TImageEnMultiSelectIOParams(int h, int index) { ListOf(h).IOIndex = index; }
 
         // Selection and view
-        public static int TImageEnMultiGetSelectedImage(int h) { return L(h).Current; }
-        public static void TImageEnMultiSetSelectedImage(int h, int index) { L(h).Select(index, false); }
-        public static void TImageEnMultiDeselect(int h) { L(h).Select(-1, false); }
-        public static bool TImageEnMViewIsSelected(int h, int index) { return L(h).Selected.Contains(index); }
-        public static int TImageEnMultiGetMultiSelectedImagesCount(int h) { return L(h).Selected.Count; }
-        public static int TImageEnMultiGetMultiSelectedImages(int h, int index) { return L(h).Selected[index]; }
-        public static void TImageEnMViewMultiSelectSortList(int h) { L(h).Selected.Sort(); }
-        public static void TImageEnMultiUnSelectImage(int h, int index) { L(h).Selected.Remove(index); L(h).Repaint(); }
-        public static int TImageEnMultiImageAtPos(int h, int x, int y) { return L(h).ImageAtPos(x, y); }
+        public static int TImageEnMultiGetSelectedImage(int h) { return ListOf(h).Current; }
+        public static void TImageEnMultiSetSelectedImage(int h, int index) { ListOf(h).Select(index, false); }
+        public static void TImageEnMultiDeselect(int h) { ListOf(h).Select(-1, false); }
+        public static bool TImageEnMViewIsSelected(int h, int index) { return ListOf(h).Selected.Contains(index); }
+        public static int TImageEnMultiGetMultiSelectedImagesCount(int h) { return ListOf(h).Selected.Count; }
+        public static int TImageEnMultiGetMultiSelectedImages(int h, int index) { return ListOf(h).Selected[index]; }
+        public static void TImageEnMViewMultiSelectSortList(int h) { ListOf(h).Selected.Sort(); }
+        public static void TImageEnMultiUnSelectImage(int h, int index) { ListOf(h).Selected.Remove(index); ListOf(h).Repaint(); }
+        public static int TImageEnMultiImageAtPos(int h, int x, int y) { return ListOf(h).ImageAtPos(x, y); }
 
         public static void TImageEnMultiSelectAll(int h)
         {
-            IEList l = L(h);
+            IEList l = ListOf(h);
             l.Selected.Clear();
             l.Selected.AddRange(Enumerable.Range(0, l.Pages.Count));
             l.Repaint();
@@ -319,7 +319,7 @@ namespace RenviTra.IEvolution
         /// </summary>
         public static void TImageEnMultiSelectSeek(int h, int position)
         {
-            IEList l = L(h);
+            IEList l = ListOf(h);
             int c = l.Current, cols = l.Columns, page = cols * Math.Max(1, (l.Control != null ? l.Control.ClientSize.Height : l.Bounds.Height) / (l.ThumbHeight + l.VertBorder));
             int[] moves = { c - 1, c + 1, c - cols, c + cols, 0, l.Pages.Count - 1, c + page, c - page };
             l.Select(Math.Max(0, Math.Min(moves[position], l.Pages.Count - 1)), true);
@@ -327,13 +327,13 @@ namespace RenviTra.IEvolution
 
         public static int TImageEnMultiImageAtGridPos(int h, int row, int col)
         {
-            int i = row * L(h).Columns + col;
-            return col < L(h).Columns && i < L(h).Pages.Count ? i : -1;
+            int i = row * ListOf(h).Columns + col;
+            return col < ListOf(h).Columns && i < ListOf(h).Pages.Count ? i : -1;
         }
 
         public static int TImageEnMultiInsertingPoint(int h, int x, int y)
         {
-            IEList l = L(h);
+            IEList l = ListOf(h);
             for (int i = 0; i < l.Pages.Count; i++)
             {
                 Rectangle r = l.Cell(i);
@@ -348,14 +348,14 @@ namespace RenviTra.IEvolution
         /// </summary>
         public static int TImageEnMultiGetImageVisibility(int h, int index)
         {
-            IEList l = L(h);
+            IEList l = ListOf(h);
             Rectangle r = l.Cell(index), client = l.Control != null ? l.Control.ClientRectangle : new Rectangle(Point.Empty, l.Bounds.Size);
             return client.Contains(r) ? 2 : client.IntersectsWith(r) ? 1 : 0;
         }
 
         public static void TImageEnMultiCenterSelected(int h)
         {
-            IEList l = L(h);
+            IEList l = ListOf(h);
             if (l.Current >= 0)
             {
                 Rectangle r = l.Cell(l.Current);
@@ -365,39 +365,39 @@ namespace RenviTra.IEvolution
         }
 
         public static void TImageEnMultiCenterFrame(int h) { TImageEnMultiCenterSelected(h); }
-        public static void TImageEnMultiUpdate(int h) { L(h).Repaint(); }
-        public static void TImageEnMultiUpdateImage(int h, int index) { L(h).Repaint(); }
-        public static void TImageEnMultiSetFocus(int h) { if (L(h).Control != null) L(h).Control.Focus(); }
-        public static int TImageEnMultiGetViewX(int h) { return L(h).ViewX; }
-        public static void TImageEnMultiSetViewX(int h, int value) { S(h, "ViewX", value); }
-        public static int TImageEnMultiGetViewY(int h) { return L(h).ViewY; }
-        public static void TImageEnMultiSetViewY(int h, int value) { S(h, "ViewY", value); }
+        public static void TImageEnMultiUpdate(int h) { ListOf(h).Repaint(); }
+        public static void TImageEnMultiUpdateImage(int h, int index) { ListOf(h).Repaint(); }
+        public static void TImageEnMultiSetFocus(int h) { if (ListOf(h).Control != null) ListOf(h).Control.Focus(); }
+        public static int TImageEnMultiGetViewX(int h) { return ListOf(h).ViewX; }
+        public static void TImageEnMultiSetViewX(int h, int value) { Set(h, "ViewX", value); }
+        public static int TImageEnMultiGetViewY(int h) { return ListOf(h).ViewY; }
+        public static void TImageEnMultiSetViewY(int h, int value) { Set(h, "ViewY", value); }
 
         // Callbacks
-        public static void TImageEnMultiSetOnImageSelect(int h, OnImageSelectCallBack cb) { L(h).OnImageSelect = cb; }
-        public static void TImageEnMultiSetOnProgress(int h, OnProgressCallBack cb) { L(h).OnProgress = cb; }
-        public static void TImageEnMViewSetOnClick(int h, OnClickCallBack cb) { L(h).OnClick = cb; }
-        public static void TImageEnMViewSetOnDblClick(int h, OnDblClickCallBack cb) { L(h).OnDblClick = cb; }
-        public static void TImageEnMViewSetOnMouseDown(int h, OnMouseCallBack cb) { L(h).OnMouseDown = cb; }
-        public static void TImageEnMViewSetOnMouseUp(int h, OnMouseCallBack cb) { L(h).OnMouseUp = cb; }
-        public static void TImageEnMultiSetOnViewChange(int h, OnViewChangeCallBack cb) { L(h).OnViewChange = cb; }
-        public static void TImageEnMultiSetOnImageIDRequest(int h, OnImageIDRequestCallBack cb) { L(h).Set("OnImageIDRequest", cb); }
-        public static void TImageEnMViewMIOSetOnAcquireBitmap(int h, OnAcquireBitmapCallBack cb) { L(h).Set("OnAcquireBitmap", cb); }
-        public static void TImageEnMViewMIOSetOnAfterAcquireBitmap(int h, OnAfterAcquireBitmapCallBack cb) { L(h).Set("OnAfterAcquireBitmap", cb); }
-        public static void TImageEnMultiSetOnImageDraw(int h, OnImageDrawCallBack cb) { L(h).Set("OnImageDraw", cb); }
+        public static void TImageEnMultiSetOnImageSelect(int h, OnImageSelectCallBack cb) { ListOf(h).OnImageSelect = cb; }
+        public static void TImageEnMultiSetOnProgress(int h, OnProgressCallBack cb) { ListOf(h).OnProgress = cb; }
+        public static void TImageEnMViewSetOnClick(int h, OnClickCallBack cb) { ListOf(h).OnClick = cb; }
+        public static void TImageEnMViewSetOnDblClick(int h, OnDblClickCallBack cb) { ListOf(h).OnDblClick = cb; }
+        public static void TImageEnMViewSetOnMouseDown(int h, OnMouseCallBack cb) { ListOf(h).OnMouseDown = cb; }
+        public static void TImageEnMViewSetOnMouseUp(int h, OnMouseCallBack cb) { ListOf(h).OnMouseUp = cb; }
+        public static void TImageEnMultiSetOnViewChange(int h, OnViewChangeCallBack cb) { ListOf(h).OnViewChange = cb; }
+        public static void TImageEnMultiSetOnImageIDRequest(int h, OnImageIDRequestCallBack cb) { ListOf(h).Set("OnImageIDRequest", cb); }
+        public static void TImageEnMViewMIOSetOnAcquireBitmap(int h, OnAcquireBitmapCallBack cb) { ListOf(h).Set("OnAcquireBitmap", cb); }
+        public static void TImageEnMViewMIOSetOnAfterAcquireBitmap(int h, OnAfterAcquireBitmapCallBack cb) { ListOf(h).Set("OnAfterAcquireBitmap", cb); }
+        public static void TImageEnMultiSetOnImageDraw(int h, OnImageDrawCallBack cb) { ListOf(h).Set("OnImageDraw", cb); }
 
         // Colours
-        public static void TImageEnMultiSetBackground(int h, IERGB color) { L(h).Repaint(); }
-        public static void TImageEnMultiSetSelectionColor(int h, IERGB color) { S(h, "SelectionColor", color); }
-        public static void TImageEnMultiSetThumbnailsBackground(int h, IERGB color) { S(h, "ThumbnailsBackground", color); }
-        public static void TImageEnMultiSetThumbnailsBorderColor(int h, IERGB color) { S(h, "ThumbnailsBorderColor", color); }
-        public static void TImageEnMViewSetPresetThumbnailFrame(int h, int presetIndex, IERGB unSelectedColor, IERGB selectedColor) { S(h, "SelectionColor", selectedColor); }
-        public static void TImageEnMultiSetWallPaper(int h, int hview) { S(h, "WallPaper", hview); }
+        public static void TImageEnMultiSetBackground(int h, IERGB color) { ListOf(h).Repaint(); }
+        public static void TImageEnMultiSetSelectionColor(int h, IERGB color) { Set(h, "SelectionColor", color); }
+        public static void TImageEnMultiSetThumbnailsBackground(int h, IERGB color) { Set(h, "ThumbnailsBackground", color); }
+        public static void TImageEnMultiSetThumbnailsBorderColor(int h, IERGB color) { Set(h, "ThumbnailsBorderColor", color); }
+        public static void TImageEnMViewSetPresetThumbnailFrame(int h, int presetIndex, IERGB unSelectedColor, IERGB selectedColor) { Set(h, "SelectionColor", selectedColor); }
+        public static void TImageEnMultiSetWallPaper(int h, int hview) { Set(h, "WallPaper", hview); }
 
         // Per-image values: ImageInfoClass (0 width, 1 height, 2 x, 3 y, 4 row, 5 column, 6 ID, 7 delay) and ImageTextClass
         public static int TImageEnMultiGetImageParamsInt(int h, int index, int which)
         {
-            IEList l = L(h);
+            IEList l = ListOf(h);
             Rectangle r = l.Cell(index);
             Bitmap b = l.Pages[index].Bitmap;
             switch (which)
@@ -412,139 +412,139 @@ namespace RenviTra.IEvolution
             }
         }
 
-        public static void TImageEnMultiSetImageParamsInt(int h, int index, int which, int value) { L(h).Set("ImageParamsInt" + index + "," + which, value); }
+        public static void TImageEnMultiSetImageParamsInt(int h, int index, int which, int value) { ListOf(h).Set("ImageParamsInt" + index + "," + which, value); }
 
         public static void TImageEnMultiGetImageParamsStr(int h, int index, int which, byte[] value)
         {
             string s;
-            L(h).Pages[index].Strings.TryGetValue(IEParams.FileName, out s);
+            ListOf(h).Pages[index].Strings.TryGetValue(IEParams.FileName, out s);
             TImageEnViewContainer.Fill(value, s);
         }
 
-        public static void TImageEnMultiSetImageParamsStr(int h, int index, int which, string value) { L(h).Pages[index].Strings[IEParams.FileName] = value; }
-        public static IERGB TImageEnMultiGetImageParamsRGB(int h, int index, int which) { return G(h, "ImageParamsRGB" + index, new IERGB(Color.White)); }
-        public static void TImageEnMultiSetImageParamsRGB(int h, int index, int which, IERGB value) { S(h, "ImageParamsRGB" + index, value); }
+        public static void TImageEnMultiSetImageParamsStr(int h, int index, int which, string value) { ListOf(h).Pages[index].Strings[IEParams.FileName] = value; }
+        public static IERGB TImageEnMultiGetImageParamsRGB(int h, int index, int which) { return Get(h, "ImageParamsRGB" + index, new IERGB(Color.White)); }
+        public static void TImageEnMultiSetImageParamsRGB(int h, int index, int which, IERGB value) { Set(h, "ImageParamsRGB" + index, value); }
         public static int TImageEnMViewImageOriginalWidthHeight(int h, int index, int which) { return TImageEnMultiGetImageParamsInt(h, index, which); }
-        public static void TImageEnMultiGetImageTextCaption(int h, int index, int pos, byte[] value) { TImageEnViewContainer.Fill(value, G(h, "Caption" + index + "," + pos, "")); }
-        public static void TImageEnMultiSetImageTextCaption(int h, int index, int pos, string value) { S(h, "Caption" + index + "," + pos, value); }
-        public static void TImageEnMultiGetImageTextFontName(int h, int index, int pos, byte[] value) { TImageEnViewContainer.Fill(value, G(h, "FontName" + index + "," + pos, "Arial")); }
-        public static void TImageEnMultiSetImageTextFontName(int h, int index, int pos, string value) { S(h, "FontName" + index + "," + pos, value); }
-        public static IERGB TImageEnMultiGetImageTextFontColor(int h, int index, int pos) { return G(h, "FontColor" + index + "," + pos, new IERGB(Color.Black)); }
-        public static void TImageEnMultiSetImageTextFontColor(int h, int index, int pos, IERGB value) { S(h, "FontColor" + index + "," + pos, value); }
-        public static IERGB TImageEnMultiGetImageTextBackground(int h, int index, int pos) { return G(h, "TextBackground" + index + "," + pos, new IERGB(Color.White)); }
-        public static void TImageEnMultiSetImageTextBackground(int h, int index, int pos, IERGB value) { S(h, "TextBackground" + index + "," + pos, value); }
-        public static int TImageEnMultiGetImageTextFontHeight(int h, int index, int pos) { return G(h, "FontHeight" + index + "," + pos, 10); }
-        public static void TImageEnMultiSetImageTextFontHeight(int h, int index, int pos, int value) { S(h, "FontHeight" + index + "," + pos, value); }
-        public static int TImageEnMultiGetImageTextFontStyle(int h, int index, int pos) { return G(h, "FontStyle" + index + "," + pos, 0); }
-        public static void TImageEnMultiSetImageTextFontStyle(int h, int index, int pos, int value) { S(h, "FontStyle" + index + "," + pos, value); }
+        public static void TImageEnMultiGetImageTextCaption(int h, int index, int pos, byte[] value) { TImageEnViewContainer.Fill(value, Get(h, "Caption" + index + "," + pos, "")); }
+        public static void TImageEnMultiSetImageTextCaption(int h, int index, int pos, string value) { Set(h, "Caption" + index + "," + pos, value); }
+        public static void TImageEnMultiGetImageTextFontName(int h, int index, int pos, byte[] value) { TImageEnViewContainer.Fill(value, Get(h, "FontName" + index + "," + pos, "Arial")); }
+        public static void TImageEnMultiSetImageTextFontName(int h, int index, int pos, string value) { Set(h, "FontName" + index + "," + pos, value); }
+        public static IERGB TImageEnMultiGetImageTextFontColor(int h, int index, int pos) { return Get(h, "FontColor" + index + "," + pos, new IERGB(Color.Black)); }
+        public static void TImageEnMultiSetImageTextFontColor(int h, int index, int pos, IERGB value) { Set(h, "FontColor" + index + "," + pos, value); }
+        public static IERGB TImageEnMultiGetImageTextBackground(int h, int index, int pos) { return Get(h, "TextBackground" + index + "," + pos, new IERGB(Color.White)); }
+        public static void TImageEnMultiSetImageTextBackground(int h, int index, int pos, IERGB value) { Set(h, "TextBackground" + index + "," + pos, value); }
+        public static int TImageEnMultiGetImageTextFontHeight(int h, int index, int pos) { return Get(h, "FontHeight" + index + "," + pos, 10); }
+        public static void TImageEnMultiSetImageTextFontHeight(int h, int index, int pos, int value) { Set(h, "FontHeight" + index + "," + pos, value); }
+        public static int TImageEnMultiGetImageTextFontStyle(int h, int index, int pos) { return Get(h, "FontStyle" + index + "," + pos, 0); }
+        public static void TImageEnMultiSetImageTextFontStyle(int h, int index, int pos, int value) { Set(h, "FontStyle" + index + "," + pos, value); }
 
         // Settings kept as values (read back by the getters; the thumbnail painting uses the layout and selection ones)
-        public static int TImageEnMultiGetScrollBars(int h) { return G(h, "ScrollBars", 3); }
-        public static void TImageEnMultiSetScrollBars(int h, int value) { S(h, "ScrollBars", value); }
-        public static bool TImageEnMultiGetScrollBarsAlwaysVisible(int h) { return G(h, "ScrollBarsAlwaysVisible", false); }
-        public static void TImageEnMultiSetScrollBarsAlwaysVisible(int h, bool value) { S(h, "ScrollBarsAlwaysVisible", value); }
-        public static int TImageEnMultiGetBorderStyle(int h) { return G(h, "BorderStyle", 2); }
-        public static void TImageEnMultiSetBorderStyle(int h, int value) { S(h, "BorderStyle", value); }
-        public static int TImageEnMultiGetGridWidth(int h) { return G(h, "GridWidth", -1); }
-        public static void TImageEnMultiSetGridWidth(int h, int value) { S(h, "GridWidth", value); }
-        public static int TImageEnMultiGetStoreType(int h) { return G(h, "StoreType", 0); }
-        public static void TImageEnMultiSetStoreType(int h, int value) { S(h, "StoreType", value); }
-        public static int TImageEnMultiGetThumbWidth(int h) { return L(h).ThumbWidth; }
-        public static void TImageEnMultiSetThumbWidth(int h, int value) { S(h, "ThumbWidth", value); }
-        public static int TImageEnMultiGetThumbHeight(int h) { return L(h).ThumbHeight; }
-        public static void TImageEnMultiSetThumbHeight(int h, int value) { S(h, "ThumbHeight", value); }
-        public static int TImageEnMultiGetDisplayMode(int h) { return G(h, "DisplayMode", 0); }
-        public static void TImageEnMultiSetDisplayMode(int h, int value) { S(h, "DisplayMode", value); }
-        public static int TImageEnMultiGetStyle(int h) { return G(h, "Style", 1); }
-        public static void TImageEnMultiSetStyle(int h, int value) { S(h, "Style", value); }
-        public static int TImageEnMultiGetSelectionStyle(int h) { return G(h, "SelectionStyle", 1); }
-        public static void TImageEnMultiSetSelectionStyle(int h, int value) { S(h, "SelectionStyle", value); }
-        public static bool TImageEnMultiGetEnableResamplingOnMinor(int h) { return G(h, "EnableResamplingOnMinor", true); }
-        public static void TImageEnMultiSetEnableResamplingOnMinor(int h, bool value) { S(h, "EnableResamplingOnMinor", value); }
-        public static bool TImageEnMultiGetMultiSelecting(int h) { return G(h, "MultiSelecting", false); }
-        public static void TImageEnMultiSetMultiSelecting(int h, bool value) { S(h, "MultiSelecting", value); }
-        public static bool TImageEnMultiGetPlaying(int h) { return G(h, "Playing", false); }
-        public static void TImageEnMultiSetPlaying(int h, bool value) { S(h, "Playing", value); }
-        public static bool TImageEnMultiGetPlayLoop(int h) { return G(h, "PlayLoop", false); }
-        public static void TImageEnMultiSetPlayLoop(int h, bool value) { S(h, "PlayLoop", value); }
-        public static int TImageEnMultiGetVisibleFrame(int h) { return G(h, "VisibleFrame", 0); }
-        public static void TImageEnMultiSetVisibleFrame(int h, int value) { S(h, "VisibleFrame", value); }
+        public static int TImageEnMultiGetScrollBars(int h) { return Get(h, "ScrollBars", 3); }
+        public static void TImageEnMultiSetScrollBars(int h, int value) { Set(h, "ScrollBars", value); }
+        public static bool TImageEnMultiGetScrollBarsAlwaysVisible(int h) { return Get(h, "ScrollBarsAlwaysVisible", false); }
+        public static void TImageEnMultiSetScrollBarsAlwaysVisible(int h, bool value) { Set(h, "ScrollBarsAlwaysVisible", value); }
+        public static int TImageEnMultiGetBorderStyle(int h) { return Get(h, "BorderStyle", 2); }
+        public static void TImageEnMultiSetBorderStyle(int h, int value) { Set(h, "BorderStyle", value); }
+        public static int TImageEnMultiGetGridWidth(int h) { return Get(h, "GridWidth", -1); }
+        public static void TImageEnMultiSetGridWidth(int h, int value) { Set(h, "GridWidth", value); }
+        public static int TImageEnMultiGetStoreType(int h) { return Get(h, "StoreType", 0); }
+        public static void TImageEnMultiSetStoreType(int h, int value) { Set(h, "StoreType", value); }
+        public static int TImageEnMultiGetThumbWidth(int h) { return ListOf(h).ThumbWidth; }
+        public static void TImageEnMultiSetThumbWidth(int h, int value) { Set(h, "ThumbWidth", value); }
+        public static int TImageEnMultiGetThumbHeight(int h) { return ListOf(h).ThumbHeight; }
+        public static void TImageEnMultiSetThumbHeight(int h, int value) { Set(h, "ThumbHeight", value); }
+        public static int TImageEnMultiGetDisplayMode(int h) { return Get(h, "DisplayMode", 0); }
+        public static void TImageEnMultiSetDisplayMode(int h, int value) { Set(h, "DisplayMode", value); }
+        public static int TImageEnMultiGetStyle(int h) { return Get(h, "Style", 1); }
+        public static void TImageEnMultiSetStyle(int h, int value) { Set(h, "Style", value); }
+        public static int TImageEnMultiGetSelectionStyle(int h) { return Get(h, "SelectionStyle", 1); }
+        public static void TImageEnMultiSetSelectionStyle(int h, int value) { Set(h, "SelectionStyle", value); }
+        public static bool TImageEnMultiGetEnableResamplingOnMinor(int h) { return Get(h, "EnableResamplingOnMinor", true); }
+        public static void TImageEnMultiSetEnableResamplingOnMinor(int h, bool value) { Set(h, "EnableResamplingOnMinor", value); }
+        public static bool TImageEnMultiGetMultiSelecting(int h) { return Get(h, "MultiSelecting", false); }
+        public static void TImageEnMultiSetMultiSelecting(int h, bool value) { Set(h, "MultiSelecting", value); }
+        public static bool TImageEnMultiGetPlaying(int h) { return Get(h, "Playing", false); }
+        public static void TImageEnMultiSetPlaying(int h, bool value) { Set(h, "Playing", value); }
+        public static bool TImageEnMultiGetPlayLoop(int h) { return Get(h, "PlayLoop", false); }
+        public static void TImageEnMultiSetPlayLoop(int h, bool value) { Set(h, "PlayLoop", value); }
+        public static int TImageEnMultiGetVisibleFrame(int h) { return Get(h, "VisibleFrame", 0); }
+        public static void TImageEnMultiSetVisibleFrame(int h, int value) { Set(h, "VisibleFrame", value); }
         public static bool TImageEnMultiGetTransitionRunning(int h) { return false; }
-        public static int TImageEnMultiGetHorizBorder(int h) { return L(h).HorizBorder; }
-        public static void TImageEnMultiSetHorizBorder(int h, int value) { S(h, "HorizBorder", value); }
-        public static int TImageEnMultiGetVertBorder(int h) { return L(h).VertBorder; }
-        public static void TImageEnMultiSetVertBorder(int h, int value) { S(h, "VertBorder", value); }
-        public static int TImageEnMultiGetBottomGap(int h) { return G(h, "BottomGap", 0); }
-        public static void TImageEnMultiSetBottomGap(int h, int value) { S(h, "BottomGap", value); }
-        public static int TImageEnMultiGetUpperGap(int h) { return G(h, "UpperGap", 0); }
-        public static void TImageEnMultiSetUpperGap(int h, int value) { S(h, "UpperGap", value); }
-        public static bool TImageEnMultiGetVisibleSelection(int h) { return G(h, "VisibleSelection", true); }
-        public static void TImageEnMultiSetVisibleSelection(int h, bool value) { S(h, "VisibleSelection", value); }
+        public static int TImageEnMultiGetHorizBorder(int h) { return ListOf(h).HorizBorder; }
+        public static void TImageEnMultiSetHorizBorder(int h, int value) { Set(h, "HorizBorder", value); }
+        public static int TImageEnMultiGetVertBorder(int h) { return ListOf(h).VertBorder; }
+        public static void TImageEnMultiSetVertBorder(int h, int value) { Set(h, "VertBorder", value); }
+        public static int TImageEnMultiGetBottomGap(int h) { return Get(h, "BottomGap", 0); }
+        public static void TImageEnMultiSetBottomGap(int h, int value) { Set(h, "BottomGap", value); }
+        public static int TImageEnMultiGetUpperGap(int h) { return Get(h, "UpperGap", 0); }
+        public static void TImageEnMultiSetUpperGap(int h, int value) { Set(h, "UpperGap", value); }
+        public static bool TImageEnMultiGetVisibleSelection(int h) { return Get(h, "VisibleSelection", true); }
+        public static void TImageEnMultiSetVisibleSelection(int h, bool value) { Set(h, "VisibleSelection", value); }
 
         /// <summary>
         /// Mouse and key interactions are bit masks; the setter turns the bit on or off.
         /// </summary>
-        public static int TImageEnMultiGetMouseInteract(int h) { return G(h, "MouseInteract", 2); }
-        public static void TImageEnMultiSetMouseInteract(int h, int bit, bool on) { S(h, "MouseInteract", on ? TImageEnMultiGetMouseInteract(h) | bit : TImageEnMultiGetMouseInteract(h) & ~bit); }
-        public static int TImageEnMultiGetKeyInteract(int h) { return G(h, "KeyInteract", 1); }
-        public static void TImageEnMultiSetKeyInteract(int h, int bit, bool on) { S(h, "KeyInteract", on ? TImageEnMultiGetKeyInteract(h) | bit : TImageEnMultiGetKeyInteract(h) & ~bit); }
-        public static int TImageEnMultiGetSelectionWidth(int h) { return G(h, "SelectionWidth", 2); }
-        public static void TImageEnMultiSetSelectionWidth(int h, int value) { S(h, "SelectionWidth", value); }
-        public static bool TImageEnMultiGetDrawImageBackground(int h) { return G(h, "DrawImageBackground", false); }
-        public static void TImageEnMultiSetDrawImageBackground(int h, bool value) { S(h, "DrawImageBackground", value); }
-        public static int TImageEnMultiGetTransitionEffect(int h) { return G(h, "TransitionEffect", 0); }
-        public static void TImageEnMultiSetTransitionEffect(int h, int value) { S(h, "TransitionEffect", value); }
-        public static int TImageEnMultiTransitionDuration(int h) { return G(h, "TransitionDuration", 1000); }
-        public static void TImageEnMultiSetTransitionDuration(int h, int value) { S(h, "TransitionDuration", value); }
-        public static bool TImageEnMultiGetEnableMultiSelect(int h) { return G(h, "EnableMultiSelect", false); }
-        public static void TImageEnMultiSetEnableMultiSelect(int h, bool value) { S(h, "EnableMultiSelect", value); }
-        public static bool TImageEnMultiGetMultiSelectionOptions(int h) { return G(h, "MultiSelectRegion", false); }
-        public static void TImageEnMultiSetMultiSelectRegion(int h, bool value) { S(h, "MultiSelectRegion", value); }
-        public static int TImageEnMultiGetThumbnailsBorderWidth(int h) { return G(h, "ThumbnailsBorderWidth", 0); }
-        public static void TImageEnMultiSetThumbnailsBorderWidth(int h, int value) { S(h, "ThumbnailsBorderWidth", value); }
-        public static int TImageEnMultiGetWallPaperStyle(int h) { return G(h, "WallPaperStyle", 0); }
-        public static void TImageEnMultiSetWallPaperStyle(int h, int value) { S(h, "WallPaperStyle", value); }
-        public static bool TImageEnMultiGetEnableAlphaChannel(int h) { return G(h, "EnableAlphaChannel", false); }
-        public static void TImageEnMultiSetEnableAlphaChannel(int h, bool value) { S(h, "EnableAlphaChannel", value); }
-        public static bool TImageEnMultiGetFillThumbnail(int h) { return G(h, "FillThumbnail", true); }
-        public static void TImageEnMultiSetFillThumbnail(int h, bool value) { S(h, "FillThumbnail", value); }
-        public static int TImageEnMViewGetLookAhead(int h) { return G(h, "LookAhead", 0); }
-        public static void TImageEnMViewSetLookAhead(int h, int value) { S(h, "LookAhead", value); }
-        public static int TImageEnMultiGetThumbnailDisplayFilter(int h) { return G(h, "ThumbnailDisplayFilter", 0); }
-        public static void TImageEnMultiSetThumbnailDisplayFilter(int h, int value) { S(h, "ThumbnailDisplayFilter", value); }
-        public static bool TImageEnMultiGetSoftShadowEnabled(int h) { return G(h, "SoftShadowEnabled", false); }
-        public static void TImageEnMultiSetSoftShadowEnabled(int h, bool value) { S(h, "SoftShadowEnabled", value); }
-        public static double TImageEnMultiGetSoftShadowRadius(int h) { return G(h, "SoftShadowRadius", 3.0); }
-        public static void TImageEnMultiSetSoftShadowRadius(int h, double value) { S(h, "SoftShadowRadius", value); }
-        public static int TImageEnMultiGetSoftShadowOffsetX(int h) { return G(h, "SoftShadowOffsetX", 2); }
-        public static void TImageEnMultiSetSoftShadowOffsetX(int h, int value) { S(h, "SoftShadowOffsetX", value); }
-        public static int TImageEnMultiGetSoftShadowOffsetY(int h) { return G(h, "SoftShadowOffsetY", 2); }
-        public static void TImageEnMultiSetSoftShadowOffsetY(int h, int value) { S(h, "SoftShadowOffsetY", value); }
-        public static int TImageEnMultiGetLanguage(int h) { return G(h, "Language", 0); }
-        public static void TImageEnMultiSetLanguage(int h, int value) { S(h, "Language", value); }
-        public static bool TImageEnMultiGetAborting(int h) { return G(h, "Aborting", false); }
-        public static void TImageEnMultiSetAborting(int h, bool value) { S(h, "Aborting", value); }
-        public static int TImageEnMultiGetPreviewParams(int h) { return G(h, "PreviewParams", 0); }
-        public static void TImageEnMultiSetPreviewParams(int h, int value) { S(h, "PreviewParams", value); }
-        public static int TImageEnMultiGetThumbnailResampleFilter(int h) { return G(h, "ThumbnailResampleFilter", 0); }
-        public static void TImageEnMultiSetThumbnailResampleFilter(int h, int value) { S(h, "ThumbnailResampleFilter", value); }
-        public static bool TImageEnMultiGetRemoveCorrupted(int h) { return G(h, "RemoveCorrupted", false); }
-        public static void TImageEnMultiSetRemoveCorrupted(int h, bool value) { S(h, "RemoveCorrupted", value); }
-        public static int TImageEnMultiGetImageCacheSize(int h) { return G(h, "ImageCacheSize", 10); }
-        public static void TImageEnMultiSetImageCacheSize(int h, int value) { S(h, "ImageCacheSize", value); }
-        public static int TImageEnMViewGetThreadPoolSize(int h) { return G(h, "ThreadPoolSize", 0); }
-        public static void TImageEnMViewSetThreadPoolSize(int h, int value) { S(h, "ThreadPoolSize", value); }
-        public static bool TImageEnMViewGetEnableLoadEXIFThumbnails(int h) { return G(h, "EnableLoadEXIFThumbnails", false); }
-        public static void TImageEnMViewSetEnableLoadEXIFThumbnails(int h, bool value) { S(h, "EnableLoadEXIFThumbnails", value); }
-        public static bool TImageEnMViewGetEnableAdjustOrientation(int h) { return G(h, "EnableAdjustOrientation", false); }
-        public static void TImageEnMViewSetEnableAdjustOrientation(int h, bool value) { S(h, "EnableAdjustOrientation", value); }
-        public static bool TImageEnMViewMIOGetAutoAdjustDPI(int h) { return G(h, "AutoAdjustDPI", false); }
-        public static void TImageEnMViewMIOSetAutoAdjustDPI(int h, bool value) { S(h, "AutoAdjustDPI", value); }
-        public static bool TImageEnMViewMIOGetSimplifiedParamsDialogs(int h) { return G(h, "SimplifiedParamsDialogs", true); }
-        public static void TImageEnMViewMIOSetSimplifiedParamsDialogs(int h, bool value) { S(h, "SimplifiedParamsDialogs", value); }
-        public static bool TImageEnMViewMIOGetResetPrinter(int h) { return G(h, "ResetPrinter", true); }
-        public static void TImageEnMViewMIOSetResetPrinter(int h, bool value) { S(h, "ResetPrinter", value); }
-        public static int TImageEnMViewMIOGetPrintingFilterOnSubsampling(int h) { return G(h, "PrintingFilterOnSubsampling", 0); }
-        public static void TImageEnMViewMIOSetPrintingFilterOnSubsampling(int h, int value) { S(h, "PrintingFilterOnSubsampling", value); }
+        public static int TImageEnMultiGetMouseInteract(int h) { return Get(h, "MouseInteract", 2); }
+        public static void TImageEnMultiSetMouseInteract(int h, int bit, bool on) { Set(h, "MouseInteract", on ? TImageEnMultiGetMouseInteract(h) | bit : TImageEnMultiGetMouseInteract(h) & ~bit); }
+        public static int TImageEnMultiGetKeyInteract(int h) { return Get(h, "KeyInteract", 1); }
+        public static void TImageEnMultiSetKeyInteract(int h, int bit, bool on) { Set(h, "KeyInteract", on ? TImageEnMultiGetKeyInteract(h) | bit : TImageEnMultiGetKeyInteract(h) & ~bit); }
+        public static int TImageEnMultiGetSelectionWidth(int h) { return Get(h, "SelectionWidth", 2); }
+        public static void TImageEnMultiSetSelectionWidth(int h, int value) { Set(h, "SelectionWidth", value); }
+        public static bool TImageEnMultiGetDrawImageBackground(int h) { return Get(h, "DrawImageBackground", false); }
+        public static void TImageEnMultiSetDrawImageBackground(int h, bool value) { Set(h, "DrawImageBackground", value); }
+        public static int TImageEnMultiGetTransitionEffect(int h) { return Get(h, "TransitionEffect", 0); }
+        public static void TImageEnMultiSetTransitionEffect(int h, int value) { Set(h, "TransitionEffect", value); }
+        public static int TImageEnMultiTransitionDuration(int h) { return Get(h, "TransitionDuration", 1000); }
+        public static void TImageEnMultiSetTransitionDuration(int h, int value) { Set(h, "TransitionDuration", value); }
+        public static bool TImageEnMultiGetEnableMultiSelect(int h) { return Get(h, "EnableMultiSelect", false); }
+        public static void TImageEnMultiSetEnableMultiSelect(int h, bool value) { Set(h, "EnableMultiSelect", value); }
+        public static bool TImageEnMultiGetMultiSelectionOptions(int h) { return Get(h, "MultiSelectRegion", false); }
+        public static void TImageEnMultiSetMultiSelectRegion(int h, bool value) { Set(h, "MultiSelectRegion", value); }
+        public static int TImageEnMultiGetThumbnailsBorderWidth(int h) { return Get(h, "ThumbnailsBorderWidth", 0); }
+        public static void TImageEnMultiSetThumbnailsBorderWidth(int h, int value) { Set(h, "ThumbnailsBorderWidth", value); }
+        public static int TImageEnMultiGetWallPaperStyle(int h) { return Get(h, "WallPaperStyle", 0); }
+        public static void TImageEnMultiSetWallPaperStyle(int h, int value) { Set(h, "WallPaperStyle", value); }
+        public static bool TImageEnMultiGetEnableAlphaChannel(int h) { return Get(h, "EnableAlphaChannel", false); }
+        public static void TImageEnMultiSetEnableAlphaChannel(int h, bool value) { Set(h, "EnableAlphaChannel", value); }
+        public static bool TImageEnMultiGetFillThumbnail(int h) { return Get(h, "FillThumbnail", true); }
+        public static void TImageEnMultiSetFillThumbnail(int h, bool value) { Set(h, "FillThumbnail", value); }
+        public static int TImageEnMViewGetLookAhead(int h) { return Get(h, "LookAhead", 0); }
+        public static void TImageEnMViewSetLookAhead(int h, int value) { Set(h, "LookAhead", value); }
+        public static int TImageEnMultiGetThumbnailDisplayFilter(int h) { return Get(h, "ThumbnailDisplayFilter", 0); }
+        public static void TImageEnMultiSetThumbnailDisplayFilter(int h, int value) { Set(h, "ThumbnailDisplayFilter", value); }
+        public static bool TImageEnMultiGetSoftShadowEnabled(int h) { return Get(h, "SoftShadowEnabled", false); }
+        public static void TImageEnMultiSetSoftShadowEnabled(int h, bool value) { Set(h, "SoftShadowEnabled", value); }
+        public static double TImageEnMultiGetSoftShadowRadius(int h) { return Get(h, "SoftShadowRadius", 3.0); }
+        public static void TImageEnMultiSetSoftShadowRadius(int h, double value) { Set(h, "SoftShadowRadius", value); }
+        public static int TImageEnMultiGetSoftShadowOffsetX(int h) { return Get(h, "SoftShadowOffsetX", 2); }
+        public static void TImageEnMultiSetSoftShadowOffsetX(int h, int value) { Set(h, "SoftShadowOffsetX", value); }
+        public static int TImageEnMultiGetSoftShadowOffsetY(int h) { return Get(h, "SoftShadowOffsetY", 2); }
+        public static void TImageEnMultiSetSoftShadowOffsetY(int h, int value) { Set(h, "SoftShadowOffsetY", value); }
+        public static int TImageEnMultiGetLanguage(int h) { return Get(h, "Language", 0); }
+        public static void TImageEnMultiSetLanguage(int h, int value) { Set(h, "Language", value); }
+        public static bool TImageEnMultiGetAborting(int h) { return Get(h, "Aborting", false); }
+        public static void TImageEnMultiSetAborting(int h, bool value) { Set(h, "Aborting", value); }
+        public static int TImageEnMultiGetPreviewParams(int h) { return Get(h, "PreviewParams", 0); }
+        public static void TImageEnMultiSetPreviewParams(int h, int value) { Set(h, "PreviewParams", value); }
+        public static int TImageEnMultiGetThumbnailResampleFilter(int h) { return Get(h, "ThumbnailResampleFilter", 0); }
+        public static void TImageEnMultiSetThumbnailResampleFilter(int h, int value) { Set(h, "ThumbnailResampleFilter", value); }
+        public static bool TImageEnMultiGetRemoveCorrupted(int h) { return Get(h, "RemoveCorrupted", false); }
+        public static void TImageEnMultiSetRemoveCorrupted(int h, bool value) { Set(h, "RemoveCorrupted", value); }
+        public static int TImageEnMultiGetImageCacheSize(int h) { return Get(h, "ImageCacheSize", 10); }
+        public static void TImageEnMultiSetImageCacheSize(int h, int value) { Set(h, "ImageCacheSize", value); }
+        public static int TImageEnMViewGetThreadPoolSize(int h) { return Get(h, "ThreadPoolSize", 0); }
+        public static void TImageEnMViewSetThreadPoolSize(int h, int value) { Set(h, "ThreadPoolSize", value); }
+        public static bool TImageEnMViewGetEnableLoadEXIFThumbnails(int h) { return Get(h, "EnableLoadEXIFThumbnails", false); }
+        public static void TImageEnMViewSetEnableLoadEXIFThumbnails(int h, bool value) { Set(h, "EnableLoadEXIFThumbnails", value); }
+        public static bool TImageEnMViewGetEnableAdjustOrientation(int h) { return Get(h, "EnableAdjustOrientation", false); }
+        public static void TImageEnMViewSetEnableAdjustOrientation(int h, bool value) { Set(h, "EnableAdjustOrientation", value); }
+        public static bool TImageEnMViewMIOGetAutoAdjustDPI(int h) { return Get(h, "AutoAdjustDPI", false); }
+        public static void TImageEnMViewMIOSetAutoAdjustDPI(int h, bool value) { Set(h, "AutoAdjustDPI", value); }
+        public static bool TImageEnMViewMIOGetSimplifiedParamsDialogs(int h) { return Get(h, "SimplifiedParamsDialogs", true); }
+        public static void TImageEnMViewMIOSetSimplifiedParamsDialogs(int h, bool value) { Set(h, "SimplifiedParamsDialogs", value); }
+        public static bool TImageEnMViewMIOGetResetPrinter(int h) { return Get(h, "ResetPrinter", true); }
+        public static void TImageEnMViewMIOSetResetPrinter(int h, bool value) { Set(h, "ResetPrinter", value); }
+        public static int TImageEnMViewMIOGetPrintingFilterOnSubsampling(int h) { return Get(h, "PrintingFilterOnSubsampling", 0); }
+        public static void TImageEnMViewMIOSetPrintingFilterOnSubsampling(int h, int value) { Set(h, "PrintingFilterOnSubsampling", value); }
     }
 }

@@ -9,12 +9,12 @@ namespace RenviTra.IEvolution
 
     internal static class TImageEnViewContainer
     {
-        private static IEPage P(int h)
+        private static IEPage ParamsOf(int h)
         {
             return IEHandles.Get(h).Params;
         }
 
-        private static IEView V(int h)
+        private static IEView ViewOf(int h)
         {
             return IEHandles.Get<IEView>(h);
         }
@@ -28,57 +28,57 @@ namespace RenviTra.IEvolution
 
         public static int TIOParamsValsGetValInteger(int h, int slot)
         {
-            return P(h).Int(slot);
+            return ParamsOf(h).Int(slot);
         }
 
         public static void TIOParamsValsSetValInteger(int h, int slot, int value)
         {
-            P(h).Ints[slot] = value;
+            ParamsOf(h).Ints[slot] = value;
         }
 
         public static void TIOParamsValsGetValString(int h, int slot, byte[] value)
         {
             string s;
-            P(h).Strings.TryGetValue(slot, out s);
+            ParamsOf(h).Strings.TryGetValue(slot, out s);
             Fill(value, s);
         }
 
         public static void TIOParamsValsSetValString(int h, int slot, string value)
         {
-            P(h).Strings[slot] = value;
+            ParamsOf(h).Strings[slot] = value;
         }
 
         public static double TIOParamsValsGetValDouble(int h, int slot)
         {
             double v;
-            return P(h).Doubles.TryGetValue(slot, out v) ? v : 0;
+            return ParamsOf(h).Doubles.TryGetValue(slot, out v) ? v : 0;
         }
 
         public static void TIOParamsValsSetValDouble(int h, int slot, double value)
         {
-            P(h).Doubles[slot] = value;
+            ParamsOf(h).Doubles[slot] = value;
         }
 
         public static IERGB TIOParamsValsGetValRGB(int h, int slot)
         {
             IERGB v;
-            P(h).RGBs.TryGetValue(slot, out v);
+            ParamsOf(h).RGBs.TryGetValue(slot, out v);
             return v;
         }
 
         public static void TIOParamsValsSetValRGB(int h, int slot, IERGB value)
         {
-            P(h).RGBs[slot] = value;
+            ParamsOf(h).RGBs[slot] = value;
         }
 
         public static bool TIOParamsValsGetEXIF_HasEXIFData(int h)
         {
-            return P(h).HasEXIF;
+            return ParamsOf(h).HasEXIF;
         }
 
         public static void TIOParamsValsSetEXIF_HasEXIFData(int h, bool value)
         {
-            P(h).HasEXIF = value;
+            ParamsOf(h).HasEXIF = value;
         }
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace RenviTra.IEvolution
         /// </summary>
         public static void TIOParamsValsSetDefaultParams(int h)
         {
-            IEPage p = P(h), d = new IEPage(p.Bitmap);
+            IEPage p = ParamsOf(h), d = new IEPage(p.Bitmap);
             p.Ints = d.Ints;
             p.Strings = d.Strings;
             p.Doubles = d.Doubles;
@@ -96,12 +96,12 @@ namespace RenviTra.IEvolution
 
         public static void TIOParamsResetEXIF(int h)
         {
-            P(h).HasEXIF = false;
+            ParamsOf(h).HasEXIF = false;
         }
 
         public static void TIOParamsResetInfo(int h)
         {
-            P(h).Strings.Clear();
+            ParamsOf(h).Strings.Clear();
         }
 
         public static void TIOParamsUpdateEXIFThumbnail(int h)
@@ -123,7 +123,7 @@ namespace RenviTra.IEvolution
 
         public static void TImageEnViewClear(int h)
         {
-            V(h).SetPage(new IEPage(null));
+            ViewOf(h).SetPage(new IEPage(null));
         }
 
         /// <summary>
@@ -131,32 +131,32 @@ namespace RenviTra.IEvolution
         /// </summary>
         public static void TImageEnViewLoadImage(int h, string fileName)
         {
-            IEView v = V(h);
+            IEView v = ViewOf(h);
             v.SetPage(IECodec.Read(fileName, v.Page.Int(IEParams.ImageIndex), null)[0]);
         }
 
         public static void TImageEnViewSaveImage(int h, string fileName)
         {
-            IEView v = V(h);
+            IEView v = ViewOf(h);
             lock (IEHandles.Sync)
                 IECodec.Write(new List<IEPage> { v.Page }, 0, fileName);
         }
 
         public static void TImageEnViewRotate(int h, double angle, bool antialias)
         {
-            IEView v = V(h);
+            IEView v = ViewOf(h);
             v.SetBitmap(IECodec.Rotate(v.Page.Bitmap, angle, false));
         }
 
         public static void TImageEnViewRotateAndCrop(int h, double angle, bool antialias, int antialiasMode)
         {
-            IEView v = V(h);
+            IEView v = ViewOf(h);
             v.SetBitmap(IECodec.Rotate(v.Page.Bitmap, angle, true));
         }
 
         public static void TImageEnViewConvertToBlackWhite(int h, int dither)
         {
-            IEView v = V(h);
+            IEView v = ViewOf(h);
             bool[] black;
             v.SetBitmap(IECodec.BlackWhite(v.Page.Bitmap, out black));
             v.Page.Ints[IEParams.BitsPerSample] = 1;
@@ -165,35 +165,35 @@ namespace RenviTra.IEvolution
 
         public static double TImageEnViewSkewDetection(int h)
         {
-            return IECodec.SkewDetection(V(h).Page.Bitmap);
+            return IECodec.SkewDetection(ViewOf(h).Page.Bitmap);
         }
 
         public static void TImageEnViewRemoveNoise(int h)
         {
-            IEView v = V(h);
+            IEView v = ViewOf(h);
             v.SetBitmap(IECodec.RemoveNoise(v.Page.Bitmap));
         }
 
         public static bool TImageEnViewPrintPreviewDialog(int h, int dialogs, string taskName, bool printAnnotations, string caption)
         {
-            return IECodec.PrintPreview(new List<Bitmap> { V(h).Page.Bitmap }, taskName, caption);
+            return IECodec.PrintPreview(new List<Bitmap> { ViewOf(h).Page.Bitmap }, taskName, caption);
         }
 
         public static double TImageEnViewGetZoom(int h)
         {
-            return V(h).Zoom;
+            return ViewOf(h).Zoom;
         }
 
         public static void TImageEnViewSetZoom(int h, double zoom)
         {
-            IEView v = V(h);
+            IEView v = ViewOf(h);
             v.Zoom = Math.Max(1, zoom);
             v.Repaint();
         }
 
         public static void TImageEnViewFit(int h)
         {
-            IEView v = V(h);
+            IEView v = ViewOf(h);
             Bitmap b = v.Page.Bitmap;
             if (b != null && v.Control != null)
                 TImageEnViewSetZoom(h, Math.Min((double)v.Control.ClientSize.Width / b.Width, (double)v.Control.ClientSize.Height / b.Height) * 100);
@@ -201,7 +201,7 @@ namespace RenviTra.IEvolution
 
         public static void TImageEnViewFitToWidth(int h)
         {
-            IEView v = V(h);
+            IEView v = ViewOf(h);
             Bitmap b = v.Page.Bitmap;
             if (b != null && v.Control != null)
                 TImageEnViewSetZoom(h, (double)v.Control.ClientSize.Width / b.Width * 100);
