@@ -165,7 +165,7 @@ namespace RenviTra.IEvolution
             if (c == Compression.CCITTFAX3 && ic == IOParams.TIFFCompression.G3Fax2D)
                 t.SetField(TiffTag.GROUP3OPTIONS, Group3Opt.ENCODING2D);
             if (c == Compression.JPEG)
-                t.SetField(TiffTag.JPEGQUALITY, p.Int(70) > 0 ? p.Int(70) : 80);
+                t.SetField(TiffTag.JPEGQUALITY, p.Int(IEParams.TIFFJPEGQuality) > 0 ? p.Int(IEParams.TIFFJPEGQuality) : 80);
             t.SetField(TiffTag.ROWSPERSTRIP, h);
             t.SetField(TiffTag.XRESOLUTION, (double)(p.Int(IEParams.DpiX) > 0 ? p.Int(IEParams.DpiX) : b.HorizontalResolution));
             t.SetField(TiffTag.YRESOLUTION, (double)(p.Int(IEParams.DpiY) > 0 ? p.Int(IEParams.DpiY) : b.VerticalResolution));

@@ -66,7 +66,7 @@ namespace RenviTra.IEvolution
     {
         public const int BitsPerSample = 0, SamplesPerPixel = 1, Width = 2, Height = 3, DpiX = 4, DpiY = 5;
         public const int TIFFCompression = 6, TIFFImageIndex = 7, TIFFImageCount = 8, JPEGQuality = 28;
-        public const int ImageIndex = 84, ImageCount = 85, FileFormat = 101;
+        public const int TIFFJPEGQuality = 70, ImageIndex = 84, ImageCount = 85, FileFormat = 101;
         public const int FileName = 0;
     }
 
