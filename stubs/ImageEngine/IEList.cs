@@ -103,7 +103,7 @@ namespace RenviTra.IEvolution
             Set("ViewY", Math.Max(0, Math.Min(ViewY + dy, rows * CellHeight + VertBorder - height)));
             Repaint();
             if (OnViewChange != null)
-                OnViewChange(0);
+                OnViewChange((int)IEViewChangeEventArgs.ViewChanged.Scroll);
         }
 
         public void Remove(int index)
@@ -156,7 +156,7 @@ namespace RenviTra.IEvolution
                     if (!r.IntersectsWith(e.ClipRectangle))
                         continue;
                     bool selected = Selected.Contains(i) && Get("VisibleSelection", true);
-                    using (Brush brush = new SolidBrush(selected && Get("SelectionStyle", 1) == 1 ? selection : cell))
+                    using (Brush brush = new SolidBrush(selected && Get("SelectionStyle", (int)IEMulti.SelectionStyleType.ACD) == (int)IEMulti.SelectionStyleType.ACD ? selection : cell))
                         g.FillRectangle(brush, r);
                     Bitmap b = Pages[i].Bitmap;
                     if (b != null)

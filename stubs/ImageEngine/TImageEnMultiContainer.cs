@@ -439,11 +439,11 @@ namespace RenviTra.IEvolution
         public static void TImageEnMultiSetImageTextFontStyle(int h, int index, int pos, int value) { Set(h, "FontStyle" + index + "," + pos, value); }
 
         // Settings kept as values (read back by the getters; the thumbnail painting uses the layout and selection ones)
-        public static int TImageEnMultiGetScrollBars(int h) { return Get(h, "ScrollBars", 3); }
+        public static int TImageEnMultiGetScrollBars(int h) { return Get(h, "ScrollBars", (int)IEScrollBars.Both); }
         public static void TImageEnMultiSetScrollBars(int h, int value) { Set(h, "ScrollBars", value); }
         public static bool TImageEnMultiGetScrollBarsAlwaysVisible(int h) { return Get(h, "ScrollBarsAlwaysVisible", false); }
         public static void TImageEnMultiSetScrollBarsAlwaysVisible(int h, bool value) { Set(h, "ScrollBarsAlwaysVisible", value); }
-        public static int TImageEnMultiGetBorderStyle(int h) { return Get(h, "BorderStyle", 2); }
+        public static int TImageEnMultiGetBorderStyle(int h) { return Get(h, "BorderStyle", (int)IEBorderStyle.Ctl3D); }
         public static void TImageEnMultiSetBorderStyle(int h, int value) { Set(h, "BorderStyle", value); }
         public static int TImageEnMultiGetGridWidth(int h) { return Get(h, "GridWidth", -1); }
         public static void TImageEnMultiSetGridWidth(int h, int value) { Set(h, "GridWidth", value); }
@@ -455,9 +455,9 @@ namespace RenviTra.IEvolution
         public static void TImageEnMultiSetThumbHeight(int h, int value) { Set(h, "ThumbHeight", value); }
         public static int TImageEnMultiGetDisplayMode(int h) { return Get(h, "DisplayMode", 0); }
         public static void TImageEnMultiSetDisplayMode(int h, int value) { Set(h, "DisplayMode", value); }
-        public static int TImageEnMultiGetStyle(int h) { return Get(h, "Style", 1); }
+        public static int TImageEnMultiGetStyle(int h) { return Get(h, "Style", (int)IEMulti.StyleType.ACD); }
         public static void TImageEnMultiSetStyle(int h, int value) { Set(h, "Style", value); }
-        public static int TImageEnMultiGetSelectionStyle(int h) { return Get(h, "SelectionStyle", 1); }
+        public static int TImageEnMultiGetSelectionStyle(int h) { return Get(h, "SelectionStyle", (int)IEMulti.SelectionStyleType.ACD); }
         public static void TImageEnMultiSetSelectionStyle(int h, int value) { Set(h, "SelectionStyle", value); }
         public static bool TImageEnMultiGetEnableResamplingOnMinor(int h) { return Get(h, "EnableResamplingOnMinor", true); }
         public static void TImageEnMultiSetEnableResamplingOnMinor(int h, bool value) { Set(h, "EnableResamplingOnMinor", value); }
