@@ -16,30 +16,22 @@ namespace AxTwainControlX
         public AxTwainEventMulticaster(AxTwain parent)
         {
             this.parent = parent;
-
         }
+
         virtual public void OnAcquire()
         {
-            EventArgs eventArgs = new EventArgs();
             // Sender is the wrapper, not this sink, so handlers see the form-side control.
-            parent.RaiseOnOnAcquire(parent, eventArgs);
+            parent.RaiseOnOnAcquire(parent, new EventArgs());
         }
-
-
 
         virtual public void OnCancel()
         {
-            EventArgs eventArgs = new EventArgs();
-            parent.RaiseOnOnCancel(parent, eventArgs);
+            parent.RaiseOnOnCancel(parent, new EventArgs());
         }
 
         virtual public void OnFinish()
         {
-            EventArgs eventArgs = new EventArgs();
-            parent.RaiseOnOnFinish(parent, eventArgs);
-
-
+            parent.RaiseOnOnFinish(parent, new EventArgs());
         }
-
     }
 }
