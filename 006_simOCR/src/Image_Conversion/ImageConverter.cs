@@ -50,7 +50,7 @@ namespace simOCR.Image_Conversion
                 IETIFFHandler newTIF = new IETIFFHandler();
                 viewer = new IEViewer();
                 viewer.Image.AsyncMode = false;
-                int pageNumber=0;
+                int pageCount=0;
                 bool found = false;
                 //Initialize Component
                 viewer.Image.NativePixelFormat = false;
@@ -59,9 +59,9 @@ namespace simOCR.Image_Conversion
                 viewer.Image.LoadImage(sourceImageFile);
                 // ImageCount is read after a first load of the file; a count of 0 writes an empty
                 // handler.
-                pageNumber = viewer.Image.IOParams.ImageCount;
+                pageCount = viewer.Image.IOParams.ImageCount;
 
-                for (int j = 0; j < pageNumber; j++)
+                for (int j = 0; j < pageCount; j++)
                 {
                     viewer.Image.AsyncMode = false;
                     viewer.Image.IOParams.ImageIndex = j;
@@ -81,7 +81,7 @@ namespace simOCR.Image_Conversion
 
                     // Pages keep their source order because index j matches the loop position.
                     newTIF.InsertPage(viewer.Image, j);
-                    RaisePageCovnerted();
+                    RaisePageConverted();
                 }
                 newTIF.Write(destinationImageFile);
 
@@ -121,7 +121,7 @@ namespace simOCR.Image_Conversion
                 // Only the single-image path removes noise; TIFF pages are deskewed instead.
                 viewer.Image.RemoveNoise();
                 viewer.Image.SaveImage(destinationImageFile);
-                RaisePageCovnerted();
+                RaisePageConverted();
                 try
                 {
                     // bye						
@@ -159,7 +159,7 @@ namespace simOCR.Image_Conversion
         /// <summary>
         /// A subscriber exception is swallowed so it cannot abort the conversion.
         /// </summary>
-        private void RaisePageCovnerted()
+        private void RaisePageConverted()
         {
             try
             {
