@@ -65,12 +65,11 @@ namespace simOCR
 				outputHandler = new OCRDLL.outputHandlerDelegate(myoutputhandler);
 				r = OCRDLL.OCRSetOutputHandler(outputHandler);
 				
-				OCRDLL.SetOutputMode(0);				 
+				OCRDLL.SetOutputMode(OCRDLL.OM_TEXT);				 
 				
-				string path = null;
-				path = Application.ExecutablePath;
+				string path = Application.ExecutablePath;
 				path = path.Substring(0, path.LastIndexOf(@"\") + 1);
-				r = OCRDLL.SetLanguage(1, path);
+				r = OCRDLL.SetLanguage(OCRDLL.ENGLISH, path);
 				// optional
 				OCRDLL.OCRSetTemplate("");
 				OCRDLL.OCRLimitCharsTo("");
@@ -83,7 +82,6 @@ namespace simOCR
 					IETIFFHandler tfh = new IETIFFHandler();
 					viewer = new IEViewer();
 					int pageCount = 0 ;
-					bool found = false;
 					//Initialize Component
 					viewer.Image.NativePixelFormat = false;
 					viewer.Image.Format = IEImage.PixelFormat.BPP_24BGR;
@@ -247,20 +245,20 @@ namespace simOCR
 			{
 				case OCRDLL.OT_TEXT:
 					// single char output
-					if ((param > 0))
+					if (param > 0)
 					{
 						strOCRResult=strOCRResult + System.Convert.ToChar(param);
 					}
 					break;
 				case OCRDLL.OT_ENDL:
 					// new line
-					strOCRResult=(strOCRResult + (char) 13) + (char) 10;
+					strOCRResult=strOCRResult + "\r\n";
 					break;
 				case OCRDLL.OT_ENDZ:
 					// new zone found = append several CR at the end of file
-					for (counter=Convert.ToInt16(1); counter<=param; counter++)
+					for (counter=1; counter<=param; counter++)
 					{
-						strOCRResult=(strOCRResult + (char) 13) + (char) 10;
+						strOCRResult=strOCRResult + "\r\n";
 					}
 					break;
 			}

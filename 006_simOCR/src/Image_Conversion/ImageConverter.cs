@@ -51,7 +51,6 @@ namespace simOCR.Image_Conversion
                 viewer = new IEViewer();
                 viewer.Image.AsyncMode = false;
                 int pageCount=0;
-                bool found = false;
                 //Initialize Component
                 viewer.Image.NativePixelFormat = false;
                 viewer.Image.Format = IEImage.PixelFormat.BPP_24BGR;
