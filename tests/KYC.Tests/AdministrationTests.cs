@@ -129,7 +129,7 @@ public class AdministrationTests : IDisposable
         people.SetItemChecked(people.Items.IndexOf(name + "u"), true);
         Control<TextBox>("inspectionNameTextBox").Text = name;
         Control<DateTimePicker>("endDatePicker").Value = DateTime.Now.AddDays(5);
-        Handle("SaveRecord");
+        Handle("SaveInspectionClick");
         DataGridView grid = Control<DataGridView>("inspectionGrid");
         Func<DataGridViewRow, bool> ours = r => r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value) == name);
         DataGridViewRow row = Select(grid, ours);
@@ -138,24 +138,24 @@ public class AdministrationTests : IDisposable
         long code = Convert.ToInt64(row.Cells[0].Value);
         JL4kBMIec9l5x2lJmX.SettingsManager locks = new JL4kBMIec9l5x2lJmX.SettingsManager();
         string table = "Inspection", key = "InspectionID";
-        Handle("RecordsSelectionChanged");
+        Handle("InspectionGridDoubleClick");
         // another user now holds the record: selecting it again leaves no edit of it open
         locks.RecordSettingChange(table, key, code, 1);
-        Handle("RecordsSelectionChanged");
+        Handle("InspectionGridDoubleClick");
         Assert.False(Control<bool>("isEditing"));
         Assert.Equal("", Control<TextBox>("inspectionNameTextBox").Text);
 
         locks.ClearSettingEditMode(table, key, code);
         Select(grid, ours);
-        Handle("RecordsSelectionChanged");
+        Handle("InspectionGridDoubleClick");
         Assert.True(Control<bool>("isEditing"));
         Assert.Equal(1, Convert.ToInt32(locks.GetModifierNames(table, key, code).Rows[0][0]));
         Control<TextBox>("inspectionNameTextBox").Text = name + "e";
-        Handle("SaveRecord");
+        Handle("SaveInspectionClick");
         Assert.Equal(0, Convert.ToInt32(locks.GetModifierNames(table, key, code).Rows[0][0]));
         Assert.NotNull(Select(grid, r => r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value) == name + "e")));
 
-        Handle("DeleteRecord");
+        Handle("DeleteInspectionClick");
         Assert.Equal(0, locks.GetModifierNames(table, key, code).Rows.Count);
     }
 
@@ -168,16 +168,16 @@ public class AdministrationTests : IDisposable
         long code = documents.GetDocumentCodeByUnicode(unicode);
         documents.DeleteDocument(code, false);
         Tab("deletedTab");
-        Select(Control<DataGridView>("DocumentGrid2"), r => Convert.ToInt64(r.Cells[0].Value) == code);
-        Handle("RestoreDocumentsClick");
-        Assert.DoesNotContain(Control<DataGridView>("DocumentGrid2").Rows.Cast<DataGridViewRow>(), r => Convert.ToInt64(r.Cells[0].Value) == code);
+        Select(Control<DataGridView>("deletedGeneralDocumentGrid"), r => Convert.ToInt64(r.Cells[0].Value) == code);
+        Handle("RestoreGeneralDocumentsClick");
+        Assert.DoesNotContain(Control<DataGridView>("deletedGeneralDocumentGrid").Rows.Cast<DataGridViewRow>(), r => Convert.ToInt64(r.Cells[0].Value) == code);
         Assert.False(Convert.ToBoolean(DatabaseHelper.Query("SELECT Deleted FROM GeneralDocument WHERE DocumentCode = @p0", code).Rows.Cast<DataRow>().Single()[0]));
 
         documents.RejectDocument(code, "blurred");
         Tab("rejectedTab");
-        Select(Control<DataGridView>("SecondaryGrid"), r => Convert.ToInt64(r.Cells[0].Value) == code);
+        Select(Control<DataGridView>("rejectedGeneralDocumentGrid"), r => Convert.ToInt64(r.Cells[0].Value) == code);
         Control<TextBox>("remarksTextBox").Text = "fine now";
-        Handle("OnApproveDocumentClick");
+        Handle("ApproveGeneralDocumentClick");
         Assert.False(documents.IsDocumentRejected(code));
     }
 
@@ -190,8 +190,8 @@ public class AdministrationTests : IDisposable
         long code = documents.GetDocumentCodeByUnicode(unicode);
         documents.RejectDocument(code, "blurred");
         Tab("rejectedTab");
-        DataGridViewRow row = Select(Control<DataGridView>("SecondaryGrid"), r => Convert.ToInt64(r.Cells[0].Value) == code);
-        typeof(KYC.Administration.Administration).GetMethod("SecondaryGridCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, new DataGridViewCellEventArgs(1, row.Index) });
+        DataGridViewRow row = Select(Control<DataGridView>("rejectedGeneralDocumentGrid"), r => Convert.ToInt64(r.Cells[0].Value) == code);
+        typeof(KYC.Administration.Administration).GetMethod("RejectedGeneralGridDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, new DataGridViewCellEventArgs(1, row.Index) });
         KYC.DocumentViewer viewer = Application.OpenForms.OfType<KYC.DocumentViewer>().Single(v => v.Text == unicode + ".pdf");
         // the viewer holds the general document (type 2) as in use until it closes
         Assert.Equal(1, new JL4kBMIec9l5x2lJmX.DeleteCheckUtilities().GetDocumentUsers(code, 2).Rows.Count);
@@ -208,7 +208,7 @@ public class AdministrationTests : IDisposable
         Session.AppState.MaxRecordCount = Convert.ToInt64(users.GetUserIdByLogin(login));
         new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option15, "Login ID : " + login);
         Tab("actionLogTab");
-        ComboBox user = Control<ComboBox>("UserCombo"), when = Control<ComboBox>("ComparisonCombo");
+        ComboBox user = Control<ComboBox>("actionUserCombo"), when = Control<ComboBox>("actionDateCombo");
         user.SelectedValue = Session.AppState.MaxRecordCount;
         when.SelectedIndex = 1;
         Control<DateTimePicker>("actionDatePicker").Value = DateTime.Now;

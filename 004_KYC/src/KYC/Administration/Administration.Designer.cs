@@ -43,7 +43,7 @@ namespace KYC.Administration
 			this.structuresCheckedList = new System.Windows.Forms.CheckedListBox();
 			this.structureTab = new System.Windows.Forms.TabPage();
 			this.structurePanel = new System.Windows.Forms.Panel();
-			this.ListGrid = new System.Windows.Forms.DataGridView();
+			this.structureListGrid = new System.Windows.Forms.DataGridView();
 			this.cancelStructureButton = new System.Windows.Forms.Button();
 			this.deleteStructureButton = new System.Windows.Forms.Button();
 			this.saveStructureButton = new System.Windows.Forms.Button();
@@ -51,7 +51,7 @@ namespace KYC.Administration
 			this.structureDescriptionLabel = new System.Windows.Forms.Label();
 			this.structureNameTextBox = new System.Windows.Forms.TextBox();
 			this.structureNameLabel = new System.Windows.Forms.Label();
-			this.ListContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+			this.structureListContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.deleteStructureMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.usersTab = new System.Windows.Forms.TabPage();
 			this.UserGrid = new System.Windows.Forms.DataGridView();
@@ -70,7 +70,7 @@ namespace KYC.Administration
 			this.addressLabel = new System.Windows.Forms.Label();
 			this.contactNoTextBox = new System.Windows.Forms.TextBox();
 			this.contactNoLabel = new System.Windows.Forms.Label();
-			this.nameTextBox = new System.Windows.Forms.TextBox();
+			this.emailTextBox = new System.Windows.Forms.TextBox();
 			this.emailLabel = new System.Windows.Forms.Label();
 			this.confirmPasswordTextBox = new System.Windows.Forms.TextBox();
 			this.confirmPasswordLabel = new System.Windows.Forms.Label();
@@ -84,7 +84,7 @@ namespace KYC.Administration
 			this.lastNameLabel = new System.Windows.Forms.Label();
 			this.firstNameTextBox = new System.Windows.Forms.TextBox();
 			this.firstNameLabel = new System.Windows.Forms.Label();
-			this.RowContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+			this.userContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.editUserMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.deleteUserMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.accessRightsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -112,9 +112,9 @@ namespace KYC.Administration
 			this.smtpFromTextBox = new System.Windows.Forms.TextBox();
 			this.smtpFromLabel = new System.Windows.Forms.Label();
 			this.protectionTab = new System.Windows.Forms.TabPage();
-			this.MainTabs = new System.Windows.Forms.TabControl();
+			this.protectionTabs = new System.Windows.Forms.TabControl();
 			this.readOnlyTab = new System.Windows.Forms.TabPage();
-			this.SelectionGrid = new System.Windows.Forms.DataGridView();
+			this.readOnlyGrid = new System.Windows.Forms.DataGridView();
 			this.readOnlyCheckColumn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
 			this.readOnlyNameColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.readOnlyLocationColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -124,10 +124,10 @@ namespace KYC.Administration
 			this.readOnlyPanel = new System.Windows.Forms.Panel();
 			this.readOnlyCountLabel = new System.Windows.Forms.Label();
 			this.readOnlyCountCaptionLabel = new System.Windows.Forms.Label();
-			this.SelectAllCheck = new System.Windows.Forms.CheckBox();
+			this.readOnlySelectAllCheckBox = new System.Windows.Forms.CheckBox();
 			this.removeReadOnlyButton = new System.Windows.Forms.Button();
 			this.passwordTab = new System.Windows.Forms.TabPage();
-			this.CustomerGrid = new System.Windows.Forms.DataGridView();
+			this.passwordGrid = new System.Windows.Forms.DataGridView();
 			this.passwordCheckColumn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
 			this.passwordNameColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.passwordLocationColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -136,9 +136,9 @@ namespace KYC.Administration
 			this.passwordProtectedByColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.passwordProtectedColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.passwordPanel = new System.Windows.Forms.Panel();
-			this.CountLabel = new System.Windows.Forms.Label();
+			this.passwordCountLabel = new System.Windows.Forms.Label();
 			this.countCaptionLabel = new System.Windows.Forms.Label();
-			this.AdminOnlyCheck = new System.Windows.Forms.CheckBox();
+			this.passwordSelectAllCheckBox = new System.Windows.Forms.CheckBox();
 			this.changePasswordButton = new System.Windows.Forms.Button();
 			this.removePasswordButton = new System.Windows.Forms.Button();
 			this.restrictionTab = new System.Windows.Forms.TabPage();
@@ -146,8 +146,8 @@ namespace KYC.Administration
 			this.allowedUsersLabel = new System.Windows.Forms.Label();
 			this.saveRestrictionButton = new System.Windows.Forms.Button();
 			this.removeRestrictionButton = new System.Windows.Forms.Button();
-			this.ReasonList = new System.Windows.Forms.CheckedListBox();
-			this.StructureGrid = new System.Windows.Forms.DataGridView();
+			this.allowedUsersList = new System.Windows.Forms.CheckedListBox();
+			this.restrictionGrid = new System.Windows.Forms.DataGridView();
 			this.restrictionCheckColumn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
 			this.restrictionNameColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.restrictionLocationColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -157,9 +157,9 @@ namespace KYC.Administration
 			this.restrictionProtectedColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.deletedTab = new System.Windows.Forms.TabPage();
 			this.deletedSplitContainer = new System.Windows.Forms.SplitContainer();
-			this.mainTabs = new System.Windows.Forms.TabControl();
+			this.deletedCustomerTabs = new System.Windows.Forms.TabControl();
 			this.customersTab = new System.Windows.Forms.TabPage();
-			this.customerGrid = new System.Windows.Forms.DataGridView();
+			this.deletedCustomerGrid = new System.Windows.Forms.DataGridView();
 			this.customerIdColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.customerNameColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.customerCodeColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -177,10 +177,10 @@ namespace KYC.Administration
 			this.restoreCustomerButton = new System.Windows.Forms.Button();
 			this.deleteCustomerButton = new System.Windows.Forms.Button();
 			this.customerDocumentTab = new System.Windows.Forms.TabPage();
-			this.ArchiveGrid = new System.Windows.Forms.DataGridView();
+			this.deletedCustomerDocumentGrid = new System.Windows.Forms.DataGridView();
 			this.customerDocumentPanel = new System.Windows.Forms.Panel();
-			this.DateFilterPicker = new System.Windows.Forms.DateTimePicker();
-			this.filterUserComboBox = new System.Windows.Forms.ComboBox();
+			this.deletedCustomerDocumentDatePicker = new System.Windows.Forms.DateTimePicker();
+			this.deletedCustomerDocumentDateCombo = new System.Windows.Forms.ComboBox();
 			this.customerDocumentDeletedLabel = new System.Windows.Forms.Label();
 			this.customerDocumentNoteIcon = new System.Windows.Forms.PictureBox();
 			this.customerDocumentNoteLabel = new System.Windows.Forms.Label();
@@ -191,19 +191,19 @@ namespace KYC.Administration
 			this.customerComboBox = new System.Windows.Forms.ComboBox();
 			this.generalTabs = new System.Windows.Forms.TabControl();
 			this.generalStructureTab = new System.Windows.Forms.TabPage();
-			this.structureGrid = new System.Windows.Forms.DataGridView();
+			this.deletedStructureGrid = new System.Windows.Forms.DataGridView();
 			this.generalStructurePanel = new System.Windows.Forms.Panel();
-			this.toDatePicker = new System.Windows.Forms.DateTimePicker();
-			this.filterStatusComboBox = new System.Windows.Forms.ComboBox();
+			this.deletedStructureDatePicker = new System.Windows.Forms.DateTimePicker();
+			this.deletedStructureDateCombo = new System.Windows.Forms.ComboBox();
 			this.generalStructureDeletedLabel = new System.Windows.Forms.Label();
 			this.showGeneralStructureButton = new System.Windows.Forms.Button();
 			this.restoreGeneralStructureButton = new System.Windows.Forms.Button();
 			this.deleteGeneralStructureButton = new System.Windows.Forms.Button();
 			this.generalDocumentTab = new System.Windows.Forms.TabPage();
-			this.DocumentGrid2 = new System.Windows.Forms.DataGridView();
+			this.deletedGeneralDocumentGrid = new System.Windows.Forms.DataGridView();
 			this.generalDocumentPanel = new System.Windows.Forms.Panel();
-			this.fromDatePicker = new System.Windows.Forms.DateTimePicker();
-			this.filterRoleComboBox = new System.Windows.Forms.ComboBox();
+			this.deletedGeneralDocumentDatePicker = new System.Windows.Forms.DateTimePicker();
+			this.deletedGeneralDocumentDateCombo = new System.Windows.Forms.ComboBox();
 			this.generalDocumentDeletedLabel = new System.Windows.Forms.Label();
 			this.showGeneralDocumentButton = new System.Windows.Forms.Button();
 			this.generalDocumentNoteIcon = new System.Windows.Forms.PictureBox();
@@ -213,20 +213,20 @@ namespace KYC.Administration
 			this.rejectedTab = new System.Windows.Forms.TabPage();
 			this.rejectedSplitContainer = new System.Windows.Forms.SplitContainer();
 			this.rejectedCustomerGroupBox = new System.Windows.Forms.GroupBox();
-			this.DocumentGrid = new System.Windows.Forms.DataGridView();
+			this.rejectedCustomerDocumentGrid = new System.Windows.Forms.DataGridView();
 			this.rejectedCustomerPanel = new System.Windows.Forms.Panel();
-			this.CutoffDatePicker = new System.Windows.Forms.DateTimePicker();
-			this.DateOperatorCombo = new System.Windows.Forms.ComboBox();
+			this.rejectedCustomerDatePicker = new System.Windows.Forms.DateTimePicker();
+			this.rejectedCustomerDateCombo = new System.Windows.Forms.ComboBox();
 			this.rejectedDateLabel = new System.Windows.Forms.Label();
 			this.rejectedNoteLabel = new System.Windows.Forms.Label();
-			this.NoteBox = new System.Windows.Forms.TextBox();
+			this.rejectedCustomerRemarksTextBox = new System.Windows.Forms.TextBox();
 			this.approveCustomerDocumentButton = new System.Windows.Forms.Button();
 			this.deleteRejectedCustomerButton = new System.Windows.Forms.Button();
 			this.showRejectedCustomerButton = new System.Windows.Forms.Button();
 			this.rejectedCustomerLabel = new System.Windows.Forms.Label();
-			this.SectionCombo = new System.Windows.Forms.ComboBox();
+			this.rejectedCustomerComboBox = new System.Windows.Forms.ComboBox();
 			this.rejectedGeneralGroupBox = new System.Windows.Forms.GroupBox();
-			this.SecondaryGrid = new System.Windows.Forms.DataGridView();
+			this.rejectedGeneralDocumentGrid = new System.Windows.Forms.DataGridView();
 			this.rejectedGeneralPanel = new System.Windows.Forms.Panel();
 			this.remarksLabel = new System.Windows.Forms.Label();
 			this.remarksTextBox = new System.Windows.Forms.TextBox();
@@ -237,16 +237,16 @@ namespace KYC.Administration
 			this.actionLogPanel = new System.Windows.Forms.Panel();
 			this.actionDateLabel = new System.Windows.Forms.Label();
 			this.actionDatePicker = new System.Windows.Forms.DateTimePicker();
-			this.ComparisonCombo = new System.Windows.Forms.ComboBox();
+			this.actionDateCombo = new System.Windows.Forms.ComboBox();
 			this.actionLabel = new System.Windows.Forms.Label();
 			this.ActionCombo = new System.Windows.Forms.ComboBox();
-			this.RowCountLabel = new System.Windows.Forms.Label();
+			this.actionLogCountLabel = new System.Windows.Forms.Label();
 			this.rowCountCaptionLabel = new System.Windows.Forms.Label();
 			this.deleteActionLogButton = new System.Windows.Forms.Button();
 			this.showActionLogButton = new System.Windows.Forms.Button();
 			this.actionUserLabel = new System.Windows.Forms.Label();
-			this.UserCombo = new System.Windows.Forms.ComboBox();
-			this.MainContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+			this.actionUserCombo = new System.Windows.Forms.ComboBox();
+			this.rejectedContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.viewNotesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.inspectionTab.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.inspectionGrid)).BeginInit();
@@ -254,13 +254,13 @@ namespace KYC.Administration
 			this.dateRangeGroupBox.SuspendLayout();
 			this.structureTab.SuspendLayout();
 			this.structurePanel.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.ListGrid)).BeginInit();
-			this.ListContextMenu.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.structureListGrid)).BeginInit();
+			this.structureListContextMenu.SuspendLayout();
 			this.usersTab.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.UserGrid)).BeginInit();
 			this.formPanel.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.searchNoteIcon)).BeginInit();
-			this.RowContextMenu.SuspendLayout();
+			this.userContextMenu.SuspendLayout();
 			this.adminTabs.SuspendLayout();
 			this.otherTab.SuspendLayout();
 			this.accessGroupBox.SuspendLayout();
@@ -269,34 +269,34 @@ namespace KYC.Administration
 			((System.ComponentModel.ISupportInitialize)(this.recordLimitUpDown)).BeginInit();
 			this.smtpGroupBox.SuspendLayout();
 			this.protectionTab.SuspendLayout();
-			this.MainTabs.SuspendLayout();
+			this.protectionTabs.SuspendLayout();
 			this.readOnlyTab.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.SelectionGrid)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.readOnlyGrid)).BeginInit();
 			this.readOnlyPanel.SuspendLayout();
 			this.passwordTab.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.CustomerGrid)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.passwordGrid)).BeginInit();
 			this.passwordPanel.SuspendLayout();
 			this.restrictionTab.SuspendLayout();
 			this.restrictionPanel.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.StructureGrid)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.restrictionGrid)).BeginInit();
 			this.deletedTab.SuspendLayout();
 			this.deletedSplitContainer.Panel1.SuspendLayout();
 			this.deletedSplitContainer.Panel2.SuspendLayout();
 			this.deletedSplitContainer.SuspendLayout();
-			this.mainTabs.SuspendLayout();
+			this.deletedCustomerTabs.SuspendLayout();
 			this.customersTab.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.customerGrid)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.deletedCustomerGrid)).BeginInit();
 			this.customersPanel.SuspendLayout();
 			this.customerDocumentTab.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.ArchiveGrid)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.deletedCustomerDocumentGrid)).BeginInit();
 			this.customerDocumentPanel.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.customerDocumentNoteIcon)).BeginInit();
 			this.generalTabs.SuspendLayout();
 			this.generalStructureTab.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.structureGrid)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.deletedStructureGrid)).BeginInit();
 			this.generalStructurePanel.SuspendLayout();
 			this.generalDocumentTab.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.DocumentGrid2)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.deletedGeneralDocumentGrid)).BeginInit();
 			this.generalDocumentPanel.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.generalDocumentNoteIcon)).BeginInit();
 			this.rejectedTab.SuspendLayout();
@@ -304,15 +304,15 @@ namespace KYC.Administration
 			this.rejectedSplitContainer.Panel2.SuspendLayout();
 			this.rejectedSplitContainer.SuspendLayout();
 			this.rejectedCustomerGroupBox.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.DocumentGrid)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.rejectedCustomerDocumentGrid)).BeginInit();
 			this.rejectedCustomerPanel.SuspendLayout();
 			this.rejectedGeneralGroupBox.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.SecondaryGrid)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.rejectedGeneralDocumentGrid)).BeginInit();
 			this.rejectedGeneralPanel.SuspendLayout();
 			this.actionLogTab.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.ActionLogGrid)).BeginInit();
 			this.actionLogPanel.SuspendLayout();
-			this.MainContextMenu.SuspendLayout();
+			this.rejectedContextMenu.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// inspectionTab
@@ -352,7 +352,7 @@ namespace KYC.Administration
 			this.inspectionGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
 			this.inspectionGrid.Size = new System.Drawing.Size(940, 399);
 			this.inspectionGrid.TabIndex = 11;
-			this.inspectionGrid.DoubleClick += new System.EventHandler(this.RecordsSelectionChanged);
+			this.inspectionGrid.DoubleClick += new System.EventHandler(this.InspectionGridDoubleClick);
 			// 
 			// inspectionBottomPanel
 			// 
@@ -417,7 +417,7 @@ namespace KYC.Administration
 			this.noRadioButton.TabStop = true;
 			this.noRadioButton.Text = Utilities.DecodeBase64Unicode("TgBvAHQAIABEAG8AbgBlAA==");
 			this.noRadioButton.UseVisualStyleBackColor = true;
-			this.noRadioButton.CheckedChanged += new System.EventHandler(this.RefreshRecords);
+			this.noRadioButton.CheckedChanged += new System.EventHandler(this.InspectionFilterChanged);
 			// 
 			// yesRadioButton
 			// 
@@ -429,7 +429,7 @@ namespace KYC.Administration
 			this.yesRadioButton.TabStop = true;
 			this.yesRadioButton.Text = Utilities.DecodeBase64Unicode("RABvAG4AZQA=");
 			this.yesRadioButton.UseVisualStyleBackColor = true;
-			this.yesRadioButton.CheckedChanged += new System.EventHandler(this.RefreshRecords);
+			this.yesRadioButton.CheckedChanged += new System.EventHandler(this.InspectionFilterChanged);
 			// 
 			// allRadioButton
 			// 
@@ -441,7 +441,7 @@ namespace KYC.Administration
 			this.allRadioButton.TabStop = true;
 			this.allRadioButton.Text = "";
 			this.allRadioButton.UseVisualStyleBackColor = true;
-			this.allRadioButton.CheckedChanged += new System.EventHandler(this.RefreshRecords);
+			this.allRadioButton.CheckedChanged += new System.EventHandler(this.InspectionFilterChanged);
 			// 
 			// byWhomLabel
 			// 
@@ -553,7 +553,7 @@ namespace KYC.Administration
 			this.deleteInspectionButton.TabIndex = 20;
 			this.deleteInspectionButton.Text = Utilities.DecodeBase64Unicode("JgBEAGUAbABlAHQAZQA=");
 			this.deleteInspectionButton.UseVisualStyleBackColor = true;
-			this.deleteInspectionButton.Click += new System.EventHandler(this.DeleteRecord);
+			this.deleteInspectionButton.Click += new System.EventHandler(this.DeleteInspectionClick);
 			// 
 			// saveButton
 			// 
@@ -565,7 +565,7 @@ namespace KYC.Administration
 			this.saveButton.TabIndex = 18;
 			this.saveButton.Text = Utilities.DecodeBase64Unicode("JgBTAGEAdgBlAA==");
 			this.saveButton.UseVisualStyleBackColor = true;
-			this.saveButton.Click += new System.EventHandler(this.SaveRecord);
+			this.saveButton.Click += new System.EventHandler(this.SaveInspectionClick);
 			// 
 			// cancelInspectionButton
 			// 
@@ -575,7 +575,7 @@ namespace KYC.Administration
 			this.cancelInspectionButton.TabIndex = 19;
 			this.cancelInspectionButton.Text = Utilities.DecodeBase64Unicode("JgBDAGEAbgBjAGUAbAA=");
 			this.cancelInspectionButton.UseVisualStyleBackColor = true;
-			this.cancelInspectionButton.Click += new System.EventHandler(this.NewRecord);
+			this.cancelInspectionButton.Click += new System.EventHandler(this.CancelInspectionClick);
 			// 
 			// machineTextBox
 			// 
@@ -640,7 +640,7 @@ namespace KYC.Administration
 			// 
 			// structurePanel
 			// 
-			this.structurePanel.Controls.Add(this.ListGrid);
+			this.structurePanel.Controls.Add(this.structureListGrid);
 			this.structurePanel.Controls.Add(this.cancelStructureButton);
 			this.structurePanel.Controls.Add(this.deleteStructureButton);
 			this.structurePanel.Controls.Add(this.saveStructureButton);
@@ -654,21 +654,21 @@ namespace KYC.Administration
 			this.structurePanel.Size = new System.Drawing.Size(940, 422);
 			this.structurePanel.TabIndex = 0;
 			// 
-			// ListGrid
+			// structureListGrid
 			// 
-			this.ListGrid.AllowUserToAddRows = false;
-			this.ListGrid.AllowUserToDeleteRows = false;
-			this.ListGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-			this.ListGrid.BackgroundColor = System.Drawing.SystemColors.ActiveBorder;
-			this.ListGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-			this.ListGrid.Location = new System.Drawing.Point(17, 153);
-			this.ListGrid.Name = "";
-			this.ListGrid.ReadOnly = true;
-			this.ListGrid.RowHeadersVisible = false;
-			this.ListGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-			this.ListGrid.Size = new System.Drawing.Size(501, 229);
-			this.ListGrid.TabIndex = 5;
-			this.ListGrid.MouseUp += new System.Windows.Forms.MouseEventHandler(this.ListGridMouseDown);
+			this.structureListGrid.AllowUserToAddRows = false;
+			this.structureListGrid.AllowUserToDeleteRows = false;
+			this.structureListGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+			this.structureListGrid.BackgroundColor = System.Drawing.SystemColors.ActiveBorder;
+			this.structureListGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+			this.structureListGrid.Location = new System.Drawing.Point(17, 153);
+			this.structureListGrid.Name = "";
+			this.structureListGrid.ReadOnly = true;
+			this.structureListGrid.RowHeadersVisible = false;
+			this.structureListGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+			this.structureListGrid.Size = new System.Drawing.Size(501, 229);
+			this.structureListGrid.TabIndex = 5;
+			this.structureListGrid.MouseUp += new System.Windows.Forms.MouseEventHandler(this.StructureListGridMouseUp);
 			// 
 			// cancelStructureButton
 			// 
@@ -739,12 +739,12 @@ namespace KYC.Administration
 			this.structureNameLabel.TabIndex = 0;
 			this.structureNameLabel.Text = "";
 			// 
-			// ListContextMenu
+			// structureListContextMenu
 			// 
-			this.ListContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.structureListContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.deleteStructureMenuItem});
-			this.ListContextMenu.Name = "";
-			this.ListContextMenu.Size = new System.Drawing.Size(159, 26);
+			this.structureListContextMenu.Name = "";
+			this.structureListContextMenu.Size = new System.Drawing.Size(159, 26);
 			// 
 			// deleteStructureMenuItem
 			// 
@@ -787,7 +787,7 @@ namespace KYC.Administration
 			this.UserGrid.Size = new System.Drawing.Size(940, 344);
 			this.UserGrid.TabIndex = 20;
 			this.UserGrid.CellMouseUp += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnUserGridCellMouse);
-			this.UserGrid.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.RecordsMouseUp);
+			this.UserGrid.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.UserGridDoubleClick);
 			this.UserGrid.MouseUp += new System.Windows.Forms.MouseEventHandler(this.UserGridMouseUp);
 			// 
 			// usersBottomPanel
@@ -813,7 +813,7 @@ namespace KYC.Administration
 			this.formPanel.Controls.Add(this.addressLabel);
 			this.formPanel.Controls.Add(this.contactNoTextBox);
 			this.formPanel.Controls.Add(this.contactNoLabel);
-			this.formPanel.Controls.Add(this.nameTextBox);
+			this.formPanel.Controls.Add(this.emailTextBox);
 			this.formPanel.Controls.Add(this.emailLabel);
 			this.formPanel.Controls.Add(this.confirmPasswordTextBox);
 			this.formPanel.Controls.Add(this.confirmPasswordLabel);
@@ -891,7 +891,7 @@ namespace KYC.Administration
 			this.cancelUserButton.TabIndex = 43;
 			this.cancelUserButton.Text = Utilities.DecodeBase64Unicode("JgBDAGEAbgBjAGUAbAA=");
 			this.cancelUserButton.UseVisualStyleBackColor = true;
-			this.cancelUserButton.Click += new System.EventHandler(this.ClearAndEnableInput);
+			this.cancelUserButton.Click += new System.EventHandler(this.ClearUserForm);
 			// 
 			// deleteUserButton
 			// 
@@ -963,12 +963,12 @@ namespace KYC.Administration
 			this.contactNoLabel.TabIndex = 38;
 			this.contactNoLabel.Text = Utilities.DecodeBase64Unicode("QwBvAG4AdABhAGMAdAAgAE4AbwAuAA==");
 			// 
-			// nameTextBox
+			// emailTextBox
 			// 
-			this.nameTextBox.Location = new System.Drawing.Point(83, 136);
-			this.nameTextBox.Name = Utilities.DecodeBase64Unicode("dAB4AHQARQBtAGEAaQBsAA==");
-			this.nameTextBox.Size = new System.Drawing.Size(214, 20);
-			this.nameTextBox.TabIndex = 37;
+			this.emailTextBox.Location = new System.Drawing.Point(83, 136);
+			this.emailTextBox.Name = Utilities.DecodeBase64Unicode("dAB4AHQARQBtAGEAaQBsAA==");
+			this.emailTextBox.Size = new System.Drawing.Size(214, 20);
+			this.emailTextBox.TabIndex = 37;
 			// 
 			// emailLabel
 			// 
@@ -1084,14 +1084,14 @@ namespace KYC.Administration
 			this.firstNameLabel.TabIndex = 24;
 			this.firstNameLabel.Text = "";
 			// 
-			// RowContextMenu
+			// userContextMenu
 			// 
-			this.RowContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.userContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.editUserMenuItem,
             this.deleteUserMenuItem,
             this.accessRightsMenuItem});
-			this.RowContextMenu.Name = "";
-			this.RowContextMenu.Size = new System.Drawing.Size(150, 70);
+			this.userContextMenu.Name = "";
+			this.userContextMenu.Size = new System.Drawing.Size(150, 70);
 			// 
 			// editUserMenuItem
 			// 
@@ -1391,7 +1391,7 @@ namespace KYC.Administration
 			// 
 			// protectionTab
 			// 
-			this.protectionTab.Controls.Add(this.MainTabs);
+			this.protectionTab.Controls.Add(this.protectionTabs);
 			this.protectionTab.Location = new System.Drawing.Point(4, 22);
 			this.protectionTab.Name = "";
 			this.protectionTab.Padding = new System.Windows.Forms.Padding(3);
@@ -1401,22 +1401,22 @@ namespace KYC.Administration
 			this.protectionTab.Text = Utilities.DecodeBase64Unicode("UwB0AHIAdQBjAHQAdQByAGUAIABQAHIAbwB0AGUAYwB0AGkAbwBuAA==");
 			this.protectionTab.UseVisualStyleBackColor = true;
 			// 
-			// MainTabs
+			// protectionTabs
 			// 
-			this.MainTabs.Controls.Add(this.readOnlyTab);
-			this.MainTabs.Controls.Add(this.passwordTab);
-			this.MainTabs.Controls.Add(this.restrictionTab);
-			this.MainTabs.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.MainTabs.Location = new System.Drawing.Point(3, 3);
-			this.MainTabs.Name = Utilities.DecodeBase64Unicode("dABhAGIAXwBQAHIAbwB0AGUAYwB0AGkAbwBuAA==");
-			this.MainTabs.SelectedIndex = 0;
-			this.MainTabs.Size = new System.Drawing.Size(940, 714);
-			this.MainTabs.TabIndex = 0;
-			this.MainTabs.SelectedIndexChanged += new System.EventHandler(this.OnMainTabChanged);
+			this.protectionTabs.Controls.Add(this.readOnlyTab);
+			this.protectionTabs.Controls.Add(this.passwordTab);
+			this.protectionTabs.Controls.Add(this.restrictionTab);
+			this.protectionTabs.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.protectionTabs.Location = new System.Drawing.Point(3, 3);
+			this.protectionTabs.Name = Utilities.DecodeBase64Unicode("dABhAGIAXwBQAHIAbwB0AGUAYwB0AGkAbwBuAA==");
+			this.protectionTabs.SelectedIndex = 0;
+			this.protectionTabs.Size = new System.Drawing.Size(940, 714);
+			this.protectionTabs.TabIndex = 0;
+			this.protectionTabs.SelectedIndexChanged += new System.EventHandler(this.ProtectionTabChanged);
 			// 
 			// readOnlyTab
 			// 
-			this.readOnlyTab.Controls.Add(this.SelectionGrid);
+			this.readOnlyTab.Controls.Add(this.readOnlyGrid);
 			this.readOnlyTab.Controls.Add(this.readOnlyPanel);
 			this.readOnlyTab.Location = new System.Drawing.Point(4, 22);
 			this.readOnlyTab.Name = Utilities.DecodeBase64Unicode("dABwAF8AcgBlAGEAZABvAG4AbAB5AA==");
@@ -1427,30 +1427,30 @@ namespace KYC.Administration
 			this.readOnlyTab.Text = "";
 			this.readOnlyTab.UseVisualStyleBackColor = true;
 			// 
-			// SelectionGrid
+			// readOnlyGrid
 			// 
-			this.SelectionGrid.AllowUserToAddRows = false;
-			this.SelectionGrid.AllowUserToDeleteRows = false;
-			this.SelectionGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-			this.SelectionGrid.BackgroundColor = System.Drawing.SystemColors.ActiveBorder;
-			this.SelectionGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-			this.SelectionGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+			this.readOnlyGrid.AllowUserToAddRows = false;
+			this.readOnlyGrid.AllowUserToDeleteRows = false;
+			this.readOnlyGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+			this.readOnlyGrid.BackgroundColor = System.Drawing.SystemColors.ActiveBorder;
+			this.readOnlyGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+			this.readOnlyGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.readOnlyCheckColumn,
             this.readOnlyNameColumn,
             this.readOnlyLocationColumn,
             this.readOnlyCreationDateColumn,
             this.readOnlyProtectionDateColumn,
             this.readOnlyProtectedByColumn});
-			this.SelectionGrid.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.SelectionGrid.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.SelectionGrid.Location = new System.Drawing.Point(3, 61);
-			this.SelectionGrid.Name = Utilities.DecodeBase64Unicode("ZwByAGQAcgBlAGEAZABvAG4AbAB5AA==");
-			this.SelectionGrid.ReadOnly = true;
-			this.SelectionGrid.RowHeadersVisible = false;
-			this.SelectionGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-			this.SelectionGrid.Size = new System.Drawing.Size(926, 624);
-			this.SelectionGrid.TabIndex = 3;
-			this.SelectionGrid.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.ToggleRowCheck);
+			this.readOnlyGrid.Cursor = System.Windows.Forms.Cursors.Hand;
+			this.readOnlyGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.readOnlyGrid.Location = new System.Drawing.Point(3, 61);
+			this.readOnlyGrid.Name = Utilities.DecodeBase64Unicode("ZwByAGQAcgBlAGEAZABvAG4AbAB5AA==");
+			this.readOnlyGrid.ReadOnly = true;
+			this.readOnlyGrid.RowHeadersVisible = false;
+			this.readOnlyGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+			this.readOnlyGrid.Size = new System.Drawing.Size(926, 624);
+			this.readOnlyGrid.TabIndex = 3;
+			this.readOnlyGrid.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.ReadOnlyGridCellClick);
 			// 
 			// readOnlyCheckColumn
 			// 
@@ -1494,7 +1494,7 @@ namespace KYC.Administration
 			// 
 			this.readOnlyPanel.Controls.Add(this.readOnlyCountLabel);
 			this.readOnlyPanel.Controls.Add(this.readOnlyCountCaptionLabel);
-			this.readOnlyPanel.Controls.Add(this.SelectAllCheck);
+			this.readOnlyPanel.Controls.Add(this.readOnlySelectAllCheckBox);
 			this.readOnlyPanel.Controls.Add(this.removeReadOnlyButton);
 			this.readOnlyPanel.Dock = System.Windows.Forms.DockStyle.Top;
 			this.readOnlyPanel.Location = new System.Drawing.Point(3, 3);
@@ -1523,16 +1523,16 @@ namespace KYC.Administration
 			this.readOnlyCountCaptionLabel.TabIndex = 7;
 			this.readOnlyCountCaptionLabel.Text = "";
 			// 
-			// SelectAllCheck
+			// readOnlySelectAllCheckBox
 			// 
-			this.SelectAllCheck.AutoSize = true;
-			this.SelectAllCheck.Location = new System.Drawing.Point(6, 35);
-			this.SelectAllCheck.Name = Utilities.DecodeBase64Unicode("YwBoAGsAUgBlAGEAZABPAG4AbAB5AEEAbABsAA==");
-			this.SelectAllCheck.Size = new System.Drawing.Size(71, 17);
-			this.SelectAllCheck.TabIndex = 2;
-			this.SelectAllCheck.Text = "";
-			this.SelectAllCheck.UseVisualStyleBackColor = true;
-			this.SelectAllCheck.CheckedChanged += new System.EventHandler(this.SelectAllChanged);
+			this.readOnlySelectAllCheckBox.AutoSize = true;
+			this.readOnlySelectAllCheckBox.Location = new System.Drawing.Point(6, 35);
+			this.readOnlySelectAllCheckBox.Name = Utilities.DecodeBase64Unicode("YwBoAGsAUgBlAGEAZABPAG4AbAB5AEEAbABsAA==");
+			this.readOnlySelectAllCheckBox.Size = new System.Drawing.Size(71, 17);
+			this.readOnlySelectAllCheckBox.TabIndex = 2;
+			this.readOnlySelectAllCheckBox.Text = "";
+			this.readOnlySelectAllCheckBox.UseVisualStyleBackColor = true;
+			this.readOnlySelectAllCheckBox.CheckedChanged += new System.EventHandler(this.ReadOnlySelectAllChanged);
 			// 
 			// removeReadOnlyButton
 			// 
@@ -1542,11 +1542,11 @@ namespace KYC.Administration
 			this.removeReadOnlyButton.TabIndex = 0;
 			this.removeReadOnlyButton.Text = Utilities.DecodeBase64Unicode("JgBSAGUAbQBvAHYAZQAgAFIAZQBhAGQAbwBuAGwAeQA=");
 			this.removeReadOnlyButton.UseVisualStyleBackColor = true;
-			this.removeReadOnlyButton.Click += new System.EventHandler(this.RemoveCheckedStructures);
+			this.removeReadOnlyButton.Click += new System.EventHandler(this.RemoveReadOnlyClick);
 			// 
 			// passwordTab
 			// 
-			this.passwordTab.Controls.Add(this.CustomerGrid);
+			this.passwordTab.Controls.Add(this.passwordGrid);
 			this.passwordTab.Controls.Add(this.passwordPanel);
 			this.passwordTab.Location = new System.Drawing.Point(4, 22);
 			this.passwordTab.Name = "";
@@ -1557,14 +1557,14 @@ namespace KYC.Administration
 			this.passwordTab.Text = Utilities.DecodeBase64Unicode("UAXpOTFVhvN5MZ3YcpSiUHQITADzVI9SwGGmOLQDdJHhAOBR");
 			this.passwordTab.UseVisualStyleBackColor = true;
 			// 
-			// CustomerGrid
+			// passwordGrid
 			// 
-			this.CustomerGrid.AllowUserToAddRows = false;
-			this.CustomerGrid.AllowUserToDeleteRows = false;
-			this.CustomerGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-			this.CustomerGrid.BackgroundColor = System.Drawing.SystemColors.ActiveBorder;
-			this.CustomerGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-			this.CustomerGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+			this.passwordGrid.AllowUserToAddRows = false;
+			this.passwordGrid.AllowUserToDeleteRows = false;
+			this.passwordGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+			this.passwordGrid.BackgroundColor = System.Drawing.SystemColors.ActiveBorder;
+			this.passwordGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+			this.passwordGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.passwordCheckColumn,
             this.passwordNameColumn,
             this.passwordLocationColumn,
@@ -1572,16 +1572,16 @@ namespace KYC.Administration
             this.passwordProtectionDateColumn,
             this.passwordProtectedByColumn,
             this.passwordProtectedColumn});
-			this.CustomerGrid.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.CustomerGrid.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.CustomerGrid.Location = new System.Drawing.Point(3, 61);
-			this.CustomerGrid.Name = Utilities.DecodeBase64Unicode("ZwByAGQAcABhAHMAcwB3AG8AcgBkAA==");
-			this.CustomerGrid.ReadOnly = true;
-			this.CustomerGrid.RowHeadersVisible = false;
-			this.CustomerGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-			this.CustomerGrid.Size = new System.Drawing.Size(926, 624);
-			this.CustomerGrid.TabIndex = 1;
-			this.CustomerGrid.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.CustomerGridCellClick);
+			this.passwordGrid.Cursor = System.Windows.Forms.Cursors.Hand;
+			this.passwordGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.passwordGrid.Location = new System.Drawing.Point(3, 61);
+			this.passwordGrid.Name = Utilities.DecodeBase64Unicode("ZwByAGQAcABhAHMAcwB3AG8AcgBkAA==");
+			this.passwordGrid.ReadOnly = true;
+			this.passwordGrid.RowHeadersVisible = false;
+			this.passwordGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+			this.passwordGrid.Size = new System.Drawing.Size(926, 624);
+			this.passwordGrid.TabIndex = 1;
+			this.passwordGrid.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.PasswordGridCellClick);
 			// 
 			// passwordCheckColumn
 			// 
@@ -1630,9 +1630,9 @@ namespace KYC.Administration
 			// 
 			// passwordPanel
 			// 
-			this.passwordPanel.Controls.Add(this.CountLabel);
+			this.passwordPanel.Controls.Add(this.passwordCountLabel);
 			this.passwordPanel.Controls.Add(this.countCaptionLabel);
-			this.passwordPanel.Controls.Add(this.AdminOnlyCheck);
+			this.passwordPanel.Controls.Add(this.passwordSelectAllCheckBox);
 			this.passwordPanel.Controls.Add(this.changePasswordButton);
 			this.passwordPanel.Controls.Add(this.removePasswordButton);
 			this.passwordPanel.Dock = System.Windows.Forms.DockStyle.Top;
@@ -1641,15 +1641,15 @@ namespace KYC.Administration
 			this.passwordPanel.Size = new System.Drawing.Size(926, 58);
 			this.passwordPanel.TabIndex = 0;
 			// 
-			// CountLabel
+			// passwordCountLabel
 			// 
-			this.CountLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.CountLabel.AutoSize = true;
-			this.CountLabel.ForeColor = System.Drawing.Color.Blue;
-			this.CountLabel.Location = new System.Drawing.Point(900, 23);
-			this.CountLabel.Name = "lblCPasswordApprove";
-			this.CountLabel.Size = new System.Drawing.Size(0, 13);
-			this.CountLabel.TabIndex = 10;
+			this.passwordCountLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.passwordCountLabel.AutoSize = true;
+			this.passwordCountLabel.ForeColor = System.Drawing.Color.Blue;
+			this.passwordCountLabel.Location = new System.Drawing.Point(900, 23);
+			this.passwordCountLabel.Name = "lblCPasswordApprove";
+			this.passwordCountLabel.Size = new System.Drawing.Size(0, 13);
+			this.passwordCountLabel.TabIndex = 10;
 			// 
 			// countCaptionLabel
 			// 
@@ -1662,16 +1662,16 @@ namespace KYC.Administration
 			this.countCaptionLabel.TabIndex = 9;
 			this.countCaptionLabel.Text = "";
 			// 
-			// AdminOnlyCheck
+			// passwordSelectAllCheckBox
 			// 
-			this.AdminOnlyCheck.AutoSize = true;
-			this.AdminOnlyCheck.Location = new System.Drawing.Point(6, 35);
-			this.AdminOnlyCheck.Name = Utilities.DecodeBase64Unicode("YwBoAGsAcABhAHMAcwBBAGwAbAA=");
-			this.AdminOnlyCheck.Size = new System.Drawing.Size(71, 17);
-			this.AdminOnlyCheck.TabIndex = 2;
-			this.AdminOnlyCheck.Text = "";
-			this.AdminOnlyCheck.UseVisualStyleBackColor = true;
-			this.AdminOnlyCheck.CheckedChanged += new System.EventHandler(this.SelectAllCheckedChanged);
+			this.passwordSelectAllCheckBox.AutoSize = true;
+			this.passwordSelectAllCheckBox.Location = new System.Drawing.Point(6, 35);
+			this.passwordSelectAllCheckBox.Name = Utilities.DecodeBase64Unicode("YwBoAGsAcABhAHMAcwBBAGwAbAA=");
+			this.passwordSelectAllCheckBox.Size = new System.Drawing.Size(71, 17);
+			this.passwordSelectAllCheckBox.TabIndex = 2;
+			this.passwordSelectAllCheckBox.Text = "";
+			this.passwordSelectAllCheckBox.UseVisualStyleBackColor = true;
+			this.passwordSelectAllCheckBox.CheckedChanged += new System.EventHandler(this.PasswordSelectAllChanged);
 			// 
 			// changePasswordButton
 			// 
@@ -1681,7 +1681,7 @@ namespace KYC.Administration
 			this.changePasswordButton.TabIndex = 1;
 			this.changePasswordButton.Text = Utilities.DecodeBase64Unicode("JgBDAGgAYQBuAGcAZQAgAFAAYQBzAHMAdwBvAHIAZAA=");
 			this.changePasswordButton.UseVisualStyleBackColor = true;
-			this.changePasswordButton.Click += new System.EventHandler(this.ChangeCustomerPassword);
+			this.changePasswordButton.Click += new System.EventHandler(this.ChangePasswordClick);
 			// 
 			// removePasswordButton
 			// 
@@ -1691,13 +1691,13 @@ namespace KYC.Administration
 			this.removePasswordButton.TabIndex = 0;
 			this.removePasswordButton.Text = Utilities.DecodeBase64Unicode("JgBSAGUAbQBvAHYAZQAgAFAAYQBzAHMAdwBvAHIAZAA=");
 			this.removePasswordButton.UseVisualStyleBackColor = true;
-			this.removePasswordButton.Click += new System.EventHandler(this.RemoveCustomer);
+			this.removePasswordButton.Click += new System.EventHandler(this.RemovePasswordClick);
 			// 
 			// restrictionTab
 			// 
 			this.restrictionTab.Controls.Add(this.restrictionPanel);
-			this.restrictionTab.Controls.Add(this.ReasonList);
-			this.restrictionTab.Controls.Add(this.StructureGrid);
+			this.restrictionTab.Controls.Add(this.allowedUsersList);
+			this.restrictionTab.Controls.Add(this.restrictionGrid);
 			this.restrictionTab.Location = new System.Drawing.Point(4, 22);
 			this.restrictionTab.Name = "";
 			this.restrictionTab.Size = new System.Drawing.Size(932, 688);
@@ -1736,7 +1736,7 @@ namespace KYC.Administration
 			this.saveRestrictionButton.TabIndex = 3;
 			this.saveRestrictionButton.Text = Utilities.DecodeBase64Unicode("JgBTAGEAdgBlAA==");
 			this.saveRestrictionButton.UseVisualStyleBackColor = true;
-			this.saveRestrictionButton.Click += new System.EventHandler(this.ChangeSecuritySettings);
+			this.saveRestrictionButton.Click += new System.EventHandler(this.SaveRestrictionClick);
 			// 
 			// removeRestrictionButton
 			// 
@@ -1746,27 +1746,27 @@ namespace KYC.Administration
 			this.removeRestrictionButton.TabIndex = 2;
 			this.removeRestrictionButton.Text = Utilities.DecodeBase64Unicode("JgBSAGUAbQBvAHYAZQAgAFIAZQBzAHQAcgBpAGMAdABpAG8AbgA=");
 			this.removeRestrictionButton.UseVisualStyleBackColor = true;
-			this.removeRestrictionButton.Click += new System.EventHandler(this.RemoveStructure);
+			this.removeRestrictionButton.Click += new System.EventHandler(this.RemoveRestrictionClick);
 			// 
-			// ReasonList
+			// allowedUsersList
 			// 
-			this.ReasonList.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.ReasonList.Dock = System.Windows.Forms.DockStyle.Bottom;
-			this.ReasonList.FormattingEnabled = true;
-			this.ReasonList.Location = new System.Drawing.Point(688, 176);
-			this.ReasonList.MultiColumn = true;
-			this.ReasonList.Name = Utilities.DecodeBase64Unicode("YwBoAGsAbABpAHMAdABBAGMAYwBlAHMAcwB1AHMAZQByAHMA");
-			this.ReasonList.Size = new System.Drawing.Size(244, 512);
-			this.ReasonList.TabIndex = 1;
+			this.allowedUsersList.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.allowedUsersList.Dock = System.Windows.Forms.DockStyle.Bottom;
+			this.allowedUsersList.FormattingEnabled = true;
+			this.allowedUsersList.Location = new System.Drawing.Point(688, 176);
+			this.allowedUsersList.MultiColumn = true;
+			this.allowedUsersList.Name = Utilities.DecodeBase64Unicode("YwBoAGsAbABpAHMAdABBAGMAYwBlAHMAcwB1AHMAZQByAHMA");
+			this.allowedUsersList.Size = new System.Drawing.Size(244, 512);
+			this.allowedUsersList.TabIndex = 1;
 			// 
-			// StructureGrid
+			// restrictionGrid
 			// 
-			this.StructureGrid.AllowUserToAddRows = false;
-			this.StructureGrid.AllowUserToDeleteRows = false;
-			this.StructureGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-			this.StructureGrid.BackgroundColor = System.Drawing.SystemColors.ActiveBorder;
-			this.StructureGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-			this.StructureGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+			this.restrictionGrid.AllowUserToAddRows = false;
+			this.restrictionGrid.AllowUserToDeleteRows = false;
+			this.restrictionGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+			this.restrictionGrid.BackgroundColor = System.Drawing.SystemColors.ActiveBorder;
+			this.restrictionGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+			this.restrictionGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.restrictionCheckColumn,
             this.restrictionNameColumn,
             this.restrictionLocationColumn,
@@ -1774,17 +1774,17 @@ namespace KYC.Administration
             this.restrictionProtectionDateColumn,
             this.restrictionProtectedByColumn,
             this.restrictionProtectedColumn});
-			this.StructureGrid.Dock = System.Windows.Forms.DockStyle.Left;
-			this.StructureGrid.GridColor = System.Drawing.SystemColors.ActiveBorder;
-			this.StructureGrid.Location = new System.Drawing.Point(0, 0);
-			this.StructureGrid.MultiSelect = false;
-			this.StructureGrid.Name = Utilities.DecodeBase64Unicode("ZwByAGQAQQBjAGMAZQBzAHMA");
-			this.StructureGrid.ReadOnly = true;
-			this.StructureGrid.RowHeadersVisible = false;
-			this.StructureGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-			this.StructureGrid.Size = new System.Drawing.Size(688, 688);
-			this.StructureGrid.TabIndex = 0;
-			this.StructureGrid.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.StructureGridCellClick);
+			this.restrictionGrid.Dock = System.Windows.Forms.DockStyle.Left;
+			this.restrictionGrid.GridColor = System.Drawing.SystemColors.ActiveBorder;
+			this.restrictionGrid.Location = new System.Drawing.Point(0, 0);
+			this.restrictionGrid.MultiSelect = false;
+			this.restrictionGrid.Name = Utilities.DecodeBase64Unicode("ZwByAGQAQQBjAGMAZQBzAHMA");
+			this.restrictionGrid.ReadOnly = true;
+			this.restrictionGrid.RowHeadersVisible = false;
+			this.restrictionGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+			this.restrictionGrid.Size = new System.Drawing.Size(688, 688);
+			this.restrictionGrid.TabIndex = 0;
+			this.restrictionGrid.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.RestrictionGridCellClick);
 			// 
 			// restrictionCheckColumn
 			// 
@@ -1852,7 +1852,7 @@ namespace KYC.Administration
 			// 
 			// deletedSplitContainer.Panel1
 			// 
-			this.deletedSplitContainer.Panel1.Controls.Add(this.mainTabs);
+			this.deletedSplitContainer.Panel1.Controls.Add(this.deletedCustomerTabs);
 			// 
 			// deletedSplitContainer.Panel2
 			// 
@@ -1861,21 +1861,21 @@ namespace KYC.Administration
 			this.deletedSplitContainer.SplitterDistance = 356;
 			this.deletedSplitContainer.TabIndex = 0;
 			// 
-			// mainTabs
+			// deletedCustomerTabs
 			// 
-			this.mainTabs.Controls.Add(this.customersTab);
-			this.mainTabs.Controls.Add(this.customerDocumentTab);
-			this.mainTabs.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.mainTabs.Location = new System.Drawing.Point(0, 0);
-			this.mainTabs.Name = "";
-			this.mainTabs.SelectedIndex = 0;
-			this.mainTabs.Size = new System.Drawing.Size(940, 356);
-			this.mainTabs.TabIndex = 0;
-			this.mainTabs.SelectedIndexChanged += new System.EventHandler(this.OnTabSelectedIndexChanged);
+			this.deletedCustomerTabs.Controls.Add(this.customersTab);
+			this.deletedCustomerTabs.Controls.Add(this.customerDocumentTab);
+			this.deletedCustomerTabs.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.deletedCustomerTabs.Location = new System.Drawing.Point(0, 0);
+			this.deletedCustomerTabs.Name = "";
+			this.deletedCustomerTabs.SelectedIndex = 0;
+			this.deletedCustomerTabs.Size = new System.Drawing.Size(940, 356);
+			this.deletedCustomerTabs.TabIndex = 0;
+			this.deletedCustomerTabs.SelectedIndexChanged += new System.EventHandler(this.DeletedCustomerTabChanged);
 			// 
 			// customersTab
 			// 
-			this.customersTab.Controls.Add(this.customerGrid);
+			this.customersTab.Controls.Add(this.deletedCustomerGrid);
 			this.customersTab.Controls.Add(this.customersPanel);
 			this.customersTab.Location = new System.Drawing.Point(4, 22);
 			this.customersTab.Name = "";
@@ -1885,12 +1885,12 @@ namespace KYC.Administration
 			this.customersTab.Text = Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAHMA");
 			this.customersTab.UseVisualStyleBackColor = true;
 			// 
-			// customerGrid
+			// deletedCustomerGrid
 			// 
-			this.customerGrid.AllowUserToAddRows = false;
-			this.customerGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-			this.customerGrid.BackgroundColor = System.Drawing.SystemColors.ActiveBorder;
-			this.customerGrid.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+			this.deletedCustomerGrid.AllowUserToAddRows = false;
+			this.deletedCustomerGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+			this.deletedCustomerGrid.BackgroundColor = System.Drawing.SystemColors.ActiveBorder;
+			this.deletedCustomerGrid.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
 			dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Control;
 			dataGridViewCellStyle2.Font = new System.Drawing.Font(Utilities.DecodeBase64Unicode("TQBpAGMAcgBvAHMAbwBmAHQAIABTAGEAbgBzACAAUwBlAHIAaQBmAA=="), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1898,9 +1898,9 @@ namespace KYC.Administration
 			dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
 			dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
 			dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-			this.customerGrid.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
-			this.customerGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-			this.customerGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+			this.deletedCustomerGrid.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
+			this.deletedCustomerGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+			this.deletedCustomerGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.customerIdColumn,
             this.customerNameColumn,
             this.customerCodeColumn,
@@ -1914,16 +1914,16 @@ namespace KYC.Administration
             this.createdOnColumn,
             this.createdByColumn,
             this.statusColumn});
-			this.customerGrid.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.customerGrid.Location = new System.Drawing.Point(0, 37);
-			this.customerGrid.MultiSelect = false;
-			this.customerGrid.Name = Utilities.DecodeBase64Unicode("ZwByAGQAQwB1AHMAdABvAG0AZQByAHMA");
-			this.customerGrid.ReadOnly = true;
-			this.customerGrid.RowHeadersVisible = false;
-			this.customerGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-			this.customerGrid.Size = new System.Drawing.Size(932, 293);
-			this.customerGrid.TabIndex = 17;
-			this.customerGrid.TabStop = false;
+			this.deletedCustomerGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.deletedCustomerGrid.Location = new System.Drawing.Point(0, 37);
+			this.deletedCustomerGrid.MultiSelect = false;
+			this.deletedCustomerGrid.Name = Utilities.DecodeBase64Unicode("ZwByAGQAQwB1AHMAdABvAG0AZQByAHMA");
+			this.deletedCustomerGrid.ReadOnly = true;
+			this.deletedCustomerGrid.RowHeadersVisible = false;
+			this.deletedCustomerGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+			this.deletedCustomerGrid.Size = new System.Drawing.Size(932, 293);
+			this.deletedCustomerGrid.TabIndex = 17;
+			this.deletedCustomerGrid.TabStop = false;
 			// 
 			// customerIdColumn
 			// 
@@ -2038,7 +2038,7 @@ namespace KYC.Administration
 			// 
 			// customerDocumentTab
 			// 
-			this.customerDocumentTab.Controls.Add(this.ArchiveGrid);
+			this.customerDocumentTab.Controls.Add(this.deletedCustomerDocumentGrid);
 			this.customerDocumentTab.Controls.Add(this.customerDocumentPanel);
 			this.customerDocumentTab.Location = new System.Drawing.Point(4, 22);
 			this.customerDocumentTab.Name = "";
@@ -2048,27 +2048,27 @@ namespace KYC.Administration
 			this.customerDocumentTab.Text = Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByACAARABvAGMAdQBtAGUAbgB0AA==");
 			this.customerDocumentTab.UseVisualStyleBackColor = true;
 			// 
-			// ArchiveGrid
+			// deletedCustomerDocumentGrid
 			// 
-			this.ArchiveGrid.AllowUserToAddRows = false;
-			this.ArchiveGrid.AllowUserToDeleteRows = false;
-			this.ArchiveGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-			this.ArchiveGrid.BackgroundColor = System.Drawing.SystemColors.ActiveBorder;
-			this.ArchiveGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-			this.ArchiveGrid.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.ArchiveGrid.Location = new System.Drawing.Point(3, 72);
-			this.ArchiveGrid.Name = "";
-			this.ArchiveGrid.ReadOnly = true;
-			this.ArchiveGrid.RowHeadersVisible = false;
-			this.ArchiveGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-			this.ArchiveGrid.Size = new System.Drawing.Size(926, 255);
-			this.ArchiveGrid.TabIndex = 4;
-			this.ArchiveGrid.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.ReceivedGridCellClick);
+			this.deletedCustomerDocumentGrid.AllowUserToAddRows = false;
+			this.deletedCustomerDocumentGrid.AllowUserToDeleteRows = false;
+			this.deletedCustomerDocumentGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+			this.deletedCustomerDocumentGrid.BackgroundColor = System.Drawing.SystemColors.ActiveBorder;
+			this.deletedCustomerDocumentGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+			this.deletedCustomerDocumentGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.deletedCustomerDocumentGrid.Location = new System.Drawing.Point(3, 72);
+			this.deletedCustomerDocumentGrid.Name = "";
+			this.deletedCustomerDocumentGrid.ReadOnly = true;
+			this.deletedCustomerDocumentGrid.RowHeadersVisible = false;
+			this.deletedCustomerDocumentGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+			this.deletedCustomerDocumentGrid.Size = new System.Drawing.Size(926, 255);
+			this.deletedCustomerDocumentGrid.TabIndex = 4;
+			this.deletedCustomerDocumentGrid.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DeletedCustomerDocumentDoubleClick);
 			// 
 			// customerDocumentPanel
 			// 
-			this.customerDocumentPanel.Controls.Add(this.DateFilterPicker);
-			this.customerDocumentPanel.Controls.Add(this.filterUserComboBox);
+			this.customerDocumentPanel.Controls.Add(this.deletedCustomerDocumentDatePicker);
+			this.customerDocumentPanel.Controls.Add(this.deletedCustomerDocumentDateCombo);
 			this.customerDocumentPanel.Controls.Add(this.customerDocumentDeletedLabel);
 			this.customerDocumentPanel.Controls.Add(this.customerDocumentNoteIcon);
 			this.customerDocumentPanel.Controls.Add(this.customerDocumentNoteLabel);
@@ -2083,28 +2083,28 @@ namespace KYC.Administration
 			this.customerDocumentPanel.Size = new System.Drawing.Size(926, 69);
 			this.customerDocumentPanel.TabIndex = 3;
 			// 
-			// DateFilterPicker
+			// deletedCustomerDocumentDatePicker
 			// 
-			this.DateFilterPicker.CustomFormat = Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=");
-			this.DateFilterPicker.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-			this.DateFilterPicker.Location = new System.Drawing.Point(339, 9);
-			this.DateFilterPicker.Name = Utilities.DecodeBase64Unicode("ZAB0AHAAQwB1AHMAdABvAG0AZQByAA==");
-			this.DateFilterPicker.Size = new System.Drawing.Size(87, 20);
-			this.DateFilterPicker.TabIndex = 54;
+			this.deletedCustomerDocumentDatePicker.CustomFormat = Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=");
+			this.deletedCustomerDocumentDatePicker.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+			this.deletedCustomerDocumentDatePicker.Location = new System.Drawing.Point(339, 9);
+			this.deletedCustomerDocumentDatePicker.Name = Utilities.DecodeBase64Unicode("ZAB0AHAAQwB1AHMAdABvAG0AZQByAA==");
+			this.deletedCustomerDocumentDatePicker.Size = new System.Drawing.Size(87, 20);
+			this.deletedCustomerDocumentDatePicker.TabIndex = 54;
 			// 
-			// filterUserComboBox
+			// deletedCustomerDocumentDateCombo
 			// 
-			this.filterUserComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.filterUserComboBox.FormattingEnabled = true;
-			this.filterUserComboBox.Items.AddRange(new object[] {
+			this.deletedCustomerDocumentDateCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.deletedCustomerDocumentDateCombo.FormattingEnabled = true;
+			this.deletedCustomerDocumentDateCombo.Items.AddRange(new object[] {
             Utilities.DecodeBase64Unicode("QQBuAHkA"),
             Utilities.DecodeBase64Unicode("TwBuAA=="),
             Utilities.DecodeBase64Unicode("QgBlAGYAbwByAGUA"),
             Utilities.DecodeBase64Unicode("QQBmAHQAZQByAA==")});
-			this.filterUserComboBox.Location = new System.Drawing.Point(269, 9);
-			this.filterUserComboBox.Name = Utilities.DecodeBase64Unicode("YwBtAGIAQwB1AHMAdABEAG8AYwBEAGUAbABmAGkAbAB0AGUAcgA=");
-			this.filterUserComboBox.Size = new System.Drawing.Size(66, 21);
-			this.filterUserComboBox.TabIndex = 53;
+			this.deletedCustomerDocumentDateCombo.Location = new System.Drawing.Point(269, 9);
+			this.deletedCustomerDocumentDateCombo.Name = Utilities.DecodeBase64Unicode("YwBtAGIAQwB1AHMAdABEAG8AYwBEAGUAbABmAGkAbAB0AGUAcgA=");
+			this.deletedCustomerDocumentDateCombo.Size = new System.Drawing.Size(66, 21);
+			this.deletedCustomerDocumentDateCombo.TabIndex = 53;
 			// 
 			// customerDocumentDeletedLabel
 			// 
@@ -2145,7 +2145,7 @@ namespace KYC.Administration
 			this.restoreCustomerDocumentButton.TabIndex = 4;
 			this.restoreCustomerDocumentButton.Text = Utilities.DecodeBase64Unicode("JgBSAGUAcwB0AG8AcgBlAA==");
 			this.restoreCustomerDocumentButton.UseVisualStyleBackColor = true;
-			this.restoreCustomerDocumentButton.Click += new System.EventHandler(this.RestoreArchivedClick);
+			this.restoreCustomerDocumentButton.Click += new System.EventHandler(this.RestoreCustomerDocumentsClick);
 			// 
 			// deleteCustomerDocumentButton
 			// 
@@ -2155,7 +2155,7 @@ namespace KYC.Administration
 			this.deleteCustomerDocumentButton.TabIndex = 3;
 			this.deleteCustomerDocumentButton.Text = Utilities.DecodeBase64Unicode("JgBEAGUAbABlAHQAZQA=");
 			this.deleteCustomerDocumentButton.UseVisualStyleBackColor = true;
-			this.deleteCustomerDocumentButton.Click += new System.EventHandler(this.DeleteArchivedClick);
+			this.deleteCustomerDocumentButton.Click += new System.EventHandler(this.DeleteCustomerDocumentsClick);
 			// 
 			// showCustomerDocumentButton
 			// 
@@ -2199,7 +2199,7 @@ namespace KYC.Administration
 			// 
 			// generalStructureTab
 			// 
-			this.generalStructureTab.Controls.Add(this.structureGrid);
+			this.generalStructureTab.Controls.Add(this.deletedStructureGrid);
 			this.generalStructureTab.Controls.Add(this.generalStructurePanel);
 			this.generalStructureTab.Location = new System.Drawing.Point(4, 22);
 			this.generalStructureTab.Name = "";
@@ -2209,27 +2209,27 @@ namespace KYC.Administration
 			this.generalStructureTab.Text = Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAAgAFMAdAByAHUAYwB0AHUAcgBlAA==");
 			this.generalStructureTab.UseVisualStyleBackColor = true;
 			// 
-			// structureGrid
+			// deletedStructureGrid
 			// 
-			this.structureGrid.AllowUserToAddRows = false;
-			this.structureGrid.AllowUserToDeleteRows = false;
-			this.structureGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-			this.structureGrid.BackgroundColor = System.Drawing.SystemColors.ActiveBorder;
-			this.structureGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-			this.structureGrid.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.structureGrid.Location = new System.Drawing.Point(3, 74);
-			this.structureGrid.MultiSelect = false;
-			this.structureGrid.Name = Utilities.DecodeBase64Unicode("ZwByAGQARwBlAG4AZQByAGEAbABTAHQAcgB1AGMAdAB1AHIAZQA=");
-			this.structureGrid.ReadOnly = true;
-			this.structureGrid.RowHeadersVisible = false;
-			this.structureGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-			this.structureGrid.Size = new System.Drawing.Size(926, 251);
-			this.structureGrid.TabIndex = 5;
+			this.deletedStructureGrid.AllowUserToAddRows = false;
+			this.deletedStructureGrid.AllowUserToDeleteRows = false;
+			this.deletedStructureGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+			this.deletedStructureGrid.BackgroundColor = System.Drawing.SystemColors.ActiveBorder;
+			this.deletedStructureGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+			this.deletedStructureGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.deletedStructureGrid.Location = new System.Drawing.Point(3, 74);
+			this.deletedStructureGrid.MultiSelect = false;
+			this.deletedStructureGrid.Name = Utilities.DecodeBase64Unicode("ZwByAGQARwBlAG4AZQByAGEAbABTAHQAcgB1AGMAdAB1AHIAZQA=");
+			this.deletedStructureGrid.ReadOnly = true;
+			this.deletedStructureGrid.RowHeadersVisible = false;
+			this.deletedStructureGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+			this.deletedStructureGrid.Size = new System.Drawing.Size(926, 251);
+			this.deletedStructureGrid.TabIndex = 5;
 			// 
 			// generalStructurePanel
 			// 
-			this.generalStructurePanel.Controls.Add(this.toDatePicker);
-			this.generalStructurePanel.Controls.Add(this.filterStatusComboBox);
+			this.generalStructurePanel.Controls.Add(this.deletedStructureDatePicker);
+			this.generalStructurePanel.Controls.Add(this.deletedStructureDateCombo);
 			this.generalStructurePanel.Controls.Add(this.generalStructureDeletedLabel);
 			this.generalStructurePanel.Controls.Add(this.showGeneralStructureButton);
 			this.generalStructurePanel.Controls.Add(this.restoreGeneralStructureButton);
@@ -2240,28 +2240,28 @@ namespace KYC.Administration
 			this.generalStructurePanel.Size = new System.Drawing.Size(926, 71);
 			this.generalStructurePanel.TabIndex = 3;
 			// 
-			// toDatePicker
+			// deletedStructureDatePicker
 			// 
-			this.toDatePicker.CustomFormat = Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=");
-			this.toDatePicker.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-			this.toDatePicker.Location = new System.Drawing.Point(130, 14);
-			this.toDatePicker.Name = Utilities.DecodeBase64Unicode("ZAB0AHAARwBlAG4AUwB0AHIAdQBjAHQAdQByAGUA");
-			this.toDatePicker.Size = new System.Drawing.Size(87, 20);
-			this.toDatePicker.TabIndex = 58;
+			this.deletedStructureDatePicker.CustomFormat = Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=");
+			this.deletedStructureDatePicker.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+			this.deletedStructureDatePicker.Location = new System.Drawing.Point(130, 14);
+			this.deletedStructureDatePicker.Name = Utilities.DecodeBase64Unicode("ZAB0AHAARwBlAG4AUwB0AHIAdQBjAHQAdQByAGUA");
+			this.deletedStructureDatePicker.Size = new System.Drawing.Size(87, 20);
+			this.deletedStructureDatePicker.TabIndex = 58;
 			// 
-			// filterStatusComboBox
+			// deletedStructureDateCombo
 			// 
-			this.filterStatusComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.filterStatusComboBox.FormattingEnabled = true;
-			this.filterStatusComboBox.Items.AddRange(new object[] {
+			this.deletedStructureDateCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.deletedStructureDateCombo.FormattingEnabled = true;
+			this.deletedStructureDateCombo.Items.AddRange(new object[] {
             Utilities.DecodeBase64Unicode("QQBuAHkA"),
             Utilities.DecodeBase64Unicode("TwBuAA=="),
             Utilities.DecodeBase64Unicode("QgBlAGYAbwByAGUA"),
             Utilities.DecodeBase64Unicode("QQBmAHQAZQByAA==")});
-			this.filterStatusComboBox.Location = new System.Drawing.Point(60, 14);
-			this.filterStatusComboBox.Name = "cmbFilterDate";
-			this.filterStatusComboBox.Size = new System.Drawing.Size(66, 21);
-			this.filterStatusComboBox.TabIndex = 57;
+			this.deletedStructureDateCombo.Location = new System.Drawing.Point(60, 14);
+			this.deletedStructureDateCombo.Name = "cmbFilterDate";
+			this.deletedStructureDateCombo.Size = new System.Drawing.Size(66, 21);
+			this.deletedStructureDateCombo.TabIndex = 57;
 			// 
 			// generalStructureDeletedLabel
 			// 
@@ -2280,7 +2280,7 @@ namespace KYC.Administration
 			this.showGeneralStructureButton.TabIndex = 55;
 			this.showGeneralStructureButton.Text = "";
 			this.showGeneralStructureButton.UseVisualStyleBackColor = true;
-			this.showGeneralStructureButton.Click += new System.EventHandler(this.LoadStructureGrid);
+			this.showGeneralStructureButton.Click += new System.EventHandler(this.LoadDeletedStructures);
 			// 
 			// restoreGeneralStructureButton
 			// 
@@ -2304,7 +2304,7 @@ namespace KYC.Administration
 			// 
 			// generalDocumentTab
 			// 
-			this.generalDocumentTab.Controls.Add(this.DocumentGrid2);
+			this.generalDocumentTab.Controls.Add(this.deletedGeneralDocumentGrid);
 			this.generalDocumentTab.Controls.Add(this.generalDocumentPanel);
 			this.generalDocumentTab.Location = new System.Drawing.Point(4, 22);
 			this.generalDocumentTab.Name = "";
@@ -2314,27 +2314,27 @@ namespace KYC.Administration
 			this.generalDocumentTab.Text = Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAAgAEQAbwBjAHUAbQBlAG4AdAA=");
 			this.generalDocumentTab.UseVisualStyleBackColor = true;
 			// 
-			// DocumentGrid2
+			// deletedGeneralDocumentGrid
 			// 
-			this.DocumentGrid2.AllowUserToAddRows = false;
-			this.DocumentGrid2.AllowUserToDeleteRows = false;
-			this.DocumentGrid2.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-			this.DocumentGrid2.BackgroundColor = System.Drawing.SystemColors.ActiveBorder;
-			this.DocumentGrid2.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-			this.DocumentGrid2.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.DocumentGrid2.Location = new System.Drawing.Point(3, 67);
-			this.DocumentGrid2.Name = Utilities.DecodeBase64Unicode("ZwByAGQARwBlAG4AZQByAGEAbABEAG8AYwA=");
-			this.DocumentGrid2.ReadOnly = true;
-			this.DocumentGrid2.RowHeadersVisible = false;
-			this.DocumentGrid2.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-			this.DocumentGrid2.Size = new System.Drawing.Size(926, 258);
-			this.DocumentGrid2.TabIndex = 5;
-			this.DocumentGrid2.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.SentGridCellClick);
+			this.deletedGeneralDocumentGrid.AllowUserToAddRows = false;
+			this.deletedGeneralDocumentGrid.AllowUserToDeleteRows = false;
+			this.deletedGeneralDocumentGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+			this.deletedGeneralDocumentGrid.BackgroundColor = System.Drawing.SystemColors.ActiveBorder;
+			this.deletedGeneralDocumentGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+			this.deletedGeneralDocumentGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.deletedGeneralDocumentGrid.Location = new System.Drawing.Point(3, 67);
+			this.deletedGeneralDocumentGrid.Name = Utilities.DecodeBase64Unicode("ZwByAGQARwBlAG4AZQByAGEAbABEAG8AYwA=");
+			this.deletedGeneralDocumentGrid.ReadOnly = true;
+			this.deletedGeneralDocumentGrid.RowHeadersVisible = false;
+			this.deletedGeneralDocumentGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+			this.deletedGeneralDocumentGrid.Size = new System.Drawing.Size(926, 258);
+			this.deletedGeneralDocumentGrid.TabIndex = 5;
+			this.deletedGeneralDocumentGrid.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DeletedGeneralDocumentDoubleClick);
 			// 
 			// generalDocumentPanel
 			// 
-			this.generalDocumentPanel.Controls.Add(this.fromDatePicker);
-			this.generalDocumentPanel.Controls.Add(this.filterRoleComboBox);
+			this.generalDocumentPanel.Controls.Add(this.deletedGeneralDocumentDatePicker);
+			this.generalDocumentPanel.Controls.Add(this.deletedGeneralDocumentDateCombo);
 			this.generalDocumentPanel.Controls.Add(this.generalDocumentDeletedLabel);
 			this.generalDocumentPanel.Controls.Add(this.showGeneralDocumentButton);
 			this.generalDocumentPanel.Controls.Add(this.generalDocumentNoteIcon);
@@ -2347,28 +2347,28 @@ namespace KYC.Administration
 			this.generalDocumentPanel.Size = new System.Drawing.Size(926, 64);
 			this.generalDocumentPanel.TabIndex = 4;
 			// 
-			// fromDatePicker
+			// deletedGeneralDocumentDatePicker
 			// 
-			this.fromDatePicker.CustomFormat = Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=");
-			this.fromDatePicker.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-			this.fromDatePicker.Location = new System.Drawing.Point(122, 8);
-			this.fromDatePicker.Name = Utilities.DecodeBase64Unicode("ZAB0AHAARwBlAG4AZQByAGEAbABEAG8AYwA=");
-			this.fromDatePicker.Size = new System.Drawing.Size(87, 20);
-			this.fromDatePicker.TabIndex = 58;
+			this.deletedGeneralDocumentDatePicker.CustomFormat = Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=");
+			this.deletedGeneralDocumentDatePicker.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+			this.deletedGeneralDocumentDatePicker.Location = new System.Drawing.Point(122, 8);
+			this.deletedGeneralDocumentDatePicker.Name = Utilities.DecodeBase64Unicode("ZAB0AHAARwBlAG4AZQByAGEAbABEAG8AYwA=");
+			this.deletedGeneralDocumentDatePicker.Size = new System.Drawing.Size(87, 20);
+			this.deletedGeneralDocumentDatePicker.TabIndex = 58;
 			// 
-			// filterRoleComboBox
+			// deletedGeneralDocumentDateCombo
 			// 
-			this.filterRoleComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.filterRoleComboBox.FormattingEnabled = true;
-			this.filterRoleComboBox.Items.AddRange(new object[] {
+			this.deletedGeneralDocumentDateCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.deletedGeneralDocumentDateCombo.FormattingEnabled = true;
+			this.deletedGeneralDocumentDateCombo.Items.AddRange(new object[] {
             Utilities.DecodeBase64Unicode("QQBuAHkA"),
             Utilities.DecodeBase64Unicode("TwBuAA=="),
             Utilities.DecodeBase64Unicode("QgBlAGYAbwByAGUA"),
             Utilities.DecodeBase64Unicode("QQBmAHQAZQByAA==")});
-			this.filterRoleComboBox.Location = new System.Drawing.Point(52, 8);
-			this.filterRoleComboBox.Name = "cmbGenDocDateFilter";
-			this.filterRoleComboBox.Size = new System.Drawing.Size(66, 21);
-			this.filterRoleComboBox.TabIndex = 57;
+			this.deletedGeneralDocumentDateCombo.Location = new System.Drawing.Point(52, 8);
+			this.deletedGeneralDocumentDateCombo.Name = "cmbGenDocDateFilter";
+			this.deletedGeneralDocumentDateCombo.Size = new System.Drawing.Size(66, 21);
+			this.deletedGeneralDocumentDateCombo.TabIndex = 57;
 			// 
 			// generalDocumentDeletedLabel
 			// 
@@ -2387,7 +2387,7 @@ namespace KYC.Administration
 			this.showGeneralDocumentButton.TabIndex = 55;
 			this.showGeneralDocumentButton.Text = "";
 			this.showGeneralDocumentButton.UseVisualStyleBackColor = true;
-			this.showGeneralDocumentButton.Click += new System.EventHandler(this.LoadDateFilteredGrid);
+			this.showGeneralDocumentButton.Click += new System.EventHandler(this.LoadDeletedGeneralDocuments);
 			// 
 			// generalDocumentNoteIcon
 			// 
@@ -2418,7 +2418,7 @@ namespace KYC.Administration
 			this.restoreGeneralDocumentButton.TabIndex = 4;
 			this.restoreGeneralDocumentButton.Text = Utilities.DecodeBase64Unicode("JgBSAGUAcwB0AG8AcgBlAA==");
 			this.restoreGeneralDocumentButton.UseVisualStyleBackColor = true;
-			this.restoreGeneralDocumentButton.Click += new System.EventHandler(this.RestoreDocumentsClick);
+			this.restoreGeneralDocumentButton.Click += new System.EventHandler(this.RestoreGeneralDocumentsClick);
 			// 
 			// deleteGeneralDocumentButton
 			// 
@@ -2428,7 +2428,7 @@ namespace KYC.Administration
 			this.deleteGeneralDocumentButton.TabIndex = 3;
 			this.deleteGeneralDocumentButton.Text = Utilities.DecodeBase64Unicode("JgBEAGUAbABlAHQAZQA=");
 			this.deleteGeneralDocumentButton.UseVisualStyleBackColor = true;
-			this.deleteGeneralDocumentButton.Click += new System.EventHandler(this.DeleteDocumentsClick);
+			this.deleteGeneralDocumentButton.Click += new System.EventHandler(this.DeleteGeneralDocumentsClick);
 			// 
 			// rejectedTab
 			// 
@@ -2461,7 +2461,7 @@ namespace KYC.Administration
 			// 
 			// rejectedCustomerGroupBox
 			// 
-			this.rejectedCustomerGroupBox.Controls.Add(this.DocumentGrid);
+			this.rejectedCustomerGroupBox.Controls.Add(this.rejectedCustomerDocumentGrid);
 			this.rejectedCustomerGroupBox.Controls.Add(this.rejectedCustomerPanel);
 			this.rejectedCustomerGroupBox.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.rejectedCustomerGroupBox.Location = new System.Drawing.Point(0, 0);
@@ -2471,65 +2471,65 @@ namespace KYC.Administration
 			this.rejectedCustomerGroupBox.TabStop = false;
 			this.rejectedCustomerGroupBox.Text = Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByACAARABvAGMAdQBtAGUAbgB0AHMA");
 			// 
-			// DocumentGrid
+			// rejectedCustomerDocumentGrid
 			// 
-			this.DocumentGrid.AllowUserToAddRows = false;
-			this.DocumentGrid.AllowUserToDeleteRows = false;
-			this.DocumentGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-			this.DocumentGrid.BackgroundColor = System.Drawing.SystemColors.ActiveBorder;
-			this.DocumentGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-			this.DocumentGrid.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.DocumentGrid.Location = new System.Drawing.Point(3, 92);
-			this.DocumentGrid.Name = Utilities.DecodeBase64Unicode("ZwByAGQAUgBlAGoAZQBjAHQAQwB1AHMAdABEAG8AYwA=");
-			this.DocumentGrid.ReadOnly = true;
-			this.DocumentGrid.RowHeadersVisible = false;
-			this.DocumentGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-			this.DocumentGrid.Size = new System.Drawing.Size(940, 265);
-			this.DocumentGrid.TabIndex = 5;
-			this.DocumentGrid.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.MainGridCellClick);
-			this.DocumentGrid.MouseUp += new System.Windows.Forms.MouseEventHandler(this.MainGridMouseDown);
-			this.DocumentGrid.Click += new System.EventHandler(this.ActivateMainGrid);
+			this.rejectedCustomerDocumentGrid.AllowUserToAddRows = false;
+			this.rejectedCustomerDocumentGrid.AllowUserToDeleteRows = false;
+			this.rejectedCustomerDocumentGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+			this.rejectedCustomerDocumentGrid.BackgroundColor = System.Drawing.SystemColors.ActiveBorder;
+			this.rejectedCustomerDocumentGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+			this.rejectedCustomerDocumentGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.rejectedCustomerDocumentGrid.Location = new System.Drawing.Point(3, 92);
+			this.rejectedCustomerDocumentGrid.Name = Utilities.DecodeBase64Unicode("ZwByAGQAUgBlAGoAZQBjAHQAQwB1AHMAdABEAG8AYwA=");
+			this.rejectedCustomerDocumentGrid.ReadOnly = true;
+			this.rejectedCustomerDocumentGrid.RowHeadersVisible = false;
+			this.rejectedCustomerDocumentGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+			this.rejectedCustomerDocumentGrid.Size = new System.Drawing.Size(940, 265);
+			this.rejectedCustomerDocumentGrid.TabIndex = 5;
+			this.rejectedCustomerDocumentGrid.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.RejectedCustomerGridDoubleClick);
+			this.rejectedCustomerDocumentGrid.MouseUp += new System.Windows.Forms.MouseEventHandler(this.RejectedCustomerGridMouseUp);
+			this.rejectedCustomerDocumentGrid.Click += new System.EventHandler(this.RejectedCustomerGridClick);
 			// 
 			// rejectedCustomerPanel
 			// 
-			this.rejectedCustomerPanel.Controls.Add(this.CutoffDatePicker);
-			this.rejectedCustomerPanel.Controls.Add(this.DateOperatorCombo);
+			this.rejectedCustomerPanel.Controls.Add(this.rejectedCustomerDatePicker);
+			this.rejectedCustomerPanel.Controls.Add(this.rejectedCustomerDateCombo);
 			this.rejectedCustomerPanel.Controls.Add(this.rejectedDateLabel);
 			this.rejectedCustomerPanel.Controls.Add(this.rejectedNoteLabel);
-			this.rejectedCustomerPanel.Controls.Add(this.NoteBox);
+			this.rejectedCustomerPanel.Controls.Add(this.rejectedCustomerRemarksTextBox);
 			this.rejectedCustomerPanel.Controls.Add(this.approveCustomerDocumentButton);
 			this.rejectedCustomerPanel.Controls.Add(this.deleteRejectedCustomerButton);
 			this.rejectedCustomerPanel.Controls.Add(this.showRejectedCustomerButton);
 			this.rejectedCustomerPanel.Controls.Add(this.rejectedCustomerLabel);
-			this.rejectedCustomerPanel.Controls.Add(this.SectionCombo);
+			this.rejectedCustomerPanel.Controls.Add(this.rejectedCustomerComboBox);
 			this.rejectedCustomerPanel.Dock = System.Windows.Forms.DockStyle.Top;
 			this.rejectedCustomerPanel.Location = new System.Drawing.Point(3, 16);
 			this.rejectedCustomerPanel.Name = "";
 			this.rejectedCustomerPanel.Size = new System.Drawing.Size(940, 76);
 			this.rejectedCustomerPanel.TabIndex = 1;
 			// 
-			// CutoffDatePicker
+			// rejectedCustomerDatePicker
 			// 
-			this.CutoffDatePicker.CustomFormat = Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=");
-			this.CutoffDatePicker.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-			this.CutoffDatePicker.Location = new System.Drawing.Point(389, 13);
-			this.CutoffDatePicker.Name = Utilities.DecodeBase64Unicode("ZAB0AHAAQwB1AHMAdABvAG0AZQByAEQAbwBjAFIAZQBqAA==");
-			this.CutoffDatePicker.Size = new System.Drawing.Size(87, 20);
-			this.CutoffDatePicker.TabIndex = 58;
+			this.rejectedCustomerDatePicker.CustomFormat = Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=");
+			this.rejectedCustomerDatePicker.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+			this.rejectedCustomerDatePicker.Location = new System.Drawing.Point(389, 13);
+			this.rejectedCustomerDatePicker.Name = Utilities.DecodeBase64Unicode("ZAB0AHAAQwB1AHMAdABvAG0AZQByAEQAbwBjAFIAZQBqAA==");
+			this.rejectedCustomerDatePicker.Size = new System.Drawing.Size(87, 20);
+			this.rejectedCustomerDatePicker.TabIndex = 58;
 			// 
-			// DateOperatorCombo
+			// rejectedCustomerDateCombo
 			// 
-			this.DateOperatorCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.DateOperatorCombo.FormattingEnabled = true;
-			this.DateOperatorCombo.Items.AddRange(new object[] {
+			this.rejectedCustomerDateCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.rejectedCustomerDateCombo.FormattingEnabled = true;
+			this.rejectedCustomerDateCombo.Items.AddRange(new object[] {
             Utilities.DecodeBase64Unicode("QQBuAHkA"),
             Utilities.DecodeBase64Unicode("TwBuAA=="),
             Utilities.DecodeBase64Unicode("QgBlAGYAbwByAGUA"),
             Utilities.DecodeBase64Unicode("QQBmAHQAZQByAA==")});
-			this.DateOperatorCombo.Location = new System.Drawing.Point(319, 13);
-			this.DateOperatorCombo.Name = "cmbCustomerDocRejeDocFilter";
-			this.DateOperatorCombo.Size = new System.Drawing.Size(66, 21);
-			this.DateOperatorCombo.TabIndex = 57;
+			this.rejectedCustomerDateCombo.Location = new System.Drawing.Point(319, 13);
+			this.rejectedCustomerDateCombo.Name = "cmbCustomerDocRejeDocFilter";
+			this.rejectedCustomerDateCombo.Size = new System.Drawing.Size(66, 21);
+			this.rejectedCustomerDateCombo.TabIndex = 57;
 			// 
 			// rejectedDateLabel
 			// 
@@ -2549,12 +2549,12 @@ namespace KYC.Administration
 			this.rejectedNoteLabel.TabIndex = 6;
 			this.rejectedNoteLabel.Text = Utilities.DecodeBase64Unicode("TgBvAHQAZQA=");
 			// 
-			// NoteBox
+			// rejectedCustomerRemarksTextBox
 			// 
-			this.NoteBox.Location = new System.Drawing.Point(258, 46);
-			this.NoteBox.Name = Utilities.DecodeBase64Unicode("dAB4AHQAUgBlAGoAQwB1AHMAdABEAG8AYwBOAG8AdABlAA==");
-			this.NoteBox.Size = new System.Drawing.Size(514, 20);
-			this.NoteBox.TabIndex = 5;
+			this.rejectedCustomerRemarksTextBox.Location = new System.Drawing.Point(258, 46);
+			this.rejectedCustomerRemarksTextBox.Name = Utilities.DecodeBase64Unicode("dAB4AHQAUgBlAGoAQwB1AHMAdABEAG8AYwBOAG8AdABlAA==");
+			this.rejectedCustomerRemarksTextBox.Size = new System.Drawing.Size(514, 20);
+			this.rejectedCustomerRemarksTextBox.TabIndex = 5;
 			// 
 			// approveCustomerDocumentButton
 			// 
@@ -2564,7 +2564,7 @@ namespace KYC.Administration
 			this.approveCustomerDocumentButton.TabIndex = 4;
 			this.approveCustomerDocumentButton.Text = Utilities.DecodeBase64Unicode("JgBBAHAAcAByAG8AdgBlAA==");
 			this.approveCustomerDocumentButton.UseVisualStyleBackColor = true;
-			this.approveCustomerDocumentButton.Click += new System.EventHandler(this.ApproveSelectedDocument);
+			this.approveCustomerDocumentButton.Click += new System.EventHandler(this.ApproveCustomerDocumentClick);
 			// 
 			// deleteRejectedCustomerButton
 			// 
@@ -2574,7 +2574,7 @@ namespace KYC.Administration
 			this.deleteRejectedCustomerButton.TabIndex = 3;
 			this.deleteRejectedCustomerButton.Text = Utilities.DecodeBase64Unicode("JgBEAGUAbABlAHQAZQA=");
 			this.deleteRejectedCustomerButton.UseVisualStyleBackColor = true;
-			this.deleteRejectedCustomerButton.Click += new System.EventHandler(this.DeleteCustomerDocumentClick);
+			this.deleteRejectedCustomerButton.Click += new System.EventHandler(this.DeleteRejectedCustomerClick);
 			// 
 			// showRejectedCustomerButton
 			// 
@@ -2584,7 +2584,7 @@ namespace KYC.Administration
 			this.showRejectedCustomerButton.TabIndex = 2;
 			this.showRejectedCustomerButton.Text = "";
 			this.showRejectedCustomerButton.UseVisualStyleBackColor = true;
-			this.showRejectedCustomerButton.Click += new System.EventHandler(this.RefreshDocumentGrid);
+			this.showRejectedCustomerButton.Click += new System.EventHandler(this.LoadRejectedCustomerDocuments);
 			// 
 			// rejectedCustomerLabel
 			// 
@@ -2595,19 +2595,19 @@ namespace KYC.Administration
 			this.rejectedCustomerLabel.TabIndex = 1;
 			this.rejectedCustomerLabel.Text = Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAA==");
 			// 
-			// SectionCombo
+			// rejectedCustomerComboBox
 			// 
-			this.SectionCombo.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
-			this.SectionCombo.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-			this.SectionCombo.FormattingEnabled = true;
-			this.SectionCombo.Location = new System.Drawing.Point(60, 13);
-			this.SectionCombo.Name = Utilities.DecodeBase64Unicode("YwBtAGIAUgBlAGoAZQBjAHQAQwB1AHMAdABvAG0AZQByAA==");
-			this.SectionCombo.Size = new System.Drawing.Size(199, 21);
-			this.SectionCombo.TabIndex = 0;
+			this.rejectedCustomerComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+			this.rejectedCustomerComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+			this.rejectedCustomerComboBox.FormattingEnabled = true;
+			this.rejectedCustomerComboBox.Location = new System.Drawing.Point(60, 13);
+			this.rejectedCustomerComboBox.Name = Utilities.DecodeBase64Unicode("YwBtAGIAUgBlAGoAZQBjAHQAQwB1AHMAdABvAG0AZQByAA==");
+			this.rejectedCustomerComboBox.Size = new System.Drawing.Size(199, 21);
+			this.rejectedCustomerComboBox.TabIndex = 0;
 			// 
 			// rejectedGeneralGroupBox
 			// 
-			this.rejectedGeneralGroupBox.Controls.Add(this.SecondaryGrid);
+			this.rejectedGeneralGroupBox.Controls.Add(this.rejectedGeneralDocumentGrid);
 			this.rejectedGeneralGroupBox.Controls.Add(this.rejectedGeneralPanel);
 			this.rejectedGeneralGroupBox.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.rejectedGeneralGroupBox.Location = new System.Drawing.Point(0, 0);
@@ -2617,24 +2617,24 @@ namespace KYC.Administration
 			this.rejectedGeneralGroupBox.TabStop = false;
 			this.rejectedGeneralGroupBox.Text = Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAAgAEQAbwBjAHUAbQBlAG4AdABzAA==");
 			// 
-			// SecondaryGrid
+			// rejectedGeneralDocumentGrid
 			// 
-			this.SecondaryGrid.AllowUserToAddRows = false;
-			this.SecondaryGrid.AllowUserToDeleteRows = false;
-			this.SecondaryGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-			this.SecondaryGrid.BackgroundColor = System.Drawing.SystemColors.ActiveBorder;
-			this.SecondaryGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-			this.SecondaryGrid.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.SecondaryGrid.Location = new System.Drawing.Point(3, 57);
-			this.SecondaryGrid.Name = "";
-			this.SecondaryGrid.ReadOnly = true;
-			this.SecondaryGrid.RowHeadersVisible = false;
-			this.SecondaryGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-			this.SecondaryGrid.Size = new System.Drawing.Size(940, 296);
-			this.SecondaryGrid.TabIndex = 6;
-			this.SecondaryGrid.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.SecondaryGridCellDoubleClick);
-			this.SecondaryGrid.MouseUp += new System.Windows.Forms.MouseEventHandler(this.SecondaryGridMouseDown);
-			this.SecondaryGrid.Click += new System.EventHandler(this.ActivateSecondaryGrid);
+			this.rejectedGeneralDocumentGrid.AllowUserToAddRows = false;
+			this.rejectedGeneralDocumentGrid.AllowUserToDeleteRows = false;
+			this.rejectedGeneralDocumentGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+			this.rejectedGeneralDocumentGrid.BackgroundColor = System.Drawing.SystemColors.ActiveBorder;
+			this.rejectedGeneralDocumentGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+			this.rejectedGeneralDocumentGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.rejectedGeneralDocumentGrid.Location = new System.Drawing.Point(3, 57);
+			this.rejectedGeneralDocumentGrid.Name = "";
+			this.rejectedGeneralDocumentGrid.ReadOnly = true;
+			this.rejectedGeneralDocumentGrid.RowHeadersVisible = false;
+			this.rejectedGeneralDocumentGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+			this.rejectedGeneralDocumentGrid.Size = new System.Drawing.Size(940, 296);
+			this.rejectedGeneralDocumentGrid.TabIndex = 6;
+			this.rejectedGeneralDocumentGrid.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.RejectedGeneralGridDoubleClick);
+			this.rejectedGeneralDocumentGrid.MouseUp += new System.Windows.Forms.MouseEventHandler(this.RejectedGeneralGridMouseUp);
+			this.rejectedGeneralDocumentGrid.Click += new System.EventHandler(this.RejectedGeneralGridClick);
 			// 
 			// rejectedGeneralPanel
 			// 
@@ -2672,7 +2672,7 @@ namespace KYC.Administration
 			this.approveGeneralDocumentButton.TabIndex = 4;
 			this.approveGeneralDocumentButton.Text = Utilities.DecodeBase64Unicode("JgBBAHAAcAByAG8AdgBlAA==");
 			this.approveGeneralDocumentButton.UseVisualStyleBackColor = true;
-			this.approveGeneralDocumentButton.Click += new System.EventHandler(this.OnApproveDocumentClick);
+			this.approveGeneralDocumentButton.Click += new System.EventHandler(this.ApproveGeneralDocumentClick);
 			// 
 			// deleteRejectedGeneralButton
 			// 
@@ -2682,7 +2682,7 @@ namespace KYC.Administration
 			this.deleteRejectedGeneralButton.TabIndex = 3;
 			this.deleteRejectedGeneralButton.Text = Utilities.DecodeBase64Unicode("JgBEAGUAbABlAHQAZQA=");
 			this.deleteRejectedGeneralButton.UseVisualStyleBackColor = true;
-			this.deleteRejectedGeneralButton.Click += new System.EventHandler(this.DeleteRecordsClick);
+			this.deleteRejectedGeneralButton.Click += new System.EventHandler(this.DeleteRejectedGeneralClick);
 			// 
 			// actionLogTab
 			// 
@@ -2718,15 +2718,15 @@ namespace KYC.Administration
 			// 
 			this.actionLogPanel.Controls.Add(this.actionDateLabel);
 			this.actionLogPanel.Controls.Add(this.actionDatePicker);
-			this.actionLogPanel.Controls.Add(this.ComparisonCombo);
+			this.actionLogPanel.Controls.Add(this.actionDateCombo);
 			this.actionLogPanel.Controls.Add(this.actionLabel);
 			this.actionLogPanel.Controls.Add(this.ActionCombo);
-			this.actionLogPanel.Controls.Add(this.RowCountLabel);
+			this.actionLogPanel.Controls.Add(this.actionLogCountLabel);
 			this.actionLogPanel.Controls.Add(this.rowCountCaptionLabel);
 			this.actionLogPanel.Controls.Add(this.deleteActionLogButton);
 			this.actionLogPanel.Controls.Add(this.showActionLogButton);
 			this.actionLogPanel.Controls.Add(this.actionUserLabel);
-			this.actionLogPanel.Controls.Add(this.UserCombo);
+			this.actionLogPanel.Controls.Add(this.actionUserCombo);
 			this.actionLogPanel.Dock = System.Windows.Forms.DockStyle.Top;
 			this.actionLogPanel.Location = new System.Drawing.Point(3, 3);
 			this.actionLogPanel.Name = "";
@@ -2751,20 +2751,20 @@ namespace KYC.Administration
 			this.actionDatePicker.Size = new System.Drawing.Size(87, 20);
 			this.actionDatePicker.TabIndex = 56;
 			// 
-			// ComparisonCombo
+			// actionDateCombo
 			// 
-			this.ComparisonCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.ComparisonCombo.FormattingEnabled = true;
-			this.ComparisonCombo.Items.AddRange(new object[] {
+			this.actionDateCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.actionDateCombo.FormattingEnabled = true;
+			this.actionDateCombo.Items.AddRange(new object[] {
             Utilities.DecodeBase64Unicode("QQBuAHkA"),
             Utilities.DecodeBase64Unicode("TwBuAA=="),
             Utilities.DecodeBase64Unicode("QgBlAGYAbwByAGUA"),
             Utilities.DecodeBase64Unicode("QQBmAHQAZQByAA==")});
-			this.ComparisonCombo.Location = new System.Drawing.Point(532, 13);
-			this.ComparisonCombo.Name = "";
-			this.ComparisonCombo.Size = new System.Drawing.Size(66, 21);
-			this.ComparisonCombo.TabIndex = 55;
-			this.ComparisonCombo.SelectedIndexChanged += new System.EventHandler(this.TypeFilterChanged);
+			this.actionDateCombo.Location = new System.Drawing.Point(532, 13);
+			this.actionDateCombo.Name = "";
+			this.actionDateCombo.Size = new System.Drawing.Size(66, 21);
+			this.actionDateCombo.TabIndex = 55;
+			this.actionDateCombo.SelectedIndexChanged += new System.EventHandler(this.ActionDateComboChanged);
 			// 
 			// actionLabel
 			// 
@@ -2878,17 +2878,17 @@ namespace KYC.Administration
 			this.ActionCombo.Name = "";
 			this.ActionCombo.Size = new System.Drawing.Size(200, 21);
 			this.ActionCombo.TabIndex = 7;
-			this.ActionCombo.SelectedIndexChanged += new System.EventHandler(this.NameFilterChanged);
+			this.ActionCombo.SelectedIndexChanged += new System.EventHandler(this.ActionComboChanged);
 			// 
-			// RowCountLabel
+			// actionLogCountLabel
 			// 
-			this.RowCountLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.RowCountLabel.AutoSize = true;
-			this.RowCountLabel.ForeColor = System.Drawing.Color.Blue;
-			this.RowCountLabel.Location = new System.Drawing.Point(910, 18);
-			this.RowCountLabel.Name = "";
-			this.RowCountLabel.Size = new System.Drawing.Size(0, 13);
-			this.RowCountLabel.TabIndex = 6;
+			this.actionLogCountLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.actionLogCountLabel.AutoSize = true;
+			this.actionLogCountLabel.ForeColor = System.Drawing.Color.Blue;
+			this.actionLogCountLabel.Location = new System.Drawing.Point(910, 18);
+			this.actionLogCountLabel.Name = "";
+			this.actionLogCountLabel.Size = new System.Drawing.Size(0, 13);
+			this.actionLogCountLabel.TabIndex = 6;
 			// 
 			// rowCountCaptionLabel
 			// 
@@ -2930,23 +2930,23 @@ namespace KYC.Administration
 			this.actionUserLabel.TabIndex = 1;
 			this.actionUserLabel.Text = Utilities.DecodeBase64Unicode("VQBzAGUAcgBzAA==");
 			// 
-			// UserCombo
+			// actionUserCombo
 			// 
-			this.UserCombo.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
-			this.UserCombo.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-			this.UserCombo.FormattingEnabled = true;
-			this.UserCombo.Location = new System.Drawing.Point(41, 13);
-			this.UserCombo.Name = "";
-			this.UserCombo.Size = new System.Drawing.Size(200, 21);
-			this.UserCombo.TabIndex = 0;
-			this.UserCombo.SelectedIndexChanged += new System.EventHandler(this.UserComboChanged);
+			this.actionUserCombo.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+			this.actionUserCombo.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+			this.actionUserCombo.FormattingEnabled = true;
+			this.actionUserCombo.Location = new System.Drawing.Point(41, 13);
+			this.actionUserCombo.Name = "";
+			this.actionUserCombo.Size = new System.Drawing.Size(200, 21);
+			this.actionUserCombo.TabIndex = 0;
+			this.actionUserCombo.SelectedIndexChanged += new System.EventHandler(this.ActionUserComboChanged);
 			// 
-			// MainContextMenu
+			// rejectedContextMenu
 			// 
-			this.MainContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.rejectedContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.viewNotesMenuItem});
-			this.MainContextMenu.Name = Utilities.DecodeBase64Unicode("YwBtAHMAXwBWAGkAZQB3AE4AbwB0AGUAcwA=");
-			this.MainContextMenu.Size = new System.Drawing.Size(139, 26);
+			this.rejectedContextMenu.Name = Utilities.DecodeBase64Unicode("YwBtAHMAXwBWAGkAZQB3AE4AbwB0AGUAcwA=");
+			this.rejectedContextMenu.Size = new System.Drawing.Size(139, 26);
 			// 
 			// viewNotesMenuItem
 			// 
@@ -2966,7 +2966,7 @@ namespace KYC.Administration
 			this.ShowInTaskbar = false;
 			this.Text = Utilities.DecodeBase64Unicode("QQBkAG0AaQBuAGkAcwB0AHIAYQB0AGkAbwBuAA==");
 			this.Load += new System.EventHandler(this.OnFormLoad);
-			this.Activated += new System.EventHandler(this.MaximizeOnLoad);
+			this.Activated += new System.EventHandler(this.MaximizeOnActivate);
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosing);
 			this.inspectionTab.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.inspectionGrid)).EndInit();
@@ -2977,14 +2977,14 @@ namespace KYC.Administration
 			this.structureTab.ResumeLayout(false);
 			this.structurePanel.ResumeLayout(false);
 			this.structurePanel.PerformLayout();
-			((System.ComponentModel.ISupportInitialize)(this.ListGrid)).EndInit();
-			this.ListContextMenu.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(this.structureListGrid)).EndInit();
+			this.structureListContextMenu.ResumeLayout(false);
 			this.usersTab.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.UserGrid)).EndInit();
 			this.formPanel.ResumeLayout(false);
 			this.formPanel.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.searchNoteIcon)).EndInit();
-			this.RowContextMenu.ResumeLayout(false);
+			this.userContextMenu.ResumeLayout(false);
 			this.adminTabs.ResumeLayout(false);
 			this.otherTab.ResumeLayout(false);
 			this.accessGroupBox.ResumeLayout(false);
@@ -2996,39 +2996,39 @@ namespace KYC.Administration
 			this.smtpGroupBox.ResumeLayout(false);
 			this.smtpGroupBox.PerformLayout();
 			this.protectionTab.ResumeLayout(false);
-			this.MainTabs.ResumeLayout(false);
+			this.protectionTabs.ResumeLayout(false);
 			this.readOnlyTab.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.SelectionGrid)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.readOnlyGrid)).EndInit();
 			this.readOnlyPanel.ResumeLayout(false);
 			this.readOnlyPanel.PerformLayout();
 			this.passwordTab.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.CustomerGrid)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.passwordGrid)).EndInit();
 			this.passwordPanel.ResumeLayout(false);
 			this.passwordPanel.PerformLayout();
 			this.restrictionTab.ResumeLayout(false);
 			this.restrictionPanel.ResumeLayout(false);
 			this.restrictionPanel.PerformLayout();
-			((System.ComponentModel.ISupportInitialize)(this.StructureGrid)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.restrictionGrid)).EndInit();
 			this.deletedTab.ResumeLayout(false);
 			this.deletedSplitContainer.Panel1.ResumeLayout(false);
 			this.deletedSplitContainer.Panel2.ResumeLayout(false);
 			this.deletedSplitContainer.ResumeLayout(false);
-			this.mainTabs.ResumeLayout(false);
+			this.deletedCustomerTabs.ResumeLayout(false);
 			this.customersTab.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.customerGrid)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.deletedCustomerGrid)).EndInit();
 			this.customersPanel.ResumeLayout(false);
 			this.customerDocumentTab.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.ArchiveGrid)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.deletedCustomerDocumentGrid)).EndInit();
 			this.customerDocumentPanel.ResumeLayout(false);
 			this.customerDocumentPanel.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.customerDocumentNoteIcon)).EndInit();
 			this.generalTabs.ResumeLayout(false);
 			this.generalStructureTab.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.structureGrid)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.deletedStructureGrid)).EndInit();
 			this.generalStructurePanel.ResumeLayout(false);
 			this.generalStructurePanel.PerformLayout();
 			this.generalDocumentTab.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.DocumentGrid2)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.deletedGeneralDocumentGrid)).EndInit();
 			this.generalDocumentPanel.ResumeLayout(false);
 			this.generalDocumentPanel.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.generalDocumentNoteIcon)).EndInit();
@@ -3037,18 +3037,18 @@ namespace KYC.Administration
 			this.rejectedSplitContainer.Panel2.ResumeLayout(false);
 			this.rejectedSplitContainer.ResumeLayout(false);
 			this.rejectedCustomerGroupBox.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.DocumentGrid)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.rejectedCustomerDocumentGrid)).EndInit();
 			this.rejectedCustomerPanel.ResumeLayout(false);
 			this.rejectedCustomerPanel.PerformLayout();
 			this.rejectedGeneralGroupBox.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.SecondaryGrid)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.rejectedGeneralDocumentGrid)).EndInit();
 			this.rejectedGeneralPanel.ResumeLayout(false);
 			this.rejectedGeneralPanel.PerformLayout();
 			this.actionLogTab.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.ActionLogGrid)).EndInit();
 			this.actionLogPanel.ResumeLayout(false);
 			this.actionLogPanel.PerformLayout();
-			this.MainContextMenu.ResumeLayout(false);
+			this.rejectedContextMenu.ResumeLayout(false);
 			this.ResumeLayout(false);
 
 		}

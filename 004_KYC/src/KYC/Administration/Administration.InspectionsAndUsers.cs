@@ -6,7 +6,7 @@ namespace KYC.Administration
 {
     public partial class Administration : Form
     {
-        private void SaveRecord(object e, EventArgs m)
+        private void SaveInspectionClick(object e, EventArgs m)
         {
             try
             {
@@ -76,7 +76,7 @@ namespace KYC.Administration
                         MessageBox.Show(Utilities.DecodeBase64Unicode("UgBlAGMAbwByAGQAIABhAGQAZABlAGQAIABzAHUAYwBjAGUAcwBzAGYAdQBsAGwAeQAuAA=="), Utilities.DecodeBase64Unicode(""), MessageBoxButtons.OK, MessageBoxIcon.Information);
                         logger = new ActionLogging.ActionLogger();
                         logger.AddLog(ActionLogging.ActionLogger.ActionLogOperation.Option18, Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgAgAE4AYQBtAGUAIAA6ACAA") + inspectionNameTextBox.Text.Trim());
-                        ResetForm();
+                        ClearInspectionForm();
                         LoadInspections();
                     }
                     else
@@ -94,7 +94,7 @@ namespace KYC.Administration
                             settings.ClearSettingEditMode(Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgA="), Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgBJAEQA"), System.Convert.ToInt64(inspectionGrid.SelectedRows[0].Cells[Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgBJAEQA")].Value));
                             logger = new ActionLogging.ActionLogger();
                             logger.AddLog(ActionLogging.ActionLogger.ActionLogOperation.Option19, Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgAgAE4AYQBtAGUAIAA6ACAA") + inspectionNameTextBox.Text.Trim());
-                            ResetForm();
+                            ClearInspectionForm();
                             LoadInspections();
                         }
                         else
@@ -110,7 +110,7 @@ namespace KYC.Administration
             }
         }
 
-        private void RecordsSelectionChanged(object e, EventArgs m)
+        private void InspectionGridDoubleClick(object e, EventArgs m)
         {
             try
             {
@@ -127,7 +127,7 @@ namespace KYC.Administration
                             if (sInspectionCurrentUser != Session.AppState.ServerName)
                             {
                                 MessageBox.Show(Utilities.DecodeBase64Unicode("QwBhAG4AIABuAG8AdAAgAG8AcABlAG4AIAB0AGgAaQBzACAAcgBlAGMAbwByAGQAIABuAG8AdwAgAGIAZQBjAGEAdQBzAGUAIAAnAA==") + sInspectionCurrentUser + Utilities.DecodeBase64Unicode(""), Utilities.DecodeBase64Unicode(""), MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                ResetForm();
+                                ClearInspectionForm();
                                 return;
                             }
                         }
@@ -185,7 +185,7 @@ namespace KYC.Administration
                 ErrorLogger.addNewLogEntry("", Utilities.DecodeBase64Unicode("QQBkAG0AaQBuAGkAcwB0AHIAYQB0AGkAbwBuAA=="), Utilities.DecodeBase64Unicode("ZwByAGQAQQB1AGQAaQB0AF8ARABvAHUAYgBsAGUAQwBsAGkAYwBrAA=="), ex.Message);
             }
         }
-        private void ResetForm()
+        private void ClearInspectionForm()
         {
             try
             {
@@ -209,9 +209,9 @@ namespace KYC.Administration
             }
         }
 
-        private void NewRecord(object e, EventArgs m)
+        private void CancelInspectionClick(object e, EventArgs m)
         {
-            ResetForm();
+            ClearInspectionForm();
             isEditing = false;
             saveButton.Enabled = true;
 
@@ -219,7 +219,7 @@ namespace KYC.Administration
             settings.ClearSettingEditMode(Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgA="), Utilities.DecodeBase64Unicode(""), Session.AppState.MaxRecordCount);
         }
 
-        private void DeleteRecord(object e, EventArgs m)
+        private void DeleteInspectionClick(object e, EventArgs m)
         {
             try
             {
@@ -271,7 +271,7 @@ namespace KYC.Administration
                         {
                             MessageBox.Show(Utilities.DecodeBase64Unicode("") + errCount + Utilities.DecodeBase64Unicode("IAByAGUAYwBvAHIAZAAvAHMALgA="), Utilities.DecodeBase64Unicode(""), MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
-                        ResetForm();
+                        ClearInspectionForm();
                         LoadInspections();
                     }
                 }
@@ -303,7 +303,7 @@ namespace KYC.Administration
                 ErrorLogger.addNewLogEntry("", Utilities.DecodeBase64Unicode("QQBkAG0AaQBuAGkAcwB0AHIAYQB0AGkAbwBuAA=="), Utilities.DecodeBase64Unicode("YwBoAGsARABvAG4AZQBfAEMAaABlAGMAawBlAGQAQwBoAGEAbgBnAGUAZAA="), ex.Message);
             }
         }
-        private void RefreshRecords(object e, EventArgs m)
+        private void InspectionFilterChanged(object e, EventArgs m)
         {
             try
             {
@@ -314,12 +314,12 @@ namespace KYC.Administration
                 ErrorLogger.addNewLogEntry("", Utilities.DecodeBase64Unicode("QQBkAG0AaQBuAGkAcwB0AHIAYQB0AGkAbwBuAA=="), "", ex.Message);
             }
         }
-        private void RecordsMouseUp(object e, MouseEventArgs m)
+        private void UserGridDoubleClick(object e, MouseEventArgs m)
         {
             OnEditUserClick(e, m);
         }
 
-        private void ClearAndEnableInput(object e, EventArgs m)
+        private void ClearUserForm(object e, EventArgs m)
         {
             try
             {
@@ -340,7 +340,7 @@ namespace KYC.Administration
             }
         }
 
-        private bool UserExists(string e)
+        private bool IsLoggedIn(string e)
         {
             bool result = false;
             try
@@ -367,7 +367,7 @@ namespace KYC.Administration
         {
             if (Security.PermissionLoader.Permission02 || Session.AppState.UserName == Utilities.DecodeBase64Unicode("TQBBAFMAVABFAFIAVQBTAEUAUgA="))
             {
-                if (!UserExists(SelectedLogin().ToUpper()))
+                if (!IsLoggedIn(SelectedLogin().ToUpper()))
                 {
                     OnDeleteUserClick(e, m);
                 }

@@ -15,12 +15,12 @@ namespace KYC.Administration
 
         private void OnFormLoad(object sender, EventArgs e)
         {
-            foreach (ComboBox combo in new ComboBox[] { filterUserComboBox, filterStatusComboBox, filterRoleComboBox, DateOperatorCombo, ComparisonCombo })
+            foreach (ComboBox combo in new ComboBox[] { deletedCustomerDocumentDateCombo, deletedStructureDateCombo, deletedGeneralDocumentDateCombo, rejectedCustomerDateCombo, actionDateCombo })
                 combo.SelectedIndex = 0;
             SelectedTabChanged(sender, e);
         }
 
-        private void MaximizeOnLoad(object sender, EventArgs e)
+        private void MaximizeOnActivate(object sender, EventArgs e)
         {
             WindowState = FormWindowState.Maximized;
         }
@@ -53,9 +53,9 @@ namespace KYC.Administration
                 else if (tab == structureTab) LoadStructures();
                 else if (tab == inspectionTab) LoadInspections();
                 else if (tab == otherTab) LoadOtherSettings();
-                else if (tab == protectionTab) OnMainTabChanged(sender, e);
-                else if (tab == deletedTab) { OnTabSelectedIndexChanged(sender, e); LoadStructureGrid(sender, e); LoadDateFilteredGrid(sender, e); }
-                else if (tab == rejectedTab) { FillCustomers(SectionCombo); RefreshDocumentGrid(sender, e); LoadRejectedGeneral(); }
+                else if (tab == protectionTab) ProtectionTabChanged(sender, e);
+                else if (tab == deletedTab) { DeletedCustomerTabChanged(sender, e); LoadDeletedStructures(sender, e); LoadDeletedGeneralDocuments(sender, e); }
+                else if (tab == rejectedTab) { FillCustomers(rejectedCustomerComboBox); LoadRejectedCustomerDocuments(sender, e); LoadRejectedGeneralDocuments(); }
                 else if (tab == actionLogTab) LoadLogFilters();
             }
             catch (Exception ex)
@@ -126,7 +126,7 @@ namespace KYC.Administration
                 bool saved;
                 if (isReadOnlyView)
                 {
-                    saved = userStore.UpdateUser(Convert.ToInt64(loginNameTextBox.Tag), firstNameTextBox.Text.Trim(), lastNameTextBox.Text.Trim(), displayNameTextBox.Text.Trim(), passwordTextBox.Text, nameTextBox.Text.Trim(), contactNoTextBox.Text.Trim(), addressTextBox.Text.Trim(), activeCheckBox.Checked);
+                    saved = userStore.UpdateUser(Convert.ToInt64(loginNameTextBox.Tag), firstNameTextBox.Text.Trim(), lastNameTextBox.Text.Trim(), displayNameTextBox.Text.Trim(), passwordTextBox.Text, emailTextBox.Text.Trim(), contactNoTextBox.Text.Trim(), addressTextBox.Text.Trim(), activeCheckBox.Checked);
                     if (saved) logger.LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option16, "Login ID : " + loginNameTextBox.Text.Trim());
                 }
                 else
@@ -136,13 +136,13 @@ namespace KYC.Administration
                         MessageBox.Show("This login ID is already in use.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;
                     }
-                    saved = userStore.InsertUser(firstNameTextBox.Text.Trim(), lastNameTextBox.Text.Trim(), displayNameTextBox.Text.Trim(), loginNameTextBox.Text.Trim(), passwordTextBox.Text, nameTextBox.Text.Trim(), contactNoTextBox.Text.Trim(), addressTextBox.Text.Trim(), activeCheckBox.Checked);
+                    saved = userStore.InsertUser(firstNameTextBox.Text.Trim(), lastNameTextBox.Text.Trim(), displayNameTextBox.Text.Trim(), loginNameTextBox.Text.Trim(), passwordTextBox.Text, emailTextBox.Text.Trim(), contactNoTextBox.Text.Trim(), addressTextBox.Text.Trim(), activeCheckBox.Checked);
                     if (saved) logger.LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option14, "Login ID : " + loginNameTextBox.Text.Trim());
                 }
                 MessageBox.Show(saved ? "Record saved successfully." : "Failed to save.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 if (saved)
                 {
-                    ClearAndEnableInput(sender, e);
+                    ClearUserForm(sender, e);
                     LoadUsers();
                 }
             }
@@ -164,7 +164,7 @@ namespace KYC.Administration
             loginNameTextBox.Tag = row.Cells["UserCode"].Value;
             passwordTextBox.Text = "";
             confirmPasswordTextBox.Text = "";
-            nameTextBox.Text = Convert.ToString(row.Cells["Email"].Value);
+            emailTextBox.Text = Convert.ToString(row.Cells["Email"].Value);
             contactNoTextBox.Text = Convert.ToString(row.Cells["ContactNo"].Value);
             addressTextBox.Text = Convert.ToString(row.Cells["Address"].Value);
             activeCheckBox.Checked = Convert.ToBoolean(row.Cells["Active"].Value);
@@ -196,7 +196,7 @@ namespace KYC.Administration
                 if (userStore.DeleteUser(Convert.ToInt64(row.Cells["UserCode"].Value)))
                 {
                     new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option17, "Login ID : " + login);
-                    ClearAndEnableInput(sender, e);
+                    ClearUserForm(sender, e);
                     LoadUsers();
                 }
             }
@@ -215,7 +215,7 @@ namespace KYC.Administration
         private void UserGridMouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right && UserGrid.HitTest(e.X, e.Y).RowIndex >= 0)
-                RowContextMenu.Show(UserGrid, e.Location);
+                userContextMenu.Show(UserGrid, e.Location);
         }
 
         private void OnAccessRightsClick(object sender, EventArgs e)
@@ -255,17 +255,17 @@ namespace KYC.Administration
         private void LoadStructures()
         {
             CustomerStructures.CustomerStructureRepository repository = new CustomerStructures.CustomerStructureRepository();
-            ListGrid.DataSource = repository.GetChildCustomers(0, 0);
-            ListGrid.Columns[0].Visible = false;
+            structureListGrid.DataSource = repository.GetChildCustomers(0, 0);
+            structureListGrid.Columns[0].Visible = false;
         }
 
-        private void ListGridMouseDown(object sender, MouseEventArgs e)
+        private void StructureListGridMouseUp(object sender, MouseEventArgs e)
         {
-            int rowIndex = ListGrid.HitTest(e.X, e.Y).RowIndex;
+            int rowIndex = structureListGrid.HitTest(e.X, e.Y).RowIndex;
             if (e.Button == MouseButtons.Right && rowIndex >= 0)
             {
-                ListGrid.Rows[rowIndex].Selected = true;
-                ListContextMenu.Show(ListGrid, e.Location);
+                structureListGrid.Rows[rowIndex].Selected = true;
+                structureListContextMenu.Show(structureListGrid, e.Location);
             }
         }
 
@@ -299,13 +299,13 @@ namespace KYC.Administration
 
         private void DeleteStructureClick(object sender, EventArgs e)
         {
-            if (ListGrid.SelectedRows.Count == 0)
+            if (structureListGrid.SelectedRows.Count == 0)
                 return;
-            string name = Convert.ToString(ListGrid.SelectedRows[0].Cells[1].Value);
+            string name = Convert.ToString(structureListGrid.SelectedRows[0].Cells[1].Value);
             if (MessageBox.Show("Are you sure to delete structure '" + name + "'?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 return;
             CustomerStructures.CustomerStructureRepository repository = new CustomerStructures.CustomerStructureRepository();
-            if (repository.DeleteRecord(Convert.ToInt64(ListGrid.SelectedRows[0].Cells[0].Value)))
+            if (repository.DeleteRecord(Convert.ToInt64(structureListGrid.SelectedRows[0].Cells[0].Value)))
             {
                 new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option38, "Structure : " + name);
                 LoadStructures();
@@ -395,19 +395,19 @@ namespace KYC.Administration
         #endregion
 
         #region Structure protection
-        private void OnMainTabChanged(object sender, EventArgs e)
+        private void ProtectionTabChanged(object sender, EventArgs e)
         {
             DataAccess.StructureRepository structures = new DataAccess.StructureRepository();
-            if (MainTabs.SelectedTab == readOnlyTab)
-                readOnlyCountLabel.Text = FillProtectionGrid(SelectionGrid, structures.GetReadOnlyStructures()).ToString();
-            else if (MainTabs.SelectedTab == passwordTab)
-                CountLabel.Text = FillProtectionGrid(CustomerGrid, new PasswordSecurity.PasswordStore().GetPasswordStructures()).ToString();
+            if (protectionTabs.SelectedTab == readOnlyTab)
+                readOnlyCountLabel.Text = FillProtectionGrid(readOnlyGrid, structures.GetReadOnlyStructures()).ToString();
+            else if (protectionTabs.SelectedTab == passwordTab)
+                passwordCountLabel.Text = FillProtectionGrid(passwordGrid, new PasswordSecurity.PasswordStore().GetPasswordStructures()).ToString();
             else
             {
-                FillProtectionGrid(StructureGrid, structures.GetAllStructures());
-                ReasonList.Items.Clear();
+                FillProtectionGrid(restrictionGrid, structures.GetAllStructures());
+                allowedUsersList.Items.Clear();
                 foreach (DataRow row in new RightsData.UserStore().GetUsers().Rows)
-                    ReasonList.Items.Add(Convert.ToString(row["LoginName"]));
+                    allowedUsersList.Items.Add(Convert.ToString(row["LoginName"]));
             }
         }
 
@@ -441,40 +441,40 @@ namespace KYC.Administration
             return rows;
         }
 
-        private void ToggleRowCheck(object sender, DataGridViewCellEventArgs e)
+        private void ReadOnlyGridCellClick(object sender, DataGridViewCellEventArgs e)
         {
-            ToggleCheck(SelectionGrid, e.RowIndex);
+            ToggleCheck(readOnlyGrid, e.RowIndex);
         }
 
-        private void CustomerGridCellClick(object sender, DataGridViewCellEventArgs e)
+        private void PasswordGridCellClick(object sender, DataGridViewCellEventArgs e)
         {
-            ToggleCheck(CustomerGrid, e.RowIndex);
+            ToggleCheck(passwordGrid, e.RowIndex);
         }
 
-        private void SelectAllChanged(object sender, EventArgs e)
+        private void ReadOnlySelectAllChanged(object sender, EventArgs e)
         {
-            foreach (DataGridViewRow row in SelectionGrid.Rows)
-                row.Cells[0].Value = SelectAllCheck.Checked;
+            foreach (DataGridViewRow row in readOnlyGrid.Rows)
+                row.Cells[0].Value = readOnlySelectAllCheckBox.Checked;
         }
 
-        private void SelectAllCheckedChanged(object sender, EventArgs e)
+        private void PasswordSelectAllChanged(object sender, EventArgs e)
         {
-            foreach (DataGridViewRow row in CustomerGrid.Rows)
-                row.Cells[0].Value = AdminOnlyCheck.Checked;
+            foreach (DataGridViewRow row in passwordGrid.Rows)
+                row.Cells[0].Value = passwordSelectAllCheckBox.Checked;
         }
 
-        private void RemoveCheckedStructures(object sender, EventArgs e)
+        private void RemoveReadOnlyClick(object sender, EventArgs e)
         {
             DataAccess.StructureRepository structures = new DataAccess.StructureRepository();
-            foreach (DataGridViewRow row in CheckedRows(SelectionGrid))
+            foreach (DataGridViewRow row in CheckedRows(readOnlyGrid))
                 if (structures.SetReadOnly(Convert.ToInt64(row.Tag), false))
                     new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option41, "Structure : " + Convert.ToString(row.Cells[1].Value));
-            OnMainTabChanged(sender, e);
+            ProtectionTabChanged(sender, e);
         }
 
-        private void ChangeCustomerPassword(object sender, EventArgs e)
+        private void ChangePasswordClick(object sender, EventArgs e)
         {
-            foreach (DataGridViewRow row in CheckedRows(CustomerGrid))
+            foreach (DataGridViewRow row in CheckedRows(passwordGrid))
             {
                 Password password = new Password(false);
                 password.StructureCode = Convert.ToInt64(row.Tag);
@@ -482,55 +482,55 @@ namespace KYC.Administration
                 if (password.bSuccess)
                     new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option42, "Structure : " + Convert.ToString(row.Cells[1].Value));
             }
-            OnMainTabChanged(sender, e);
+            ProtectionTabChanged(sender, e);
         }
 
-        private void RemoveCustomer(object sender, EventArgs e)
+        private void RemovePasswordClick(object sender, EventArgs e)
         {
             PasswordSecurity.PasswordStore passwords = new PasswordSecurity.PasswordStore();
-            foreach (DataGridViewRow row in CheckedRows(CustomerGrid))
+            foreach (DataGridViewRow row in CheckedRows(passwordGrid))
                 if (passwords.RemovePassword(Convert.ToInt64(row.Tag)))
                     new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option42, "Structure : " + Convert.ToString(row.Cells[1].Value));
-            OnMainTabChanged(sender, e);
+            ProtectionTabChanged(sender, e);
         }
 
-        private void StructureGridCellClick(object sender, DataGridViewCellEventArgs e)
+        private void RestrictionGridCellClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0)
                 return;
-            string users = "," + new DataAccess2.StructureRepository().GetStructureValue(Convert.ToInt64(StructureGrid.Rows[e.RowIndex].Tag)) + ",";
-            for (int i = 0; i < ReasonList.Items.Count; i++)
-                ReasonList.SetItemChecked(i, users.Contains("," + new RightsData.UserStore().GetUserIdByLogin(ReasonList.Items[i].ToString()) + ","));
+            string users = "," + new DataAccess2.StructureRepository().GetStructureValue(Convert.ToInt64(restrictionGrid.Rows[e.RowIndex].Tag)) + ",";
+            for (int i = 0; i < allowedUsersList.Items.Count; i++)
+                allowedUsersList.SetItemChecked(i, users.Contains("," + new RightsData.UserStore().GetUserIdByLogin(allowedUsersList.Items[i].ToString()) + ","));
         }
 
-        private void ChangeSecuritySettings(object sender, EventArgs e)
+        private void SaveRestrictionClick(object sender, EventArgs e)
         {
-            if (StructureGrid.SelectedRows.Count == 0 || ReasonList.CheckedItems.Count == 0)
+            if (restrictionGrid.SelectedRows.Count == 0 || allowedUsersList.CheckedItems.Count == 0)
             {
                 MessageBox.Show("Select a structure and the users allowed to open it.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            long structureCode = Convert.ToInt64(StructureGrid.SelectedRows[0].Tag);
+            long structureCode = Convert.ToInt64(restrictionGrid.SelectedRows[0].Tag);
             RightsData.UserStore userStore = new RightsData.UserStore();
             string userCodes = "";
-            foreach (object login in ReasonList.CheckedItems)
+            foreach (object login in allowedUsersList.CheckedItems)
                 userCodes += (userCodes == "" ? "" : ",") + userStore.GetUserIdByLogin(login.ToString());
             DataAccess2.StructureRepository access = new DataAccess2.StructureRepository();
             if (access.GetStructureValue(structureCode) == "")
                 access.InsertStructureAccess(structureCode, userCodes, DateTime.Now.ToString("MM/dd/yyyy"), Session.AppState.MaxRecordCount);
             else
                 access.UpdateStructureUser(structureCode, userCodes);
-            new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option44, "Structure : " + Convert.ToString(StructureGrid.SelectedRows[0].Cells[1].Value));
-            OnMainTabChanged(sender, e);
+            new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option44, "Structure : " + Convert.ToString(restrictionGrid.SelectedRows[0].Cells[1].Value));
+            ProtectionTabChanged(sender, e);
         }
 
-        private void RemoveStructure(object sender, EventArgs e)
+        private void RemoveRestrictionClick(object sender, EventArgs e)
         {
-            if (StructureGrid.SelectedRows.Count == 0)
+            if (restrictionGrid.SelectedRows.Count == 0)
                 return;
-            if (new DataAccess2.StructureRepository().DeleteStructure(Convert.ToInt64(StructureGrid.SelectedRows[0].Tag)))
-                new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option44, "Structure : " + Convert.ToString(StructureGrid.SelectedRows[0].Cells[1].Value));
-            OnMainTabChanged(sender, e);
+            if (new DataAccess2.StructureRepository().DeleteStructure(Convert.ToInt64(restrictionGrid.SelectedRows[0].Tag)))
+                new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option44, "Structure : " + Convert.ToString(restrictionGrid.SelectedRows[0].Cells[1].Value));
+            ProtectionTabChanged(sender, e);
         }
         #endregion
 
@@ -564,13 +564,13 @@ namespace KYC.Administration
             combo.ValueMember = combo.DataSource is DataTable ? ((DataTable)combo.DataSource).Columns[0].ColumnName : "";
         }
 
-        private void OnTabSelectedIndexChanged(object sender, EventArgs e)
+        private void DeletedCustomerTabChanged(object sender, EventArgs e)
         {
-            if (mainTabs.SelectedTab == customersTab)
+            if (deletedCustomerTabs.SelectedTab == customersTab)
             {
-                customerGrid.Rows.Clear();
+                deletedCustomerGrid.Rows.Clear();
                 foreach (DataRow row in new CustomerData.CustomerDatabase().GetDeletedCustomers().Rows)
-                    customerGrid.Rows.Add(row.ItemArray);
+                    deletedCustomerGrid.Rows.Add(row.ItemArray);
             }
             else
                 FillCustomers(customerComboBox);
@@ -578,98 +578,98 @@ namespace KYC.Administration
 
         private void OnRestoreCustomerClick(object sender, EventArgs e)
         {
-            long code = SelectedCode(customerGrid);
+            long code = SelectedCode(deletedCustomerGrid);
             if (code != 0 && new CustomerData.CustomerDatabase().RestoreCustomer(code))
-                new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option01, "Restored customer : " + Convert.ToString(customerGrid.SelectedRows[0].Cells[1].Value));
-            OnTabSelectedIndexChanged(sender, e);
+                new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option01, "Restored customer : " + Convert.ToString(deletedCustomerGrid.SelectedRows[0].Cells[1].Value));
+            DeletedCustomerTabChanged(sender, e);
         }
 
         private void OnDeleteCustomerClick(object sender, EventArgs e)
         {
-            long code = SelectedCode(customerGrid);
+            long code = SelectedCode(deletedCustomerGrid);
             if (code == 0 || !Confirm("The customer and its documents will be removed for good. Continue?"))
                 return;
             if (new CustomerData.CustomerDatabase().PurgeCustomer(code))
-                new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option03, "Customer : " + Convert.ToString(customerGrid.SelectedRows[0].Cells[1].Value));
-            OnTabSelectedIndexChanged(sender, e);
+                new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option03, "Customer : " + Convert.ToString(deletedCustomerGrid.SelectedRows[0].Cells[1].Value));
+            DeletedCustomerTabChanged(sender, e);
         }
 
         private void ShowCustomerDocumentsClick(object sender, EventArgs e)
         {
             long customerCode = customerComboBox.SelectedValue == null ? 0 : Convert.ToInt64(customerComboBox.SelectedValue);
-            ArchiveGrid.DataSource = new DocumentStore.DocumentRepository().GetDeletedDocuments(customerCode, DateOperator(filterUserComboBox), DateFilterPicker.Value);
-            ArchiveGrid.Columns[0].Visible = false;
+            deletedCustomerDocumentGrid.DataSource = new DocumentStore.DocumentRepository().GetDeletedDocuments(customerCode, DateOperator(deletedCustomerDocumentDateCombo), deletedCustomerDocumentDatePicker.Value);
+            deletedCustomerDocumentGrid.Columns[0].Visible = false;
         }
 
-        private void RestoreArchivedClick(object sender, EventArgs e)
+        private void RestoreCustomerDocumentsClick(object sender, EventArgs e)
         {
             DocumentStore.DocumentRepository documents = new DocumentStore.DocumentRepository();
-            foreach (DataGridViewRow row in ArchiveGrid.SelectedRows)
+            foreach (DataGridViewRow row in deletedCustomerDocumentGrid.SelectedRows)
                 if (documents.RestoreDocument(Convert.ToInt64(row.Cells[0].Value)))
                     new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option29, "Document : " + Convert.ToString(row.Cells[1].Value));
             ShowCustomerDocumentsClick(sender, e);
         }
 
-        private void DeleteArchivedClick(object sender, EventArgs e)
+        private void DeleteCustomerDocumentsClick(object sender, EventArgs e)
         {
-            if (ArchiveGrid.SelectedRows.Count == 0 || !Confirm("Are you sure to delete selected record/s?"))
+            if (deletedCustomerDocumentGrid.SelectedRows.Count == 0 || !Confirm("Are you sure to delete selected record/s?"))
                 return;
             DocumentStore.DocumentRepository documents = new DocumentStore.DocumentRepository();
-            foreach (DataGridViewRow row in ArchiveGrid.SelectedRows)
+            foreach (DataGridViewRow row in deletedCustomerDocumentGrid.SelectedRows)
                 if (documents.DeleteDocument(Convert.ToInt64(row.Cells[0].Value), true))
                     new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option25, "Document : " + Convert.ToString(row.Cells[1].Value));
             ShowCustomerDocumentsClick(sender, e);
         }
 
-        private void LoadStructureGrid(object sender, EventArgs e)
+        private void LoadDeletedStructures(object sender, EventArgs e)
         {
-            structureGrid.DataSource = new DataAccess.StructureRepository().GetDeletedStructures(DateOperator(filterStatusComboBox), toDatePicker.Value);
-            structureGrid.Columns[0].Visible = false;
+            deletedStructureGrid.DataSource = new DataAccess.StructureRepository().GetDeletedStructures(DateOperator(deletedStructureDateCombo), deletedStructureDatePicker.Value);
+            deletedStructureGrid.Columns[0].Visible = false;
         }
 
         private void OnRestoreStructureClick(object sender, EventArgs e)
         {
-            long code = SelectedCode(structureGrid);
+            long code = SelectedCode(deletedStructureGrid);
             if (code != 0 && new DataAccess.StructureRepository().RestoreStructure(code))
-                new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option43, "Structure : " + Convert.ToString(structureGrid.SelectedRows[0].Cells[1].Value));
-            LoadStructureGrid(sender, e);
+                new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option43, "Structure : " + Convert.ToString(deletedStructureGrid.SelectedRows[0].Cells[1].Value));
+            LoadDeletedStructures(sender, e);
         }
 
         private void OnDeleteStructureClick(object sender, EventArgs e)
         {
-            long code = SelectedCode(structureGrid);
+            long code = SelectedCode(deletedStructureGrid);
             if (code == 0 || !Confirm("The structure and its documents will be removed for good. Continue?"))
                 return;
             if (new DataAccess.StructureRepository().PurgeStructure(code))
-                new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option38, "Structure : " + Convert.ToString(structureGrid.SelectedRows[0].Cells[1].Value));
-            LoadStructureGrid(sender, e);
+                new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option38, "Structure : " + Convert.ToString(deletedStructureGrid.SelectedRows[0].Cells[1].Value));
+            LoadDeletedStructures(sender, e);
         }
 
-        private void LoadDateFilteredGrid(object sender, EventArgs e)
+        private void LoadDeletedGeneralDocuments(object sender, EventArgs e)
         {
-            DocumentGrid2.DataSource = new DocumentManagement.DocumentRepository().GetDocumentHistory(DateOperator(filterRoleComboBox), fromDatePicker.Value.ToString("MM/dd/yyyy"));
-            if (DocumentGrid2.Columns.Count > 0)
-                DocumentGrid2.Columns[0].Visible = false;
+            deletedGeneralDocumentGrid.DataSource = new DocumentManagement.DocumentRepository().GetDocumentHistory(DateOperator(deletedGeneralDocumentDateCombo), deletedGeneralDocumentDatePicker.Value.ToString("MM/dd/yyyy"));
+            if (deletedGeneralDocumentGrid.Columns.Count > 0)
+                deletedGeneralDocumentGrid.Columns[0].Visible = false;
         }
 
-        private void RestoreDocumentsClick(object sender, EventArgs e)
+        private void RestoreGeneralDocumentsClick(object sender, EventArgs e)
         {
             DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
-            foreach (DataGridViewRow row in DocumentGrid2.SelectedRows)
+            foreach (DataGridViewRow row in deletedGeneralDocumentGrid.SelectedRows)
                 if (documents.RestoreDocument(Convert.ToInt64(row.Cells[0].Value)))
                     new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option30, "Document : " + Convert.ToString(row.Cells[1].Value));
-            LoadDateFilteredGrid(sender, e);
+            LoadDeletedGeneralDocuments(sender, e);
         }
 
-        private void DeleteDocumentsClick(object sender, EventArgs e)
+        private void DeleteGeneralDocumentsClick(object sender, EventArgs e)
         {
-            if (DocumentGrid2.SelectedRows.Count == 0 || !Confirm("Are you sure to delete selected record/s?"))
+            if (deletedGeneralDocumentGrid.SelectedRows.Count == 0 || !Confirm("Are you sure to delete selected record/s?"))
                 return;
             DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
-            foreach (DataGridViewRow row in DocumentGrid2.SelectedRows)
+            foreach (DataGridViewRow row in deletedGeneralDocumentGrid.SelectedRows)
                 if (documents.PurgeDocument(Convert.ToInt64(row.Cells[0].Value)))
                     new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option26, "Document : " + Convert.ToString(row.Cells[1].Value));
-            LoadDateFilteredGrid(sender, e);
+            LoadDeletedGeneralDocuments(sender, e);
         }
 
         // Opens the row's document (code in the first column, name in the second) in the document viewer:
@@ -679,7 +679,7 @@ namespace KYC.Administration
             if (rowIndex < 0)
                 return;
             long code = Convert.ToInt64(grid.Rows[rowIndex].Cells[0].Value);
-            int type = grid == ArchiveGrid || grid == DocumentGrid ? 1 : 2;
+            int type = grid == deletedCustomerDocumentGrid || grid == rejectedCustomerDocumentGrid ? 1 : 2;
             string path = type == 1 ? new DocumentStore.DocumentRepository().ExtractDocumentToTemp(code) : new DocumentManagement.DocumentRepository().ExtractDocumentToTemp(code);
             DocumentViewer viewer = new DocumentViewer(path, code, type);
             viewer.Text = Convert.ToString(grid.Rows[rowIndex].Cells[1].Value);
@@ -688,96 +688,96 @@ namespace KYC.Administration
             viewer.Show();
         }
 
-        private void ReceivedGridCellClick(object sender, DataGridViewCellEventArgs e)
+        private void DeletedCustomerDocumentDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            OpenDocument(ArchiveGrid, e.RowIndex);
+            OpenDocument(deletedCustomerDocumentGrid, e.RowIndex);
         }
 
-        private void SentGridCellClick(object sender, DataGridViewCellEventArgs e)
+        private void DeletedGeneralDocumentDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            OpenDocument(DocumentGrid2, e.RowIndex);
+            OpenDocument(deletedGeneralDocumentGrid, e.RowIndex);
         }
         #endregion
 
         #region Rejected documents
-        private void RefreshDocumentGrid(object sender, EventArgs e)
+        private void LoadRejectedCustomerDocuments(object sender, EventArgs e)
         {
-            long customerCode = SectionCombo.SelectedValue == null ? 0 : Convert.ToInt64(SectionCombo.SelectedValue);
-            DocumentGrid.DataSource = new DocumentStore.DocumentRepository().GetRejectedDocuments(customerCode, DateOperator(DateOperatorCombo), CutoffDatePicker.Value);
-            DocumentGrid.Columns[0].Visible = false;
+            long customerCode = rejectedCustomerComboBox.SelectedValue == null ? 0 : Convert.ToInt64(rejectedCustomerComboBox.SelectedValue);
+            rejectedCustomerDocumentGrid.DataSource = new DocumentStore.DocumentRepository().GetRejectedDocuments(customerCode, DateOperator(rejectedCustomerDateCombo), rejectedCustomerDatePicker.Value);
+            rejectedCustomerDocumentGrid.Columns[0].Visible = false;
         }
 
-        private void LoadRejectedGeneral()
+        private void LoadRejectedGeneralDocuments()
         {
-            SecondaryGrid.DataSource = new DocumentManagement.DocumentRepository().GetRejectedDocuments();
-            if (SecondaryGrid.Columns.Count > 0)
-                SecondaryGrid.Columns[0].Visible = false;
+            rejectedGeneralDocumentGrid.DataSource = new DocumentManagement.DocumentRepository().GetRejectedDocuments();
+            if (rejectedGeneralDocumentGrid.Columns.Count > 0)
+                rejectedGeneralDocumentGrid.Columns[0].Visible = false;
         }
 
-        private void ApproveSelectedDocument(object sender, EventArgs e)
+        private void ApproveCustomerDocumentClick(object sender, EventArgs e)
         {
             DocumentStore.DocumentRepository documents = new DocumentStore.DocumentRepository();
-            foreach (DataGridViewRow row in DocumentGrid.SelectedRows)
-                if (documents.ApproveDocument(Convert.ToInt64(row.Cells[0].Value), NoteBox.Text.Trim()))
+            foreach (DataGridViewRow row in rejectedCustomerDocumentGrid.SelectedRows)
+                if (documents.ApproveDocument(Convert.ToInt64(row.Cells[0].Value), rejectedCustomerRemarksTextBox.Text.Trim()))
                     new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option27, "Document : " + Convert.ToString(row.Cells[1].Value));
-            NoteBox.Clear();
-            RefreshDocumentGrid(sender, e);
+            rejectedCustomerRemarksTextBox.Clear();
+            LoadRejectedCustomerDocuments(sender, e);
         }
 
-        private void DeleteCustomerDocumentClick(object sender, EventArgs e)
+        private void DeleteRejectedCustomerClick(object sender, EventArgs e)
         {
-            if (DocumentGrid.SelectedRows.Count == 0 || !Confirm("Are you sure to delete selected record/s?"))
+            if (rejectedCustomerDocumentGrid.SelectedRows.Count == 0 || !Confirm("Are you sure to delete selected record/s?"))
                 return;
             DocumentStore.DocumentRepository documents = new DocumentStore.DocumentRepository();
-            foreach (DataGridViewRow row in DocumentGrid.SelectedRows)
+            foreach (DataGridViewRow row in rejectedCustomerDocumentGrid.SelectedRows)
                 if (documents.DeleteDocument(Convert.ToInt64(row.Cells[0].Value), false))
                     new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option23, "Document : " + Convert.ToString(row.Cells[1].Value));
-            RefreshDocumentGrid(sender, e);
+            LoadRejectedCustomerDocuments(sender, e);
         }
 
-        private void OnApproveDocumentClick(object sender, EventArgs e)
+        private void ApproveGeneralDocumentClick(object sender, EventArgs e)
         {
             DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
-            foreach (DataGridViewRow row in SecondaryGrid.SelectedRows)
+            foreach (DataGridViewRow row in rejectedGeneralDocumentGrid.SelectedRows)
                 if (documents.ApproveDocument(Convert.ToInt64(row.Cells[0].Value), remarksTextBox.Text.Trim()))
                     new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option27, "Document : " + Convert.ToString(row.Cells[1].Value));
             remarksTextBox.Clear();
-            LoadRejectedGeneral();
+            LoadRejectedGeneralDocuments();
         }
 
-        private void DeleteRecordsClick(object sender, EventArgs e)
+        private void DeleteRejectedGeneralClick(object sender, EventArgs e)
         {
-            if (SecondaryGrid.SelectedRows.Count == 0 || !Confirm("Are you sure to delete selected record/s?"))
+            if (rejectedGeneralDocumentGrid.SelectedRows.Count == 0 || !Confirm("Are you sure to delete selected record/s?"))
                 return;
             DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
-            foreach (DataGridViewRow row in SecondaryGrid.SelectedRows)
+            foreach (DataGridViewRow row in rejectedGeneralDocumentGrid.SelectedRows)
                 if (documents.DeleteDocument(Convert.ToInt64(row.Cells[0].Value), false))
                     new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option24, "Document : " + Convert.ToString(row.Cells[1].Value));
-            LoadRejectedGeneral();
+            LoadRejectedGeneralDocuments();
         }
 
-        private void ActivateMainGrid(object sender, EventArgs e)
+        private void RejectedCustomerGridClick(object sender, EventArgs e)
         {
-            activeGrid = DocumentGrid;
+            activeGrid = rejectedCustomerDocumentGrid;
         }
 
-        private void ActivateSecondaryGrid(object sender, EventArgs e)
+        private void RejectedGeneralGridClick(object sender, EventArgs e)
         {
-            activeGrid = SecondaryGrid;
+            activeGrid = rejectedGeneralDocumentGrid;
         }
 
-        private void MainGridMouseDown(object sender, MouseEventArgs e)
+        private void RejectedCustomerGridMouseUp(object sender, MouseEventArgs e)
         {
-            activeGrid = DocumentGrid;
-            if (e.Button == MouseButtons.Right && DocumentGrid.SelectedRows.Count > 0)
-                MainContextMenu.Show(DocumentGrid, e.Location);
+            activeGrid = rejectedCustomerDocumentGrid;
+            if (e.Button == MouseButtons.Right && rejectedCustomerDocumentGrid.SelectedRows.Count > 0)
+                rejectedContextMenu.Show(rejectedCustomerDocumentGrid, e.Location);
         }
 
-        private void SecondaryGridMouseDown(object sender, MouseEventArgs e)
+        private void RejectedGeneralGridMouseUp(object sender, MouseEventArgs e)
         {
-            activeGrid = SecondaryGrid;
-            if (e.Button == MouseButtons.Right && SecondaryGrid.SelectedRows.Count > 0)
-                MainContextMenu.Show(SecondaryGrid, e.Location);
+            activeGrid = rejectedGeneralDocumentGrid;
+            if (e.Button == MouseButtons.Right && rejectedGeneralDocumentGrid.SelectedRows.Count > 0)
+                rejectedContextMenu.Show(rejectedGeneralDocumentGrid, e.Location);
         }
 
         private void OpenNotes(object sender, EventArgs e)
@@ -788,14 +788,14 @@ namespace KYC.Administration
             MessageBox.Show(Convert.ToString(row.Cells[row.Cells.Count - 1].Value), Convert.ToString(row.Cells[1].Value), MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
-        private void MainGridCellClick(object sender, DataGridViewCellEventArgs e)
+        private void RejectedCustomerGridDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            OpenDocument(DocumentGrid, e.RowIndex);
+            OpenDocument(rejectedCustomerDocumentGrid, e.RowIndex);
         }
 
-        private void SecondaryGridCellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void RejectedGeneralGridDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            OpenDocument(SecondaryGrid, e.RowIndex);
+            OpenDocument(rejectedGeneralDocumentGrid, e.RowIndex);
         }
         #endregion
 
@@ -807,35 +807,35 @@ namespace KYC.Administration
             all["UserCode"] = 0;
             all["LoginName"] = "";
             users.Rows.InsertAt(all, 0);
-            UserCombo.DataSource = users;
-            UserCombo.DisplayMember = "LoginName";
-            UserCombo.ValueMember = "UserCode";
+            actionUserCombo.DataSource = users;
+            actionUserCombo.DisplayMember = "LoginName";
+            actionUserCombo.ValueMember = "UserCode";
         }
 
-        private void TypeFilterChanged(object sender, EventArgs e)
+        private void ActionDateComboChanged(object sender, EventArgs e)
         {
-            actionDatePicker.Enabled = ComparisonCombo.SelectedIndex > 0;
+            actionDatePicker.Enabled = actionDateCombo.SelectedIndex > 0;
         }
 
-        private void NameFilterChanged(object sender, EventArgs e)
+        private void ActionComboChanged(object sender, EventArgs e)
         {
-            RowCountLabel.Text = "";
+            actionLogCountLabel.Text = "";
         }
 
-        private void UserComboChanged(object sender, EventArgs e)
+        private void ActionUserComboChanged(object sender, EventArgs e)
         {
-            RowCountLabel.Text = "";
+            actionLogCountLabel.Text = "";
         }
 
         private void SearchActionLog(object sender, EventArgs e)
         {
             try
             {
-                long userCode = UserCombo.SelectedValue == null ? 0 : Convert.ToInt64(UserCombo.SelectedValue);
+                long userCode = actionUserCombo.SelectedValue == null ? 0 : Convert.ToInt64(actionUserCombo.SelectedValue);
                 // the list starts with an empty entry, then the operations in their order
                 string action = ActionCombo.SelectedIndex <= 0 ? "" : ((ActionLogging.ActionLogger.ActionLogOperation)(ActionCombo.SelectedIndex - 1)).ToString();
-                ActionLogGrid.DataSource = new ActionLogging.ActionLogger().SelectLogs(userCode, action, DateOperator(ComparisonCombo), actionDatePicker.Value.ToString("MM/dd/yyyy"));
-                RowCountLabel.Text = ActionLogGrid.Rows.Count.ToString();
+                ActionLogGrid.DataSource = new ActionLogging.ActionLogger().SelectLogs(userCode, action, DateOperator(actionDateCombo), actionDatePicker.Value.ToString("MM/dd/yyyy"));
+                actionLogCountLabel.Text = ActionLogGrid.Rows.Count.ToString();
             }
             catch (Exception ex)
             {
