@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.Collections;
 using System.ComponentModel;
 using System.Data.SqlClient;
-using ActionLogging;
 namespace KYC.Administration
 {
 	/// <summary>
@@ -248,38 +247,11 @@ namespace KYC.Administration
 		private ComboBox actionUserCombo;
 		private ContextMenuStrip rejectedContextMenu;
 		private ToolStripMenuItem viewNotesMenuItem;
-		private string stateText1;
-		private string stateText2;
 		/// <summary>
 		/// Container for components that are disposed along with the form. Dispose allows for it
 		/// still being null.
 		/// </summary>
 		private IContainer components = null;
-		/// <summary>
-		/// The three flags are set to false explicitly, which is also the default for bool.
-		/// </summary>
-		private bool stateFlag1 = false;
-		private bool stateFlag2 = false;
-		private bool stateFlag3 = false;
-		/// <summary>
-		/// list1 and list2 start as empty ArrayLists rather than null. They are untyped, so items
-		/// read back from them need a cast.
-		/// </summary>
-		private System.Collections.ArrayList list1 = new System.Collections.ArrayList();
-		/// <summary>
-		/// One logger is created per form instance. Field initializers run before the constructor
-		/// body, so the logger already exists when InitializeComponent is called.
-		/// </summary>
-		private ActionLogger actionLogger = new ActionLogger();
-		/// <summary>
-		/// stateText3 to stateText6 start as empty strings, but stateText1 and stateText2 have no
-		/// initializer and start as null. Code that reads them must allow for that difference.
-		/// </summary>
-		private string stateText3 = "";
-		private string stateText4 = "";
-		private string stateText5 = "";
-		private string stateText6 = "";
-		private System.Collections.ArrayList list2 = new System.Collections.ArrayList();
 		public Administration()
 		{
 			// InitializeComponent must stay the first call here. The control fields have no
