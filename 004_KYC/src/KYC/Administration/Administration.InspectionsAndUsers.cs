@@ -6,11 +6,10 @@ namespace KYC.Administration
 {
     public partial class Administration : Form
     {
-        private void SaveInspectionClick(object e, EventArgs m)
+        private void SaveInspectionClick(object sender, EventArgs e)
         {
             try
             {
-                FormHelpers.FormResetter oConnectDB = new FormHelpers.FormResetter();
                 if (structuresCheckedList.CheckedItems.Count == 0)
                 {
                     MessageBox.Show(Utilities.DecodeBase64Unicode("UwBlAGwAZQBjAHQAIABzAHQAcgB1AGMAdAB1AHIAZQAgAGYAcgBvAG0AIAB0AGgAZQAgAGwAaQBzAHQALgA="), Utilities.DecodeBase64Unicode(""), MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -110,7 +109,7 @@ namespace KYC.Administration
             }
         }
 
-        private void InspectionGridDoubleClick(object e, EventArgs m)
+        private void InspectionGridDoubleClick(object sender, EventArgs e)
         {
             try
             {
@@ -146,11 +145,11 @@ namespace KYC.Administration
                     {
                         usersCheckedList.SetItemCheckState(i, CheckState.Unchecked);
                     }
-                    foreach (string strFlags in inspectionGrid.SelectedRows[0].Cells[Utilities.DecodeBase64Unicode("UwB0AHIAdQBjAHQAdQByAGUA")].Value.ToString().Split(new char[] { ',' }))
+                    foreach (string structureName in inspectionGrid.SelectedRows[0].Cells[Utilities.DecodeBase64Unicode("UwB0AHIAdQBjAHQAdQByAGUA")].Value.ToString().Split(new char[] { ',' }))
                     {
                         for (int i = 0; i < structuresCheckedList.Items.Count; i++)
                         {
-                            if (strFlags == structuresCheckedList.Items[i].ToString())
+                            if (structureName == structuresCheckedList.Items[i].ToString())
                             {
                                 structuresCheckedList.SetItemCheckState(i, CheckState.Checked);
                                 break;
@@ -209,7 +208,7 @@ namespace KYC.Administration
             }
         }
 
-        private void CancelInspectionClick(object e, EventArgs m)
+        private void CancelInspectionClick(object sender, EventArgs e)
         {
             ClearInspectionForm();
             isEditing = false;
@@ -219,7 +218,7 @@ namespace KYC.Administration
             settings.ClearSettingEditMode(Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgA="), Utilities.DecodeBase64Unicode(""), Session.AppState.MaxRecordCount);
         }
 
-        private void DeleteInspectionClick(object e, EventArgs m)
+        private void DeleteInspectionClick(object sender, EventArgs e)
         {
             try
             {
@@ -229,12 +228,12 @@ namespace KYC.Administration
                     {
                         bool succ = true;
                         int errCount = 0;
-                        Inspections.InspectionRecords recheckdb = new Inspections.InspectionRecords();
-                        JL4kBMIec9l5x2lJmX.SettingsManager InsCla = new JL4kBMIec9l5x2lJmX.SettingsManager();
+                        Inspections.InspectionRecords inspectionRecords = new Inspections.InspectionRecords();
+                        JL4kBMIec9l5x2lJmX.SettingsManager settings = new JL4kBMIec9l5x2lJmX.SettingsManager();
                         ActionLogging.ActionLogger logger = new ActionLogging.ActionLogger();
                         for (int i = 0; i < inspectionGrid.SelectedRows.Count; i++)
                         {
-                            DataTable dt = InsCla.GetModifierNames(Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgA="), Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgBJAEQA"), System.Convert.ToInt64(inspectionGrid.SelectedRows[i].Cells[Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgBJAEQA")].Value));
+                            DataTable dt = settings.GetModifierNames(Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgA="), Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgBJAEQA"), System.Convert.ToInt64(inspectionGrid.SelectedRows[i].Cells[Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgBJAEQA")].Value));
                             if (dt.Rows.Count > 0)
                             {
                                 int iInspectionCurrentStatus = System.Convert.ToInt32(dt.Rows[0][0]);
@@ -252,7 +251,7 @@ namespace KYC.Administration
                             }
                             dt.Dispose();
 
-                            if (!recheckdb.DeleteInspection(System.Convert.ToInt64(inspectionGrid.SelectedRows[i].Cells[Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgBJAEQA")].Value)))
+                            if (!inspectionRecords.DeleteInspection(System.Convert.ToInt64(inspectionGrid.SelectedRows[i].Cells[Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgBJAEQA")].Value)))
                             {
                                 succ = false;
                                 errCount++;
@@ -282,7 +281,7 @@ namespace KYC.Administration
             }
         }
 
-        private void UserCheckChanged(object e, EventArgs m)
+        private void UserCheckChanged(object sender, EventArgs e)
         {
             try
             {
@@ -303,7 +302,7 @@ namespace KYC.Administration
                 ErrorLogger.addNewLogEntry("", Utilities.DecodeBase64Unicode("QQBkAG0AaQBuAGkAcwB0AHIAYQB0AGkAbwBuAA=="), Utilities.DecodeBase64Unicode("YwBoAGsARABvAG4AZQBfAEMAaABlAGMAawBlAGQAQwBoAGEAbgBnAGUAZAA="), ex.Message);
             }
         }
-        private void InspectionFilterChanged(object e, EventArgs m)
+        private void InspectionFilterChanged(object sender, EventArgs e)
         {
             try
             {
@@ -314,12 +313,12 @@ namespace KYC.Administration
                 ErrorLogger.addNewLogEntry("", Utilities.DecodeBase64Unicode("QQBkAG0AaQBuAGkAcwB0AHIAYQB0AGkAbwBuAA=="), "", ex.Message);
             }
         }
-        private void UserGridDoubleClick(object e, MouseEventArgs m)
+        private void UserGridDoubleClick(object sender, MouseEventArgs e)
         {
-            OnEditUserClick(e, m);
+            OnEditUserClick(sender, e);
         }
 
-        private void ClearUserForm(object e, EventArgs m)
+        private void ClearUserForm(object sender, EventArgs e)
         {
             try
             {
@@ -327,7 +326,7 @@ namespace KYC.Administration
                 foreach (Control ctr in formPanel.Controls)
                 {
                     if (ctr is TextBox)
-                        ((TextBox)ctr).Text = "";
+                        ctr.Text = "";
                 }
                 activeCheckBox.Checked = false;
                 loginNameTextBox.ReadOnly = false;
@@ -340,16 +339,16 @@ namespace KYC.Administration
             }
         }
 
-        private bool IsLoggedIn(string e)
+        private bool IsLoggedIn(string login)
         {
             bool result = false;
             try
             {
-                LogMaintenance.LogMaintenanceTasks oCDB = new LogMaintenance.LogMaintenanceTasks();
-                DataTable dt = oCDB.GetLoginNames();
+                LogMaintenance.LogMaintenanceTasks loginTasks = new LogMaintenance.LogMaintenanceTasks();
+                DataTable dt = loginTasks.GetLoginNames();
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    if (dt.Rows[i][0].ToString().ToUpper() == e)
+                    if (dt.Rows[i][0].ToString().ToUpper() == login)
                     {
                         result = true;
                         break;
@@ -363,13 +362,13 @@ namespace KYC.Administration
                 return result;
             }
         }
-        private void DeleteUser(object e, EventArgs m)
+        private void DeleteUser(object sender, EventArgs e)
         {
             if (Security.PermissionLoader.Permission02 || Session.AppState.UserName == Utilities.DecodeBase64Unicode("TQBBAFMAVABFAFIAVQBTAEUAUgA="))
             {
                 if (!IsLoggedIn(SelectedLogin().ToUpper()))
                 {
-                    OnDeleteUserClick(e, m);
+                    OnDeleteUserClick(sender, e);
                 }
                 else
                 {
