@@ -8,18 +8,18 @@ namespace KYC
 {
     public class Search : System.Windows.Forms.Form
     {
-        private System.Windows.Forms.SplitContainer splitContainer1;
-        private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.TextBox txtTSurName;
+        private System.Windows.Forms.SplitContainer searchSplitContainer;
+        private System.Windows.Forms.GroupBox grpCustomerFields;
+        private System.Windows.Forms.TextBox txtCustomerName;
         private System.Windows.Forms.Label lblCustName;
-        private System.Windows.Forms.TextBox txtAdvSearchPAN;
+        private System.Windows.Forms.TextBox txtPanNo;
         private System.Windows.Forms.Label lblPAN;
         private System.Windows.Forms.TextBox txtCustomerCode;
         private System.Windows.Forms.Label lblCustCode;
-        private System.Windows.Forms.RadioButton optFilter;
+        private System.Windows.Forms.RadioButton optCustomerSearch;
         private System.Windows.Forms.RadioButton optDocSearch;
-        private System.Windows.Forms.GroupBox groupBox2;
-        private System.Windows.Forms.ComboBox cmbAuthStatus;
+        private System.Windows.Forms.GroupBox grpDocumentFields;
+        private System.Windows.Forms.ComboBox cmbAmountJoiner;
         private System.Windows.Forms.TextBox txtAccNo;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.TextBox txtAmount;
@@ -32,20 +32,20 @@ namespace KYC
         private System.Windows.Forms.DateTimePicker dtpCreationDate;
         private System.Windows.Forms.ComboBox cmbAmountRelation;
         private System.Windows.Forms.Label label7;
-        private System.Windows.Forms.ComboBox cmbTNsameOption;
-        private System.Windows.Forms.ComboBox cmbAdvSearchBET_OPR;
-        private System.Windows.Forms.GroupBox groupBox3;
-        private System.Windows.Forms.ComboBox cmbTBackupOption;
-        private System.Windows.Forms.ComboBox cmbAdvSearchPAN_BACKUP;
-        private System.Windows.Forms.ComboBox cmb_CustomerName;
+        private System.Windows.Forms.ComboBox cmbNameJoiner;
+        private System.Windows.Forms.ComboBox cmbCodeJoiner;
+        private System.Windows.Forms.GroupBox grpAgentCategorySegment;
+        private System.Windows.Forms.ComboBox cmbCategoryJoiner;
+        private System.Windows.Forms.ComboBox cmbAgentJoiner;
+        private System.Windows.Forms.ComboBox cmbAgent;
         private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.ComboBox cmbPANBACKUP;
-        private System.Windows.Forms.Label lblPANBackup;
-        private System.Windows.Forms.ComboBox cmb_CustomerCity;
-        private System.Windows.Forms.Label lblCustCity;
-        private System.Windows.Forms.RadioButton optAdvSearchCustomers;
-        private System.Windows.Forms.RadioButton optAdvSearchNewCustomers;
-        private System.Windows.Forms.GroupBox groupBox4;
+        private System.Windows.Forms.ComboBox cmbSegment;
+        private System.Windows.Forms.Label lblSegment;
+        private System.Windows.Forms.ComboBox cmbCategory;
+        private System.Windows.Forms.Label lblCategory;
+        private System.Windows.Forms.RadioButton optByAgentCategorySegment;
+        private System.Windows.Forms.RadioButton optByCustomerFields;
+        private System.Windows.Forms.GroupBox grpCustomerSearch;
         private System.Windows.Forms.ContextMenuStrip ctxSearchResults;
         private System.Windows.Forms.ToolStripMenuItem openCustomerTile;
         private System.Windows.Forms.ToolStripMenuItem openDocument;
@@ -69,38 +69,38 @@ namespace KYC
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.splitContainer1 = new System.Windows.Forms.SplitContainer();
-            this.groupBox4 = new System.Windows.Forms.GroupBox();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.cmbTNsameOption = new System.Windows.Forms.ComboBox();
-            this.cmbAdvSearchBET_OPR = new System.Windows.Forms.ComboBox();
-            this.txtTSurName = new System.Windows.Forms.TextBox();
+            this.searchSplitContainer = new System.Windows.Forms.SplitContainer();
+            this.grpCustomerSearch = new System.Windows.Forms.GroupBox();
+            this.grpCustomerFields = new System.Windows.Forms.GroupBox();
+            this.cmbNameJoiner = new System.Windows.Forms.ComboBox();
+            this.cmbCodeJoiner = new System.Windows.Forms.ComboBox();
+            this.txtCustomerName = new System.Windows.Forms.TextBox();
             this.lblCustName = new System.Windows.Forms.Label();
             this.lblPAN = new System.Windows.Forms.Label();
-            this.txtAdvSearchPAN = new System.Windows.Forms.TextBox();
+            this.txtPanNo = new System.Windows.Forms.TextBox();
             this.txtCustomerCode = new System.Windows.Forms.TextBox();
             this.lblCustCode = new System.Windows.Forms.Label();
-            this.groupBox3 = new System.Windows.Forms.GroupBox();
-            this.cmbTBackupOption = new System.Windows.Forms.ComboBox();
-            this.cmbAdvSearchPAN_BACKUP = new System.Windows.Forms.ComboBox();
-            this.cmb_CustomerName = new System.Windows.Forms.ComboBox();
+            this.grpAgentCategorySegment = new System.Windows.Forms.GroupBox();
+            this.cmbCategoryJoiner = new System.Windows.Forms.ComboBox();
+            this.cmbAgentJoiner = new System.Windows.Forms.ComboBox();
+            this.cmbAgent = new System.Windows.Forms.ComboBox();
             this.label3 = new System.Windows.Forms.Label();
-            this.cmbPANBACKUP = new System.Windows.Forms.ComboBox();
-            this.lblPANBackup = new System.Windows.Forms.Label();
-            this.cmb_CustomerCity = new System.Windows.Forms.ComboBox();
-            this.lblCustCity = new System.Windows.Forms.Label();
-            this.optAdvSearchCustomers = new System.Windows.Forms.RadioButton();
-            this.optAdvSearchNewCustomers = new System.Windows.Forms.RadioButton();
-            this.optFilter = new System.Windows.Forms.RadioButton();
+            this.cmbSegment = new System.Windows.Forms.ComboBox();
+            this.lblSegment = new System.Windows.Forms.Label();
+            this.cmbCategory = new System.Windows.Forms.ComboBox();
+            this.lblCategory = new System.Windows.Forms.Label();
+            this.optByAgentCategorySegment = new System.Windows.Forms.RadioButton();
+            this.optByCustomerFields = new System.Windows.Forms.RadioButton();
+            this.optCustomerSearch = new System.Windows.Forms.RadioButton();
             this.btnAdvSearch_Find = new System.Windows.Forms.Button();
             this.btnClearAdvSchFields = new System.Windows.Forms.Button();
-            this.groupBox2 = new System.Windows.Forms.GroupBox();
+            this.grpDocumentFields = new System.Windows.Forms.GroupBox();
             this.cmbDocumentType = new System.Windows.Forms.ComboBox();
             this.label2 = new System.Windows.Forms.Label();
             this.dtpCreationDate = new System.Windows.Forms.DateTimePicker();
             this.cmbAmountRelation = new System.Windows.Forms.ComboBox();
             this.label7 = new System.Windows.Forms.Label();
-            this.cmbAuthStatus = new System.Windows.Forms.ComboBox();
+            this.cmbAmountJoiner = new System.Windows.Forms.ComboBox();
             this.txtAccNo = new System.Windows.Forms.TextBox();
             this.label4 = new System.Windows.Forms.Label();
             this.txtAmount = new System.Windows.Forms.TextBox();
@@ -112,108 +112,108 @@ namespace KYC
             this.ctxSearchResults = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.openCustomerTile = new System.Windows.Forms.ToolStripMenuItem();
             this.openDocument = new System.Windows.Forms.ToolStripMenuItem();
-            this.splitContainer1.Panel1.SuspendLayout();
-            this.splitContainer1.Panel2.SuspendLayout();
-            this.splitContainer1.SuspendLayout();
-            this.groupBox4.SuspendLayout();
-            this.groupBox1.SuspendLayout();
-            this.groupBox3.SuspendLayout();
-            this.groupBox2.SuspendLayout();
+            this.searchSplitContainer.Panel1.SuspendLayout();
+            this.searchSplitContainer.Panel2.SuspendLayout();
+            this.searchSplitContainer.SuspendLayout();
+            this.grpCustomerSearch.SuspendLayout();
+            this.grpCustomerFields.SuspendLayout();
+            this.grpAgentCategorySegment.SuspendLayout();
+            this.grpDocumentFields.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgrSearchResults)).BeginInit();
             this.ctxSearchResults.SuspendLayout();
             this.SuspendLayout();
             // 
-            // splitContainer1
+            // searchSplitContainer
             // 
-            this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.splitContainer1.Location = new System.Drawing.Point(0, 0);
+            this.searchSplitContainer.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.searchSplitContainer.Location = new System.Drawing.Point(0, 0);
             
-            this.splitContainer1.Name =Utilities.DecodeBase64Unicode("cwBwAGwAaQB0AEMAbwBuAHQAYQBpAG4AZQByADEA");
+            this.searchSplitContainer.Name =Utilities.DecodeBase64Unicode("cwBwAGwAaQB0AEMAbwBuAHQAYQBpAG4AZQByADEA");
             
             
             // 
-            // splitContainer1.Panel1
+            // searchSplitContainer.Panel1
             // 
-            this.splitContainer1.Panel1.Controls.Add(this.groupBox4);
-            this.splitContainer1.Panel1.Controls.Add(this.optFilter);
-            this.splitContainer1.Panel1.Controls.Add(this.btnAdvSearch_Find);
-            this.splitContainer1.Panel1.Controls.Add(this.btnClearAdvSchFields);
-            this.splitContainer1.Panel1.Controls.Add(this.groupBox2);
-            this.splitContainer1.Panel1.Controls.Add(this.optDocSearch);
+            this.searchSplitContainer.Panel1.Controls.Add(this.grpCustomerSearch);
+            this.searchSplitContainer.Panel1.Controls.Add(this.optCustomerSearch);
+            this.searchSplitContainer.Panel1.Controls.Add(this.btnAdvSearch_Find);
+            this.searchSplitContainer.Panel1.Controls.Add(this.btnClearAdvSchFields);
+            this.searchSplitContainer.Panel1.Controls.Add(this.grpDocumentFields);
+            this.searchSplitContainer.Panel1.Controls.Add(this.optDocSearch);
             // 
-            // splitContainer1.Panel2
+            // searchSplitContainer.Panel2
             // 
-            this.splitContainer1.Panel2.Controls.Add(this.dgrSearchResults);
-            this.splitContainer1.Size = new System.Drawing.Size(1028, 746);
-            this.splitContainer1.SplitterDistance = 322;
-            this.splitContainer1.TabIndex = 0;
+            this.searchSplitContainer.Panel2.Controls.Add(this.dgrSearchResults);
+            this.searchSplitContainer.Size = new System.Drawing.Size(1028, 746);
+            this.searchSplitContainer.SplitterDistance = 322;
+            this.searchSplitContainer.TabIndex = 0;
             // 
-            // groupBox4
+            // grpCustomerSearch
             // 
-            this.groupBox4.Controls.Add(this.groupBox1);
-            this.groupBox4.Controls.Add(this.groupBox3);
-            this.groupBox4.Controls.Add(this.optAdvSearchCustomers);
-            this.groupBox4.Controls.Add(this.optAdvSearchNewCustomers);
+            this.grpCustomerSearch.Controls.Add(this.grpCustomerFields);
+            this.grpCustomerSearch.Controls.Add(this.grpAgentCategorySegment);
+            this.grpCustomerSearch.Controls.Add(this.optByAgentCategorySegment);
+            this.grpCustomerSearch.Controls.Add(this.optByCustomerFields);
             
-            this.groupBox4.Name =Utilities.DecodeBase64Unicode("ZwByAG8AdQBwAEIAbwB4ADQA");
+            this.grpCustomerSearch.Name =Utilities.DecodeBase64Unicode("ZwByAG8AdQBwAEIAbwB4ADQA");
             
-            this.groupBox4.Location = new System.Drawing.Point(12, 30);
-            this.groupBox4.Size = new System.Drawing.Size(296, 255);
-            this.groupBox4.TabIndex = 11;
-            this.groupBox4.TabStop = false;
+            this.grpCustomerSearch.Location = new System.Drawing.Point(12, 30);
+            this.grpCustomerSearch.Size = new System.Drawing.Size(296, 255);
+            this.grpCustomerSearch.TabIndex = 11;
+            this.grpCustomerSearch.TabStop = false;
             // 
-            // groupBox1
+            // grpCustomerFields
             // 
-            this.groupBox1.Controls.Add(this.cmbTNsameOption);
-            this.groupBox1.Controls.Add(this.cmbAdvSearchBET_OPR);
-            this.groupBox1.Controls.Add(this.txtTSurName);
-            this.groupBox1.Controls.Add(this.lblCustName);
-            this.groupBox1.Controls.Add(this.lblPAN);
-            this.groupBox1.Controls.Add(this.txtAdvSearchPAN);
-            this.groupBox1.Controls.Add(this.txtCustomerCode);
-            this.groupBox1.Controls.Add(this.lblCustCode);
+            this.grpCustomerFields.Controls.Add(this.cmbNameJoiner);
+            this.grpCustomerFields.Controls.Add(this.cmbCodeJoiner);
+            this.grpCustomerFields.Controls.Add(this.txtCustomerName);
+            this.grpCustomerFields.Controls.Add(this.lblCustName);
+            this.grpCustomerFields.Controls.Add(this.lblPAN);
+            this.grpCustomerFields.Controls.Add(this.txtPanNo);
+            this.grpCustomerFields.Controls.Add(this.txtCustomerCode);
+            this.grpCustomerFields.Controls.Add(this.lblCustCode);
             
-            this.groupBox1.Name =Utilities.DecodeBase64Unicode("ZwByAG8AdQBwAEIAbwB4ADEA");
+            this.grpCustomerFields.Name =Utilities.DecodeBase64Unicode("ZwByAG8AdQBwAEIAbwB4ADEA");
             
-            this.groupBox1.Location = new System.Drawing.Point(5, 35);
-            this.groupBox1.Size = new System.Drawing.Size(286, 96);
-            this.groupBox1.TabIndex = 5;
-            this.groupBox1.TabStop = false;
+            this.grpCustomerFields.Location = new System.Drawing.Point(5, 35);
+            this.grpCustomerFields.Size = new System.Drawing.Size(286, 96);
+            this.grpCustomerFields.TabIndex = 5;
+            this.grpCustomerFields.TabStop = false;
 
-            this.groupBox1.Text =Utilities.DecodeBase64Unicode("SQBuAGQAZQB4ACAARgBpAGUAbABkAHMA");
+            this.grpCustomerFields.Text =Utilities.DecodeBase64Unicode("SQBuAGQAZQB4ACAARgBpAGUAbABkAHMA");
             // 
-            // cmbTNsameOption
+            // cmbNameJoiner
             // 
-            this.cmbTNsameOption.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbTNsameOption.FormattingEnabled = true;
-            this.cmbTNsameOption.Items.AddRange(new object[] {
+            this.cmbNameJoiner.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbNameJoiner.FormattingEnabled = true;
+            this.cmbNameJoiner.Items.AddRange(new object[] {
             Utilities.DecodeBase64Unicode("QQBOAEQA"),Utilities.DecodeBase64Unicode("TwBSAA==")});
-            this.cmbTNsameOption.Location = new System.Drawing.Point(223, 41);
-            this.cmbTNsameOption.Name =Utilities.DecodeBase64Unicode("");
+            this.cmbNameJoiner.Location = new System.Drawing.Point(223, 41);
+            this.cmbNameJoiner.Name =Utilities.DecodeBase64Unicode("");
             
-            this.cmbTNsameOption.Size = new System.Drawing.Size(56, 21);
-            this.cmbTNsameOption.TabIndex = 4;
+            this.cmbNameJoiner.Size = new System.Drawing.Size(56, 21);
+            this.cmbNameJoiner.TabIndex = 4;
             // 
-            // cmbAdvSearchBET_OPR
+            // cmbCodeJoiner
             // 
-            this.cmbAdvSearchBET_OPR.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbAdvSearchBET_OPR.FormattingEnabled = true;
-            this.cmbAdvSearchBET_OPR.Items.AddRange(new object[] {
+            this.cmbCodeJoiner.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbCodeJoiner.FormattingEnabled = true;
+            this.cmbCodeJoiner.Items.AddRange(new object[] {
             Utilities.DecodeBase64Unicode("QQBOAEQA"),Utilities.DecodeBase64Unicode("TwBSAA==")});
-            this.cmbAdvSearchBET_OPR.Location = new System.Drawing.Point(223, 15);
+            this.cmbCodeJoiner.Location = new System.Drawing.Point(223, 15);
             
-            this.cmbAdvSearchBET_OPR.Name =Utilities.DecodeBase64Unicode("YwBtAGIAMQBfAE8AcAAxAA==");
+            this.cmbCodeJoiner.Name =Utilities.DecodeBase64Unicode("YwBtAGIAMQBfAE8AcAAxAA==");
             
-            this.cmbAdvSearchBET_OPR.Size = new System.Drawing.Size(56, 21);
-            this.cmbAdvSearchBET_OPR.TabIndex = 2;
+            this.cmbCodeJoiner.Size = new System.Drawing.Size(56, 21);
+            this.cmbCodeJoiner.TabIndex = 2;
             // 
-            // txtTSurName
+            // txtCustomerName
             // 
-            this.txtTSurName.Location = new System.Drawing.Point(101, 42);
-            this.txtTSurName.Name =Utilities.DecodeBase64Unicode("dAB4AHQAYwB1AHMAdABuAGEAbQBlAA==");
+            this.txtCustomerName.Location = new System.Drawing.Point(101, 42);
+            this.txtCustomerName.Name =Utilities.DecodeBase64Unicode("dAB4AHQAYwB1AHMAdABuAGEAbQBlAA==");
             
-            this.txtTSurName.Size = new System.Drawing.Size(116, 20);
-            this.txtTSurName.TabIndex = 3;
+            this.txtCustomerName.Size = new System.Drawing.Size(116, 20);
+            this.txtCustomerName.TabIndex = 3;
             // 
             // lblCustName
             // 
@@ -237,13 +237,13 @@ namespace KYC
             this.lblPAN.TabIndex = 5;
             this.lblPAN.Text =Utilities.DecodeBase64Unicode("UABBAE4AIAAgAE4AbwA=");
             // 
-            // txtAdvSearchPAN
+            // txtPanNo
             // 
-            this.txtAdvSearchPAN.Location = new System.Drawing.Point(101, 68);
-            this.txtAdvSearchPAN.Name =Utilities.DecodeBase64Unicode("dAB4AHQAUABBAE4A");
+            this.txtPanNo.Location = new System.Drawing.Point(101, 68);
+            this.txtPanNo.Name =Utilities.DecodeBase64Unicode("dAB4AHQAUABBAE4A");
             
-            this.txtAdvSearchPAN.Size = new System.Drawing.Size(116, 20);
-            this.txtAdvSearchPAN.TabIndex = 5;
+            this.txtPanNo.Size = new System.Drawing.Size(116, 20);
+            this.txtPanNo.TabIndex = 5;
             // 
             // txtCustomerCode
             // 
@@ -264,61 +264,61 @@ namespace KYC
             this.lblCustCode.TabIndex = 7;
             this.lblCustCode.Text =Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByACAAQwBvAGQAZQA=");
             // 
-            // groupBox3
+            // grpAgentCategorySegment
             // 
-            this.groupBox3.Controls.Add(this.cmbTBackupOption);
-            this.groupBox3.Controls.Add(this.cmbAdvSearchPAN_BACKUP);
-            this.groupBox3.Controls.Add(this.cmb_CustomerName);
-            this.groupBox3.Controls.Add(this.label3);
-            this.groupBox3.Controls.Add(this.cmbPANBACKUP);
-            this.groupBox3.Controls.Add(this.lblPANBackup);
-            this.groupBox3.Controls.Add(this.cmb_CustomerCity);
-            this.groupBox3.Controls.Add(this.lblCustCity);
+            this.grpAgentCategorySegment.Controls.Add(this.cmbCategoryJoiner);
+            this.grpAgentCategorySegment.Controls.Add(this.cmbAgentJoiner);
+            this.grpAgentCategorySegment.Controls.Add(this.cmbAgent);
+            this.grpAgentCategorySegment.Controls.Add(this.label3);
+            this.grpAgentCategorySegment.Controls.Add(this.cmbSegment);
+            this.grpAgentCategorySegment.Controls.Add(this.lblSegment);
+            this.grpAgentCategorySegment.Controls.Add(this.cmbCategory);
+            this.grpAgentCategorySegment.Controls.Add(this.lblCategory);
             
-            this.groupBox3.Name =Utilities.DecodeBase64Unicode("ZwByAG8AdQBwAEIAbwB4ADMA");
+            this.grpAgentCategorySegment.Name =Utilities.DecodeBase64Unicode("ZwByAG8AdQBwAEIAbwB4ADMA");
             
-            this.groupBox3.Location = new System.Drawing.Point(5, 151);
-            this.groupBox3.Size = new System.Drawing.Size(286, 96);
-            this.groupBox3.TabIndex = 10;
-            this.groupBox3.TabStop = false;
-            this.groupBox3.Text =Utilities.DecodeBase64Unicode("SQBuAGQAZQB4ACAARgBpAGUAbABkAHMA");
+            this.grpAgentCategorySegment.Location = new System.Drawing.Point(5, 151);
+            this.grpAgentCategorySegment.Size = new System.Drawing.Size(286, 96);
+            this.grpAgentCategorySegment.TabIndex = 10;
+            this.grpAgentCategorySegment.TabStop = false;
+            this.grpAgentCategorySegment.Text =Utilities.DecodeBase64Unicode("SQBuAGQAZQB4ACAARgBpAGUAbABkAHMA");
             // 
-            // cmbTBackupOption
+            // cmbCategoryJoiner
             // 
-            this.cmbTBackupOption.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbTBackupOption.FormattingEnabled = true;
-            this.cmbTBackupOption.Items.AddRange(new object[] {
+            this.cmbCategoryJoiner.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbCategoryJoiner.FormattingEnabled = true;
+            this.cmbCategoryJoiner.Items.AddRange(new object[] {
             Utilities.DecodeBase64Unicode("QQBOAEQA"),Utilities.DecodeBase64Unicode("TwBSAA==")});
-            this.cmbTBackupOption.Location = new System.Drawing.Point(223, 42);
-            this.cmbTBackupOption.Name =Utilities.DecodeBase64Unicode("");
+            this.cmbCategoryJoiner.Location = new System.Drawing.Point(223, 42);
+            this.cmbCategoryJoiner.Name =Utilities.DecodeBase64Unicode("");
             
-            this.cmbTBackupOption.Size = new System.Drawing.Size(56, 21);
-            this.cmbTBackupOption.TabIndex = 4;
+            this.cmbCategoryJoiner.Size = new System.Drawing.Size(56, 21);
+            this.cmbCategoryJoiner.TabIndex = 4;
             // 
-            // cmbAdvSearchPAN_BACKUP
+            // cmbAgentJoiner
             // 
-            this.cmbAdvSearchPAN_BACKUP.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbAdvSearchPAN_BACKUP.FormattingEnabled = true;
-            this.cmbAdvSearchPAN_BACKUP.Items.AddRange(new object[] {
+            this.cmbAgentJoiner.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbAgentJoiner.FormattingEnabled = true;
+            this.cmbAgentJoiner.Items.AddRange(new object[] {
             Utilities.DecodeBase64Unicode("QQBOAEQA"),Utilities.DecodeBase64Unicode("TwBSAA==")});
-            this.cmbAdvSearchPAN_BACKUP.Location = new System.Drawing.Point(223, 15);
+            this.cmbAgentJoiner.Location = new System.Drawing.Point(223, 15);
             
-            this.cmbAdvSearchPAN_BACKUP.Name =Utilities.DecodeBase64Unicode("YwBtAGIAMQBfAE8AcAAyAA==");
+            this.cmbAgentJoiner.Name =Utilities.DecodeBase64Unicode("YwBtAGIAMQBfAE8AcAAyAA==");
             
-            this.cmbAdvSearchPAN_BACKUP.Size = new System.Drawing.Size(56, 21);
-            this.cmbAdvSearchPAN_BACKUP.TabIndex = 2;
+            this.cmbAgentJoiner.Size = new System.Drawing.Size(56, 21);
+            this.cmbAgentJoiner.TabIndex = 2;
             // 
-            // cmb_CustomerName
+            // cmbAgent
             // 
-            this.cmb_CustomerName.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
-            this.cmb_CustomerName.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.cmb_CustomerName.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmb_CustomerName.FormattingEnabled = true;
-            this.cmb_CustomerName.Location = new System.Drawing.Point(101, 15);
-            this.cmb_CustomerName.Name =Utilities.DecodeBase64Unicode("YwBtAGIAQQBnAGUAbgB0AA==");
+            this.cmbAgent.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cmbAgent.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cmbAgent.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbAgent.FormattingEnabled = true;
+            this.cmbAgent.Location = new System.Drawing.Point(101, 15);
+            this.cmbAgent.Name =Utilities.DecodeBase64Unicode("YwBtAGIAQQBnAGUAbgB0AA==");
             
-            this.cmb_CustomerName.Size = new System.Drawing.Size(116, 21);
-            this.cmb_CustomerName.TabIndex = 1;
+            this.cmbAgent.Size = new System.Drawing.Size(116, 21);
+            this.cmbAgent.TabIndex = 1;
             // 
             // label3
             // 
@@ -331,97 +331,97 @@ namespace KYC
             this.label3.TabIndex = 25;
             this.label3.Text =Utilities.DecodeBase64Unicode("QQBnAGUAbgB0ACAAQwBvAGQAZQA=");
             // 
-            // cmbPANBACKUP
+            // cmbSegment
             // 
-            this.cmbPANBACKUP.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.CustomSource;
-            this.cmbPANBACKUP.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbPANBACKUP.FormattingEnabled = true;
-            this.cmbPANBACKUP.Location = new System.Drawing.Point(101, 69);
+            this.cmbSegment.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.CustomSource;
+            this.cmbSegment.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbSegment.FormattingEnabled = true;
+            this.cmbSegment.Location = new System.Drawing.Point(101, 69);
             
-            this.cmbPANBACKUP.Name =Utilities.DecodeBase64Unicode("");
+            this.cmbSegment.Name =Utilities.DecodeBase64Unicode("");
             
-            this.cmbPANBACKUP.Size = new System.Drawing.Size(116, 21);
-            this.cmbPANBACKUP.TabIndex = 5;
+            this.cmbSegment.Size = new System.Drawing.Size(116, 21);
+            this.cmbSegment.TabIndex = 5;
             // 
-            // lblPANBackup
+            // lblSegment
             // 
-            this.lblPANBackup.AutoSize = true;
-            this.lblPANBackup.Location = new System.Drawing.Point(12, 72);
+            this.lblSegment.AutoSize = true;
+            this.lblSegment.Location = new System.Drawing.Point(12, 72);
             
-            this.lblPANBackup.Name =Utilities.DecodeBase64Unicode("");
+            this.lblSegment.Name =Utilities.DecodeBase64Unicode("");
             
-            this.lblPANBackup.Size = new System.Drawing.Size(49, 13);
-            this.lblPANBackup.TabIndex = 26;
-            this.lblPANBackup.Text =Utilities.DecodeBase64Unicode("");
+            this.lblSegment.Size = new System.Drawing.Size(49, 13);
+            this.lblSegment.TabIndex = 26;
+            this.lblSegment.Text =Utilities.DecodeBase64Unicode("");
             // 
-            // cmb_CustomerCity
+            // cmbCategory
             // 
-            this.cmb_CustomerCity.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.CustomSource;
-            this.cmb_CustomerCity.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmb_CustomerCity.FormattingEnabled = true;
-            this.cmb_CustomerCity.Location = new System.Drawing.Point(101, 42);
-            this.cmb_CustomerCity.Name =Utilities.DecodeBase64Unicode("YwBtAGIAYwBhAHQAZQBnAG8AcgB5AA==");
+            this.cmbCategory.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.CustomSource;
+            this.cmbCategory.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbCategory.FormattingEnabled = true;
+            this.cmbCategory.Location = new System.Drawing.Point(101, 42);
+            this.cmbCategory.Name =Utilities.DecodeBase64Unicode("YwBtAGIAYwBhAHQAZQBnAG8AcgB5AA==");
             
-            this.cmb_CustomerCity.Size = new System.Drawing.Size(116, 21);
-            this.cmb_CustomerCity.TabIndex = 3;
+            this.cmbCategory.Size = new System.Drawing.Size(116, 21);
+            this.cmbCategory.TabIndex = 3;
             // 
-            // lblCustCity
+            // lblCategory
             // 
-            this.lblCustCity.AutoSize = true;
-            this.lblCustCity.Location = new System.Drawing.Point(12, 45);
+            this.lblCategory.AutoSize = true;
+            this.lblCategory.Location = new System.Drawing.Point(12, 45);
             
-            this.lblCustCity.Name =Utilities.DecodeBase64Unicode("");
+            this.lblCategory.Name =Utilities.DecodeBase64Unicode("");
             
-            this.lblCustCity.Size = new System.Drawing.Size(49, 13);
-            this.lblCustCity.TabIndex = 24;
-            this.lblCustCity.Text =Utilities.DecodeBase64Unicode("");
+            this.lblCategory.Size = new System.Drawing.Size(49, 13);
+            this.lblCategory.TabIndex = 24;
+            this.lblCategory.Text =Utilities.DecodeBase64Unicode("");
             // 
-            // optAdvSearchCustomers
+            // optByAgentCategorySegment
             // 
-            this.optAdvSearchCustomers.AutoSize = true;
-            this.optAdvSearchCustomers.Location = new System.Drawing.Point(11, 133);
+            this.optByAgentCategorySegment.AutoSize = true;
+            this.optByAgentCategorySegment.Location = new System.Drawing.Point(11, 133);
             
-            this.optAdvSearchCustomers.Name =Utilities.DecodeBase64Unicode("cgBhAGQAaQBvAEIAdQB0AHQAbwBuADIA");
+            this.optByAgentCategorySegment.Name =Utilities.DecodeBase64Unicode("cgBhAGQAaQBvAEIAdQB0AHQAbwBuADIA");
             
-            this.optAdvSearchCustomers.Size = new System.Drawing.Size(65, 17);
-            this.optAdvSearchCustomers.TabIndex = 8;
+            this.optByAgentCategorySegment.Size = new System.Drawing.Size(65, 17);
+            this.optByAgentCategorySegment.TabIndex = 8;
 
-            this.optAdvSearchCustomers.Text =Utilities.DecodeBase64Unicode("");
+            this.optByAgentCategorySegment.Text =Utilities.DecodeBase64Unicode("");
             
-            this.optAdvSearchCustomers.UseVisualStyleBackColor = true;
-            this.optAdvSearchCustomers.Click += new System.EventHandler(this.optBackup_Click);
+            this.optByAgentCategorySegment.UseVisualStyleBackColor = true;
+            this.optByAgentCategorySegment.Click += new System.EventHandler(this.optSearchBy_Click);
             // 
-            // optAdvSearchNewCustomers
+            // optByCustomerFields
             // 
-            this.optAdvSearchNewCustomers.AutoSize = true;
-            this.optAdvSearchNewCustomers.Checked = true;
-            this.optAdvSearchNewCustomers.Location = new System.Drawing.Point(11, 13);
+            this.optByCustomerFields.AutoSize = true;
+            this.optByCustomerFields.Checked = true;
+            this.optByCustomerFields.Location = new System.Drawing.Point(11, 13);
             
-            this.optAdvSearchNewCustomers.Name =Utilities.DecodeBase64Unicode("cgBhAGQAaQBvAEIAdQB0AHQAbwBuADEA");
+            this.optByCustomerFields.Name =Utilities.DecodeBase64Unicode("cgBhAGQAaQBvAEIAdQB0AHQAbwBuADEA");
             
-            this.optAdvSearchNewCustomers.Size = new System.Drawing.Size(62, 17);
-            this.optAdvSearchNewCustomers.TabIndex = 7;
-            this.optAdvSearchNewCustomers.TabStop = true;
-            this.optAdvSearchNewCustomers.Text =Utilities.DecodeBase64Unicode("");
+            this.optByCustomerFields.Size = new System.Drawing.Size(62, 17);
+            this.optByCustomerFields.TabIndex = 7;
+            this.optByCustomerFields.TabStop = true;
+            this.optByCustomerFields.Text =Utilities.DecodeBase64Unicode("");
 
-            this.optAdvSearchNewCustomers.UseVisualStyleBackColor = true;
-            this.optAdvSearchNewCustomers.Click += new System.EventHandler(this.optBackup_Click);
+            this.optByCustomerFields.UseVisualStyleBackColor = true;
+            this.optByCustomerFields.Click += new System.EventHandler(this.optSearchBy_Click);
             // 
-            // optFilter
+            // optCustomerSearch
             // 
-            this.optFilter.AutoSize = true;
-            this.optFilter.Checked = true;
-            this.optFilter.Location = new System.Drawing.Point(23, 8);
+            this.optCustomerSearch.AutoSize = true;
+            this.optCustomerSearch.Checked = true;
+            this.optCustomerSearch.Location = new System.Drawing.Point(23, 8);
             
-            this.optFilter.Name =Utilities.DecodeBase64Unicode("");
+            this.optCustomerSearch.Name =Utilities.DecodeBase64Unicode("");
             
-            this.optFilter.Size = new System.Drawing.Size(111, 17);
-            this.optFilter.TabIndex = 6;
-            this.optFilter.TabStop = true;
-            this.optFilter.Text =Utilities.DecodeBase64Unicode("UwBlAGEAcgBjAGgAIABDAHUAcwB0AG8AbQBlAHIAcwA=");
+            this.optCustomerSearch.Size = new System.Drawing.Size(111, 17);
+            this.optCustomerSearch.TabIndex = 6;
+            this.optCustomerSearch.TabStop = true;
+            this.optCustomerSearch.Text =Utilities.DecodeBase64Unicode("UwBlAGEAcgBjAGgAIABDAHUAcwB0AG8AbQBlAHIAcwA=");
             
-            this.optFilter.UseVisualStyleBackColor = true;
-            this.optFilter.CheckedChanged += new System.EventHandler(this.optFilter_CheckedChanged);
+            this.optCustomerSearch.UseVisualStyleBackColor = true;
+            this.optCustomerSearch.CheckedChanged += new System.EventHandler(this.optCustomerSearch_CheckedChanged);
             // 
             // btnAdvSearch_Find
             // 
@@ -450,29 +450,29 @@ namespace KYC
             this.btnClearAdvSchFields.UseVisualStyleBackColor = true;
             this.btnClearAdvSchFields.Click += new System.EventHandler(this.btnClearAdvSchFields_Click);
             // 
-            // groupBox2
+            // grpDocumentFields
             // 
-            this.groupBox2.Controls.Add(this.cmbDocumentType);
-            this.groupBox2.Controls.Add(this.label2);
-            this.groupBox2.Controls.Add(this.dtpCreationDate);
-            this.groupBox2.Controls.Add(this.cmbAmountRelation);
-            this.groupBox2.Controls.Add(this.label7);
-            this.groupBox2.Controls.Add(this.cmbAuthStatus);
-            this.groupBox2.Controls.Add(this.txtAccNo);
-            this.groupBox2.Controls.Add(this.label4);
-            this.groupBox2.Controls.Add(this.txtAmount);
-            this.groupBox2.Controls.Add(this.lblAmount);
-            this.groupBox2.Controls.Add(this.txtDocName);
-            this.groupBox2.Controls.Add(this.label6);
-            this.groupBox2.Enabled = false;
+            this.grpDocumentFields.Controls.Add(this.cmbDocumentType);
+            this.grpDocumentFields.Controls.Add(this.label2);
+            this.grpDocumentFields.Controls.Add(this.dtpCreationDate);
+            this.grpDocumentFields.Controls.Add(this.cmbAmountRelation);
+            this.grpDocumentFields.Controls.Add(this.label7);
+            this.grpDocumentFields.Controls.Add(this.cmbAmountJoiner);
+            this.grpDocumentFields.Controls.Add(this.txtAccNo);
+            this.grpDocumentFields.Controls.Add(this.label4);
+            this.grpDocumentFields.Controls.Add(this.txtAmount);
+            this.grpDocumentFields.Controls.Add(this.lblAmount);
+            this.grpDocumentFields.Controls.Add(this.txtDocName);
+            this.grpDocumentFields.Controls.Add(this.label6);
+            this.grpDocumentFields.Enabled = false;
             
-            this.groupBox2.Name =Utilities.DecodeBase64Unicode("ZwByAG8AdQBwAEIAbwB4ADIA");
+            this.grpDocumentFields.Name =Utilities.DecodeBase64Unicode("ZwByAG8AdQBwAEIAbwB4ADIA");
             
-            this.groupBox2.Location = new System.Drawing.Point(12, 311);
-            this.groupBox2.Size = new System.Drawing.Size(296, 154);
-            this.groupBox2.TabIndex = 8;
-            this.groupBox2.TabStop = false;
-            this.groupBox2.Text =Utilities.DecodeBase64Unicode("SQBuAGQAZQB4ACAARgBpAGUAbABkAHMA");
+            this.grpDocumentFields.Location = new System.Drawing.Point(12, 311);
+            this.grpDocumentFields.Size = new System.Drawing.Size(296, 154);
+            this.grpDocumentFields.TabIndex = 8;
+            this.grpDocumentFields.TabStop = false;
+            this.grpDocumentFields.Text =Utilities.DecodeBase64Unicode("SQBuAGQAZQB4ACAARgBpAGUAbABkAHMA");
             // 
             // cmbDocumentType
             // 
@@ -537,18 +537,18 @@ namespace KYC
             this.label7.TabIndex = 20;
             this.label7.Text =Utilities.DecodeBase64Unicode("QwByAGUAYQB0AGUAZAA=");
             // 
-            // cmbAuthStatus
+            // cmbAmountJoiner
             // 
-            this.cmbAuthStatus.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbAuthStatus.FormattingEnabled = true;
-            this.cmbAuthStatus.Items.AddRange(new object[] {
+            this.cmbAmountJoiner.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbAmountJoiner.FormattingEnabled = true;
+            this.cmbAmountJoiner.Items.AddRange(new object[] {
             Utilities.DecodeBase64Unicode("QQBOAEQA"),Utilities.DecodeBase64Unicode("TwBSAA==")});
-            this.cmbAuthStatus.Location = new System.Drawing.Point(228, 73);
+            this.cmbAmountJoiner.Location = new System.Drawing.Point(228, 73);
             
-            this.cmbAuthStatus.Name =Utilities.DecodeBase64Unicode("");
+            this.cmbAmountJoiner.Name =Utilities.DecodeBase64Unicode("");
             
-            this.cmbAuthStatus.Size = new System.Drawing.Size(56, 21);
-            this.cmbAuthStatus.TabIndex = 3;
+            this.cmbAmountJoiner.Size = new System.Drawing.Size(56, 21);
+            this.cmbAmountJoiner.TabIndex = 3;
             // 
             // txtAccNo
             // 
@@ -622,7 +622,7 @@ namespace KYC
             this.optDocSearch.Text =Utilities.DecodeBase64Unicode("UwBlAGEAcgBjAGgAIABEAG8AYwB1AG0AZQBuAHQAIABDAG8AbgB0AGUAbgB0AHMA");
             
             this.optDocSearch.UseVisualStyleBackColor = true;
-            this.optDocSearch.CheckedChanged += new System.EventHandler(this.optFilter_CheckedChanged);
+            this.optDocSearch.CheckedChanged += new System.EventHandler(this.optCustomerSearch_CheckedChanged);
             // 
             // dgrSearchResults
             // 
@@ -671,7 +671,7 @@ namespace KYC
             
             this.openDocument.Click += new System.EventHandler(this.openDocument_Click);
             // 
-            // frmSearchforDoc
+            // Search
             // 
             this.AcceptButton = this.btnAdvSearch_Find;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -681,67 +681,67 @@ namespace KYC
 
 
             this.ClientSize = new System.Drawing.Size(1028, 746);
-            this.Controls.Add(this.splitContainer1);
+            this.Controls.Add(this.searchSplitContainer);
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.Text = Utilities.DecodeBase64Unicode("");
 
-            this.Load += new System.EventHandler(this.frmSearchforDoc_Load);
-            this.Activated += new System.EventHandler(this.frmSearchforDoc_Activated);
-            this.splitContainer1.Panel1.ResumeLayout(false);
-            this.splitContainer1.Panel1.PerformLayout();
-            this.splitContainer1.Panel2.ResumeLayout(false);
-            this.splitContainer1.ResumeLayout(false);
-            this.groupBox4.ResumeLayout(false);
-            this.groupBox4.PerformLayout();
-            this.groupBox1.ResumeLayout(false);
-            this.groupBox1.PerformLayout();
-            this.groupBox3.ResumeLayout(false);
-            this.groupBox3.PerformLayout();
-            this.groupBox2.ResumeLayout(false);
-            this.groupBox2.PerformLayout();
+            this.Load += new System.EventHandler(this.Search_Load);
+            this.Activated += new System.EventHandler(this.Search_Activated);
+            this.searchSplitContainer.Panel1.ResumeLayout(false);
+            this.searchSplitContainer.Panel1.PerformLayout();
+            this.searchSplitContainer.Panel2.ResumeLayout(false);
+            this.searchSplitContainer.ResumeLayout(false);
+            this.grpCustomerSearch.ResumeLayout(false);
+            this.grpCustomerSearch.PerformLayout();
+            this.grpCustomerFields.ResumeLayout(false);
+            this.grpCustomerFields.PerformLayout();
+            this.grpAgentCategorySegment.ResumeLayout(false);
+            this.grpAgentCategorySegment.PerformLayout();
+            this.grpDocumentFields.ResumeLayout(false);
+            this.grpDocumentFields.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgrSearchResults)).EndInit();
             this.ctxSearchResults.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
 
-        private void optFilter_CheckedChanged(Object e, EventArgs m)
+        private void optCustomerSearch_CheckedChanged(Object sender, EventArgs e)
         {
             try
             {
-                if (optFilter.Checked == true)
+                if (optCustomerSearch.Checked == true)
                 {
 
                     LoadCategories();
                     LoadSegments();
                     optDocSearch.Checked = false;
-                    groupBox1.Enabled = true;
-                    groupBox3.Enabled = false;
+                    grpCustomerFields.Enabled = true;
+                    grpAgentCategorySegment.Enabled = false;
 
-                    optAdvSearchNewCustomers.Enabled = true;
-                    optAdvSearchNewCustomers.Checked = true;
+                    optByCustomerFields.Enabled = true;
+                    optByCustomerFields.Checked = true;
 
-                    optAdvSearchCustomers.Enabled = true;
-                    groupBox2.Enabled = false;
+                    optByAgentCategorySegment.Enabled = true;
+                    grpDocumentFields.Enabled = false;
                     txtCustomerCode.Focus();
 
                     
                 }
                 else if (optDocSearch.Checked == true)
                 {
-                    optFilter.Checked = false;
-                    groupBox2.Enabled = true;
-                    groupBox1.Enabled = false;
-                    groupBox3.Enabled = false;
+                    optCustomerSearch.Checked = false;
+                    grpDocumentFields.Enabled = true;
+                    grpCustomerFields.Enabled = false;
+                    grpAgentCategorySegment.Enabled = false;
 
-                    optAdvSearchNewCustomers.Checked = false;
-                    optAdvSearchCustomers.Checked = false;
+                    optByCustomerFields.Checked = false;
+                    optByAgentCategorySegment.Checked = false;
 
-                    optAdvSearchNewCustomers.Enabled = false;
-                    optAdvSearchCustomers.Enabled = false;
+                    optByCustomerFields.Enabled = false;
+                    optByAgentCategorySegment.Enabled = false;
 
-                    cmbAuthStatus.SelectedIndex = 1;
+                    cmbAmountJoiner.SelectedIndex = 1;
                     cmbAmountRelation.SelectedIndex = -1;
                     cmbDocumentType.SelectedIndex = 1;
 
@@ -757,22 +757,22 @@ namespace KYC
             }
         }
 
-        private void optBackup_Click(Object e, EventArgs m)
+        private void optSearchBy_Click(Object sender, EventArgs e)
         {
             try
             {
-            if (optAdvSearchNewCustomers.Checked == true)
+            if (optByCustomerFields.Checked == true)
             {
 
-                groupBox1.Enabled = true;
-                groupBox3.Enabled = false;
+                grpCustomerFields.Enabled = true;
+                grpAgentCategorySegment.Enabled = false;
                 txtCustomerCode.Focus();
             }
-            else if (optAdvSearchCustomers.Checked == true)
+            else if (optByAgentCategorySegment.Checked == true)
             {
 
-                groupBox1.Enabled = false;
-                groupBox3.Enabled = true;
+                grpCustomerFields.Enabled = false;
+                grpAgentCategorySegment.Enabled = true;
                 LoadCategories();
                 LoadSegments();
                 LoadAgents();
@@ -786,17 +786,17 @@ namespace KYC
             }
         }
 
-        private void frmSearchforDoc_Load(Object e, EventArgs m)
+        private void Search_Load(Object sender, EventArgs e)
         {
             try
             {
-            optFilter.Checked = true;
-            optFilter_CheckedChanged(e, m);
-            cmbAdvSearchBET_OPR.SelectedIndex = 0;
-            cmbTNsameOption.SelectedIndex = 0;
+            optCustomerSearch.Checked = true;
+            optCustomerSearch_CheckedChanged(sender, e);
+            cmbCodeJoiner.SelectedIndex = 0;
+            cmbNameJoiner.SelectedIndex = 0;
 
-            cmbAdvSearchPAN_BACKUP.SelectedIndex = 0;
-            cmbTBackupOption.SelectedIndex = 0;
+            cmbAgentJoiner.SelectedIndex = 0;
+            cmbCategoryJoiner.SelectedIndex = 0;
             }
             catch (Exception ex)
             {
@@ -812,16 +812,16 @@ namespace KYC
 
                 DataTable dtbCategoryList = catObj.GetCategoriesOrdered();
 
-                cmb_CustomerCity.DataSource = dtbCategoryList;
-                cmb_CustomerCity.DisplayMember = Utilities.DecodeBase64Unicode("QwBhAHQAZQBnAG8AcgB5AE4AYQBtAGUA");
+                cmbCategory.DataSource = dtbCategoryList;
+                cmbCategory.DisplayMember = Utilities.DecodeBase64Unicode("QwBhAHQAZQBnAG8AcgB5AE4AYQBtAGUA");
 
                 alCategoryCodes.Clear();
                 foreach (DataRow r in dtbCategoryList.Rows)
                 {
                     alCategoryCodes.Add(Convert.ToInt64(r[Utilities.DecodeBase64Unicode("QwBhAHQAZQBnAG8AcgB5AEMAbwBkAGUA")]));
-                    cmb_CustomerCity.AutoCompleteCustomSource.Add(Convert.ToString(r[Utilities.DecodeBase64Unicode("QwBhAHQAZQBnAG8AcgB5AE4AYQBtAGUA")]));
+                    cmbCategory.AutoCompleteCustomSource.Add(Convert.ToString(r[Utilities.DecodeBase64Unicode("QwBhAHQAZQBnAG8AcgB5AE4AYQBtAGUA")]));
                 }
-                cmb_CustomerCity.SelectedIndex = -1;
+                cmbCategory.SelectedIndex = -1;
             }
             catch (Exception ex)
             {
@@ -836,16 +836,16 @@ namespace KYC
 
                 DataTable dtbAgents = agentObj.GetAgentCodes();
 
-                cmb_CustomerName.DataSource = dtbAgents;
-                cmb_CustomerName.DisplayMember = Utilities.DecodeBase64Unicode("QQBnAGUAbgB0AEMAbwBkAGUA");
+                cmbAgent.DataSource = dtbAgents;
+                cmbAgent.DisplayMember = Utilities.DecodeBase64Unicode("QQBnAGUAbgB0AEMAbwBkAGUA");
 
                 alAgentIds.Clear();
                 foreach (DataRow r in dtbAgents.Rows)
                 {
                     alAgentIds.Add(Convert.ToInt64(r[Utilities.DecodeBase64Unicode("QgByAG8AawBlAHIASQBEAA==")]));
-                    cmb_CustomerName.AutoCompleteCustomSource.Add(Convert.ToString(r[Utilities.DecodeBase64Unicode("QQBnAGUAbgB0AEMAbwBkAGUA")]));
+                    cmbAgent.AutoCompleteCustomSource.Add(Convert.ToString(r[Utilities.DecodeBase64Unicode("QQBnAGUAbgB0AEMAbwBkAGUA")]));
                 }
-                cmb_CustomerName.SelectedIndex = -1;
+                cmbAgent.SelectedIndex = -1;
             }
             catch (Exception ex)
             {
@@ -859,16 +859,16 @@ namespace KYC
                 SegmentStorage.SegmentRepository segObj = new SegmentStorage.SegmentRepository();
                 DataTable dtbSegments = segObj.GetSegmentSummaries();
 
-                cmbPANBACKUP.DataSource = dtbSegments;
-                cmbPANBACKUP.DisplayMember = "SegmentName";
+                cmbSegment.DataSource = dtbSegments;
+                cmbSegment.DisplayMember = "SegmentName";
 
                 alSegmentIds.Clear();
                 foreach (DataRow r in dtbSegments.Rows)
                 {
                     alSegmentIds.Add(Convert.ToInt64(r["SegmentCode"]));
-                    cmbPANBACKUP.AutoCompleteCustomSource.Add(Convert.ToString(r["SegmentName"]));
+                    cmbSegment.AutoCompleteCustomSource.Add(Convert.ToString(r["SegmentName"]));
                 }
-                cmbPANBACKUP.SelectedIndex = -1;
+                cmbSegment.SelectedIndex = -1;
 
             }
             catch (Exception ex)
@@ -883,36 +883,36 @@ namespace KYC
             {
                 SearchQueries.SearchService srhObj;
 
-                if (optAdvSearchNewCustomers.Checked == true && groupBox1.Enabled == true)
+                if (optByCustomerFields.Checked == true && grpCustomerFields.Enabled == true)
                 {
-                    if (txtCustomerCode.Text.Trim() != "" || txtTSurName.Text.Trim() != "" || txtAdvSearchPAN.Text.Trim() != "")
+                    if (txtCustomerCode.Text.Trim() != "" || txtCustomerName.Text.Trim() != "" || txtPanNo.Text.Trim() != "")
                     {
                         srhObj = new SearchQueries.SearchService();
-                        dgrSearchResults.DataSource = srhObj.SearchCustomers(txtCustomerCode.Text.Trim(), cmbAdvSearchBET_OPR.Text.Trim(), txtTSurName.Text.Trim(), cmbTNsameOption.Text.Trim(), txtAdvSearchPAN.Text.Trim());
+                        dgrSearchResults.DataSource = srhObj.SearchCustomers(txtCustomerCode.Text.Trim(), cmbCodeJoiner.Text.Trim(), txtCustomerName.Text.Trim(), cmbNameJoiner.Text.Trim(), txtPanNo.Text.Trim());
                         dgrSearchResults.Columns[Utilities.DecodeBase64Unicode("QwB1AHMAdABJAEQA")].Visible = false;
                         if (dgrSearchResults.Rows.Count > 0)
                             dgrSearchResults.Rows[0].Selected = false;
                     }
                 }
-                else if (optAdvSearchCustomers.Checked == true && groupBox3.Enabled == true)
+                else if (optByAgentCategorySegment.Checked == true && grpAgentCategorySegment.Enabled == true)
                 {
-                    if (cmb_CustomerCity.Text.Trim() != "" || cmbPANBACKUP.Text.Trim() != "" || cmb_CustomerName.Text.Trim() != "")
+                    if (cmbCategory.Text.Trim() != "" || cmbSegment.Text.Trim() != "" || cmbAgent.Text.Trim() != "")
                     {
-                        Int64 cmbCusCodeInt = 0;
-                        Int64 cmbCusCityInt = 0;
-                        Int64 cmbCusCodeBakupInt = 0;
+                        Int64 selectedAgentId = 0;
+                        Int64 selectedCategoryCode = 0;
+                        Int64 selectedSegmentCode = 0;
 
-                        if (cmb_CustomerName.Text.Trim() != "")
-                            cmbCusCodeInt = Convert.ToInt64(alAgentIds[cmb_CustomerName.SelectedIndex]);
+                        if (cmbAgent.Text.Trim() != "")
+                            selectedAgentId = Convert.ToInt64(alAgentIds[cmbAgent.SelectedIndex]);
 
-                        if (cmb_CustomerCity.Text.Trim() != "")
-                            cmbCusCityInt = Convert.ToInt64(alCategoryCodes[cmb_CustomerCity.SelectedIndex]);
+                        if (cmbCategory.Text.Trim() != "")
+                            selectedCategoryCode = Convert.ToInt64(alCategoryCodes[cmbCategory.SelectedIndex]);
 
-                        if (cmbPANBACKUP.Text.Trim() != "")
-                            cmbCusCodeBakupInt = Convert.ToInt64(alSegmentIds[cmbPANBACKUP.SelectedIndex]);
+                        if (cmbSegment.Text.Trim() != "")
+                            selectedSegmentCode = Convert.ToInt64(alSegmentIds[cmbSegment.SelectedIndex]);
 
                         srhObj = new SearchQueries.SearchService();
-                        dgrSearchResults.DataSource = srhObj.SearchCustomersByIds(cmbCusCodeInt, cmbAdvSearchPAN_BACKUP.Text.Trim(), cmbCusCityInt, cmbTBackupOption.Text.Trim(), cmbCusCodeBakupInt);
+                        dgrSearchResults.DataSource = srhObj.SearchCustomersByIds(selectedAgentId, cmbAgentJoiner.Text.Trim(), selectedCategoryCode, cmbCategoryJoiner.Text.Trim(), selectedSegmentCode);
                         dgrSearchResults.Columns[Utilities.DecodeBase64Unicode("QwB1AHMAdABJAEQA")].Visible = false;
                         if (dgrSearchResults.Rows.Count > 0)
                             dgrSearchResults.Rows[0].Selected = false;
@@ -930,7 +930,7 @@ namespace KYC
             try
             {
                 SearchQueries.SearchService srhObj;
-                if (groupBox2.Enabled == true)
+                if (grpDocumentFields.Enabled == true)
                 {
                     if (txtDocName.Text.Trim() != "" || txtAmount.Text.Trim() != "" || txtAccNo.Text.Trim() != "" || cmbAmountRelation.Text.Trim() != "")
                     {
@@ -956,17 +956,17 @@ namespace KYC
 
                         if (cmbDocumentType.Text.Trim() == Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByACAARABvAGMAdQBtAGUAbgB0AA=="))
                         {
-                            dgrSearchResults.DataSource = srhObj.SearchDocuments(txtDocName.Text.Trim(), txtAmount.Text.Trim(), cmbAuthStatus.Text.Trim(), txtAccNo.Text.Trim(), sOperator, dtpCreationDate.Value.ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=")));
+                            dgrSearchResults.DataSource = srhObj.SearchDocuments(txtDocName.Text.Trim(), txtAmount.Text.Trim(), cmbAmountJoiner.Text.Trim(), txtAccNo.Text.Trim(), sOperator, dtpCreationDate.Value.ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=")));
                             dgrSearchResults.Columns[Utilities.DecodeBase64Unicode("QQBwAHAAcgBvAHYAZQBkAA==")].Visible = false;
                         }
                         else if (cmbDocumentType.Text.Trim() == Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAAgAEQAbwBjAHUAbQBlAG4AdAA="))
                         {
-                            dgrSearchResults.DataSource = srhObj.SearchGeneralDocuments(txtDocName.Text.Trim(), txtAmount.Text.Trim(), cmbAuthStatus.Text.Trim(), txtAccNo.Text.Trim(), sOperator, dtpCreationDate.Value.ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=")));
+                            dgrSearchResults.DataSource = srhObj.SearchGeneralDocuments(txtDocName.Text.Trim(), txtAmount.Text.Trim(), cmbAmountJoiner.Text.Trim(), txtAccNo.Text.Trim(), sOperator, dtpCreationDate.Value.ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=")));
                             dgrSearchResults.Columns[Utilities.DecodeBase64Unicode("QQBwAHAAcgBvAHYAZQBkAA==")].Visible = false;
                         }
                         else if (cmbDocumentType.Text.Trim() == Utilities.DecodeBase64Unicode("UABlAHIAcwBvAG4AYQBsACAARABvAGMAdQBtAGUAbgB0AA=="))
                         {
-                            dgrSearchResults.DataSource = srhObj.SearchPersonalDocuments(txtDocName.Text.Trim(), txtAmount.Text.Trim(), cmbAuthStatus.Text.Trim(), txtAccNo.Text.Trim(), sOperator, dtpCreationDate.Value.ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=")));
+                            dgrSearchResults.DataSource = srhObj.SearchPersonalDocuments(txtDocName.Text.Trim(), txtAmount.Text.Trim(), cmbAmountJoiner.Text.Trim(), txtAccNo.Text.Trim(), sOperator, dtpCreationDate.Value.ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=")));
                         }
 
                         dgrSearchResults.Columns["DocumentCode"].Visible = false;
@@ -982,11 +982,11 @@ namespace KYC
             }
         }
 
-        private void btnAdvSearch_Find_Click(Object e, EventArgs m)
+        private void btnAdvSearch_Find_Click(Object sender, EventArgs e)
         {
             try
             {
-                if (optFilter.Checked == true)
+                if (optCustomerSearch.Checked == true)
                 {
                     SearchCustomers();
                 }
@@ -1003,7 +1003,7 @@ namespace KYC
             }
         }
 
-        private void cmbAmountRelation_SelectedIndexChanged(object e, EventArgs m)
+        private void cmbAmountRelation_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (cmbAmountRelation.Text.Trim() != "")
                 dtpCreationDate.Enabled = true;
@@ -1011,33 +1011,31 @@ namespace KYC
                 dtpCreationDate.Enabled = false;
         }
 
-        private void dgrSearchResults_MouseUp(Object e, MouseEventArgs m)
+        private void dgrSearchResults_MouseUp(Object sender, MouseEventArgs e)
         {
             try
             {
-                Point btnPoint;
-                DataGridView.HitTestInfo hitTest = dgrSearchResults.HitTest(m.X, m.Y);
+                DataGridView.HitTestInfo hitTest = dgrSearchResults.HitTest(e.X, e.Y);
 
                 foreach (DataGridViewRow r in dgrSearchResults.Rows)
                     r.Selected = false;
 
-                if (m.Button == MouseButtons.Left)
+                if (e.Button == MouseButtons.Left)
                 {
                     if (hitTest.RowIndex != -1)
                     {
                         dgrSearchResults.Rows[hitTest.RowIndex].Selected = true;
                     }
                 }
-                else if (m.Button == MouseButtons.Right)
+                else if (e.Button == MouseButtons.Right)
                 {
                     if (hitTest.RowIndex != -1)
                     {
                         if (dgrSearchResults.Rows.Count > 0)
                          {
-                        btnPoint = new Point(m.X, m.Y);
-                        ctxSearchResults.Show(dgrSearchResults, btnPoint);
+                        ctxSearchResults.Show(dgrSearchResults, e.Location);
                         dgrSearchResults.Rows[hitTest.RowIndex].Selected = true;
-                        if (optFilter.Checked == true)
+                        if (optCustomerSearch.Checked == true)
                         {
                             openCustomerTile.Visible = true;
                             openDocument.Visible = false;
@@ -1061,7 +1059,7 @@ namespace KYC
 
     
 
-        private void openCustomerTile_Click(Object e, EventArgs m)
+        private void openCustomerTile_Click(Object sender, EventArgs e)
         {
             try
             {
@@ -1070,7 +1068,7 @@ namespace KYC
                 frmPinfo.bFromSearch = true;
                 frmPinfo.ShowDialog();
                 frmPinfo.Dispose();
-                btnAdvSearch_Find_Click(e, m);
+                btnAdvSearch_Find_Click(sender, e);
             
             
             }
@@ -1083,12 +1081,12 @@ namespace KYC
         private void ClearSearchFields()
         {
             txtCustomerCode.Clear();
-            txtTSurName.Clear();
-            txtAdvSearchPAN.Clear();
+            txtCustomerName.Clear();
+            txtPanNo.Clear();
 
-            cmb_CustomerName.SelectedIndex = -1;
-            cmb_CustomerCity.SelectedIndex = -1;
-            cmbPANBACKUP.SelectedIndex = -1;
+            cmbAgent.SelectedIndex = -1;
+            cmbCategory.SelectedIndex = -1;
+            cmbSegment.SelectedIndex = -1;
 
             txtDocName.Clear();
             txtAmount.Clear();
@@ -1096,17 +1094,17 @@ namespace KYC
             cmbAmountRelation.SelectedIndex = -1;
         }
 
-        private void btnClearAdvSchFields_Click(Object e, EventArgs m)
+        private void btnClearAdvSchFields_Click(Object sender, EventArgs e)
         {
             ClearSearchFields();
         }
 
-        private void openDocument_Click(Object e, EventArgs m)
+        private void openDocument_Click(Object sender, EventArgs e)
         {
             try
             {
 
-                if (groupBox2.Enabled == true)
+                if (grpDocumentFields.Enabled == true)
                 {
                     if (cmbDocumentType.Text.Trim() == Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByACAARABvAGMAdQBtAGUAbgB0AA==") || cmbDocumentType.Text.Trim() == Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAAgAEQAbwBjAHUAbQBlAG4AdAA="))
                     {
@@ -1123,7 +1121,7 @@ namespace KYC
                 Int64 iDocumentID = Convert.ToInt64(dgrSearchResults.SelectedRows[0].Cells["DocumentCode"].Value);
                 DocumentStore.DocumentRepository docObj = new DocumentStore.DocumentRepository();
                 string sFileLocation = cmbDocumentType.SelectedIndex == 0 ? new DocumentStorage.DocumentRepository().SaveDocumentToTempFile(iDocumentID) : cmbDocumentType.SelectedIndex == 2 ? new DocumentManagement.DocumentRepository().ExtractDocumentToTemp(iDocumentID) : docObj.ExtractDocumentToTemp(iDocumentID);
-                DocumentViewer frmViewer = new DocumentViewer(sFileLocation, iDocumentID, Convert.ToInt32(cmbDocumentType.SelectedIndex));
+                DocumentViewer frmViewer = new DocumentViewer(sFileLocation, iDocumentID, cmbDocumentType.SelectedIndex);
                 frmViewer.WindowState = FormWindowState.Maximized;
                 frmViewer.MdiParent = MdiParent;
                 frmViewer.Show();
@@ -1134,7 +1132,7 @@ namespace KYC
             }
         }
 
-        private void frmSearchforDoc_Activated(object e, EventArgs m)
+        private void Search_Activated(object sender, EventArgs e)
         {
             WindowState = FormWindowState.Maximized;
         }
