@@ -33,7 +33,7 @@ namespace KYC.Administration
 			this.fromLabel = new System.Windows.Forms.Label();
 			this.endDatePicker = new System.Windows.Forms.DateTimePicker();
 			this.deleteInspectionButton = new System.Windows.Forms.Button();
-			this.saveButton = new System.Windows.Forms.Button();
+			this.saveInspectionButton = new System.Windows.Forms.Button();
 			this.cancelInspectionButton = new System.Windows.Forms.Button();
 			this.machineTextBox = new System.Windows.Forms.TextBox();
 			this.ipAddressLabel = new System.Windows.Forms.Label();
@@ -376,7 +376,7 @@ namespace KYC.Administration
 			this.inspectionTopPanel.Controls.Add(this.userCheckBox);
 			this.inspectionTopPanel.Controls.Add(this.dateRangeGroupBox);
 			this.inspectionTopPanel.Controls.Add(this.deleteInspectionButton);
-			this.inspectionTopPanel.Controls.Add(this.saveButton);
+			this.inspectionTopPanel.Controls.Add(this.saveInspectionButton);
 			this.inspectionTopPanel.Controls.Add(this.cancelInspectionButton);
 			this.inspectionTopPanel.Controls.Add(this.machineTextBox);
 			this.inspectionTopPanel.Controls.Add(this.ipAddressLabel);
@@ -555,17 +555,17 @@ namespace KYC.Administration
 			this.deleteInspectionButton.UseVisualStyleBackColor = true;
 			this.deleteInspectionButton.Click += new System.EventHandler(this.DeleteInspectionClick);
 			// 
-			// saveButton
+			// saveInspectionButton
 			// 
-			this.saveButton.Image = global::KYC.Properties.Resources.LoadBitmap38();
-			this.saveButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.saveButton.Location = new System.Drawing.Point(451, 206);
-			this.saveButton.Name = Utilities.DecodeBase64Unicode("YgB0AG4AUwBhAHYAZQBBAHUAZABpAHQA");
-			this.saveButton.Size = new System.Drawing.Size(75, 23);
-			this.saveButton.TabIndex = 18;
-			this.saveButton.Text = Utilities.DecodeBase64Unicode("JgBTAGEAdgBlAA==");
-			this.saveButton.UseVisualStyleBackColor = true;
-			this.saveButton.Click += new System.EventHandler(this.SaveInspectionClick);
+			this.saveInspectionButton.Image = global::KYC.Properties.Resources.LoadBitmap38();
+			this.saveInspectionButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.saveInspectionButton.Location = new System.Drawing.Point(451, 206);
+			this.saveInspectionButton.Name = Utilities.DecodeBase64Unicode("YgB0AG4AUwBhAHYAZQBBAHUAZABpAHQA");
+			this.saveInspectionButton.Size = new System.Drawing.Size(75, 23);
+			this.saveInspectionButton.TabIndex = 18;
+			this.saveInspectionButton.Text = Utilities.DecodeBase64Unicode("JgBTAGEAdgBlAA==");
+			this.saveInspectionButton.UseVisualStyleBackColor = true;
+			this.saveInspectionButton.Click += new System.EventHandler(this.SaveInspectionClick);
 			// 
 			// cancelInspectionButton
 			// 

@@ -168,9 +168,9 @@ namespace KYC.Administration
                         }
                     }
                     if (System.Convert.ToString(inspectionGrid.SelectedRows[0].Cells[Utilities.DecodeBase64Unicode("RABvAG4AZQA=")].Value) == Utilities.DecodeBase64Unicode("WQBlAHMA"))
-                        saveButton.Enabled = false;
+                        saveInspectionButton.Enabled = false;
                     else
-                        saveButton.Enabled = true;
+                        saveInspectionButton.Enabled = true;
 
                     inspectionNameTextBox.Text = inspectionGrid.SelectedRows[0].Cells[Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgAgAE4AYQBtAGUA")].Value.ToString();
                     machineTextBox.Text = inspectionGrid.SelectedRows[0].Cells[Utilities.DecodeBase64Unicode("TQBhAGMAaABpAG4AZQAgAE4AYQBtAGUALwBJAFAAIABBAGQAZAByAGUAcwBzAA==")].Value.ToString();
@@ -212,7 +212,7 @@ namespace KYC.Administration
         {
             ClearInspectionForm();
             isEditing = false;
-            saveButton.Enabled = true;
+            saveInspectionButton.Enabled = true;
 
             JL4kBMIec9l5x2lJmX.SettingsManager settings = new JL4kBMIec9l5x2lJmX.SettingsManager();
             settings.ClearSettingEditMode(Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgA="), Utilities.DecodeBase64Unicode(""), Session.AppState.MaxRecordCount);

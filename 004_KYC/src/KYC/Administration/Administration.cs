@@ -17,7 +17,7 @@ namespace KYC.Administration
 		private Panel inspectionBottomPanel;
 		private DataGridView inspectionGrid;
 		private Button deleteInspectionButton;
-		private Button saveButton;
+		private Button saveInspectionButton;
 		private Button cancelInspectionButton;
 		private TextBox inspectionNameTextBox;
 		private Label inspectionNameLabel;
