@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.Collections;
 using System.ComponentModel;
 using System.Data.SqlClient;
-using ActionLogging;
 namespace KYC.Administration
 {
 	/// <summary>
@@ -18,14 +17,14 @@ namespace KYC.Administration
 		private Panel inspectionBottomPanel;
 		private DataGridView inspectionGrid;
 		private Button deleteInspectionButton;
-		private Button saveButton;
+		private Button saveInspectionButton;
 		private Button cancelInspectionButton;
 		private TextBox inspectionNameTextBox;
 		private Label inspectionNameLabel;
 		private TextBox machineTextBox;
 		private Label byWhomLabel;
 		private TabPage usersTab;
-		private DataGridView ListGrid;
+		private DataGridView structureListGrid;
 		private Panel inspectionTopPanel;
 		private CheckBox userCheckBox;
 		private TextBox structureDescriptionTextBox;
@@ -42,7 +41,7 @@ namespace KYC.Administration
 		private Label ipAddressLabel;
 		private TextBox contactNoTextBox;
 		private Label selectUsersLabel;
-		private TextBox nameTextBox;
+		private TextBox emailTextBox;
 		private Label selectStructureLabel;
 		private TextBox confirmPasswordTextBox;
 		private Label structureDescriptionLabel;
@@ -53,13 +52,13 @@ namespace KYC.Administration
 		private TextBox displayNameTextBox;
 		private Label searchLabel;
 		private TabControl adminTabs;
-		private ContextMenuStrip ListContextMenu;
+		private ContextMenuStrip structureListContextMenu;
 		private ToolStripMenuItem deleteStructureMenuItem;
 		private ToolStripMenuItem editUserMenuItem;
 		private ToolStripMenuItem deleteUserMenuItem;
 		private Label addressLabel;
 		private PictureBox searchNoteIcon;
-		private ContextMenuStrip RowContextMenu;
+		private ContextMenuStrip userContextMenu;
 		private ToolStripMenuItem accessRightsMenuItem;
 		private TabPage otherTab;
 		private GroupBox dateRangeGroupBox;
@@ -110,22 +109,22 @@ namespace KYC.Administration
 		private RadioButton yesRadioButton;
 		private RadioButton allRadioButton;
 		private TabPage protectionTab;
-		private TabControl MainTabs;
+		private TabControl protectionTabs;
 		private TabPage readOnlyTab;
 		private TabPage passwordTab;
 		private TabPage restrictionTab;
-		private DataGridView SelectionGrid;
-		private CheckedListBox ReasonList;
+		private DataGridView readOnlyGrid;
+		private CheckedListBox allowedUsersList;
 		private Button removeReadOnlyButton;
 		private Button changePasswordButton;
 		private Panel readOnlyPanel;
 		private Button removePasswordButton;
 		private Button saveRestrictionButton;
-		private CheckBox SelectAllCheck;
-		private DataGridView CustomerGrid;
-		private DataGridView StructureGrid;
+		private CheckBox readOnlySelectAllCheckBox;
+		private DataGridView passwordGrid;
+		private DataGridView restrictionGrid;
 		private Panel passwordPanel;
-		private CheckBox AdminOnlyCheck;
+		private CheckBox passwordSelectAllCheckBox;
 		private Button removeRestrictionButton;
 		private TabPage deletedTab;
 		private TabPage customersTab;
@@ -138,15 +137,15 @@ namespace KYC.Administration
 		private Button deleteCustomerButton;
 		private Button restoreCustomerDocumentButton;
 		private Label readOnlyCountLabel;
-		private ComboBox filterUserComboBox;
+		private ComboBox deletedCustomerDocumentDateCombo;
 		private GroupBox rejectedGeneralGroupBox;
 		private Panel customersPanel;
 		private Label readOnlyCountCaptionLabel;
-		private TextBox NoteBox;
+		private TextBox rejectedCustomerRemarksTextBox;
 		private Button deleteCustomerDocumentButton;
 		private Button showCustomerDocumentButton;
 		private SplitContainer rejectedSplitContainer;
-		private TabControl mainTabs;
+		private TabControl deletedCustomerTabs;
 		private TabPage customerDocumentTab;
 		private TabPage generalStructureTab;
 		private Panel customerDocumentPanel;
@@ -156,7 +155,7 @@ namespace KYC.Administration
 		private Button deleteGeneralStructureButton;
 		private Button showGeneralDocumentButton;
 		private PictureBox customerDocumentNoteIcon;
-		private Label CountLabel;
+		private Label passwordCountLabel;
 		private TabPage generalDocumentTab;
 		private Panel generalDocumentPanel;
 		private Button restoreGeneralDocumentButton;
@@ -172,24 +171,24 @@ namespace KYC.Administration
 		private Button deleteRejectedCustomerButton;
 		private Button showRejectedCustomerButton;
 		private Label customerDocumentDeletedLabel;
-		private ComboBox filterStatusComboBox;
+		private ComboBox deletedStructureDateCombo;
 		private TabPage actionLogTab;
 		private Panel rejectedGeneralPanel;
 		private Button approveGeneralDocumentButton;
 		private Button deleteRejectedGeneralButton;
-		private DateTimePicker DateFilterPicker;
-		private ComboBox filterRoleComboBox;
+		private DateTimePicker deletedCustomerDocumentDatePicker;
+		private ComboBox deletedGeneralDocumentDateCombo;
 		private Label customerDocumentNoteLabel;
-		private DateTimePicker toDatePicker;
-		private ComboBox DateOperatorCombo;
+		private DateTimePicker deletedStructureDatePicker;
+		private ComboBox rejectedCustomerDateCombo;
 		private Label customerLabel;
 		private Button deleteActionLogButton;
-		private DateTimePicker fromDatePicker;
-		private ComboBox SectionCombo;
+		private DateTimePicker deletedGeneralDocumentDatePicker;
+		private ComboBox rejectedCustomerComboBox;
 		private Label generalStructureDeletedLabel;
 		private Button showActionLogButton;
-		private DataGridView customerGrid;
-		private DataGridView ArchiveGrid;
+		private DataGridView deletedCustomerGrid;
+		private DataGridView deletedCustomerDocumentGrid;
 		private DataGridViewTextBoxColumn readOnlyNameColumn;
 		private DataGridViewTextBoxColumn readOnlyLocationColumn;
 		private DataGridViewTextBoxColumn readOnlyCreationDateColumn;
@@ -203,12 +202,12 @@ namespace KYC.Administration
 		private DataGridViewTextBoxColumn passwordProtectedColumn;
 		private DataGridViewTextBoxColumn restrictionNameColumn;
 		private DataGridViewTextBoxColumn restrictionLocationColumn;
-		private DataGridView structureGrid;
-		private DataGridView DocumentGrid2;
-		private DataGridView DocumentGrid;
-		private DataGridView SecondaryGrid;
-		private DateTimePicker CutoffDatePicker;
-		private ComboBox ComparisonCombo;
+		private DataGridView deletedStructureGrid;
+		private DataGridView deletedGeneralDocumentGrid;
+		private DataGridView rejectedCustomerDocumentGrid;
+		private DataGridView rejectedGeneralDocumentGrid;
+		private DateTimePicker rejectedCustomerDatePicker;
+		private ComboBox actionDateCombo;
 		private Label generalDocumentDeletedLabel;
 		private DataGridView ActionLogGrid;
 		private Label generalDocumentNoteLabel;
@@ -239,47 +238,20 @@ namespace KYC.Administration
 		private DataGridViewTextBoxColumn createdOnColumn;
 		private DataGridViewTextBoxColumn createdByColumn;
 		private DataGridViewTextBoxColumn statusColumn;
-		private Label RowCountLabel;
+		private Label actionLogCountLabel;
 		private Panel actionLogPanel;
 		private Label rowCountCaptionLabel;
 		private DateTimePicker actionDatePicker;
 		private ComboBox ActionCombo;
 		private Label actionUserLabel;
-		private ComboBox UserCombo;
-		private ContextMenuStrip MainContextMenu;
+		private ComboBox actionUserCombo;
+		private ContextMenuStrip rejectedContextMenu;
 		private ToolStripMenuItem viewNotesMenuItem;
-		private string stateText1;
-		private string stateText2;
 		/// <summary>
 		/// Container for components that are disposed along with the form. Dispose allows for it
 		/// still being null.
 		/// </summary>
 		private IContainer components = null;
-		/// <summary>
-		/// The three flags are set to false explicitly, which is also the default for bool.
-		/// </summary>
-		private bool stateFlag1 = false;
-		private bool stateFlag2 = false;
-		private bool stateFlag3 = false;
-		/// <summary>
-		/// list1 and list2 start as empty ArrayLists rather than null. They are untyped, so items
-		/// read back from them need a cast.
-		/// </summary>
-		private System.Collections.ArrayList list1 = new System.Collections.ArrayList();
-		/// <summary>
-		/// One logger is created per form instance. Field initializers run before the constructor
-		/// body, so the logger already exists when InitializeComponent is called.
-		/// </summary>
-		private ActionLogger actionLogger = new ActionLogger();
-		/// <summary>
-		/// stateText3 to stateText6 start as empty strings, but stateText1 and stateText2 have no
-		/// initializer and start as null. Code that reads them must allow for that difference.
-		/// </summary>
-		private string stateText3 = "";
-		private string stateText4 = "";
-		private string stateText5 = "";
-		private string stateText6 = "";
-		private System.Collections.ArrayList list2 = new System.Collections.ArrayList();
 		public Administration()
 		{
 			// InitializeComponent must stay the first call here. The control fields have no
