@@ -78,7 +78,7 @@ namespace ActionLogging
 				parts[10] = Utilities.DecodeBase64Unicode("KQA=");
 				cmdText = string.Concat(parts);
 
-				DataAccess.DatabaseHelper db = new DataAccess.DatabaseHelper();
+				DatabaseHelper db = new DatabaseHelper();
 				return db.ExecuteCommand(cmdText);
 			}
 			catch
@@ -91,7 +91,7 @@ namespace ActionLogging
 			try
 			{
 				string cmdText = Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABHAEUAVABEAEEAVABFACgAKQA=");
-				DataAccess.DatabaseHelper db = new DataAccess.DatabaseHelper();
+				DatabaseHelper db = new DatabaseHelper();
 				string thisdate = Convert.ToDateTime(db.GetScalar(cmdText)).ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA="));
 				return thisdate;
 			}
@@ -137,7 +137,7 @@ namespace ActionLogging
 				else if (actionName != Utilities.DecodeBase64Unicode("") && dateOperator != Utilities.DecodeBase64Unicode("QQBuAHkA"))
 					cmdText = Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABBAGMAdABpAG8AbgBMAG8AZwBJAEQALABBAGMAdABpAG8AbgBfAE4AYQBtAGUALABBAGMAdABpAG8AbgAsAEEAYwB0AGkAbwBuAF8ARABhAHQAZQAsACAAKABzAGUAbABlAGMAdAAgAEQAaQBzAHAAbABhAHkATgBhAG0AZQAgAGYAcgBvAG0AIABLAFkAQwBVAHMAZQByAHMAIAB3AGgAZQByAGUAIABVAHMAZQByAEMAbwBkAGUAIAA9AEEAYwB0AGkAbwBuAEwAbwBnAC4AVQBzAGUAcgBDAG8AZABlACkAIABhAHMAIAAiAFUAcwBlAHIAIABOAGEAbQBlACIAIABGAFIATwBNACAAQQBjAHQAaQBvAG4ATABvAGcAIABXAEgARQBSAEUAIABBAGMAdABpAG8AbgBfAE4AYQBtAGUAIAA9ACAAJwA=") + safeName + Utilities.DecodeBase64Unicode("JwAgAEEATgBEACAAYwBvAG4AdgBlAHIAdAAoAHYAYQByAGMAaABhAHIALABBAGMAdABpAG8AbgBfAEQAYQB0AGUALAAxADAAMQApACAA") + dateOperator + Utilities.DecodeBase64Unicode("IAAnAA==") + safeValue + Utilities.DecodeBase64Unicode("JwA=");
 			}
-			DataAccess.DatabaseHelper db = new DataAccess.DatabaseHelper();
+			DatabaseHelper db = new DatabaseHelper();
 			return db.GetDataTable(cmdText);
 		}
 		private static bool IsComparisonOperator(string op)
@@ -166,7 +166,7 @@ namespace ActionLogging
 				if (!long.TryParse(logId, out numericId))
 					return false;
 				string cmdText = Utilities.DecodeBase64Unicode("RABFAEwARQBUAEUAIABGAFIATwBNACAAQQBDAFQASQBPAE4ATABPAEcAIABXAEgARQBSAEUAIABBAGMAdABpAG8AbgBMAG8AZwBJAEQAPQA=") + numericId;
-				DataAccess.DatabaseHelper db = new DataAccess.DatabaseHelper();
+				DatabaseHelper db = new DatabaseHelper();
 				return db.ExecuteCommand(cmdText);
 			}
 			catch

@@ -12,7 +12,7 @@ internal class StructureRepository
 		try
 		{
 			string sql = Utilities.DecodeBase64Unicode("SQBOAFMARQBSAFQAIABJAE4AVABPACAAUwB0AHIAdQBjAHQAdQByAGUAQQBjAGMAZQBzAHMAKABTAHQAcgB1AGMAdAB1AHIAZQBDAG8AZABlACwAVQBzAGUAcgBDAG8AZABlACwAQwByAGUAYQB0AGkAbwBuAEQAYQB0AGUALABDAHIAZQBhAHQAZQBkAEIAeQApAFYAQQBMAFUARQBTACgA") + structureCode + Utilities.DecodeBase64Unicode("LAAnAA==") + EscapeSql(userCode) + "','" + EscapeSql(creationDate) + Utilities.DecodeBase64Unicode("JwAsAA==") + createdBy + Utilities.DecodeBase64Unicode("KQA=");
-			j6pBdi14HaUab4Kfia.DatabaseHelper helper = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+			DatabaseHelper helper = new DatabaseHelper();
 			return helper.ExecuteCommand(sql);
 		}
 		catch
@@ -28,7 +28,7 @@ internal class StructureRepository
 		try
 		{
 			string sql = Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABVAHMAZQByAEMAbwBkAGUAIABGAFIATwBNACAAUwB0AHIAdQBjAHQAdQByAGUAQQBjAGMAZQBzAHMAIABXAEgARQBSAEUAIABTAHQAcgB1AGMAdAB1AHIAZQBDAG8AZABlAD0AIAA=") + structureCode;
-			j6pBdi14HaUab4Kfia.DatabaseHelper helper = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+			DatabaseHelper helper = new DatabaseHelper();
 			object obj = helper.GetScalar(sql);
 			if (System.Convert.ToString(obj) != "")
 			{
@@ -50,7 +50,7 @@ internal class StructureRepository
 	public string GetStructureText(long structureCode)
 	{
 		string sql = Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABVAHMAZQByAEMAbwBkAGUAIABGAFIATwBNACAAUwB0AHIAdQBjAHQAdQByAGUAQQBjAGMAZQBzAHMAIABXAEgARQBSAEUAIABTAHQAcgB1AGMAdAB1AHIAZQBDAG8AZABlAD0AIAA=") + structureCode;
-		j6pBdi14HaUab4Kfia.DatabaseHelper helper = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+		DatabaseHelper helper = new DatabaseHelper();
 		object obj = helper.GetScalar(sql);
 		return System.Convert.ToString(obj);
 	}
@@ -58,14 +58,14 @@ internal class StructureRepository
 	public bool DeleteStructure(long structureCode)
 	{
 		string sql = Utilities.DecodeBase64Unicode("RABFAEwARQBUAEUAIABGAFIATwBNACAAUwB0AHIAdQBjAHQAdQByAGUAQQBjAGMAZQBzAHMAIAB3AGgAZQByAGUAIABTAHQAcgB1AGMAdAB1AHIAZQBDAG8AZABlAD0A") + structureCode;
-		j6pBdi14HaUab4Kfia.DatabaseHelper helper = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+		DatabaseHelper helper = new DatabaseHelper();
 		return helper.ExecuteCommand(sql);
 	}
 
 	public bool UpdateStructureUser(long structureCode, string userCode)
 	{
 		string sql = Utilities.DecodeBase64Unicode("VQBQAEQAQQBUAEUAIABTAHQAcgB1AGMAdAB1AHIAZQBBAGMAYwBlAHMAcwAgAFMARQBUACAAVQBzAGUAcgBDAG8AZABlACAAPQAgACcA") + EscapeSql(userCode) + Utilities.DecodeBase64Unicode("JwAgAFcASABFAFIARQAgAFMAdAByAHUAYwB0AHUAcgBlAEMAbwBkAGUAPQA=") + structureCode;
-		j6pBdi14HaUab4Kfia.DatabaseHelper helper = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+		DatabaseHelper helper = new DatabaseHelper();
 		return helper.ExecuteCommand(sql);
 	}
 }

@@ -20,7 +20,7 @@ namespace DataAccess3
       try
       {
         String query = (Utilities.DecodeBase64Unicode("SQBOAFMARQBSAFQAIABJAE4AVABPACAAQwBVAFMAVABPAE0ARQBSAFMARQBHAE0ARQBOAFQAKABDAFUAUwBUAEkARAAsAFMARQBHAE0ARQBOAFQAQwBPAEQARQApAFYAQQBMAFUARQBTACgA")) + customerId + (Utilities.DecodeBase64Unicode("LAA=")) + segmentCode + (Utilities.DecodeBase64Unicode("KQA="));
-        j6pBdi14HaUab4Kfia.DatabaseHelper database = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+        DatabaseHelper database = new DatabaseHelper();
         return database.ExecuteCommand(query);
       }
       catch (Exception ex)
@@ -34,7 +34,7 @@ namespace DataAccess3
       try
       {
         String query = (Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABTAEUARwBNAEUATgBUAC4AUwBlAGcAbQBlAG4AdABDAG8AZABlACwAUwBFAEcATQBFAE4AVAAuAFMAZQBnAG0AZQBuAHQATgBhAG0AZQAgAEYAUgBPAE0AIABTAEUARwBNAEUATgBUACwAQwBVAFMAVABPAE0ARQBSAFMARQBHAE0ARQBOAFQAIABXAEgARQBSAEUAIABTAEUARwBNAEUATgBUAC4AUwBFAEcATQBFAE4AVABDAE8ARABFACAAPQAgAEMAVQBTAFQATwBNAEUAUgBTAEUARwBNAEUATgBUAC4AUwBFAEcATQBFAE4AVABDAE8ARABFACAAQQBOAEQAIABDAFUAUwBUAE8ATQBFAFIAUwBFAEcATQBFAE4AVAAuAEMAVQBTAFQASQBEACAAPQAgAA==")) + customerId + "";
-        j6pBdi14HaUab4Kfia.DatabaseHelper database = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+        DatabaseHelper database = new DatabaseHelper();
         return database.GetDataTable(query);
       }
       catch (Exception ex)
@@ -48,7 +48,7 @@ namespace DataAccess3
       try
       {
         String query = (Utilities.DecodeBase64Unicode("RABFAEwARQBUAEUAIABGAFIATwBNACAAQwBVAFMAVABPAE0ARQBSAFMARQBHAE0ARQBOAFQAIABXAEgARQBSAEUAIABDAHUAcwB0AEkARAAgAD0AIAA=")) + customerId + "";
-        j6pBdi14HaUab4Kfia.DatabaseHelper database = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+        DatabaseHelper database = new DatabaseHelper();
         return database.ExecuteCommand(query);
       }
       catch (Exception ex)

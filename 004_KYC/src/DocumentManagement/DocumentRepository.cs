@@ -26,7 +26,7 @@ namespace DocumentManagement
             string query;
 
             query = Utilities.DecodeBase64Unicode("aQBuAHMAZQByAHQAIABpAG4AdABvACAAZwBlAG4AZQByAGEAbABkAG8AYwB1AG0AZQBuAHQAKAB1AG4AaQBjAG8AZABlACwAZABvAGMAdQBtAGUAbgB0AG4AYQBtAGUALABkAG8AYwB1AG0AZQBuAHQARABhAHQAYQAsAHAAYQByAGUAbgB0AGMAbwBkAGUALABjAHIAZQBhAHQAZQBkAGIAeQAsAGMAcgBlAGEAdABpAG8AbgBkAGEAdABlACwAZgBpAGwAZQBkAGQAYQB0AGUALABjAHUAcgByAGUAbgB0AGwAbwBjAGEAdABpAG8AbgApAHYAYQBsAHUAZQBzACgA") + "'" + QuoteText(unicode) + "'" + ",'" + documentName.Replace("'", "''") + "',@DOCDATA," + parentCode + "," + Session.AppState.MaxRecordCount + ",'" + QuoteText(creationDate) + Utilities.DecodeBase64Unicode("JwAsAGMAbwBuAHYAZQByAHQAKAB2AGEAcgBjAGgAYQByACwAZwBlAHQAZABhAHQAZQAoACkALAAxADAAMQApACwAJwA=") + currentLocation.Replace("'", "''") + "')";
-            DataAccess.DatabaseHelper database = new DataAccess.DatabaseHelper();
+            DatabaseHelper database = new DatabaseHelper();
             return database.SaveBinary(query, database.ReadFileBytes(filePath)); //Save File in Database
         }
         public bool InsertDocumentFromBytes(string unicode, string documentName, byte[] documentData, long parentCode, string creationDate, string currentLocation)
@@ -34,7 +34,7 @@ namespace DocumentManagement
             string query;
 
             query = Utilities.DecodeBase64Unicode("aQBuAHMAZQByAHQAIABpAG4AdABvACAAZwBlAG4AZQByAGEAbABkAG8AYwB1AG0AZQBuAHQAKAB1AG4AaQBjAG8AZABlACwAZABvAGMAdQBtAGUAbgB0AG4AYQBtAGUALABkAG8AYwB1AG0AZQBuAHQARABhAHQAYQAsAHAAYQByAGUAbgB0AGMAbwBkAGUALABjAHIAZQBhAHQAZQBkAGIAeQAsAGMAcgBlAGEAdABpAG8AbgBkAGEAdABlACwAZgBpAGwAZQBkAGQAYQB0AGUALABjAHUAcgByAGUAbgB0AGwAbwBjAGEAdABpAG8AbgApAHYAYQBsAHUAZQBzACgA") + "'" + QuoteText(unicode) + "'" + ",'" + documentName.Replace("'", "''") + "',@DOCDATA," + parentCode + "," + Session.AppState.MaxRecordCount + ",'" + QuoteText(creationDate) + Utilities.DecodeBase64Unicode("JwAsAGMAbwBuAHYAZQByAHQAKAB2AGEAcgBjAGgAYQByACwAZwBlAHQAZABhAHQAZQAoACkALAAxADAAMQApACwAJwA=") + currentLocation.Replace("'", "''") + "')";
-            DataAccess.DatabaseHelper database = new DataAccess.DatabaseHelper();
+            DatabaseHelper database = new DatabaseHelper();
             return database.SaveBinary(query, documentData); // Save File in Database
         }
         #endregion
@@ -45,7 +45,7 @@ namespace DocumentManagement
             string query;
 
             query = Utilities.DecodeBase64Unicode("aQBuAHMAZQByAHQAIABpAG4AdABvACAAZwBlAG4AZQByAGEAbABkAG8AYwB1AG0AZQBuAHQAKAB1AG4AaQBjAG8AZABlACwAZABvAGMAdQBtAGUAbgB0AG4AYQBtAGUALABkAG8AYwB1AG0AZQBuAHQARABhAHQAYQAsAHAAYQByAGUAbgB0AGMAbwBkAGUALABjAHIAZQBhAHQAZQBkAGIAeQAsAGMAcgBlAGEAdABpAG8AbgBkAGEAdABlACwAZgBpAGwAZQBkAGQAYQB0AGUALABBAHAAcAByAG8AdgBlAGQALABjAHUAcgByAGUAbgB0AGwAbwBjAGEAdABpAG8AbgApAHYAYQBsAHUAZQBzACgA") + "'" + QuoteText(unicode) + "'" + ",'" + documentName.Replace("'", "''") + "',@DOCDATA," + parentCode + "," + Session.AppState.MaxRecordCount + ",'" + QuoteText(creationDate) + Utilities.DecodeBase64Unicode("JwAsAGMAbwBuAHYAZQByAHQAKAB2AGEAcgBjAGgAYQByACwAZwBlAHQAZABhAHQAZQAoACkALAAxADAAMQApACwAMQAsACcA") + currentLocation.Replace("'", "''") + "')";
-            DataAccess.DatabaseHelper database = new DataAccess.DatabaseHelper();
+            DatabaseHelper database = new DatabaseHelper();
             return database.SaveBinary(query, database.ReadFileBytes(filePath)); //Save File in Database
         }
         #endregion
@@ -56,7 +56,7 @@ namespace DocumentManagement
             string query;
 
             query = Utilities.DecodeBase64Unicode("aQBuAHMAZQByAHQAIABpAG4AdABvACAARwBlAG4AZQByAGEAbABkAG8AYwBzAGUAYQByAGMAaABkAGEAdABhACgAZABvAGMAYwBvAGQAZQAsAHMAZQBhAHIAYwBoAGQAYQB0AGEAKQB2AGEAbAB1AGUAcwAoAA==") + documentCode + Utilities.DecodeBase64Unicode("LAAnAA==") + searchData.Replace("'", "''") + Utilities.DecodeBase64Unicode("JwApAA==");
-            DataAccess.DatabaseHelper database = new DataAccess.DatabaseHelper();
+            DatabaseHelper database = new DatabaseHelper();
             return database.ExecuteCommand(query);
         }
         #endregion
@@ -68,7 +68,7 @@ namespace DocumentManagement
 
             string query;
             query = Utilities.DecodeBase64Unicode("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAZwBlAG4AZQByAGEAbABkAG8AYwB1AG0AZQBuAHQAIAB3AGgAZQByAGUAIABwAGEAcgBlAG4AdABjAG8AZABlACAAPQAgAA==") + parentCode + Utilities.DecodeBase64Unicode("IABhAG4AZAAgAGQAbwBjAHUAbQBlAG4AdABuAGEAbQBlAD0AJwA=") + documentName.Replace("'", "''") + Utilities.DecodeBase64Unicode("JwAgAGEAbgBkACAAZABlAGwAZQB0AGUAZAAgAD0AMAA=");
-            DataAccess.DatabaseHelper database = new DataAccess.DatabaseHelper();
+            DatabaseHelper database = new DatabaseHelper();
             object count = database.GetScalar(query);
 
             if (System.Convert.ToString(count) == "" || System.Convert.ToInt64(count) == 0)
@@ -84,13 +84,13 @@ namespace DocumentManagement
         public DataTable LoadDocument(long documentCode)
         {
             string query = Utilities.DecodeBase64Unicode("ZQB4AGUAYwAgAEwAbwBhAGQARwBlAG4AZQByAGEAbABEAG8AYwB1AG0AZQBuAHQAIAA=") + documentCode;
-            DataAccess.DatabaseHelper database = new DataAccess.DatabaseHelper();
+            DatabaseHelper database = new DatabaseHelper();
             return database.GetDataTable(query);
         }
         public long GetDocumentCodeByUnicode(string unicode)
         {
             string query = Utilities.DecodeBase64Unicode("cwBlAGwAZQBjAHQAIABkAG8AYwB1AG0AZQBuAHQAYwBvAGQAZQAgAGYAcgBvAG0AIABnAGUAbgBlAHIAYQBsAGQAbwBjAHUAbQBlAG4AdAAgAHcAaABlAHIAZQAgAGMAbwBuAHYAZQByAHQAKABiAGkAZwBpAG4AdAAsAHUAbgBpAGMAbwBkAGUAKQA9AA==") + "'" + QuoteText(unicode) + "'";
-            DataAccess.DatabaseHelper database = new DataAccess.DatabaseHelper();
+            DatabaseHelper database = new DatabaseHelper();
             return System.Convert.ToInt64(database.GetScalar(query));
         }
         #endregion
@@ -99,7 +99,7 @@ namespace DocumentManagement
         public DataTable GetUnapprovedDocuments()
         {
             string query = Utilities.DecodeBase64Unicode("cwBlAGwAZQBjAHQAIABkAG8AYwB1AG0AZQBuAHQAYwBvAGQAZQAsAEQAbwBjAHUAbQBlAG4AdABOAGEAbQBlACwAQwB1AHIAcgBlAG4AdABMAG8AYwBhAHQAaQBvAG4ALABSAGUAagBlAGMAdABlAGQAIABmAHIAbwBtACAARwBlAG4AZQByAGEAbABEAG8AYwB1AG0AZQBuAHQAIAB3AGgAZQByAGUAIABEAGUAbABlAHQAZQBkACAAPQAgADAAIABhAG4AZAAgAEEAcABwAHIAbwB2AGUAZAAgAD0AIAAwAA==");
-            DataAccess.DatabaseHelper database = new DataAccess.DatabaseHelper();
+            DatabaseHelper database = new DatabaseHelper();
             return database.GetDataTable(query);
         }
         #endregion
@@ -111,7 +111,7 @@ namespace DocumentManagement
             string documentName = "";
             string query = Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABEAG8AYwB1AG0AZQBuAHQATgBhAG0AZQAsAEQAbwBjAHUAbQBlAG4AdABEAGEAdABhACAARgBSAE8ATQAgAEcAZQBuAGUAcgBhAGwARABvAGMAdQBtAGUAbgB0ACAAVwBIAEUAUgBFACAARABvAGMAdQBtAGUAbgB0AEMAbwBkAGUAIAA9AA==") + documentCode;
 
-            DataAccess.DatabaseHelper database = new DataAccess.DatabaseHelper();
+            DatabaseHelper database = new DatabaseHelper();
             DataTable table = database.GetDataTable(query); // Get File from Database
 
             if (table.Rows.Count > 0)
@@ -139,7 +139,7 @@ namespace DocumentManagement
             string query;
 
             query = Utilities.DecodeBase64Unicode("VQBwAGQAYQB0AGUAIABHAGUAbgBlAHIAYQBsAEQAbwBjAHUAbQBlAG4AdAAgAFMARQBUACAAQQBQAFAAUgBPAFYARQBEACAAIAA9ACAAMQAsAFIAZQBqAGUAYwB0AGUAZAAgAD0AIAAwACwATgBPAFQARQBTACAAPQAgACcA") + notes.Replace("'", "''") + Utilities.DecodeBase64Unicode("JwAsAEEAcABwAHIAbwB2AGUAZABCAHkAPQA=") + Session.AppState.MaxRecordCount + Utilities.DecodeBase64Unicode("IABXAEgARQBSAEUAIABEAG8AYwB1AG0AZQBuAHQAQwBvAGQAZQAgAD0AIAA=") + documentCode;
-            DataAccess.DatabaseHelper database = new DataAccess.DatabaseHelper();
+            DatabaseHelper database = new DatabaseHelper();
             bool approved = database.ExecuteCommand(query);
             new Logging.LogSink().AddChange(documentCode, Utilities.DecodeBase64Unicode("QQBwAHAAcgBvAHYAZQBkAA=="));
             return approved;
@@ -152,7 +152,7 @@ namespace DocumentManagement
             string query;
 
             query = Utilities.DecodeBase64Unicode("VQBwAGQAYQB0AGUAIABHAGUAbgBlAHIAYQBsAEQAbwBjAHUAbQBlAG4AdAAgAFMARQBUACAAQQBwAHAAcgBvAHYAZQBkACAAPQAgADAALAAgAFIARQBKAEUAQwBUAEUARAAgAD0AIAAxACwAIABOAE8AVABFAFMAIAA9ACAAJwA=") + notes.Replace("'", "''") + "',AppRovedBy=" + JL4kBMIec9l5x2lJmX.SettingsManager.GetCurrentCategory() + ",RejectedBy=" + Session.AppState.MaxRecordCount + Utilities.DecodeBase64Unicode("IABXAEgARQBSAEUAIABEAG8AYwB1AG0AZQBuAHQAQwBvAGQAZQA9AA==") + documentCode;
-            DataAccess.DatabaseHelper database = new DataAccess.DatabaseHelper();
+            DatabaseHelper database = new DatabaseHelper();
             return database.ExecuteCommand(query);
         }
         #endregion
@@ -168,7 +168,7 @@ namespace DocumentManagement
                 query = Utilities.DecodeBase64Unicode("RABFAEwARQBUAEUAIABmAHIAbwBtACAARwBlAG4AZQByAGEAbABEAG8AYwB1AG0AZQBuAHQAIABXAEgARQBSAEUAIABEAG8AYwB1AG0AZQBuAHQAQwBvAGQAZQA9AA==") + documentCode;
 
             new Logging.LogSink().AddChange(documentCode, "");
-            DataAccess.DatabaseHelper database = new DataAccess.DatabaseHelper();
+            DatabaseHelper database = new DatabaseHelper();
             return database.ExecuteCommand(query);
         }
         #endregion
@@ -178,7 +178,7 @@ namespace DocumentManagement
         {
             bool rejected = false;
             string query = Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABSAEUASgBFAEMAVABFAEQAIABGAFIATwBNACAARwBlAG4AZQByAGEAbABEAG8AYwB1AG0AZQBuAHQAIABXAEgARQBSAEUAIABEAG8AYwB1AG0AZQBuAHQAQwBvAGQAZQA9AA==") + documentCode;
-            DataAccess.DatabaseHelper database = new DataAccess.DatabaseHelper();
+            DatabaseHelper database = new DatabaseHelper();
             object value = database.GetScalar(query);
             if (System.Convert.ToInt32(value) == 0)
                 rejected = false;
@@ -194,7 +194,7 @@ namespace DocumentManagement
         {
             string query = Utilities.DecodeBase64Unicode("RABlAGwAZQB0AGUAIABmAHIAbwBtACAARwBlAG4AZQByAGEAbABEAG8AYwB1AG0AZQBuAHQAIAB3AGgAZQByAGUAIABEAG8AYwB1AG0AZQBuAHQAQwBvAGQAZQA9AA==") + documentCode;
             new Logging.LogSink().AddChange(documentCode, "");
-            DataAccess.DatabaseHelper database = new DataAccess.DatabaseHelper();
+            DatabaseHelper database = new DatabaseHelper();
             return database.ExecuteCommand(query);
         }
         #endregion
@@ -203,7 +203,7 @@ namespace DocumentManagement
         public bool RestoreDocument(long documentCode)
         {
             string query = Utilities.DecodeBase64Unicode("VQBQAEQAQQBUAEUAIABHAGUAbgBlAHIAYQBsAEQAbwBjAHUAbQBlAG4AdAAgAFMARQBUACAARABlAGwAZQB0AGUAZAAgAD0AIAAwACAAVwBIAEUAUgBFACAARABvAGMAdQBtAGUAbgB0AEMAbwBkAGUAPQA=") + documentCode;
-            DataAccess.DatabaseHelper database = new DataAccess.DatabaseHelper();
+            DatabaseHelper database = new DatabaseHelper();
             return database.ExecuteCommand(query);
         }
         #endregion
@@ -229,7 +229,7 @@ namespace DocumentManagement
                     query += Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbABEAG8AYwB1AG0AZQBuAHQALgBDAHUAcgByAGUAbgB0AEwAbwBjAGEAdABpAG8AbgAgAGEAcwAgACIATwByAGkAZwBpAG4AYQBsACAATABvAGMAYQB0AGkAbwBuACIALABHAGUAbgBlAHIAYQBsAEQAbwBjAHUAbQBlAG4AdAAuAFAAYQByAGUAbgB0AEMAbwBkAGUAIABGAFIATwBNACAARwBlAG4AZQByAGEAbABEAG8AYwB1AG0AZQBuAHQAIABXAGgAZQByAGUAIABHAGUAbgBlAHIAYQBsAEQAbwBjAHUAbQBlAG4AdAAuAGQAZQBsAGUAdABlAGQAIAA9ACAAMQAgAEEATgBEACAARABlAGwAZQB0AGkAbwBuAEQAYQB0AGUAIAA=") + comparison + Utilities.DecodeBase64Unicode("IAAnAA==") + (date ?? string.Empty).Replace("'", "''") + "'";
                 }
 
-                DataAccess.DatabaseHelper database = new DataAccess.DatabaseHelper();
+                DatabaseHelper database = new DatabaseHelper();
                 return database.GetDataTable(query);
 
             }
@@ -246,7 +246,7 @@ namespace DocumentManagement
             {
                 string query = Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABHAGUAbgBlAHIAYQBsAEQAbwBjAHUAbQBlAG4AdAAuAEQAbwBjAHUAbQBlAG4AdABDAG8AZABlACwARwBlAG4AZQByAGEAbABEAG8AYwB1AG0AZQBuAHQALgBEAG8AYwB1AG0AZQBuAHQATgBhAG0AZQAgAGEAcwAgACIARABvAGMAdQBtAGUAbgB0ACAATgBhAG0AZQAiACwAYwBvAG4AdgBlAHIAdAAoAHYAYQByAGMAaABhAHIALABHAGUAbgBlAHIAYQBsAEQAbwBjAHUAbQBlAG4AdAAuAEMAcgBlAGEAdABpAG8AbgBEAGEAdABlACwAMQAwADMAKQAgAGEAcwAgACIAQwByAGUAYQB0AGUAZAAgAG8AbgAiACwAYwBvAG4AdgBlAHIAdAAoAHYAYQByAGMAaABhAHIALABHAGUAbgBlAHIAYQBsAEQAbwBjAHUAbQBlAG4AdAAuAEYAaQBsAGUAZABEAGEAdABlACwAMQAwADMAKQAgAGEAcwAgACIARgBpAGwAZQBkACAAbwBuACIALABjAG8AbgB2AGUAcgB0ACgAdgBhAHIAYwBoAGEAcgAsAEcAZQBuAGUAcgBhAGwARABvAGMAdQBtAGUAbgB0AC4AQQBwAHAAXwBSAGUAagBEAGEAdABlACwAMQAwADMAKQAgAGEAcwAgACIAUgBlAGoAZQBjAHQAZQBkACAAbwBuACIALAAgAA==");
                 query += Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbABEAG8AYwB1AG0AZQBuAHQALgBDAHUAcgByAGUAbgB0AEwAbwBjAGEAdABpAG8AbgAgAGEAcwAgACIATwByAGkAZwBpAG4AYQBsACAATABvAGMAYQB0AGkAbwBuACIALABHAGUAbgBlAHIAYQBsAEQAbwBjAHUAbQBlAG4AdAAuAE4AbwB0AGUAcwAgAEYAUgBPAE0AIABHAGUAbgBlAHIAYQBsAEQAbwBjAHUAbQBlAG4AdAAgAFcAaABlAHIAZQAgAEcAZQBuAGUAcgBhAGwARABvAGMAdQBtAGUAbgB0AC4AUgBlAGoAZQBjAHQAZQBkACAAPQAgADEA");
-                DataAccess.DatabaseHelper database = new DataAccess.DatabaseHelper();
+                DatabaseHelper database = new DatabaseHelper();
                 return database.GetDataTable(query);
 
             }
@@ -263,7 +263,7 @@ namespace DocumentManagement
         public bool UpdateDocumentData(long documentCode, string filePath)
         {
             string query = Utilities.DecodeBase64Unicode("dQBwAGQAYQB0AGUAIABnAGUAbgBlAHIAYQBsAGQAbwBjAHUAbQBlAG4AdAAgAHMAZQB0ACAAZABvAGMAdQBtAGUAbgB0AGQAYQB0AGEAPQBAAEQATwBDAEQAQQBUAEEAIAB3AGgAZQByAGUAIABkAG8AYwB1AG0AZQBuAHQAYwBvAGQAZQA9AA==") + documentCode;
-            DataAccess.DatabaseHelper database = new DataAccess.DatabaseHelper();
+            DatabaseHelper database = new DatabaseHelper();
             return (database.SaveBinary(query, database.ReadFileBytes(filePath)));
         }
         public void MoveDocumentToParent(long documentCode, long parentCode, string referenceNumber)
@@ -271,7 +271,7 @@ namespace DocumentManagement
             string query = Utilities.DecodeBase64Unicode("dQBwAGQAYQB0AGUAIABnAGUAbgBlAHIAYQBsAGQAbwBjAHUAbQBlAG4AdAAgAHMAZQB0ACAAcABhAHIAZQBuAHQAYwBvAGQAZQA9AA==") + parentCode + ",referenceno='" + (referenceNumber ?? string.Empty).Replace("'", "''") + "',currentlocation='" + Session.AppState.MaxRecordCount + "'" + Utilities.DecodeBase64Unicode("IAB3AGgAZQByAGUAIABkAG8AYwB1AG0AZQBuAHQAYwBvAGQAZQA9AA==") + documentCode;
 
             new Logging.LogSink().AddChange(documentCode, "");
-            DataAccess.DatabaseHelper database = new DataAccess.DatabaseHelper();
+            DatabaseHelper database = new DatabaseHelper();
             database.ExecuteCommand(query);
             new Logging.LogSink().AddChange(documentCode, Utilities.DecodeBase64Unicode("QQBwAHAAcgBvAHYAZQBkAA=="));
         }
@@ -279,14 +279,14 @@ namespace DocumentManagement
         {
             string query = Utilities.DecodeBase64Unicode("cwBlAGwAZQBjAHQAIABkAG8AYwB1AG0AZQBuAHQAbgBhAG0AZQAsAGQAbwBjAHUAbQBlAG4AdABkAGEAdABhACwAYwByAGUAYQB0AGkAbwBuAGQAYQB0AGUAIABmAHIAbwBtACAAZwBlAG4AZQByAGEAbABkAG8AYwB1AG0AZQBuAHQAIAB3AGgAZQByAGUAIABkAG8AYwB1AG0AZQBuAHQAYwBvAGQAZQA9AA==") + documentCode;
 
-            DataAccess.DatabaseHelper database = new DataAccess.DatabaseHelper();
+            DatabaseHelper database = new DatabaseHelper();
             return database.GetDataTable(query);
         }
         public DataTable GetDocumentSummary(long documentCode)
         {
             string query = Utilities.DecodeBase64Unicode("cwBlAGwAZQBjAHQAIABjAG8AbgB2AGUAcgB0ACgAdgBhAHIAYwBoAGEAcgAsAGMAcgBlAGEAdABpAG8AbgBkAGEAdABlACwAMQAwADMAKQAsAGMAbwBuAHYAZQByAHQAKAB2AGEAcgBjAGgAYQByACwAZgBpAGwAZQBkAGQAYQB0AGUALAAxADAAMwApACwAYwB1AHIAcgBlAG4AdABsAG8AYwBhAHQAaQBvAG4AIABmAHIAbwBtACAAZwBlAG4AZQByAGEAbABkAG8AYwB1AG0AZQBuAHQAIAB3AGgAZQByAGUAIABkAG8AYwB1AG0AZQBuAHQAYwBvAGQAZQA9AA==") + documentCode;
 
-            DataAccess.DatabaseHelper database = new DataAccess.DatabaseHelper();
+            DatabaseHelper database = new DatabaseHelper();
             return database.GetDataTable(query);
         }
         #endregion
@@ -303,7 +303,7 @@ namespace DocumentManagement
         public bool RenameDocument(long documentCode, string documentName)
         {
             string query = Utilities.DecodeBase64Unicode("dQBwAGQAYQB0AGUAIABHAGUAbgBlAHIAYQBsAEQAbwBjAHUAbQBlAG4AdAAgAHMAZQB0ACAARABvAGMAdQBtAGUAbgB0AE4AYQBtAGUAPQAnAA==") + (documentName ?? string.Empty).Replace("'", "''") + Utilities.DecodeBase64Unicode("JwAgAHcAaABlAHIAZQAgAEQAbwBjAHUAbQBlAG4AdABDAG8AZABlAD0A") + documentCode;
-            DataAccess.DatabaseHelper database = new DataAccess.DatabaseHelper();
+            DatabaseHelper database = new DatabaseHelper();
             return database.ExecuteCommand(query);
         }
         #endregion

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.IO;
-using j6pBdi14HaUab4Kfia;
 
 namespace DocumentStorage
 {

@@ -17,13 +17,13 @@ namespace LicenseChecks
     public bool InsertUserRight(Int64 userCode, string rightsCode)
     {
       String query = (Utilities.DecodeBase64Unicode("SQBOAFMARQBSAFQAIABJAE4AVABPACAAVQBzAGUAcgBSAGkAZwBoAHQAcwAoAFUAcwBlAHIAQwBvAGQAZQAsAFIAaQBnAGgAdABzAEMAbwBkAGUAKQAgAHYAYQBsAHUAZQBzACgA")) + userCode + (Utilities.DecodeBase64Unicode("LAAnAA==")) + (rightsCode ?? "").Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")) + (Utilities.DecodeBase64Unicode("JwApAA=="));
-      j6pBdi14HaUab4Kfia.DatabaseHelper database = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+      DatabaseHelper database = new DatabaseHelper();
       return database.ExecuteCommand(query);
     }
     public bool UpdateRightsCode(Int64 userCode, string rightsCode)
     {
       String query = (Utilities.DecodeBase64Unicode("VQBQAEQAQQBUAEUAIABVAHMAZQByAFIAaQBnAGgAdABzACAAcwBlAHQAIABSAGkAZwBoAHQAcwBDAG8AZABlACAAPQAgACcA")) + (rightsCode ?? "").Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")) + (Utilities.DecodeBase64Unicode("")) + userCode + "";
-      j6pBdi14HaUab4Kfia.DatabaseHelper database = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+      DatabaseHelper database = new DatabaseHelper();
       return database.ExecuteCommand(query);
     }
     public Int64 FindRightCode(String rightName)
@@ -33,7 +33,7 @@ namespace LicenseChecks
         {
         String query = (Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABSAGkAZwBoAHQAcwBDAG8AZABlACAARgBSAE8ATQAgAFIASQBHAEgAVABTACAAdwBoAGUAcgBlACAAUgBpAGcAaAB0AE4AYQBtAGUAIAA9ACAAJwA=")) + (rightName ?? "").Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")) + (Utilities.DecodeBase64Unicode("JwA="));
 
-        j6pBdi14HaUab4Kfia.DatabaseHelper database = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+        DatabaseHelper database = new DatabaseHelper();
         Object value = database.GetScalar(query);
         if (Convert.ToInt64(value) != 0) result = Convert.ToInt64(value);
         return result;
@@ -51,7 +51,7 @@ namespace LicenseChecks
         {
         String query = (Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABSAGkAZwBoAHQATgBhAG0AZQAgAEYAUgBPAE0AIABSAEkARwBIAFQAUwAgAHcAaABlAHIAZQAgAFIAaQBnAGgAdABzAEMAbwBkAGUAIAA9ACAA")) + rightsCode + "";
 
-        j6pBdi14HaUab4Kfia.DatabaseHelper database = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+        DatabaseHelper database = new DatabaseHelper();
         Object value = database.GetScalar(query);
         if (Convert.ToString(value) != "") result = Convert.ToString(value);
         return result;
@@ -69,7 +69,7 @@ namespace LicenseChecks
         {
         String query = (Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABDAE8AVQBOAFQAKAAqACkAIABGAFIATwBNACAAVQBzAGUAcgBSAGkAZwBoAHQAcwAgAFcASABFAFIARQAgAFUAcwBlAHIAQwBvAGQAZQAgAD0AIAA=")) + userCode + "";
 
-        j6pBdi14HaUab4Kfia.DatabaseHelper database = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+        DatabaseHelper database = new DatabaseHelper();
         Object value = database.GetScalar(query);
         if (Convert.ToInt64(value) == 0)  result = false; else result = true;
         return result;
@@ -87,7 +87,7 @@ namespace LicenseChecks
         {
         String query = (Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABBAGMAYwBlAHMAcwBSAGkAZwBoAHQAcwAgAEYAUgBPAE0AIABLAFkAQwBVAHMAZQByAHMAIABXAEgARQBSAEUAIABVAFMARQBSAEMATwBEAEUAIAA9ACAA")) + userCode + "";
 
-        j6pBdi14HaUab4Kfia.DatabaseHelper database = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+        DatabaseHelper database = new DatabaseHelper();
         Object value = database.GetScalar(query);
         if (Convert.ToString(value) != "") result = value.ToString();
           else result = "";

@@ -9,38 +9,38 @@ namespace LogMaintenance
 		public static void UpdateLoginTimestamp()
 		{
 			string cmdText = Utilities.DecodeBase64Unicode("ZABlAGwAZQB0AGUAIABmAHIAbwBtACAAbABvAGcAaQBuAHUAcwBlAHIAIAB3AGgAZQByAGUAIAB1AHMAZQByAGMAbwBkAGUAPQAgAA==") + Session.AppState.MaxRecordCount + Utilities.DecodeBase64Unicode("LAAnAA==") + Session.AppState.GetServerTimeText() + Utilities.DecodeBase64Unicode("JwApAA==");
-			DataAccess.DatabaseHelper db = new DataAccess.DatabaseHelper();
+			DatabaseHelper db = new DatabaseHelper();
 			db.ExecuteCommand(cmdText);
 		}
 		public static void DeleteUserLogins()
 		{
 			string cmdText = Utilities.DecodeBase64Unicode("ZABlAGwAZQB0AGUAIABmAHIAbwBtACAAbABvAGcAaQBuAHUAcwBlAHIAIAB3AGgAZQByAGUAIAB1AHMAZQByAGMAbwBkAGUAPQAgAA==") + Session.AppState.MaxRecordCount;
-			DataAccess.DatabaseHelper db = new DataAccess.DatabaseHelper();
+			DatabaseHelper db = new DatabaseHelper();
 			db.ExecuteCommand(cmdText);
 		}
 		public static void UpdateLoginDate()
 		{
 			string cmdText = Utilities.DecodeBase64Unicode("dQBwAGQAYQB0AGUAIABsAG8AZwBpAG4AdQBzAGUAcgAgAHMAZQB0ACAAbABvAGcAaQBuAGQAYQB0AGUAdABpAG0AZQAgAD0AJwA=") + Session.AppState.GetServerTimeText() + Utilities.DecodeBase64Unicode("JwAgAHcAaABlAHIAZQAgAHUAcwBlAHIAYwBvAGQAZQA9ACAA") + Session.AppState.MaxRecordCount;
-			DataAccess.DatabaseHelper db = new DataAccess.DatabaseHelper();
+			DatabaseHelper db = new DatabaseHelper();
 			db.ExecuteCommand(cmdText);
 		}
 		public void DeleteUserLogin(long userCode)
 		{
 			string cmdText = Utilities.DecodeBase64Unicode("ZABlAGwAZQB0AGUAIABmAHIAbwBtACAAbABvAGcAaQBuAHUAcwBlAHIAIAB3AGgAZQByAGUAIAB1AHMAZQByAGMAbwBkAGUAPQAgAA==") + userCode;
-			DataAccess.DatabaseHelper db = new DataAccess.DatabaseHelper();
+			DatabaseHelper db = new DatabaseHelper();
 			db.ExecuteCommand(cmdText);
 		}
 		public static void ClearOldLogins()
 		{
 			string cmdText = Utilities.DecodeBase64Unicode("ZABlAGwAZQB0AGUAIABmAHIAbwBtACAAbABvAGcAaQBuAHUAcwBlAHIAIAB3AGgAZQByAGUAIAB1AHMAZQByAGMAbwBkAGUAIABpAG4AIAAoAHMAZQBsAGUAYwB0ACAAVQBzAGUAcgBDAG8AZABlACAAZgByAG8AbQAgAEwAbwBnAGkAbgBVAHMAZQByACAAdwBoAGUAcgBlACAAYwBvAG4AdgBlAHIAdAAoAGIAaQBnAGkAbgB0ACwAIABjAG8AbgB2AGUAcgB0ACgAdgBhAHIAYwBoAGEAcgAsAGwAbwBnAGkAbgBEAGEAdABlAFQAaQBtAGUALAAxADEAMgApACsAcgBlAHAAbABhAGMAZQAoAGMAbwBuAHYAZQByAHQAKAB2AGEAcgBjAGgAYQByACwAbABvAGcAaQBuAEQAYQB0AGUAVABpAG0AZQAsADEAMQA0ACkALAAnADoAJwAsACcAJwApACkAKwAxADUAMAAwADAAIAA8ACAAYwBvAG4AdgBlAHIAdAAoAGIAaQBnAGkAbgB0ACwAIABjAG8AbgB2AGUAcgB0ACgAdgBhAHIAYwBoAGEAcgAsAGcAZQB0AGQAYQB0AGUAKAApACwAMQAxADIAKQArAHIAZQBwAGwAYQBjAGUAKABjAG8AbgB2AGUAcgB0ACgAdgBhAHIAYwBoAGEAcgAsAGcAZQB0AGQAYQB0AGUAKAApACwAMQAxADQAKQAsACcAOgAnACwAJwAnACkAKQApAA==");
-			DataAccess.DatabaseHelper db = new DataAccess.DatabaseHelper();
+			DatabaseHelper db = new DatabaseHelper();
 			db.ExecuteCommand(cmdText);
 		}
 		public bool HasLoginRecords(long userCode)
 		{
 			bool def = false;
 			string cmdText = Utilities.DecodeBase64Unicode("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAbABvAGcAaQBuAHUAcwBlAHIAIAB3AGgAZQByAGUAIAB1AHMAZQByAGMAbwBkAGUAIAA9AA==") + userCode;
-			DataAccess.DatabaseHelper db = new DataAccess.DatabaseHelper();
+			DatabaseHelper db = new DatabaseHelper();
 			Object x = db.GetScalar(cmdText);
 			if (Convert.ToString(x) == "" || (Convert.ToInt32(x) == 0))
 				def = false;
@@ -51,7 +51,7 @@ namespace LogMaintenance
 		{
 			int def;
 			string cmdText = Utilities.DecodeBase64Unicode("");
-			DataAccess.DatabaseHelper db = new DataAccess.DatabaseHelper();
+			DatabaseHelper db = new DatabaseHelper();
 			Object x = db.GetScalar(cmdText);
 			if (Convert.ToString(x) == "" || (Convert.ToInt32(x) == 0))
 				def = 0;
@@ -61,7 +61,7 @@ namespace LogMaintenance
 		public System.Data.DataTable GetLoginNames()
 		{
 			string cmdText = Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABMAG8AZwBpAG4ATgBhAG0AZQAgAEYAUgBPAE0AIABLAFkAQwBVAHMAZQByAHMALABMAG8AZwBpAG4AVQBzAGUAcgAgAFcASABFAFIARQAgAEsAWQBDAFUAcwBlAHIAcwAuAFUAcwBlAHIAQwBvAGQAZQAgAD0AIABMAG8AZwBpAG4AVQBzAGUAcgAuAFUAcwBlAHIAQwBvAGQAZQA=");
-			DataAccess.DatabaseHelper db = new DataAccess.DatabaseHelper();
+			DatabaseHelper db = new DatabaseHelper();
 			return db.GetDataTable(cmdText);
 		}
 	}

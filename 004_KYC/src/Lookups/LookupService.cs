@@ -7,7 +7,7 @@ internal class LookupService
 	{
 		long result = 0L;
 		string sql = Utilities.DecodeBase64Unicode("cwBlAGwAZQBjAHQAIABNAEEAWAAoAGMAbwBuAHYAZQByAHQAKABiAGkAZwBpAG4AdAAsAHIAZQBmAHIAZQBzAGgAYwBvAGQAZQApACkAIABmAHIAbwBtACAAZABvAGMAcgBlAGYAcgBlAHMAaAA=");
-		j6pBdi14HaUab4Kfia.DatabaseHelper helper = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+		DatabaseHelper helper = new DatabaseHelper();
 		object obj = helper.GetScalar(sql);
 		if (System.Convert.ToString(obj) == "")
 		{
@@ -23,7 +23,7 @@ internal class LookupService
 	public System.Data.DataTable GetRefreshRows(long refreshCode)
 	{
 		string sql = Utilities.DecodeBase64Unicode("cwBlAGwAZQBjAHQAIAAqACAAZgByAG8AbQAgAGQAbwBjAHIAZQBmAHIAZQBzAGgAIAB3AGgAZQByAGUAIABjAG8AbgB2AGUAcgB0ACgAYgBpAGcAaQBuAHQALABSAGUAZgByAGUAcwBoAEMAbwBkAGUAKQA+AA==") + refreshCode;
-		j6pBdi14HaUab4Kfia.DatabaseHelper helper = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+		DatabaseHelper helper = new DatabaseHelper();
 		return helper.GetDataTable(sql);
 	}
 }

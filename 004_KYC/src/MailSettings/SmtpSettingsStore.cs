@@ -25,7 +25,7 @@ namespace MailSettings
        + (Utilities.DecodeBase64Unicode("LAA=")) + ssl
        + (Utilities.DecodeBase64Unicode("KQA="));
 
-      j6pBdi14HaUab4Kfia.DatabaseHelper database = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+      DatabaseHelper database = new DatabaseHelper();
       return database.ExecuteCommand(query);
     }
     public bool UpdateSmtpSettings(string emailFrom, string smtpServer, string userName, string password, Int32 port, Int32 ssl)
@@ -38,7 +38,7 @@ namespace MailSettings
         + (Utilities.DecodeBase64Unicode("LABTAFMATAA9AA==")) + ssl
         + "";
 
-      j6pBdi14HaUab4Kfia.DatabaseHelper database = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+      DatabaseHelper database = new DatabaseHelper();
       return database.ExecuteCommand(query);
     }
     public System.Data.DataTable GetSmtpSettings()
@@ -46,7 +46,7 @@ namespace MailSettings
       try
       {
         String query = (Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIAAqACAARgBSAE8ATQAgAFMATQBUAFAAXwBTAGUAdAB0AGkAbgBnAHMA"));
-        j6pBdi14HaUab4Kfia.DatabaseHelper database = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+        DatabaseHelper database = new DatabaseHelper();
         return database.GetDataTable(query);
       }
       catch
@@ -57,31 +57,31 @@ namespace MailSettings
     public static string GetEmailFrom()
     {
       String query = (Utilities.DecodeBase64Unicode(""));
-      j6pBdi14HaUab4Kfia.DatabaseHelper database = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+      DatabaseHelper database = new DatabaseHelper();
       return Convert.ToString(database.GetScalar(query));
     }
     public static string GetSmtpServer()
     {
       String query = (Utilities.DecodeBase64Unicode(""));
-      j6pBdi14HaUab4Kfia.DatabaseHelper database = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+      DatabaseHelper database = new DatabaseHelper();
       return Convert.ToString(database.GetScalar(query));
     }
     public static string GetUserName()
     {
       String query = (Utilities.DecodeBase64Unicode("cwBlAGwAZQBjAHQAIAB1AHMAZQByAG4AYQBtAGUAIABmAHIAbwBtACAAcwBtAHQAcABfAHMAZQB0AHQAaQBuAGcAcwA="));
-      j6pBdi14HaUab4Kfia.DatabaseHelper database = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+      DatabaseHelper database = new DatabaseHelper();
       return Convert.ToString(database.GetScalar(query));
     }
     public static string GetPassword()
     {
       String query = (Utilities.DecodeBase64Unicode(""));
-      j6pBdi14HaUab4Kfia.DatabaseHelper database = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+      DatabaseHelper database = new DatabaseHelper();
       return KYC.LogicData.Encryption.DecryptString(Convert.ToString(database.GetScalar(query)));
     }
     public static int GetPort()
     {
       String query = (Utilities.DecodeBase64Unicode("cwBlAGwAZQBjAHQAIABwAG8AcgB0ACAAZgByAG8AbQAgAHMAbQB0AHAAXwBzAGUAdAB0AGkAbgBnAHMA"));
-      j6pBdi14HaUab4Kfia.DatabaseHelper database = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+      DatabaseHelper database = new DatabaseHelper();
       return Convert.ToInt32(database.GetScalar(query));
     }
     public static bool IsSslEnabled()
@@ -89,7 +89,7 @@ namespace MailSettings
       bool result = false;
       String query = (Utilities.DecodeBase64Unicode(""));
 
-      j6pBdi14HaUab4Kfia.DatabaseHelper database = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+      DatabaseHelper database = new DatabaseHelper();
       Int32 ssl = Convert.ToInt32(database.GetScalar(query));
       if (ssl == 0) result = false; else result = true;
       return result;

@@ -131,7 +131,7 @@ internal class PermissionLoader
 				this.userRights,
 				Utilities.DecodeBase64Unicode("KQA=")
 			});
-			j6pBdi14HaUab4Kfia.DatabaseHelper helper = new j6pBdi14HaUab4Kfia.DatabaseHelper();
+			DatabaseHelper helper = new DatabaseHelper();
 			object obj = helper.GetScalar(sql);
 			if (obj != null)
 			{

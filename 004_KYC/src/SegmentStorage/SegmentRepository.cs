@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using j6pBdi14HaUab4Kfia;
 
 namespace SegmentStorage
 {

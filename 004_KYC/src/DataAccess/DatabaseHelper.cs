@@ -1,4 +1,0 @@
-namespace DataAccess
-{
-	class DatabaseHelper : global::DatabaseHelper { }
-}

@@ -1,4 +1,0 @@
-namespace j6pBdi14HaUab4Kfia
-{
-	class DatabaseHelper : global::DatabaseHelper { }
-}
