@@ -41,7 +41,7 @@ GO
 -- Folders that ask for a password (PasswordSecurity.PasswordStore); Password as Encryption.EncryptString gives it.
 create table StructurePassword (StructureCode bigint primary key, Password nvarchar(200), CreatedBy bigint, CreationDate datetime)
 GO
--- Inspections (Inspections.InspectionRecords); EditMode/ModifiedBy: who edits the row (SettingsManager).
+-- Inspections (Inspections.InspectionRecords); EditMode/ModifiedBy: who edits the row (RecordLocks.EditModeLocks).
 create table Inspection (InspectionID bigint identity(1,1) primary key, StructureCodes nvarchar(max), UserCodes nvarchar(max), InspectionName nvarchar(200), Machine nvarchar(200), StartDate datetime, EndDate datetime, CreationDate datetime, CreatedBy bigint, EditMode int default 0, ModifiedBy bigint default 0)
 GO
 -- Who has a document open (DeleteCheckUtilities); DocumentType 0 personal, 1 customer, 2 general.

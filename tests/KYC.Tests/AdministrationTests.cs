@@ -136,16 +136,16 @@ public class AdministrationTests : IDisposable
         Assert.NotNull(row);
 
         long code = Convert.ToInt64(row.Cells[0].Value);
-        JL4kBMIec9l5x2lJmX.SettingsManager locks = new JL4kBMIec9l5x2lJmX.SettingsManager();
+        RecordLocks.EditModeLocks locks = new RecordLocks.EditModeLocks();
         string table = "Inspection", key = "InspectionID";
         Handle("RecordsSelectionChanged");
         // another user now holds the record: selecting it again leaves no edit of it open
-        locks.RecordSettingChange(table, key, code, 1);
+        locks.SetEditMode(table, key, code, 1);
         Handle("RecordsSelectionChanged");
         Assert.False(Control<bool>("isEditing"));
         Assert.Equal("", Control<TextBox>("inspectionNameTextBox").Text);
 
-        locks.ClearSettingEditMode(table, key, code);
+        locks.ClearEditMode(table, key, code);
         Select(grid, ours);
         Handle("RecordsSelectionChanged");
         Assert.True(Control<bool>("isEditing"));
@@ -194,7 +194,7 @@ public class AdministrationTests : IDisposable
         typeof(KYC.Administration.Administration).GetMethod("SecondaryGridCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, new DataGridViewCellEventArgs(1, row.Index) });
         KYC.DocumentViewer viewer = Application.OpenForms.OfType<KYC.DocumentViewer>().Single(v => v.Text == unicode + ".pdf");
         // the viewer holds the general document (type 2) as in use until it closes
-        Assert.Equal(1, new JL4kBMIec9l5x2lJmX.DeleteCheckUtilities().GetDocumentUsers(code, 2).Rows.Count);
+        Assert.Equal(1, new RecordLocks.DeleteCheckUtilities().GetDocumentUsers(code, 2).Rows.Count);
         viewer.Close();
         documents.DeleteDocument(code, true);
     }

@@ -69,14 +69,14 @@ public class ViewerTests : IDisposable
 		string path = documents.ExtractDocumentToTemp(code);
 		KYC.DocumentViewer form = new KYC.DocumentViewer(path, code, 1);
 		form.Show();
-		Assert.Single(new KYC.DocumentUsageQuery().GetDocumentUsers(code, 1).Rows);
+		Assert.Single(new RecordLocks.DeleteCheckUtilities().GetDocumentUsers(code, 1).Rows);
 		KYC.Viewer viewer = Field<KYC.Viewer>(form, "viewer");
 		Handle(viewer, "rotateRightButton_Click");
 		Handle(viewer, "saveChangesMenuItem_Click");
 		Field<NumericUpDown>(viewer, "pageNumber").Value = 2;
 		Handle(viewer, "deletePageMenuItem_Click");
 		form.Close();
-		Assert.Empty(new KYC.DocumentUsageQuery().GetDocumentUsers(code, 1).Rows);
+		Assert.Empty(new RecordLocks.DeleteCheckUtilities().GetDocumentUsers(code, 1).Rows);
 		Assert.False(File.Exists(path));
 		Assert.Equal(new[] { 50, 120 }, StoredWidths(code));
 	}

@@ -62,7 +62,6 @@ namespace ActionLogging
 		{
 			try
 			{
-				JL4kBMIec9l5x2lJmX.SettingsHelper settings = new JL4kBMIec9l5x2lJmX.SettingsHelper();
 				string cmdText;
 				object[] parts = new object[11];
 				parts[0] = Utilities.DecodeBase64Unicode("SQBOAFMARQBSAFQAIABJAE4AVABPACAAQQBjAHQAaQBvAG4ATABvAGcAKABBAGMAdABpAG8AbgBMAG8AZwBJAEQALABBAGMAdABpAG8AbgBfAE4AYQBtAGUALABBAGMAdABpAG8AbgAsAEEAYwB0AGkAbwBuAF8ARABhAHQAZQAsAFUAcwBlAHIAQwBvAGQAZQApAFYAQQBMAFUARQBTACgAJwA=");
@@ -72,7 +71,7 @@ namespace ActionLogging
 				parts[4] = "','";
 				parts[5] = actionName.Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA=="));
 				parts[6] = "','";
-				parts[7] = JL4kBMIec9l5x2lJmX.SettingsHelper.GetServerDateTime();
+				parts[7] = RecordLocks.ServerClock.GetServerDateTime();
 				parts[8] = Utilities.DecodeBase64Unicode("JwAsAA==");
 				parts[9] = Session.AppState.MaxRecordCount;
 				parts[10] = Utilities.DecodeBase64Unicode("KQA=");

@@ -151,7 +151,7 @@ namespace DocumentManagement
         {
             string query;
 
-            query = Utilities.DecodeBase64Unicode("VQBwAGQAYQB0AGUAIABHAGUAbgBlAHIAYQBsAEQAbwBjAHUAbQBlAG4AdAAgAFMARQBUACAAQQBwAHAAcgBvAHYAZQBkACAAPQAgADAALAAgAFIARQBKAEUAQwBUAEUARAAgAD0AIAAxACwAIABOAE8AVABFAFMAIAA9ACAAJwA=") + notes.Replace("'", "''") + "',AppRovedBy=" + JL4kBMIec9l5x2lJmX.SettingsManager.GetCurrentCategory() + ",RejectedBy=" + Session.AppState.MaxRecordCount + Utilities.DecodeBase64Unicode("IABXAEgARQBSAEUAIABEAG8AYwB1AG0AZQBuAHQAQwBvAGQAZQA9AA==") + documentCode;
+            query = Utilities.DecodeBase64Unicode("VQBwAGQAYQB0AGUAIABHAGUAbgBlAHIAYQBsAEQAbwBjAHUAbQBlAG4AdAAgAFMARQBUACAAQQBwAHAAcgBvAHYAZQBkACAAPQAgADAALAAgAFIARQBKAEUAQwBUAEUARAAgAD0AIAAxACwAIABOAE8AVABFAFMAIAA9ACAAJwA=") + notes.Replace("'", "''") + "',AppRovedBy=" + RecordLocks.EditModeLocks.GetCurrentCategory() + ",RejectedBy=" + Session.AppState.MaxRecordCount + Utilities.DecodeBase64Unicode("IABXAEgARQBSAEUAIABEAG8AYwB1AG0AZQBuAHQAQwBvAGQAZQA9AA==") + documentCode;
             DatabaseHelper database = new DatabaseHelper();
             return database.ExecuteCommand(query);
         }

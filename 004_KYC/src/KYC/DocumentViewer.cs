@@ -25,7 +25,7 @@ namespace KYC
 			Controls.Add(viewer);
 			Width = 900;
 			Height = 700;
-			new JL4kBMIec9l5x2lJmX.DeleteCheckUtilities().MarkDocumentInUse(code, type, Session.AppState.MaxRecordCount);
+			new RecordLocks.DeleteCheckUtilities().MarkDocumentInUse(code, type, Session.AppState.MaxRecordCount);
 			Load += new EventHandler(DocumentViewer_Load);
 			FormClosing += new FormClosingEventHandler(DocumentViewer_FormClosing);
 		}
@@ -37,7 +37,7 @@ namespace KYC
 
 		private void DocumentViewer_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			new JL4kBMIec9l5x2lJmX.DeleteCheckUtilities().ReleaseDocument(documentCode, documentType);
+			new RecordLocks.DeleteCheckUtilities().ReleaseDocument(documentCode, documentType);
 			viewer.ClearFile();
 			viewer.CloseControl();
 		}

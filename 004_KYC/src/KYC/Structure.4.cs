@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 using ActionLogging;
 using DataAccess;
-using JL4kBMIec9l5x2lJmX;
+using RecordLocks;
 using Security;
 using Session;
 using static KYC.StructureAccess;
@@ -135,7 +135,7 @@ namespace KYC
                     else if (Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAA="))
                         iType = 2;
                             
-					DocumentUsageQuery classify = new DocumentUsageQuery();
+					DeleteCheckUtilities classify = new DeleteCheckUtilities();
 					DataTable dt = classify.GetDocumentUsers(id, iType);
 					if(dt!=null && dt.Rows.Count==0)
 					{
@@ -331,7 +331,7 @@ namespace KYC
                         type = 1;
                     else if (Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAA="))
                         type = 2;
-					DocumentUsageQuery classify=new DocumentUsageQuery();
+					DeleteCheckUtilities classify=new DeleteCheckUtilities();
 					DataTable dt=classify.GetDocumentUsers(Convert.ToInt64(documentListView.SelectedItems[0].Name),type);
 					if(dt!=null && dt.Rows.Count==0)
 					{
@@ -364,7 +364,7 @@ namespace KYC
 						{
 							if(lvi.Selected && (lvi.Text.ToUpper().EndsWith(".TIF") || lvi.Text.ToUpper().EndsWith(".TIFF")))
 							{
-								DocumentUsageQuery classify=new DocumentUsageQuery();
+								DeleteCheckUtilities classify=new DeleteCheckUtilities();
 								DataTable dt=classify.GetDocumentUsers(Convert.ToInt64(lvi.Name),type);
 								if(dt!=null && dt.Rows.Count==0)
 								{

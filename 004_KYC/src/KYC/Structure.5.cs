@@ -39,7 +39,7 @@ namespace KYC
 							{
 								if(item.Selected)
 								{
-									JL4kBMIec9l5x2lJmX.DeleteCheckUtilities deleteCheckUtilities = new JL4kBMIec9l5x2lJmX.DeleteCheckUtilities();
+									RecordLocks.DeleteCheckUtilities deleteCheckUtilities = new RecordLocks.DeleteCheckUtilities();
 									DataTable dt = deleteCheckUtilities.GetDocumentUsers(Convert.ToInt64(item.Name),behaviourCode);
 							
 									if(dt != null && dt.Rows.Count == 0)
@@ -154,7 +154,7 @@ namespace KYC
 					{
 						if(item.Selected)
 						{
-							JL4kBMIec9l5x2lJmX.DeleteCheckUtilities deleteCheckUtilities = new JL4kBMIec9l5x2lJmX.DeleteCheckUtilities();
+							RecordLocks.DeleteCheckUtilities deleteCheckUtilities = new RecordLocks.DeleteCheckUtilities();
 							DataTable dt = deleteCheckUtilities.GetDocumentUsers(Convert.ToInt64(item.Name),clipboardSource);
 							ActionLogging.ActionLogger actionLogger = new ActionLogging.ActionLogger(); 
 							//if no doc depends on this document then

@@ -14,7 +14,7 @@ namespace SegmentStorage
 				Utilities.DecodeBase64Unicode(""),
 				description.Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")),
 				Utilities.DecodeBase64Unicode(""),
-				JL4kBMIec9l5x2lJmX.SettingsManager.GetCurrentDate(),
+				RecordLocks.EditModeLocks.GetCurrentDate(),
 				Utilities.DecodeBase64Unicode(""),
 				Session.AppState.MaxRecordCount,
 				Utilities.DecodeBase64Unicode("JwApAA==")

@@ -67,11 +67,11 @@ namespace KYC.Administration
                     userIds += Utilities.DecodeBase64Unicode("LAA=") + userStore.GetUserIdByLogin(usersCheckedList.CheckedItems[i].ToString());
 
                 Inspections.InspectionRecords inspectionRecords = new Inspections.InspectionRecords();
-                JL4kBMIec9l5x2lJmX.SettingsManager settings = new JL4kBMIec9l5x2lJmX.SettingsManager();
+                RecordLocks.EditModeLocks settings = new RecordLocks.EditModeLocks();
                 ActionLogging.ActionLogger logger;
                 if (isEditing == false)
                 {
-                    if (inspectionRecords.AddInspection(structureIds.TrimStart(new char[] { ',' }), userIds.TrimStart(new char[] { ',' }), inspectionNameTextBox.Text.Trim(), machineTextBox.Text.Trim(), startDatePicker.Value.ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=")), endDatePicker.Value.ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=")), JL4kBMIec9l5x2lJmX.SettingsManager.GetCreationStamp()))
+                    if (inspectionRecords.AddInspection(structureIds.TrimStart(new char[] { ',' }), userIds.TrimStart(new char[] { ',' }), inspectionNameTextBox.Text.Trim(), machineTextBox.Text.Trim(), startDatePicker.Value.ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=")), endDatePicker.Value.ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=")), RecordLocks.EditModeLocks.GetCreationStamp()))
                     {
                         MessageBox.Show(Utilities.DecodeBase64Unicode("UgBlAGMAbwByAGQAIABhAGQAZABlAGQAIABzAHUAYwBjAGUAcwBzAGYAdQBsAGwAeQAuAA=="), Utilities.DecodeBase64Unicode(""), MessageBoxButtons.OK, MessageBoxIcon.Information);
                         logger = new ActionLogging.ActionLogger();
@@ -91,7 +91,7 @@ namespace KYC.Administration
                         if (inspectionRecords.UpdateInspectionDetails(System.Convert.ToInt64(inspectionGrid.SelectedRows[0].Cells[Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgBJAEQA")].Value), structureIds.TrimStart(new char[] { ',' }), inspectionNameTextBox.Text.Trim(), userIds.TrimStart(new char[] { ',' }), machineTextBox.Text.Trim(), startDatePicker.Value.ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=")), endDatePicker.Value.ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA="))))
                         {
                             MessageBox.Show(Utilities.DecodeBase64Unicode("UgBlAGMAbwByAGQAIAB1AHAAZABhAHQAZQBkACAAcwB1AGMAYwBlAHMAcwBmAHUAbABsAHkALgA="), Utilities.DecodeBase64Unicode(""), MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            settings.ClearSettingEditMode(Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgA="), Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgBJAEQA"), System.Convert.ToInt64(inspectionGrid.SelectedRows[0].Cells[Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgBJAEQA")].Value));
+                            settings.ClearEditMode(Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgA="), Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgBJAEQA"), System.Convert.ToInt64(inspectionGrid.SelectedRows[0].Cells[Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgBJAEQA")].Value));
                             logger = new ActionLogging.ActionLogger();
                             logger.AddLog(ActionLogging.ActionLogger.ActionLogOperation.Option19, Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgAgAE4AYQBtAGUAIAA6ACAA") + inspectionNameTextBox.Text.Trim());
                             ResetForm();
@@ -116,7 +116,7 @@ namespace KYC.Administration
             {
                 if (inspectionGrid.SelectedRows.Count > 0)
                 {
-                    JL4kBMIec9l5x2lJmX.SettingsManager settings = new JL4kBMIec9l5x2lJmX.SettingsManager();
+                    RecordLocks.EditModeLocks settings = new RecordLocks.EditModeLocks();
                     System.Data.DataTable dtLock = settings.GetModifierNames(Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgA="), Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgBJAEQA"), System.Convert.ToInt64(inspectionGrid.SelectedRows[0].Cells[Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgBJAEQA")].Value));
                     if (dtLock.Rows.Count > 0)
                     {
@@ -133,7 +133,7 @@ namespace KYC.Administration
                         }
                         else
                         {
-                            settings.RecordSettingChange(Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgA="), Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgBJAEQA"), System.Convert.ToInt64(inspectionGrid.SelectedRows[0].Cells[Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgBJAEQA")].Value), Session.AppState.MaxRecordCount);
+                            settings.SetEditMode(Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgA="), Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgBJAEQA"), System.Convert.ToInt64(inspectionGrid.SelectedRows[0].Cells[Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgBJAEQA")].Value), Session.AppState.MaxRecordCount);
                         }
                     }
 
@@ -215,8 +215,8 @@ namespace KYC.Administration
             isEditing = false;
             saveButton.Enabled = true;
 
-            JL4kBMIec9l5x2lJmX.SettingsManager settings = new JL4kBMIec9l5x2lJmX.SettingsManager();
-            settings.ClearSettingEditMode(Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgA="), Utilities.DecodeBase64Unicode(""), Session.AppState.MaxRecordCount);
+            RecordLocks.EditModeLocks settings = new RecordLocks.EditModeLocks();
+            settings.ClearEditMode(Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgA="), Utilities.DecodeBase64Unicode(""), Session.AppState.MaxRecordCount);
         }
 
         private void DeleteRecord(object e, EventArgs m)
@@ -230,7 +230,7 @@ namespace KYC.Administration
                         bool succ = true;
                         int errCount = 0;
                         Inspections.InspectionRecords recheckdb = new Inspections.InspectionRecords();
-                        JL4kBMIec9l5x2lJmX.SettingsManager InsCla = new JL4kBMIec9l5x2lJmX.SettingsManager();
+                        RecordLocks.EditModeLocks InsCla = new RecordLocks.EditModeLocks();
                         ActionLogging.ActionLogger logger = new ActionLogging.ActionLogger();
                         for (int i = 0; i < inspectionGrid.SelectedRows.Count; i++)
                         {
@@ -331,8 +331,8 @@ namespace KYC.Administration
                 }
                 activeCheckBox.Checked = false;
                 loginNameTextBox.ReadOnly = false;
-                JL4kBMIec9l5x2lJmX.SettingsManager settings = new JL4kBMIec9l5x2lJmX.SettingsManager();
-                settings.ClearSettingEditMode(Utilities.DecodeBase64Unicode("SwBZAEMAVQBzAGUAcgBzAA=="), Utilities.DecodeBase64Unicode(""), Session.AppState.MaxRecordCount);
+                RecordLocks.EditModeLocks settings = new RecordLocks.EditModeLocks();
+                settings.ClearEditMode(Utilities.DecodeBase64Unicode("SwBZAEMAVQBzAGUAcgBzAA=="), Utilities.DecodeBase64Unicode(""), Session.AppState.MaxRecordCount);
             }
             catch (System.Exception ex)
             {

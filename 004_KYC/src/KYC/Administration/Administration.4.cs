@@ -30,8 +30,8 @@ namespace KYC.Administration
             // release the record locks this user holds
             try
             {
-                JL4kBMIec9l5x2lJmX.SettingsManager settings = new JL4kBMIec9l5x2lJmX.SettingsManager();
-                settings.ClearSettingEditMode(Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgA="), Utilities.DecodeBase64Unicode(""), Session.AppState.MaxRecordCount);
+                RecordLocks.EditModeLocks settings = new RecordLocks.EditModeLocks();
+                settings.ClearEditMode(Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgA="), Utilities.DecodeBase64Unicode(""), Session.AppState.MaxRecordCount);
             }
             catch (Exception ex)
             {

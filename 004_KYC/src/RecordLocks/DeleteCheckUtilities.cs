@@ -1,7 +1,7 @@
 using System.Data;
 using static DatabaseHelper;
 
-namespace JL4kBMIec9l5x2lJmX
+namespace RecordLocks
 {
 	// Who has a document open (DocumentUse rows): a document in use is neither opened nor deleted by another.
 	internal class DeleteCheckUtilities

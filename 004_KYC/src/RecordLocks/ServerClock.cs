@@ -1,7 +1,7 @@
-namespace JL4kBMIec9l5x2lJmX
+namespace RecordLocks
 {
 	// The server's date and time as the text the log rows take.
-	internal class SettingsHelper
+	internal class ServerClock
 	{
 		public static object GetServerDateTime()
 		{

@@ -2,11 +2,11 @@ using System.Data;
 using System.Data.SqlClient;
 using static DatabaseHelper;
 
-namespace JL4kBMIec9l5x2lJmX
+namespace RecordLocks
 {
 	// Marks a record of a table as being edited by a user (EditMode, ModifiedBy columns of that table),
 	// so that a second user is told who holds it; and gives the dates new rows are stamped with.
-	internal class SettingsManager
+	internal class EditModeLocks
 	{
 		public static object GetCurrentDate()
 		{
@@ -30,13 +30,13 @@ namespace JL4kBMIec9l5x2lJmX
 			return Query("SELECT t.EditMode, u.DisplayName AS [" + Utilities.DecodeBase64Unicode("TgBhAG0AZQA=") + "] FROM " + tableName + " t LEFT JOIN KYCUsers u ON u.UserCode = t.ModifiedBy WHERE t." + keyColumn + " = @p0", recordCode);
 		}
 
-		public void RecordSettingChange(string tableName, string keyColumn, long recordCode, long userCode)
+		public void SetEditMode(string tableName, string keyColumn, long recordCode, long userCode)
 		{
 			Execute("UPDATE " + tableName + " SET EditMode = 1, ModifiedBy = @p1 WHERE " + keyColumn + " = @p0", recordCode, userCode);
 		}
 
 		// With no key column, recordCode is a user code and every record that user holds is let go.
-		public void ClearSettingEditMode(string tableName, string keyColumn, long recordCode)
+		public void ClearEditMode(string tableName, string keyColumn, long recordCode)
 		{
 			Execute("UPDATE " + tableName + " SET EditMode = 0 WHERE " + (keyColumn == "" ? "ModifiedBy" : keyColumn) + " = @p0", recordCode);
 		}

@@ -1,4 +1,0 @@
-namespace KYC
-{
-	class DocumentUsageQuery : JL4kBMIec9l5x2lJmX.DeleteCheckUtilities { }
-}
