@@ -35,7 +35,7 @@ public class SearchTests
 		long id = new CustomerData.CustomerDatabase().GetCustomerId(name + suffix);
 		Scalar("UPDATE Customer SET AgentID = @p0, CategoryCode = @p1 WHERE CustID = @p2", agent, category, id);
 		if (segment != 0)
-			new DataAccess3.CustomerSegmentStore().InsertCustomerSegment(id, segment);
+			new SegmentStorage.CustomerSegmentStore().InsertCustomerSegment(id, segment);
 		return id;
 	}
 

@@ -6,7 +6,7 @@ using static DatabaseHelper;
 namespace DataAccess
 {
 	// The folders of the general documents (GeneralStructure table). Who may open a folder is kept apart, by
-	// DataAccess2.StructureRepository (StructureAccess table).
+	// DataAccess.StructureAccessRepository (StructureAccess table).
 	internal class StructureRepository
 	{
 		public bool InsertStructure(string unicode, string structureName, long parentCode, string location)

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using CustomerData;
-using DataAccess3;
 using SegmentStorage;
 
 namespace KYC

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using CustomerData;
-using DataAccess3;
+using SegmentStorage;
 
 namespace KYC
 {

@@ -371,8 +371,8 @@ namespace KYC
 				if (!CanAccess(structureCode))
 					return;
 
-				DataAccess2.StructureRepository access = new DataAccess2.StructureRepository();
-				if (access.GetStructureValue(structureCode) == "")
+				DataAccess.StructureAccessRepository access = new DataAccess.StructureAccessRepository();
+				if (access.GetStructureUsers(structureCode) == "")
 					access.InsertStructureAccess(structureCode, AppState.MaxRecordCount.ToString(), DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss"), AppState.MaxRecordCount);
 				else
 					access.UpdateStructureUser(structureCode, AppState.MaxRecordCount.ToString());
@@ -393,7 +393,7 @@ namespace KYC
 				if (!CanAccess(structureCode))
 					return;
 
-				new DataAccess2.StructureRepository().DeleteStructure(structureCode);
+				new DataAccess.StructureAccessRepository().DeleteStructureAccess(structureCode);
 				MessageBox.Show("Every user can open this structure now.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
 			catch (Exception exception)

@@ -30,8 +30,8 @@ namespace KYC
             bool strcanaccess = false;
             try
             {
-                DataAccess2.StructureRepository acg = new DataAccess2.StructureRepository();
-                string access_ids = acg.GetStructureValue(StructureCode);
+                DataAccess.StructureAccessRepository acg = new DataAccess.StructureAccessRepository();
+                string access_ids = acg.GetStructureUsers(StructureCode);
                 if (access_ids != "")
                 {
                     string[] arrids = access_ids.Split(new char[] { ',' });

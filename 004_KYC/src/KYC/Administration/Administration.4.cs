@@ -498,7 +498,7 @@ namespace KYC.Administration
         {
             if (e.RowIndex < 0)
                 return;
-            string users = "," + new DataAccess2.StructureRepository().GetStructureValue(Convert.ToInt64(StructureGrid.Rows[e.RowIndex].Tag)) + ",";
+            string users = "," + new DataAccess.StructureAccessRepository().GetStructureUsers(Convert.ToInt64(StructureGrid.Rows[e.RowIndex].Tag)) + ",";
             for (int i = 0; i < ReasonList.Items.Count; i++)
                 ReasonList.SetItemChecked(i, users.Contains("," + new RightsData.UserStore().GetUserIdByLogin(ReasonList.Items[i].ToString()) + ","));
         }
@@ -515,8 +515,8 @@ namespace KYC.Administration
             string userCodes = "";
             foreach (object login in ReasonList.CheckedItems)
                 userCodes += (userCodes == "" ? "" : ",") + userStore.GetUserIdByLogin(login.ToString());
-            DataAccess2.StructureRepository access = new DataAccess2.StructureRepository();
-            if (access.GetStructureValue(structureCode) == "")
+            DataAccess.StructureAccessRepository access = new DataAccess.StructureAccessRepository();
+            if (access.GetStructureUsers(structureCode) == "")
                 access.InsertStructureAccess(structureCode, userCodes, DateTime.Now.ToString("MM/dd/yyyy"), Session.AppState.MaxRecordCount);
             else
                 access.UpdateStructureUser(structureCode, userCodes);
@@ -528,7 +528,7 @@ namespace KYC.Administration
         {
             if (StructureGrid.SelectedRows.Count == 0)
                 return;
-            if (new DataAccess2.StructureRepository().DeleteStructure(Convert.ToInt64(StructureGrid.SelectedRows[0].Tag)))
+            if (new DataAccess.StructureAccessRepository().DeleteStructureAccess(Convert.ToInt64(StructureGrid.SelectedRows[0].Tag)))
                 new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option44, "Structure : " + Convert.ToString(StructureGrid.SelectedRows[0].Cells[1].Value));
             OnMainTabChanged(sender, e);
         }

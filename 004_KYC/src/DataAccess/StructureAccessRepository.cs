@@ -1,6 +1,6 @@
-namespace DataAccess2
+namespace DataAccess
 {
-internal class StructureRepository
+internal class StructureAccessRepository
 {
 	private static string EscapeSql(string value)
 	{
@@ -21,7 +21,7 @@ internal class StructureRepository
 		}
 	}
 
-	public string GetStructureValue(long structureCode)
+	public string GetStructureUsers(long structureCode)
 	{
 		string text = "";
 		string result;
@@ -55,7 +55,7 @@ internal class StructureRepository
 		return System.Convert.ToString(obj);
 	}
 
-	public bool DeleteStructure(long structureCode)
+	public bool DeleteStructureAccess(long structureCode)
 	{
 		string sql = Utilities.DecodeBase64Unicode("RABFAEwARQBUAEUAIABGAFIATwBNACAAUwB0AHIAdQBjAHQAdQByAGUAQQBjAGMAZQBzAHMAIAB3AGgAZQByAGUAIABTAHQAcgB1AGMAdAB1AHIAZQBDAG8AZABlAD0A") + structureCode;
 		DatabaseHelper helper = new DatabaseHelper();

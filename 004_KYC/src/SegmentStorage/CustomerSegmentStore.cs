@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 
-namespace DataAccess3
+namespace SegmentStorage
 {
   internal class CustomerSegmentStore
   {
