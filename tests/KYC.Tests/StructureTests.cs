@@ -20,7 +20,7 @@ public class StructureTests : IDisposable
         Session.AppState.MaxRecordCount = Me;
         form = new KYC.Structure();
         form.Show();
-        foreach (string timer in new[] { "customerPollTimer", "customerPollTimer2", "structurePollTimer", "genRefreshPollTimer", "genDocPollTimer" })
+        foreach (string timer in new[] { "documentPollTimer", "customerPollTimer", "structurePollTimer", "genRefreshPollTimer", "genDocPollTimer" })
             Field<System.Timers.Timer>(timer).Enabled = false;
         // every message box the handlers show is answered
         answer.Tick += (s, e) => { foreach (Form open in Application.OpenForms.Cast<Form>().ToArray()) if (open != form && open.Modal) open.DialogResult = DialogResult.OK; };
@@ -161,8 +161,8 @@ public class StructureTests : IDisposable
         {
             Session.AppState.StatusText = KYC.Properties.Settings.Default.ConnectionString;
         }
-        Assert.True(Field<System.Timers.Timer>("customerPollTimer").Enabled);
-        Field<System.Timers.Timer>("customerPollTimer").Enabled = false;
+        Assert.True(Field<System.Timers.Timer>("documentPollTimer").Enabled);
+        Field<System.Timers.Timer>("documentPollTimer").Enabled = false;
     }
 
     [Fact]

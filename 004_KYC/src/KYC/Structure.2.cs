@@ -161,7 +161,7 @@ namespace KYC
         {
             try
             {
-                DataTable changes = searchFilter.GetRefreshRowsAfter(lastStructureVersion);
+                DataTable changes = structureFeed.GetRefreshRowsAfter(structureFeedVersion);
                 if (changes != null && changes.Rows.Count > 0)
                 {
                     for (int i = 0; i < changes.Rows.Count; i++)
@@ -170,7 +170,7 @@ namespace KYC
                     }
                 }
 
-                lastStructureVersion = searchFilter.GetRefreshCode();
+                structureFeedVersion = structureFeed.GetRefreshCode();
             }
             catch (Exception exception)
             {
@@ -381,10 +381,10 @@ namespace KYC
 
         private void OnCustomerPollElapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
-            bytesPerSecond = cacheIndex.GetLatestVersion();
-            if (bytesPerSecond > documentsStamp)
+            latestCustomerVersion = customerFeed.GetLatestVersion();
+            if (latestCustomerVersion > customerFeedVersion)
             {
-                customerPollTimer2.Enabled = false;
+                customerPollTimer.Enabled = false;
                 structurePollTimer.Enabled = false;
                 try
                 {
@@ -398,10 +398,10 @@ namespace KYC
 
         private void OnDocumentPollElapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
-            currentDocumentVersion = customerTracker.GetCurrentId();
-            if (currentDocumentVersion > customersStamp)
+            latestDocumentVersion = documentFeed.GetCurrentId();
+            if (latestDocumentVersion > documentFeedVersion)
             {
-                customerPollTimer.Enabled = false;
+                documentPollTimer.Enabled = false;
                 try
                 {
                     Invoke(new RefreshDocument(Refreshdocument));
@@ -416,7 +416,7 @@ namespace KYC
         {
             try
             {
-                DataTable changes = cacheIndex.GetRowsSince(documentsStamp);
+                DataTable changes = customerFeed.GetRowsSince(customerFeedVersion);
                 if (changes != null && changes.Rows.Count > 0)
                 {
                     for (int i = 0; i < changes.Rows.Count; i++)
@@ -425,14 +425,14 @@ namespace KYC
                     }
                 }
 
-                documentsStamp = cacheIndex.GetLatestVersion();
-                lastStructureVersion = searchFilter.GetRefreshCode();
+                customerFeedVersion = customerFeed.GetLatestVersion();
+                structureFeedVersion = structureFeed.GetRefreshCode();
             }
             catch (Exception exception)
             {
                 ErrorLogger.addNewLogEntry(Utilities.DecodeBase64Unicode("SwBZAEMA"), Utilities.DecodeBase64Unicode("UwB0AHIAdQBjAHQAdQByAGUA"), Utilities.DecodeBase64Unicode("UgBlAGYAcgBlAHMAaABjAHUAcwB0AG8AbQBlAHIA"), exception.Message);
             }
-            customerPollTimer2.Enabled = true;
+            customerPollTimer.Enabled = true;
             structurePollTimer.Enabled = true;
         }
 
@@ -497,7 +497,7 @@ namespace KYC
         {
             try
             {
-                DataTable changes = customerTracker.GetRefreshRows(customersStamp);
+                DataTable changes = documentFeed.GetRefreshRows(documentFeedVersion);
                 if (changes != null && changes.Rows.Count > 0)
                 {
                     for (int i = 0; i < changes.Rows.Count; i++)
@@ -505,13 +505,13 @@ namespace KYC
                         UpdateDocument(Convert.ToString(changes.Rows[i][5]), Convert.ToInt64(changes.Rows[i][2]), Convert.ToInt64(changes.Rows[i][3]), Convert.ToInt64(changes.Rows[i][1]));
                     }
                 }
-                customersStamp = customerTracker.GetCurrentId();
+                documentFeedVersion = documentFeed.GetCurrentId();
             }
             catch (Exception exception)
             {
                 ErrorLogger.addNewLogEntry(Utilities.DecodeBase64Unicode("SwBZAEMA"), Utilities.DecodeBase64Unicode("UwB0AHIAdQBjAHQAdQByAGUA"), "", exception.Message);
             }
-            customerPollTimer.Enabled = true;
+            documentPollTimer.Enabled = true;
         }
 
         public void UpdateDocument(string Operation, long CustomerCode, long ParentCode, long DocCode)

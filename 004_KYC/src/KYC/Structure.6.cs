@@ -25,13 +25,13 @@ namespace KYC
 				AddRootNode("1", Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAHMA"), 0);
 				AddRootNode("2", Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAA="), 5);
 
-				customersStamp = customerTracker.GetCurrentId();
-				documentsStamp = cacheIndex.GetLatestVersion();
-				lastStructureVersion = searchFilter.GetRefreshCode();
-				genDocsStamp = exportWriter.GetLatestVersion();
-				latestGenDocsStamp = genDocTracker.GetLatestVersion();
+				documentFeedVersion = documentFeed.GetCurrentId();
+				customerFeedVersion = customerFeed.GetLatestVersion();
+				structureFeedVersion = structureFeed.GetRefreshCode();
+				generalStructureFeedVersion = generalStructureFeed.GetLatestVersion();
+				generalDocumentFeedVersion = generalDocumentFeed.GetLatestVersion();
+				documentPollTimer.Enabled = true;
 				customerPollTimer.Enabled = true;
-				customerPollTimer2.Enabled = true;
 				structurePollTimer.Enabled = true;
 				genRefreshPollTimer.Enabled = true;
 				genDocPollTimer.Enabled = true;
@@ -54,8 +54,8 @@ namespace KYC
 
 		private void OnStructureClosed(object sender, FormClosedEventArgs e)
 		{
+			documentPollTimer.Enabled = false;
 			customerPollTimer.Enabled = false;
-			customerPollTimer2.Enabled = false;
 			structurePollTimer.Enabled = false;
 			genRefreshPollTimer.Enabled = false;
 			genDocPollTimer.Enabled = false;
@@ -200,8 +200,8 @@ namespace KYC
 
 		private void OnStructurePollElapsed(object sender, ElapsedEventArgs e)
 		{
-			elapsedTicks = searchFilter.GetRefreshCode();
-			if (elapsedTicks > lastStructureVersion)
+			latestStructureVersion = structureFeed.GetRefreshCode();
+			if (latestStructureVersion > structureFeedVersion)
 			{
 				structurePollTimer.Enabled = false;
 				try
@@ -216,8 +216,8 @@ namespace KYC
 
 		private void OnGeneralStructurePollElapsed(object sender, ElapsedEventArgs e)
 		{
-			matchCount = exportWriter.GetLatestVersion();
-			if (matchCount > genDocsStamp)
+			latestGeneralStructureVersion = generalStructureFeed.GetLatestVersion();
+			if (latestGeneralStructureVersion > generalStructureFeedVersion)
 			{
 				genRefreshPollTimer.Enabled = false;
 				try
@@ -232,8 +232,8 @@ namespace KYC
 
 		private void OnGeneralDocumentPollElapsed(object sender, ElapsedEventArgs e)
 		{
-			errorCount = genDocTracker.GetLatestVersion();
-			if (errorCount > latestGenDocsStamp)
+			latestGeneralDocumentVersion = generalDocumentFeed.GetLatestVersion();
+			if (latestGeneralDocumentVersion > generalDocumentFeedVersion)
 			{
 				genDocPollTimer.Enabled = false;
 				try
@@ -251,14 +251,14 @@ namespace KYC
 		{
 			try
 			{
-				DataTable changes = exportWriter.GetRowsSince(genDocsStamp);
+				DataTable changes = generalStructureFeed.GetRowsSince(generalStructureFeedVersion);
 				if (changes != null)
 				{
 					foreach (DataRow row in changes.Rows)
 						ApplyStructureChange(Convert.ToInt64(row[1]), Convert.ToInt64(row[2]), Convert.ToInt64(row[3]), Convert.ToString(row[4]));
 				}
 
-				genDocsStamp = exportWriter.GetLatestVersion();
+				generalStructureFeedVersion = generalStructureFeed.GetLatestVersion();
 				genRefreshPollTimer.Enabled = true;
 			}
 			catch (Exception exception)
@@ -273,7 +273,7 @@ namespace KYC
 		{
 			try
 			{
-				DataTable changes = genDocTracker.GetRowsSince(latestGenDocsStamp);
+				DataTable changes = generalDocumentFeed.GetRowsSince(generalDocumentFeedVersion);
 				TreeNode node = structureTree.SelectedNode;
 				bool reload = false;
 				if (changes != null && node != null && node.Level > 0 && Convert.ToString(node.Tag) == Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAA="))
@@ -287,7 +287,7 @@ namespace KYC
 
 				if (reload)
 					OnTreeAfterSelect(this, new TreeViewEventArgs(node));
-				latestGenDocsStamp = genDocTracker.GetLatestVersion();
+				generalDocumentFeedVersion = generalDocumentFeed.GetLatestVersion();
 				genDocPollTimer.Enabled = true;
 			}
 			catch (Exception exception)

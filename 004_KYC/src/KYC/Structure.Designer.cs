@@ -48,8 +48,8 @@ namespace KYC
             this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
             this.folderBrowser = new System.Windows.Forms.FolderBrowserDialog();
             this.backgroundWorker = new System.ComponentModel.BackgroundWorker();
+            this.documentPollTimer = new System.Timers.Timer();
             this.customerPollTimer = new System.Timers.Timer();
-            this.customerPollTimer2 = new System.Timers.Timer();
             this.structurePollTimer = new System.Timers.Timer();
             this.genRefreshPollTimer = new System.Timers.Timer();
             this.genDocPollTimer = new System.Timers.Timer();
@@ -60,8 +60,8 @@ namespace KYC
             this.searchPanel.SuspendLayout();
             this.documentContextMenu.SuspendLayout();
             this.listPanel.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.documentPollTimer)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.customerPollTimer)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.customerPollTimer2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.structurePollTimer)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.genRefreshPollTimer)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.genDocPollTimer)).BeginInit();
@@ -406,15 +406,15 @@ namespace KYC
             // 
             this.openFileDialog.Multiselect = true;
             // 
+            // documentPollTimer
+            // 
+            this.documentPollTimer.Interval = 5000D;
+            this.documentPollTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.OnDocumentPollElapsed);
+            // 
             // customerPollTimer
             // 
             this.customerPollTimer.Interval = 5000D;
-            this.customerPollTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.OnDocumentPollElapsed);
-            // 
-            // customerPollTimer2
-            // 
-            this.customerPollTimer2.Interval = 5000D;
-            this.customerPollTimer2.Elapsed += new System.Timers.ElapsedEventHandler(this.OnCustomerPollElapsed);
+            this.customerPollTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.OnCustomerPollElapsed);
             // 
             // structurePollTimer
             // 
@@ -451,8 +451,8 @@ namespace KYC
             this.documentContextMenu.ResumeLayout(false);
             this.listPanel.ResumeLayout(false);
             this.listPanel.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.documentPollTimer)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.customerPollTimer)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.customerPollTimer2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.structurePollTimer)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.genRefreshPollTimer)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.genDocPollTimer)).EndInit();

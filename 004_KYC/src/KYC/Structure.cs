@@ -61,9 +61,9 @@ namespace KYC
         /// Zero is the starting value before any customer has been chosen.
         /// </summary>
         private long customerCode = 0L;
-        private long customersStamp = 0L;
-        private long currentDocumentVersion = 0L;
-        private LookupService customerTracker = new LookupService();
+        private long documentFeedVersion = 0L;
+        private long latestDocumentVersion = 0L;
+        private LookupService documentFeed = new LookupService();
         private Label documentCountLabel;
         private Label LoadingLabel;
         private BackgroundWorker backgroundWorker;
@@ -77,8 +77,8 @@ namespace KYC
         /// These System.Timers.Timer fields raise Elapsed on thread-pool threads, not the UI
         /// thread, so any handler that updates the tree or list must marshal through Invoke.
         /// </summary>
+        private System.Timers.Timer documentPollTimer;
         private System.Timers.Timer customerPollTimer;
-        private System.Timers.Timer customerPollTimer2;
         private System.Timers.Timer structurePollTimer;
         private System.Timers.Timer genRefreshPollTimer;
         private System.Timers.Timer genDocPollTimer;
@@ -88,18 +88,18 @@ namespace KYC
         /// </summary>
         private Thread documentLoadThread;
         private Thread customerLoadThread;
-        private long documentsStamp = 0L;
-        private long bytesPerSecond = 0L;
-        private RefreshRepository cacheIndex = new RefreshRepository();
-        private long lastStructureVersion = 0L;
-        private long elapsedTicks = 0L;
-        private RefreshCodeQuery searchFilter = new RefreshCodeQuery();
-        private long matchCount = 0L;
-        private long errorCount = 0L;
-        private GeneralRefreshRepository exportWriter = new GeneralRefreshRepository();
-        private long genDocsStamp = 0L;
-        private long latestGenDocsStamp = 0L;
-        private LogSink genDocTracker = new LogSink();
+        private long customerFeedVersion = 0L;
+        private long latestCustomerVersion = 0L;
+        private RefreshRepository customerFeed = new RefreshRepository();
+        private long structureFeedVersion = 0L;
+        private long latestStructureVersion = 0L;
+        private RefreshCodeQuery structureFeed = new RefreshCodeQuery();
+        private long latestGeneralStructureVersion = 0L;
+        private long latestGeneralDocumentVersion = 0L;
+        private GeneralRefreshRepository generalStructureFeed = new GeneralRefreshRepository();
+        private long generalStructureFeedVersion = 0L;
+        private long generalDocumentFeedVersion = 0L;
+        private LogSink generalDocumentFeed = new LogSink();
         private DataRow currentDocumentRow = null;
         private DataTable currentDocuments = new DataTable();
         /// <summary>
