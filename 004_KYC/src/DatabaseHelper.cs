@@ -12,9 +12,9 @@ class DatabaseHelper
     public Boolean ExecuteCommand(string qry)
     {
         int intRowsAffected = 0;
-        // The connection string comes from Session.AppState.StatusText. The finally block closes
+        // The connection string comes from Session.AppState.ConnectionString. The finally block closes
         // the connection whether the command succeeds or fails.
-        SqlConnection objConnection = new SqlConnection(Session.AppState.StatusText);
+        SqlConnection objConnection = new SqlConnection(Session.AppState.ConnectionString);
         try
         {
             objConnection.Open();
@@ -41,7 +41,7 @@ class DatabaseHelper
     {
 
         DataSet objDataSet = new DataSet();
-        SqlConnection objConnection = new SqlConnection(Session.AppState.StatusText);
+        SqlConnection objConnection = new SqlConnection(Session.AppState.ConnectionString);
         try
         {
             objConnection.Open();
@@ -65,7 +65,7 @@ class DatabaseHelper
         // This stays null if the query throws. ExecuteScalar also returns null for an empty result
         // and DBNull for a NULL first cell.
         Object objOutput = null;
-        SqlConnection objConnection = new SqlConnection(Session.AppState.StatusText);
+        SqlConnection objConnection = new SqlConnection(Session.AppState.ConnectionString);
         try
         {
             objConnection.Open();
@@ -108,7 +108,7 @@ class DatabaseHelper
     public Boolean SaveBinary(string qry, byte[] blob)
     {
         int intRowsAffected = 0;
-        SqlConnection objConnection = new SqlConnection(Session.AppState.StatusText);
+        SqlConnection objConnection = new SqlConnection(Session.AppState.ConnectionString);
         try
         {
             objConnection.Open();
@@ -135,7 +135,7 @@ class DatabaseHelper
     // Statements with their values as parameters @p0, @p1, ... (the data classes that the first version lacked).
     internal static DataTable Query(string sql, params object[] values)
     {
-        using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
+        using (SqlConnection connection = new SqlConnection(Session.AppState.ConnectionString))
         using (SqlDataAdapter adapter = new SqlDataAdapter(sql, connection))
         {
             for (int i = 0; i < values.Length; i++)
@@ -148,7 +148,7 @@ class DatabaseHelper
 
     internal static int Execute(string sql, params object[] values)
     {
-        using (SqlConnection connection = new SqlConnection(Session.AppState.StatusText))
+        using (SqlConnection connection = new SqlConnection(Session.AppState.ConnectionString))
         using (SqlCommand command = new SqlCommand(sql, connection))
         {
             for (int i = 0; i < values.Length; i++)

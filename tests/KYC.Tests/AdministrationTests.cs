@@ -13,7 +13,7 @@ public class AdministrationTests : IDisposable
 
     public AdministrationTests()
     {
-        Session.AppState.StatusText = KYC.Properties.Settings.Default.ConnectionString;
+        Session.AppState.ConnectionString = KYC.Properties.Settings.Default.ConnectionString;
         form = new KYC.Administration.Administration();
         form.Show();
         // every message box the handlers show is answered Yes; the access-rights dialog is saved with every right checked
@@ -121,8 +121,8 @@ public class AdministrationTests : IDisposable
         new CustomerStructures.CustomerStructureRepository().InsertRecord(name + "s", "", 0, 0);
         RightsData.UserStore users = new RightsData.UserStore();
         users.InsertUser("Ins", "", "Ins " + name, name + "u", "pw", "", "", "", true);
-        Session.AppState.MaxRecordCount = Convert.ToInt64(users.GetUserIdByLogin(name + "u"));
-        Session.AppState.ServerName = "Ins " + name;
+        Session.AppState.UserCode = Convert.ToInt64(users.GetUserIdByLogin(name + "u"));
+        Session.AppState.UserDisplayName = "Ins " + name;
         Tab("inspectionTab");
         CheckedListBox structures = Control<CheckedListBox>("structuresCheckedList"), people = Control<CheckedListBox>("usersCheckedList");
         structures.SetItemChecked(structures.Items.IndexOf(name + "s"), true);
@@ -205,11 +205,11 @@ public class AdministrationTests : IDisposable
         RightsData.UserStore users = new RightsData.UserStore();
         string login = Unique("log");
         users.InsertUser("Log", "", "Log " + login, login, "pw", "", "", "", true);
-        Session.AppState.MaxRecordCount = Convert.ToInt64(users.GetUserIdByLogin(login));
+        Session.AppState.UserCode = Convert.ToInt64(users.GetUserIdByLogin(login));
         new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option15, "Login ID : " + login);
         Tab("actionLogTab");
         ComboBox user = Control<ComboBox>("UserCombo"), when = Control<ComboBox>("ComparisonCombo");
-        user.SelectedValue = Session.AppState.MaxRecordCount;
+        user.SelectedValue = Session.AppState.UserCode;
         when.SelectedIndex = 1;
         Control<DateTimePicker>("actionDatePicker").Value = DateTime.Now;
         Handle("SearchActionLog");

@@ -6,7 +6,7 @@ public class CabinetDialogTests
 {
     public CabinetDialogTests()
     {
-        Session.AppState.StatusText = KYC.Properties.Settings.Default.ConnectionString;
+        Session.AppState.ConnectionString = KYC.Properties.Settings.Default.ConnectionString;
     }
 
     static KYC.Customer NewCustomer(string code, string formNo, string panNo)

@@ -14,8 +14,8 @@ public class CustomerDataTests
 
 	public CustomerDataTests()
 	{
-		Session.AppState.StatusText = KYC.Properties.Settings.Default.ConnectionString;
-		Session.AppState.MaxRecordCount = 7001;
+		Session.AppState.ConnectionString = KYC.Properties.Settings.Default.ConnectionString;
+		Session.AppState.UserCode = 7001;
 		customers.InsertCustomer(code, "F" + code, "Street 1", "555", "Name " + code, "Ms", "N" + code, "P" + code, 1);
 		id = Convert.ToInt64(customers.GetCustomerList().Select("CustomerCode = '" + code + "'")[0][0]);
 	}

@@ -10,7 +10,7 @@ public class DatabaseHelperTests
 
 	public DatabaseHelperTests()
 	{
-		Session.AppState.StatusText = KYC.Properties.Settings.Default.ConnectionString;
+		Session.AppState.ConnectionString = KYC.Properties.Settings.Default.ConnectionString;
 		db.ExecuteCommand("drop table if exists TestScratch");
 		db.ExecuteCommand("create table TestScratch (ID int identity(1,1) primary key, Name nvarchar(50), Created datetime, Data varbinary(max))");
 	}

@@ -19,8 +19,8 @@ public class DocumentTransferTests
 
 	public DocumentTransferTests()
 	{
-		Session.AppState.StatusText = KYC.Properties.Settings.Default.ConnectionString;
-		Session.AppState.MaxRecordCount = 7004;
+		Session.AppState.ConnectionString = KYC.Properties.Settings.Default.ConnectionString;
+		Session.AppState.UserCode = 7004;
 	}
 
 	string Tiff(string text, string file)

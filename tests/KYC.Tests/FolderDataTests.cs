@@ -11,8 +11,8 @@ public class FolderDataTests
 
 	public FolderDataTests()
 	{
-		Session.AppState.StatusText = KYC.Properties.Settings.Default.ConnectionString;
-		Session.AppState.MaxRecordCount = 7002;
+		Session.AppState.ConnectionString = KYC.Properties.Settings.Default.ConnectionString;
+		Session.AppState.UserCode = 7002;
 	}
 
 	[Fact]
@@ -69,7 +69,7 @@ public class FolderDataTests
 		long code = folders.ParseUnicodeCode(name);
 		Assert.True(folders.HasStructureName(name, 0));
 		Assert.Contains(code, folders.FindStructureByUserCode(0).Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r[0])));
-		Session.AppState.MaxRecordCount = 7003;
+		Session.AppState.UserCode = 7003;
 		Assert.False(folders.HasStructureName(name, 0));
 		Assert.DoesNotContain(code, folders.FindStructureByUserCode(0).Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r[0])));
 		Assert.Equal(0L, folders.ParseUnicodeCode(name + "x"));

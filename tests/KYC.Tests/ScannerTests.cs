@@ -13,7 +13,7 @@ public class ScannerTests
     [Fact]
     public void ScannedPagesAreStoredAsOneTiffDocumentWithTheirText()
     {
-        Session.AppState.StatusText = KYC.Properties.Settings.Default.ConnectionString;
+        Session.AppState.ConnectionString = KYC.Properties.Settings.Default.ConnectionString;
         string name = "C" + Guid.NewGuid().ToString("N").Substring(0, 12), general = Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAA=");
         string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), name)).FullName;
         DataAccess.StructureRepository structures = new DataAccess.StructureRepository();

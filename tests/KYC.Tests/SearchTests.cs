@@ -14,8 +14,8 @@ public class SearchTests
 
 	public SearchTests()
 	{
-		Session.AppState.StatusText = KYC.Properties.Settings.Default.ConnectionString;
-		Session.AppState.MaxRecordCount = 7010;
+		Session.AppState.ConnectionString = KYC.Properties.Settings.Default.ConnectionString;
+		Session.AppState.UserCode = 7010;
 	}
 
 	static long Scalar(string sql, params object[] values)

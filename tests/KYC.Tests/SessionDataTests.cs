@@ -13,8 +13,8 @@ public class SessionDataTests
 
 	public SessionDataTests()
 	{
-		Session.AppState.StatusText = KYC.Properties.Settings.Default.ConnectionString;
-		Session.AppState.MaxRecordCount = 1;
+		Session.AppState.ConnectionString = KYC.Properties.Settings.Default.ConnectionString;
+		Session.AppState.UserCode = 1;
 	}
 
 	[Fact]

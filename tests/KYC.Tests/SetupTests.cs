@@ -16,16 +16,16 @@ public class SetupTests
 		SqlConnectionStringBuilder server = new SqlConnectionStringBuilder(KYC.Properties.Settings.Default.ConnectionString);
 		Assert.True(dialog.CreateDatabase(server.DataSource, name, server.UserID, server.Password));
 		Assert.Contains(messages, m => m.Contains("is created"));
-		string saved = Session.AppState.StatusText;
+		string saved = Session.AppState.ConnectionString;
 		try
 		{
 			server.InitialCatalog = name;
-			Session.AppState.StatusText = server.ConnectionString;
+			Session.AppState.ConnectionString = server.ConnectionString;
 			Assert.Equal(1, Convert.ToInt32(new DatabaseHelper().GetScalar("select count(*) from KYCUsers")));
 		}
 		finally
 		{
-			Session.AppState.StatusText = saved;
+			Session.AppState.ConnectionString = saved;
 		}
 	}
 

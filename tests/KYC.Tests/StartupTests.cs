@@ -50,8 +50,8 @@ public class StartupTests : IDisposable
 	{
 		Assert.Equal("", form.LogIn("logintest1", "secret1"));
 		Assert.Equal("logintest1", Session.AppState.UserName);
-		Assert.Equal(first, Session.AppState.MaxRecordCount);
-		Assert.Equal("Login Test 1", Session.AppState.ServerName);
+		Assert.Equal(first, Session.AppState.UserCode);
+		Assert.Equal("Login Test 1", Session.AppState.UserDisplayName);
 		Assert.True(LoggedIn(first));
 	}
 

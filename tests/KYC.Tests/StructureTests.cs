@@ -15,9 +15,9 @@ public class StructureTests : IDisposable
 
     public StructureTests()
     {
-        Session.AppState.StatusText = KYC.Properties.Settings.Default.ConnectionString;
+        Session.AppState.ConnectionString = KYC.Properties.Settings.Default.ConnectionString;
         Session.AppState.UserName = "cabinet tester";
-        Session.AppState.MaxRecordCount = Me;
+        Session.AppState.UserCode = Me;
         form = new KYC.Structure();
         form.Show();
         foreach (string timer in new[] { "documentPollTimer", "customerPollTimer", "structurePollTimer", "genRefreshPollTimer", "genDocPollTimer" })
@@ -55,9 +55,9 @@ public class StructureTests : IDisposable
     {
         DataAccess.StructureRepository structures = new DataAccess.StructureRepository();
         string theirs = Unique("1"), mine = Unique("2");
-        Session.AppState.MaxRecordCount = Other;
+        Session.AppState.UserCode = Other;
         structures.InsertStructure(theirs, "theirs " + theirs, 0, "General");
-        Session.AppState.MaxRecordCount = Me;
+        Session.AppState.UserCode = Me;
         structures.InsertStructure(mine, "mine " + mine, 0, "General");
         long code = structures.GetStructureCode(theirs);
 
@@ -65,9 +65,9 @@ public class StructureTests : IDisposable
         Assert.NotNull(Root("2").Nodes[code.ToString()]);
         Assert.Null(Root("2").Nodes[structures.GetStructureCode(mine).ToString()]);
 
-        Session.AppState.MaxRecordCount = Other;
+        Session.AppState.UserCode = Other;
         structures.DeleteStructure(code, "General");
-        Session.AppState.MaxRecordCount = Me;
+        Session.AppState.UserCode = Me;
         Call("RefreshGeneralStructures");
         Assert.Null(Root("2").Nodes[code.ToString()]);
     }
@@ -152,14 +152,14 @@ public class StructureTests : IDisposable
     [Fact]
     public void DocumentPollingGoesOnAfterARefreshThatFailed()
     {
-        Session.AppState.StatusText = new System.Data.SqlClient.SqlConnectionStringBuilder(Session.AppState.StatusText) { Password = "refused" }.ConnectionString;
+        Session.AppState.ConnectionString = new System.Data.SqlClient.SqlConnectionStringBuilder(Session.AppState.ConnectionString) { Password = "refused" }.ConnectionString;
         try
         {
             Call("Refreshdocument");
         }
         finally
         {
-            Session.AppState.StatusText = KYC.Properties.Settings.Default.ConnectionString;
+            Session.AppState.ConnectionString = KYC.Properties.Settings.Default.ConnectionString;
         }
         Assert.True(Field<System.Timers.Timer>("documentPollTimer").Enabled);
         Field<System.Timers.Timer>("documentPollTimer").Enabled = false;

@@ -21,8 +21,8 @@ public class ViewerTests : IDisposable
 
 	public ViewerTests()
 	{
-		Session.AppState.StatusText = KYC.Properties.Settings.Default.ConnectionString;
-		Session.AppState.MaxRecordCount = 7009;
+		Session.AppState.ConnectionString = KYC.Properties.Settings.Default.ConnectionString;
+		Session.AppState.UserCode = 7009;
 		answer.Tick += (s, e) => { foreach (Form open in Application.OpenForms.Cast<Form>().ToArray()) if (open.Modal && asked.Add(open)) open.DialogResult = DialogResult.Yes; };
 		answer.Start();
 		CustomerData.CustomerDatabase customers = new CustomerData.CustomerDatabase();
@@ -148,9 +148,9 @@ public class ViewerTests : IDisposable
 				Application.DoEvents();
 		};
 		// the database refuses the new document: the viewer keeps its pages
-		Session.AppState.StatusText = new System.Data.SqlClient.SqlConnectionStringBuilder(Session.AppState.StatusText) { Password = "refused" }.ConnectionString;
+		Session.AppState.ConnectionString = new System.Data.SqlClient.SqlConnectionStringBuilder(Session.AppState.ConnectionString) { Password = "refused" }.ConnectionString;
 		save(name + "x");
-		Session.AppState.StatusText = KYC.Properties.Settings.Default.ConnectionString;
+		Session.AppState.ConnectionString = KYC.Properties.Settings.Default.ConnectionString;
 		Assert.False(details.done);
 		Assert.Equal(3, pages.ImageList.ImageCount);
 		save(name + "x");

@@ -73,7 +73,7 @@ namespace ActionLogging
 				parts[6] = "','";
 				parts[7] = RecordLocks.ServerClock.GetServerDateTime();
 				parts[8] = Utilities.DecodeBase64Unicode("JwAsAA==");
-				parts[9] = Session.AppState.MaxRecordCount;
+				parts[9] = Session.AppState.UserCode;
 				parts[10] = Utilities.DecodeBase64Unicode("KQA=");
 				cmdText = string.Concat(parts);
 

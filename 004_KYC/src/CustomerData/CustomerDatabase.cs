@@ -25,7 +25,7 @@ namespace CustomerData
 
 		public void InsertCustomer(string customerCode, string formNo, string address, string phone, string customerName, string title, string nationalId, string panNo, int gender)
 		{
-			Execute("INSERT INTO Customer(CustomerCode,FormNo,Address,Phone,CustomerName,Title,NationalID,PANNo,Gender,CreatedBy,CreationDate) VALUES(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,getdate())", customerCode, formNo, address, phone, customerName, title, nationalId, panNo, gender, Session.AppState.MaxRecordCount);
+			Execute("INSERT INTO Customer(CustomerCode,FormNo,Address,Phone,CustomerName,Title,NationalID,PANNo,Gender,CreatedBy,CreationDate) VALUES(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,getdate())", customerCode, formNo, address, phone, customerName, title, nationalId, panNo, gender, Session.AppState.UserCode);
 			new Refresh.RefreshRepository().AddChange(GetCustomerId(customerCode), Utilities.DecodeBase64Unicode("SQBuAHMAZQByAHQA"));
 		}
 

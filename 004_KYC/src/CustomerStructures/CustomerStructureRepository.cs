@@ -10,7 +10,7 @@ namespace CustomerStructures
 	{
 		public bool InsertRecord(string structureName, string description, long customerCode, long parentCode)
 		{
-			bool inserted = Execute("INSERT INTO CustomerStructure(StructureName,Description,CustomerCode,ParentCode,CreatedBy,CreationDate) VALUES(@p0,@p1,@p2,@p3,@p4,getdate())", structureName, description ?? "", customerCode, parentCode, Session.AppState.MaxRecordCount) > 0;
+			bool inserted = Execute("INSERT INTO CustomerStructure(StructureName,Description,CustomerCode,ParentCode,CreatedBy,CreationDate) VALUES(@p0,@p1,@p2,@p3,@p4,getdate())", structureName, description ?? "", customerCode, parentCode, Session.AppState.UserCode) > 0;
 			if (inserted)
 				new StructRefreshData.RefreshCodeQuery().AddChange(customerCode, Convert.ToInt64(Query("SELECT MAX(StructureCode) FROM CustomerStructure WHERE CustomerCode = @p0 AND ParentCode = @p1 AND StructureName = @p2", customerCode, parentCode, structureName).Rows[0][0]), parentCode, Utilities.DecodeBase64Unicode("SQBuAHMAZQByAHQA"));
 			return inserted;

@@ -11,7 +11,7 @@ namespace DataAccess
 	{
 		public bool InsertStructure(string unicode, string structureName, long parentCode, string location)
 		{
-			bool inserted = Execute("INSERT INTO GeneralStructure(Unicode,StructureName,ParentCode,Location,ReadOnly,Active,CreatedBy,CreationDate) VALUES(@p0,@p1,@p2,@p3,0,1,@p4,getdate())", unicode, structureName, parentCode, location, Session.AppState.MaxRecordCount) > 0;
+			bool inserted = Execute("INSERT INTO GeneralStructure(Unicode,StructureName,ParentCode,Location,ReadOnly,Active,CreatedBy,CreationDate) VALUES(@p0,@p1,@p2,@p3,0,1,@p4,getdate())", unicode, structureName, parentCode, location, Session.AppState.UserCode) > 0;
 			if (inserted)
 				new Refresh.GeneralRefreshRepository().AddChange(GetStructureCode(unicode), parentCode, Utilities.DecodeBase64Unicode("SQBuAHMAZQByAHQA"));
 			return inserted;
@@ -69,7 +69,7 @@ namespace DataAccess
 		// A deleted folder keeps the path it was deleted from, for restoring.
 		public void DeleteStructure(long structureCode, string location)
 		{
-			Execute("UPDATE GeneralStructure SET Active = 0, Location = @p1, DeletedBy = @p2, DeletionDate = getdate() WHERE StructureCode = @p0", structureCode, location, Session.AppState.MaxRecordCount);
+			Execute("UPDATE GeneralStructure SET Active = 0, Location = @p1, DeletedBy = @p2, DeletionDate = getdate() WHERE StructureCode = @p0", structureCode, location, Session.AppState.UserCode);
 			DataTable parent = Query("SELECT ParentCode FROM GeneralStructure WHERE StructureCode = @p0", structureCode);
 			if (parent.Rows.Count > 0)
 				new Refresh.GeneralRefreshRepository().AddChange(structureCode, Convert.ToInt64(parent.Rows[0][0]), "");
@@ -83,7 +83,7 @@ namespace DataAccess
 
 		public bool SetReadOnly(long structureCode, bool readOnly)
 		{
-			return Execute("UPDATE GeneralStructure SET ReadOnly = @p1, ReadOnlyBy = @p2, ReadOnlyDate = getdate() WHERE StructureCode = @p0", structureCode, readOnly, Session.AppState.MaxRecordCount) > 0;
+			return Execute("UPDATE GeneralStructure SET ReadOnly = @p1, ReadOnlyBy = @p2, ReadOnlyDate = getdate() WHERE StructureCode = @p0", structureCode, readOnly, Session.AppState.UserCode) > 0;
 		}
 
 		// Every folder, with who may open it (StructureAccess) where that is limited.

@@ -25,7 +25,7 @@ namespace DocumentManagement
         {
             string query;
 
-            query = Utilities.DecodeBase64Unicode("aQBuAHMAZQByAHQAIABpAG4AdABvACAAZwBlAG4AZQByAGEAbABkAG8AYwB1AG0AZQBuAHQAKAB1AG4AaQBjAG8AZABlACwAZABvAGMAdQBtAGUAbgB0AG4AYQBtAGUALABkAG8AYwB1AG0AZQBuAHQARABhAHQAYQAsAHAAYQByAGUAbgB0AGMAbwBkAGUALABjAHIAZQBhAHQAZQBkAGIAeQAsAGMAcgBlAGEAdABpAG8AbgBkAGEAdABlACwAZgBpAGwAZQBkAGQAYQB0AGUALABjAHUAcgByAGUAbgB0AGwAbwBjAGEAdABpAG8AbgApAHYAYQBsAHUAZQBzACgA") + "'" + QuoteText(unicode) + "'" + ",'" + documentName.Replace("'", "''") + "',@DOCDATA," + parentCode + "," + Session.AppState.MaxRecordCount + ",'" + QuoteText(creationDate) + Utilities.DecodeBase64Unicode("JwAsAGMAbwBuAHYAZQByAHQAKAB2AGEAcgBjAGgAYQByACwAZwBlAHQAZABhAHQAZQAoACkALAAxADAAMQApACwAJwA=") + currentLocation.Replace("'", "''") + "')";
+            query = Utilities.DecodeBase64Unicode("aQBuAHMAZQByAHQAIABpAG4AdABvACAAZwBlAG4AZQByAGEAbABkAG8AYwB1AG0AZQBuAHQAKAB1AG4AaQBjAG8AZABlACwAZABvAGMAdQBtAGUAbgB0AG4AYQBtAGUALABkAG8AYwB1AG0AZQBuAHQARABhAHQAYQAsAHAAYQByAGUAbgB0AGMAbwBkAGUALABjAHIAZQBhAHQAZQBkAGIAeQAsAGMAcgBlAGEAdABpAG8AbgBkAGEAdABlACwAZgBpAGwAZQBkAGQAYQB0AGUALABjAHUAcgByAGUAbgB0AGwAbwBjAGEAdABpAG8AbgApAHYAYQBsAHUAZQBzACgA") + "'" + QuoteText(unicode) + "'" + ",'" + documentName.Replace("'", "''") + "',@DOCDATA," + parentCode + "," + Session.AppState.UserCode + ",'" + QuoteText(creationDate) + Utilities.DecodeBase64Unicode("JwAsAGMAbwBuAHYAZQByAHQAKAB2AGEAcgBjAGgAYQByACwAZwBlAHQAZABhAHQAZQAoACkALAAxADAAMQApACwAJwA=") + currentLocation.Replace("'", "''") + "')";
             DatabaseHelper database = new DatabaseHelper();
             return database.SaveBinary(query, database.ReadFileBytes(filePath)); //Save File in Database
         }
@@ -33,7 +33,7 @@ namespace DocumentManagement
         {
             string query;
 
-            query = Utilities.DecodeBase64Unicode("aQBuAHMAZQByAHQAIABpAG4AdABvACAAZwBlAG4AZQByAGEAbABkAG8AYwB1AG0AZQBuAHQAKAB1AG4AaQBjAG8AZABlACwAZABvAGMAdQBtAGUAbgB0AG4AYQBtAGUALABkAG8AYwB1AG0AZQBuAHQARABhAHQAYQAsAHAAYQByAGUAbgB0AGMAbwBkAGUALABjAHIAZQBhAHQAZQBkAGIAeQAsAGMAcgBlAGEAdABpAG8AbgBkAGEAdABlACwAZgBpAGwAZQBkAGQAYQB0AGUALABjAHUAcgByAGUAbgB0AGwAbwBjAGEAdABpAG8AbgApAHYAYQBsAHUAZQBzACgA") + "'" + QuoteText(unicode) + "'" + ",'" + documentName.Replace("'", "''") + "',@DOCDATA," + parentCode + "," + Session.AppState.MaxRecordCount + ",'" + QuoteText(creationDate) + Utilities.DecodeBase64Unicode("JwAsAGMAbwBuAHYAZQByAHQAKAB2AGEAcgBjAGgAYQByACwAZwBlAHQAZABhAHQAZQAoACkALAAxADAAMQApACwAJwA=") + currentLocation.Replace("'", "''") + "')";
+            query = Utilities.DecodeBase64Unicode("aQBuAHMAZQByAHQAIABpAG4AdABvACAAZwBlAG4AZQByAGEAbABkAG8AYwB1AG0AZQBuAHQAKAB1AG4AaQBjAG8AZABlACwAZABvAGMAdQBtAGUAbgB0AG4AYQBtAGUALABkAG8AYwB1AG0AZQBuAHQARABhAHQAYQAsAHAAYQByAGUAbgB0AGMAbwBkAGUALABjAHIAZQBhAHQAZQBkAGIAeQAsAGMAcgBlAGEAdABpAG8AbgBkAGEAdABlACwAZgBpAGwAZQBkAGQAYQB0AGUALABjAHUAcgByAGUAbgB0AGwAbwBjAGEAdABpAG8AbgApAHYAYQBsAHUAZQBzACgA") + "'" + QuoteText(unicode) + "'" + ",'" + documentName.Replace("'", "''") + "',@DOCDATA," + parentCode + "," + Session.AppState.UserCode + ",'" + QuoteText(creationDate) + Utilities.DecodeBase64Unicode("JwAsAGMAbwBuAHYAZQByAHQAKAB2AGEAcgBjAGgAYQByACwAZwBlAHQAZABhAHQAZQAoACkALAAxADAAMQApACwAJwA=") + currentLocation.Replace("'", "''") + "')";
             DatabaseHelper database = new DatabaseHelper();
             return database.SaveBinary(query, documentData); // Save File in Database
         }
@@ -44,7 +44,7 @@ namespace DocumentManagement
         {
             string query;
 
-            query = Utilities.DecodeBase64Unicode("aQBuAHMAZQByAHQAIABpAG4AdABvACAAZwBlAG4AZQByAGEAbABkAG8AYwB1AG0AZQBuAHQAKAB1AG4AaQBjAG8AZABlACwAZABvAGMAdQBtAGUAbgB0AG4AYQBtAGUALABkAG8AYwB1AG0AZQBuAHQARABhAHQAYQAsAHAAYQByAGUAbgB0AGMAbwBkAGUALABjAHIAZQBhAHQAZQBkAGIAeQAsAGMAcgBlAGEAdABpAG8AbgBkAGEAdABlACwAZgBpAGwAZQBkAGQAYQB0AGUALABBAHAAcAByAG8AdgBlAGQALABjAHUAcgByAGUAbgB0AGwAbwBjAGEAdABpAG8AbgApAHYAYQBsAHUAZQBzACgA") + "'" + QuoteText(unicode) + "'" + ",'" + documentName.Replace("'", "''") + "',@DOCDATA," + parentCode + "," + Session.AppState.MaxRecordCount + ",'" + QuoteText(creationDate) + Utilities.DecodeBase64Unicode("JwAsAGMAbwBuAHYAZQByAHQAKAB2AGEAcgBjAGgAYQByACwAZwBlAHQAZABhAHQAZQAoACkALAAxADAAMQApACwAMQAsACcA") + currentLocation.Replace("'", "''") + "')";
+            query = Utilities.DecodeBase64Unicode("aQBuAHMAZQByAHQAIABpAG4AdABvACAAZwBlAG4AZQByAGEAbABkAG8AYwB1AG0AZQBuAHQAKAB1AG4AaQBjAG8AZABlACwAZABvAGMAdQBtAGUAbgB0AG4AYQBtAGUALABkAG8AYwB1AG0AZQBuAHQARABhAHQAYQAsAHAAYQByAGUAbgB0AGMAbwBkAGUALABjAHIAZQBhAHQAZQBkAGIAeQAsAGMAcgBlAGEAdABpAG8AbgBkAGEAdABlACwAZgBpAGwAZQBkAGQAYQB0AGUALABBAHAAcAByAG8AdgBlAGQALABjAHUAcgByAGUAbgB0AGwAbwBjAGEAdABpAG8AbgApAHYAYQBsAHUAZQBzACgA") + "'" + QuoteText(unicode) + "'" + ",'" + documentName.Replace("'", "''") + "',@DOCDATA," + parentCode + "," + Session.AppState.UserCode + ",'" + QuoteText(creationDate) + Utilities.DecodeBase64Unicode("JwAsAGMAbwBuAHYAZQByAHQAKAB2AGEAcgBjAGgAYQByACwAZwBlAHQAZABhAHQAZQAoACkALAAxADAAMQApACwAMQAsACcA") + currentLocation.Replace("'", "''") + "')";
             DatabaseHelper database = new DatabaseHelper();
             return database.SaveBinary(query, database.ReadFileBytes(filePath)); //Save File in Database
         }
@@ -138,7 +138,7 @@ namespace DocumentManagement
         {
             string query;
 
-            query = Utilities.DecodeBase64Unicode("VQBwAGQAYQB0AGUAIABHAGUAbgBlAHIAYQBsAEQAbwBjAHUAbQBlAG4AdAAgAFMARQBUACAAQQBQAFAAUgBPAFYARQBEACAAIAA9ACAAMQAsAFIAZQBqAGUAYwB0AGUAZAAgAD0AIAAwACwATgBPAFQARQBTACAAPQAgACcA") + notes.Replace("'", "''") + Utilities.DecodeBase64Unicode("JwAsAEEAcABwAHIAbwB2AGUAZABCAHkAPQA=") + Session.AppState.MaxRecordCount + Utilities.DecodeBase64Unicode("IABXAEgARQBSAEUAIABEAG8AYwB1AG0AZQBuAHQAQwBvAGQAZQAgAD0AIAA=") + documentCode;
+            query = Utilities.DecodeBase64Unicode("VQBwAGQAYQB0AGUAIABHAGUAbgBlAHIAYQBsAEQAbwBjAHUAbQBlAG4AdAAgAFMARQBUACAAQQBQAFAAUgBPAFYARQBEACAAIAA9ACAAMQAsAFIAZQBqAGUAYwB0AGUAZAAgAD0AIAAwACwATgBPAFQARQBTACAAPQAgACcA") + notes.Replace("'", "''") + Utilities.DecodeBase64Unicode("JwAsAEEAcABwAHIAbwB2AGUAZABCAHkAPQA=") + Session.AppState.UserCode + Utilities.DecodeBase64Unicode("IABXAEgARQBSAEUAIABEAG8AYwB1AG0AZQBuAHQAQwBvAGQAZQAgAD0AIAA=") + documentCode;
             DatabaseHelper database = new DatabaseHelper();
             bool approved = database.ExecuteCommand(query);
             new Logging.LogSink().AddChange(documentCode, Utilities.DecodeBase64Unicode("QQBwAHAAcgBvAHYAZQBkAA=="));
@@ -151,7 +151,7 @@ namespace DocumentManagement
         {
             string query;
 
-            query = Utilities.DecodeBase64Unicode("VQBwAGQAYQB0AGUAIABHAGUAbgBlAHIAYQBsAEQAbwBjAHUAbQBlAG4AdAAgAFMARQBUACAAQQBwAHAAcgBvAHYAZQBkACAAPQAgADAALAAgAFIARQBKAEUAQwBUAEUARAAgAD0AIAAxACwAIABOAE8AVABFAFMAIAA9ACAAJwA=") + notes.Replace("'", "''") + "',AppRovedBy=" + RecordLocks.EditModeLocks.GetCurrentCategory() + ",RejectedBy=" + Session.AppState.MaxRecordCount + Utilities.DecodeBase64Unicode("IABXAEgARQBSAEUAIABEAG8AYwB1AG0AZQBuAHQAQwBvAGQAZQA9AA==") + documentCode;
+            query = Utilities.DecodeBase64Unicode("VQBwAGQAYQB0AGUAIABHAGUAbgBlAHIAYQBsAEQAbwBjAHUAbQBlAG4AdAAgAFMARQBUACAAQQBwAHAAcgBvAHYAZQBkACAAPQAgADAALAAgAFIARQBKAEUAQwBUAEUARAAgAD0AIAAxACwAIABOAE8AVABFAFMAIAA9ACAAJwA=") + notes.Replace("'", "''") + "',AppRovedBy=" + RecordLocks.EditModeLocks.GetCurrentCategory() + ",RejectedBy=" + Session.AppState.UserCode + Utilities.DecodeBase64Unicode("IABXAEgARQBSAEUAIABEAG8AYwB1AG0AZQBuAHQAQwBvAGQAZQA9AA==") + documentCode;
             DatabaseHelper database = new DatabaseHelper();
             return database.ExecuteCommand(query);
         }
@@ -163,7 +163,7 @@ namespace DocumentManagement
             string query = "";
 
             if (permanently == false)
-                query = Utilities.DecodeBase64Unicode("VQBQAEQAQQBUAEUAIABHAGUAbgBlAHIAYQBsAEQAbwBjAHUAbQBlAG4AdAAgAFMARQBUACAARABFAEwARQBUAEUARAAgAD0AIAAxACwAZABlAGwAZQB0AGUAZABiAHkAPQA=") + Session.AppState.MaxRecordCount + Utilities.DecodeBase64Unicode("LABkAGUAbABlAHQAaQBvAG4AZABhAHQAZQA9AGMAbwBuAHYAZQByAHQAKAB2AGEAcgBjAGgAYQByACwAZwBlAHQAZABhAHQAZQAoACkALAAxADAAMQApACAAVwBIAEUAUgBFACAARABvAGMAdQBtAGUAbgB0AEMAbwBkAGUAPQA=") + documentCode;
+                query = Utilities.DecodeBase64Unicode("VQBQAEQAQQBUAEUAIABHAGUAbgBlAHIAYQBsAEQAbwBjAHUAbQBlAG4AdAAgAFMARQBUACAARABFAEwARQBUAEUARAAgAD0AIAAxACwAZABlAGwAZQB0AGUAZABiAHkAPQA=") + Session.AppState.UserCode + Utilities.DecodeBase64Unicode("LABkAGUAbABlAHQAaQBvAG4AZABhAHQAZQA9AGMAbwBuAHYAZQByAHQAKAB2AGEAcgBjAGgAYQByACwAZwBlAHQAZABhAHQAZQAoACkALAAxADAAMQApACAAVwBIAEUAUgBFACAARABvAGMAdQBtAGUAbgB0AEMAbwBkAGUAPQA=") + documentCode;
             else
                 query = Utilities.DecodeBase64Unicode("RABFAEwARQBUAEUAIABmAHIAbwBtACAARwBlAG4AZQByAGEAbABEAG8AYwB1AG0AZQBuAHQAIABXAEgARQBSAEUAIABEAG8AYwB1AG0AZQBuAHQAQwBvAGQAZQA9AA==") + documentCode;
 
@@ -268,7 +268,7 @@ namespace DocumentManagement
         }
         public void MoveDocumentToParent(long documentCode, long parentCode, string referenceNumber)
         {
-            string query = Utilities.DecodeBase64Unicode("dQBwAGQAYQB0AGUAIABnAGUAbgBlAHIAYQBsAGQAbwBjAHUAbQBlAG4AdAAgAHMAZQB0ACAAcABhAHIAZQBuAHQAYwBvAGQAZQA9AA==") + parentCode + ",referenceno='" + (referenceNumber ?? string.Empty).Replace("'", "''") + "',currentlocation='" + Session.AppState.MaxRecordCount + "'" + Utilities.DecodeBase64Unicode("IAB3AGgAZQByAGUAIABkAG8AYwB1AG0AZQBuAHQAYwBvAGQAZQA9AA==") + documentCode;
+            string query = Utilities.DecodeBase64Unicode("dQBwAGQAYQB0AGUAIABnAGUAbgBlAHIAYQBsAGQAbwBjAHUAbQBlAG4AdAAgAHMAZQB0ACAAcABhAHIAZQBuAHQAYwBvAGQAZQA9AA==") + parentCode + ",referenceno='" + (referenceNumber ?? string.Empty).Replace("'", "''") + "',currentlocation='" + Session.AppState.UserCode + "'" + Utilities.DecodeBase64Unicode("IAB3AGgAZQByAGUAIABkAG8AYwB1AG0AZQBuAHQAYwBvAGQAZQA9AA==") + documentCode;
 
             new Logging.LogSink().AddChange(documentCode, "");
             DatabaseHelper database = new DatabaseHelper();

@@ -8,7 +8,7 @@ namespace DocumentStorage
 	{
 		public bool InsertDocument(string unicode, string documentName, long parentCode, string creationDate, string filePath, string currentLocation)
 		{
-			string query = Utilities.DecodeBase64Unicode("aQBuAHMAZQByAHQAIABpAG4AdABvACAAcABlAHIAcwBvAG4AYQBsAGQAbwBjAHUAbQBlAG4AdAAoAHUAbgBpAGMAbwBkAGUALABkAG8AYwB1AG0AZQBuAHQAbgBhAG0AZQAsAHUAcwBlAHIAYwBvAGQAZQAsAGQAbwBjAHUAbQBlAG4AdABkAGEAdABhACwAYwByAGUAYQB0AGkAbwBuAGQAYQB0AGUALABmAGkAbABlAGQAZABhAHQAZQAsAHAAYQByAGUAbgB0AGMAbwBkAGUALABjAHUAcgByAGUAbgB0AEwAbwBjAGEAdABpAG8AbgApAHYAYQBsAHUAZQBzACgA") + Utilities.DecodeBase64Unicode("JwA=") + unicode.Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")) + "','" + documentName.Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")) + Utilities.DecodeBase64Unicode("JwAsAA==") + Session.AppState.MaxRecordCount + Utilities.DecodeBase64Unicode("LABAAEQATwBDAEQAQQBUAEEALAAnAA==") + creationDate.Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")) + Utilities.DecodeBase64Unicode("JwAsAGMAbwBuAHYAZQByAHQAKAB2AGEAcgBjAGgAYQByACwAZwBlAHQAZABhAHQAZQAoACkALAAxADAAMQApACwA") + parentCode.ToString() + Utilities.DecodeBase64Unicode("LAAnAA==") + currentLocation.Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")) + Utilities.DecodeBase64Unicode("JwApAA==");
+			string query = Utilities.DecodeBase64Unicode("aQBuAHMAZQByAHQAIABpAG4AdABvACAAcABlAHIAcwBvAG4AYQBsAGQAbwBjAHUAbQBlAG4AdAAoAHUAbgBpAGMAbwBkAGUALABkAG8AYwB1AG0AZQBuAHQAbgBhAG0AZQAsAHUAcwBlAHIAYwBvAGQAZQAsAGQAbwBjAHUAbQBlAG4AdABkAGEAdABhACwAYwByAGUAYQB0AGkAbwBuAGQAYQB0AGUALABmAGkAbABlAGQAZABhAHQAZQAsAHAAYQByAGUAbgB0AGMAbwBkAGUALABjAHUAcgByAGUAbgB0AEwAbwBjAGEAdABpAG8AbgApAHYAYQBsAHUAZQBzACgA") + Utilities.DecodeBase64Unicode("JwA=") + unicode.Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")) + "','" + documentName.Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")) + Utilities.DecodeBase64Unicode("JwAsAA==") + Session.AppState.UserCode + Utilities.DecodeBase64Unicode("LABAAEQATwBDAEQAQQBUAEEALAAnAA==") + creationDate.Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")) + Utilities.DecodeBase64Unicode("JwAsAGMAbwBuAHYAZQByAHQAKAB2AGEAcgBjAGgAYQByACwAZwBlAHQAZABhAHQAZQAoACkALAAxADAAMQApACwA") + parentCode.ToString() + Utilities.DecodeBase64Unicode("LAAnAA==") + currentLocation.Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")) + Utilities.DecodeBase64Unicode("JwApAA==");
 			DatabaseHelper dbHelper = new DatabaseHelper();
 			return dbHelper.SaveBinary(query, dbHelper.ReadFileBytes(filePath));
 		}
@@ -16,7 +16,7 @@ namespace DocumentStorage
 		public bool IsDocumentNameTaken(string documentName, long parentCode)
 		{
 			bool result = false;
-			string query = Utilities.DecodeBase64Unicode("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAcABlAHIAcwBvAG4AYQBsAGQAbwBjAHUAbQBlAG4AdAAgAHcAaABlAHIAZQAgAHAAYQByAGUAbgB0AGMAbwBkAGUAIAA9ACAA") + parentCode.ToString() + Utilities.DecodeBase64Unicode("IABkAG8AYwB1AG0AZQBuAHQAbgBhAG0AZQA9ACcA") + documentName.Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")) + Utilities.DecodeBase64Unicode("JwAgAGEAbgBkACAAdQBzAGUAcgBjAG8AZABlACAAPQA=") + Session.AppState.MaxRecordCount;
+			string query = Utilities.DecodeBase64Unicode("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAcABlAHIAcwBvAG4AYQBsAGQAbwBjAHUAbQBlAG4AdAAgAHcAaABlAHIAZQAgAHAAYQByAGUAbgB0AGMAbwBkAGUAIAA9ACAA") + parentCode.ToString() + Utilities.DecodeBase64Unicode("IABkAG8AYwB1AG0AZQBuAHQAbgBhAG0AZQA9ACcA") + documentName.Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")) + Utilities.DecodeBase64Unicode("JwAgAGEAbgBkACAAdQBzAGUAcgBjAG8AZABlACAAPQA=") + Session.AppState.UserCode;
 			object obj = new DatabaseHelper().GetScalar(query);
 			if (Convert.ToString(obj) == "" || Convert.ToInt64(obj) == 0L)
 			{
@@ -43,7 +43,7 @@ namespace DocumentStorage
 
 		public DataTable GetDocumentList(long parentCode)
 		{
-			string query = Utilities.DecodeBase64Unicode("cwBlAGwAZQBjAHQAIABkAG8AYwB1AG0AZQBuAHQAYwBvAGQAZQAsAGQAbwBjAHUAbQBlAG4AdABuAGEAbQBlACwAYwBvAG4AdgBlAHIAdAAoAHYAYQByAGMAaABhAHIALABjAHIAZQBhAHQAaQBvAG4AZABhAHQAZQAsADEAMAAzACkALABjAG8AbgB2AGUAcgB0ACgAdgBhAHIAYwBoAGEAcgAsAGYAaQBsAGUAZABkAGEAdABlACwAMQAwADMAKQAgAGYAcgBvAG0AIABwAGUAcgBzAG8AbgBhAGwAZABvAGMAdQBtAGUAbgB0ACAAdwBoAGUAcgBlACAAcABhAHIAZQBuAHQAQwBvAGQAZQA9AA==") + parentCode.ToString() + Utilities.DecodeBase64Unicode("IABhAG4AZAAgAHUAcwBlAHIAYwBvAGQAZQAgAD0A") + Session.AppState.MaxRecordCount;
+			string query = Utilities.DecodeBase64Unicode("cwBlAGwAZQBjAHQAIABkAG8AYwB1AG0AZQBuAHQAYwBvAGQAZQAsAGQAbwBjAHUAbQBlAG4AdABuAGEAbQBlACwAYwBvAG4AdgBlAHIAdAAoAHYAYQByAGMAaABhAHIALABjAHIAZQBhAHQAaQBvAG4AZABhAHQAZQAsADEAMAAzACkALABjAG8AbgB2AGUAcgB0ACgAdgBhAHIAYwBoAGEAcgAsAGYAaQBsAGUAZABkAGEAdABlACwAMQAwADMAKQAgAGYAcgBvAG0AIABwAGUAcgBzAG8AbgBhAGwAZABvAGMAdQBtAGUAbgB0ACAAdwBoAGUAcgBlACAAcABhAHIAZQBuAHQAQwBvAGQAZQA9AA==") + parentCode.ToString() + Utilities.DecodeBase64Unicode("IABhAG4AZAAgAHUAcwBlAHIAYwBvAGQAZQAgAD0A") + Session.AppState.UserCode;
 			return new DatabaseHelper().GetDataTable(query);
 		}
 
@@ -85,19 +85,19 @@ namespace DocumentStorage
 
 		public void MoveDocument(long documentCode, long parentCode, string currentLocation)
 		{
-			string text = Utilities.DecodeBase64Unicode("dQBwAGQAYQB0AGUAIABwAGUAcgBzAG8AbgBhAGwAZABvAGMAdQBtAGUAbgB0ACAAcwBlAHQAIABwAGEAcgBlAG4AdABjAG8AZABlAD0A") + parentCode.ToString() + ",currentlocation='" + currentLocation.Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")) + "' where documentcode=" + documentCode.ToString() + Utilities.DecodeBase64Unicode("IABhAG4AZAAgAHUAcwBlAHIAYwBvAGQAZQA9AA==") + Session.AppState.MaxRecordCount;
+			string text = Utilities.DecodeBase64Unicode("dQBwAGQAYQB0AGUAIABwAGUAcgBzAG8AbgBhAGwAZABvAGMAdQBtAGUAbgB0ACAAcwBlAHQAIABwAGEAcgBlAG4AdABjAG8AZABlAD0A") + parentCode.ToString() + ",currentlocation='" + currentLocation.Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")) + "' where documentcode=" + documentCode.ToString() + Utilities.DecodeBase64Unicode("IABhAG4AZAAgAHUAcwBlAHIAYwBvAGQAZQA9AA==") + Session.AppState.UserCode;
 			new DatabaseHelper().ExecuteCommand(text);
 		}
 
 		public bool DeleteDocument(long documentCode)
 		{
-			string text = "delete from personaldocument where documentcode=" + documentCode.ToString() + Utilities.DecodeBase64Unicode("IABBAE4ARAAgAHUAcwBlAHIAYwBvAGQAZQA9AA==") + Session.AppState.MaxRecordCount;
+			string text = "delete from personaldocument where documentcode=" + documentCode.ToString() + Utilities.DecodeBase64Unicode("IABBAE4ARAAgAHUAcwBlAHIAYwBvAGQAZQA9AA==") + Session.AppState.UserCode;
 			return new DatabaseHelper().ExecuteCommand(text);
 		}
 
 		public DataTable GetDocument(long documentCode)
 		{
-			string query = Utilities.DecodeBase64Unicode("cwBlAGwAZQBjAHQAIABkAG8AYwB1AG0AZQBuAHQAbgBhAG0AZQAsAGQAbwBjAHUAbQBlAG4AdABEAGEAdABhACwAYwByAGUAYQB0AGkAbwBuAGQAYQB0AGUAIABmAHIAbwBtACAAcABlAHIAcwBvAG4AYQBsAGQAbwBjAHUAbQBlAG4AdAAgAHcAaABlAHIAZQAgAGQAbwBjAHUAbQBlAG4AdABjAG8AZABlAD0A") + documentCode.ToString() + Utilities.DecodeBase64Unicode("IABhAG4AZAAgAHUAcwBlAHIAYwBvAGQAZQA9AA==") + Session.AppState.MaxRecordCount;
+			string query = Utilities.DecodeBase64Unicode("cwBlAGwAZQBjAHQAIABkAG8AYwB1AG0AZQBuAHQAbgBhAG0AZQAsAGQAbwBjAHUAbQBlAG4AdABEAGEAdABhACwAYwByAGUAYQB0AGkAbwBuAGQAYQB0AGUAIABmAHIAbwBtACAAcABlAHIAcwBvAG4AYQBsAGQAbwBjAHUAbQBlAG4AdAAgAHcAaABlAHIAZQAgAGQAbwBjAHUAbQBlAG4AdABjAG8AZABlAD0A") + documentCode.ToString() + Utilities.DecodeBase64Unicode("IABhAG4AZAAgAHUAcwBlAHIAYwBvAGQAZQA9AA==") + Session.AppState.UserCode;
 			return new DatabaseHelper().GetDataTable(query);
 		}
 	}

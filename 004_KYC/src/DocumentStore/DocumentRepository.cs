@@ -12,7 +12,7 @@ namespace DocumentStore
 		// approved: 0 until an approver passes the document.
 		public bool SaveDocumentBytes(string unicode, long customerCode, long structureCode, int approved, string documentName, byte[] documentData, string creationDate, string location)
 		{
-			return Execute("INSERT INTO CustomerDocument(Unicode,CustomerCode,StructureCode,Approved,DocumentName,DocumentData,CreationDate,CurrentLocation,UserCode,FiledDate) VALUES(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,getdate())", unicode, customerCode, structureCode, approved, documentName, documentData, creationDate, location, Session.AppState.MaxRecordCount) > 0;
+			return Execute("INSERT INTO CustomerDocument(Unicode,CustomerCode,StructureCode,Approved,DocumentName,DocumentData,CreationDate,CurrentLocation,UserCode,FiledDate) VALUES(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,getdate())", unicode, customerCode, structureCode, approved, documentName, documentData, creationDate, location, Session.AppState.UserCode) > 0;
 		}
 
 		public void SaveDocumentWithApproval(string unicode, long customerCode, long structureCode, int approved, string documentName, string filePath, string creationDate, string location)
@@ -45,7 +45,7 @@ namespace DocumentStore
 			Feed(documentCode, "");
 			if (permanently)
 				return Execute("DELETE FROM CustomerDocument WHERE DocumentCode = @p0", documentCode) > 0;
-			return Execute("UPDATE CustomerDocument SET Deleted = 1, DeletedBy = @p1, DeletionDate = getdate() WHERE DocumentCode = @p0", documentCode, Session.AppState.MaxRecordCount) > 0;
+			return Execute("UPDATE CustomerDocument SET Deleted = 1, DeletedBy = @p1, DeletionDate = getdate() WHERE DocumentCode = @p0", documentCode, Session.AppState.UserCode) > 0;
 		}
 
 		public string GetDocumentScalar(long documentCode)
@@ -98,7 +98,7 @@ namespace DocumentStore
 
 		public bool ApproveDocument(long documentCode, string notes)
 		{
-			bool approved = Execute("UPDATE CustomerDocument SET Approved = 1, Rejected = 0, Notes = @p1, ApprovedBy = @p2 WHERE DocumentCode = @p0", documentCode, notes, Session.AppState.MaxRecordCount) > 0;
+			bool approved = Execute("UPDATE CustomerDocument SET Approved = 1, Rejected = 0, Notes = @p1, ApprovedBy = @p2 WHERE DocumentCode = @p0", documentCode, notes, Session.AppState.UserCode) > 0;
 			Feed(documentCode, Utilities.DecodeBase64Unicode("QQBwAHAAcgBvAHYAZQBkAA=="));
 			return approved;
 		}
@@ -107,7 +107,7 @@ namespace DocumentStore
 		// operation as Structure.UpdateDocument compares it.
 		private static void Feed(long documentCode, string operation)
 		{
-			Execute("INSERT INTO docrefresh(DocumentCode, CustomerCode, ParentCode, UserCode, Operation) SELECT DocumentCode, CustomerCode, StructureCode, @p1, @p2 FROM CustomerDocument WHERE DocumentCode = @p0", documentCode, Session.AppState.MaxRecordCount, operation);
+			Execute("INSERT INTO docrefresh(DocumentCode, CustomerCode, ParentCode, UserCode, Operation) SELECT DocumentCode, CustomerCode, StructureCode, @p1, @p2 FROM CustomerDocument WHERE DocumentCode = @p0", documentCode, Session.AppState.UserCode, operation);
 		}
 
 		// " AND the day of column is on, before or after the parameter" for "=", "<" and ">"; "" for any other operator.

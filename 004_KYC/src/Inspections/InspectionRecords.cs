@@ -9,7 +9,7 @@ namespace Inspections
 	{
 		public bool AddInspection(string structureCodes, string userCodes, string inspectionName, string machine, string startDate, string endDate, string creationDate)
 		{
-			return Execute("INSERT INTO Inspection(StructureCodes,UserCodes,InspectionName,Machine,StartDate,EndDate,CreationDate,CreatedBy) VALUES(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7)", structureCodes, userCodes, inspectionName, machine, startDate, endDate, creationDate, Session.AppState.MaxRecordCount) > 0;
+			return Execute("INSERT INTO Inspection(StructureCodes,UserCodes,InspectionName,Machine,StartDate,EndDate,CreationDate,CreatedBy) VALUES(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7)", structureCodes, userCodes, inspectionName, machine, startDate, endDate, creationDate, Session.AppState.UserCode) > 0;
 		}
 
 		public bool UpdateInspectionDetails(long inspectionCode, string structureCodes, string inspectionName, string userCodes, string machine, string startDate, string endDate)

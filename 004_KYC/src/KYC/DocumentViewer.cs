@@ -25,7 +25,7 @@ namespace KYC
 			Controls.Add(viewer);
 			Width = 900;
 			Height = 700;
-			new RecordLocks.DeleteCheckUtilities().MarkDocumentInUse(code, type, Session.AppState.MaxRecordCount);
+			new RecordLocks.DeleteCheckUtilities().MarkDocumentInUse(code, type, Session.AppState.UserCode);
 			Load += new EventHandler(DocumentViewer_Load);
 			FormClosing += new FormClosingEventHandler(DocumentViewer_FormClosing);
 		}

@@ -10,7 +10,7 @@ namespace KYC
 			try
 			{
 				DatabaseHelper.Execute("INSERT INTO ErrorLog(Application,Module,Method,Message,UserCode,LogDate) VALUES(@p0,@p1,@p2,@p3,@p4,getdate())",
-					application ?? "", module ?? "", method ?? "", message ?? "", Session.AppState.MaxRecordCount);
+					application ?? "", module ?? "", method ?? "", message ?? "", Session.AppState.UserCode);
 			}
 			catch (Exception)
 			{

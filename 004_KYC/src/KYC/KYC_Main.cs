@@ -22,7 +22,7 @@ namespace KYC
 
         private void KYC_Main_Load(object sender, EventArgs e)
         {
-            userStatusLabel.Text = Session.AppState.ServerName + " (" + Session.AppState.UserName + ")";
+            userStatusLabel.Text = Session.AppState.UserDisplayName + " (" + Session.AppState.UserName + ")";
             loginTimer.Start();
         }
 

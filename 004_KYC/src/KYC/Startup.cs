@@ -14,7 +14,7 @@ namespace KYC
         public Startup()
         {
             InitializeComponent();
-            Session.AppState.StatusText = Properties.Settings.Default.ConnectionString;
+            Session.AppState.ConnectionString = Properties.Settings.Default.ConnectionString;
         }
 
         // Logs the user in; returns "" when the login is accepted, otherwise the reason it is refused.
@@ -40,8 +40,8 @@ namespace KYC
             if (seats.GetLoginNames().Rows.Count >= allowed)
                 return "No free login seat: " + allowed + " users are logged in.";
             Session.AppState.UserName = loginName;
-            Session.AppState.MaxRecordCount = userCode;
-            Session.AppState.ServerName = Convert.ToString(users.Rows[0]["DisplayName"]);
+            Session.AppState.UserCode = userCode;
+            Session.AppState.UserDisplayName = Convert.ToString(users.Rows[0]["DisplayName"]);
             new Security.PermissionLoader().LoadPermissions(userCode);
             // The user's login seat; KYC_Main keeps its time fresh and removes it on close.
             DatabaseHelper.Execute("INSERT INTO LoginUser(UserCode, LoginDateTime) VALUES(@p0, getdate())", userCode);

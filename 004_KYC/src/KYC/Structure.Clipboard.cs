@@ -77,7 +77,7 @@ namespace KYC
 									}
 									else if(dt != null && dt.Rows.Count>0)
 									{
-										if(Convert.ToInt64(dt.Rows[0][0]) == Session.AppState.MaxRecordCount)
+										if(Convert.ToInt64(dt.Rows[0][0]) == Session.AppState.UserCode)
 										MessageBox.Show(item.Text +Utilities.DecodeBase64Unicode("IABpAHMAIABvAHAAZQBuAC4AIABDAGEAbgBuAG8AdAAgAGQAZQBsAGUAdABlACAAdABoAGkAcwAgAGQAbwBjAHUAbQBlAG4AdAAuAAoAQwBsAGkAYwBrACAAbwBrACAAdABvACAAYwBvAG4AdABpAG4AdQBlACAAdwBpAHQAaAAgAHQAaABlACAAbgBlAHgAdAAgAGQAbwBjAHUAbQBlAG4AdAAuAA=="),Utilities.DecodeBase64Unicode(""),MessageBoxButtons.OK,MessageBoxIcon.Information);
 										else
 										MessageBox.Show(item.Text +Utilities.DecodeBase64Unicode("IABpAHMAIABvAHAAZQBuAGUAZAAgACIA") + Convert.ToInt64(dt.Rows[0][1]) +Utilities.DecodeBase64Unicode("IgAuACAAQwBhAG4AbgBvAHQAIABkAGUAbABlAHQAZQAgAHQAaABpAHMAIABkAG8AYwB1AG0AZQBuAHQALgAKAEMAbABpAGMAawAgAG8AawAgAHQAbwAgAGMAbwBuAHQAaQBuAHUAZQAgAHcAaQB0AGgAIAB0AGgAZQAgAG4AZQB4AHQAIABkAG8AYwB1AG0AZQBuAHQALgA="),Utilities.DecodeBase64Unicode(""),MessageBoxButtons.OK,MessageBoxIcon.Information);
@@ -167,7 +167,7 @@ namespace KYC
 							}
 							else if(dt != null && dt.Rows.Count>0)
 							{
-								if(Convert.ToInt64(dt.Rows[0][0]) == Session.AppState.MaxRecordCount)
+								if(Convert.ToInt64(dt.Rows[0][0]) == Session.AppState.UserCode)
 								MessageBox.Show(item.Text +Utilities.DecodeBase64Unicode("IABpAHMAIABvAHAAZQBuAC4AIABDAGEAbgBuAG8AdAAgAGMAdQB0ACAAdABoAGkAcwAgAGQAbwBjAHUAbQBlAG4AdAAuAAoAQwBsAGkAYwBrACAAbwBrACAAdABvACAAYwBvAG4AdABpAG4AdQBlACAAdwBpAHQAaAAgAHQAaABlACAAbgBlAHgAdAAgAGQAbwBjAHUAbQBlAG4AdAAuAA=="),Utilities.DecodeBase64Unicode(""),MessageBoxButtons.OK,MessageBoxIcon.Information);
 								else
 								MessageBox.Show(item.Text +Utilities.DecodeBase64Unicode("IABpAHMAIABvAHAAZQBuAGUAZAAgACIA") + Convert.ToInt64(dt.Rows[0][1]) +Utilities.DecodeBase64Unicode("IgAuACAAQwBhAG4AbgBvAHQAIABjAHUAdAAgAHQAaABpAHMAIABkAG8AYwB1AG0AZQBuAHQALgAKAEMAbABpAGMAawAgAG8AawAgAHQAbwAgAGMAbwBuAHQAaQBuAHUAZQAgAHcAaQB0AGgAIAB0AGgAZQAgAG4AZQB4AHQAIABkAG8AYwB1AG0AZQBuAHQALgA="),Utilities.DecodeBase64Unicode(""),MessageBoxButtons.OK,MessageBoxIcon.Information); 

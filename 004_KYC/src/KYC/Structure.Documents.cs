@@ -163,7 +163,7 @@ namespace KYC
 					}
 					else if(dt!=null && dt.Rows.Count>0)
 					{
-                        if (Convert.ToInt64(dt.Rows[0][0]) == AppState.MaxRecordCount)    
+                        if (Convert.ToInt64(dt.Rows[0][0]) == AppState.UserCode)    
 						    MessageBox.Show(Utilities.DecodeBase64Unicode("U" + "w" + "B" + "l" + "A" + "G" + "w" + "A" + "Z" + "Q" + "A" + "A" + "Z" + "Q"
                             + "A" + "A" + "A" + "g" + "A" + "H" + "M" + "A" + "d" + "A" + "B" + "y" + "A" + "H" + "U" + "A" + "Y" + "w" + "A" + "d" + "A" + "B" + "1" + "A" + "H" + "I"
                             + "A" + "Z" + "Q"
@@ -339,7 +339,7 @@ namespace KYC
 					}
 					else
 					{
-						if(Convert.ToInt64(dt.Rows[0][0]) == AppState.MaxRecordCount)
+						if(Convert.ToInt64(dt.Rows[0][0]) == AppState.UserCode)
 							MessageBox.Show(documentListView.SelectedItems[0].Text  + Utilities.DecodeBase64Unicode("IABpAHMAIABvAHAAZQBuAC4AIABDAGEAbgBuAG8AdAAgAGMAbwBuAHYAZQByAHQAIABpAHQAIABhAHMAIABwAGQAZgAuAA=="),
 								Utilities.DecodeBase64Unicode(""),MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 						else
@@ -372,7 +372,7 @@ namespace KYC
 								}
 								else
 								{
-									if(Convert.ToInt64(dt.Rows[0][0]) == AppState.MaxRecordCount)
+									if(Convert.ToInt64(dt.Rows[0][0]) == AppState.UserCode)
 										MessageBox.Show(lvi.Text + Utilities.DecodeBase64Unicode("IABpAHMAIABvAHAAZQBuAC4AIABDAGEAbgBuAG8AdAAgAGMAbwBuAHYAZQByAHQAIABpAHQAIABhAHMAIABwAGQAZgAuAAoAQwBsAGkAYwBrACAAbwBrACAAdABvACAAYwBvAG4AdABpAG4AdQBlACAAdwBpAHQAaAAgAHQAaABlACAAbgBlAHgAdAAgAGQAbwBjAHUAbQBlAG4AdAAuAA=="),
 											Utilities.DecodeBase64Unicode(""),MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 									else

@@ -18,7 +18,7 @@ namespace KYC
 
         private void ApplyStructureChange(long structureCode, long parentCode, long userCode, string operation)
         {
-            if (userCode == AppState.MaxRecordCount)
+            if (userCode == AppState.UserCode)
             {
                 return;
             }
@@ -183,7 +183,7 @@ namespace KYC
         {
             if (!(Operation == "") && !(Operation == Utilities.DecodeBase64Unicode("SQBuAHMAZQByAHQA")))
                 return;
-            else if (Usercode == AppState.MaxRecordCount)
+            else if (Usercode == AppState.UserCode)
                 return;
             else
                 ApplyCustomerStructureChange(CustomerCode, ParentCode, StructureCode, Operation);
@@ -448,7 +448,7 @@ namespace KYC
                 TreeNode dummyNode, newNode;
                 if (operation == "")
                 {
-                    if (userCode == AppState.MaxRecordCount)
+                    if (userCode == AppState.UserCode)
                         return;
 
                     users = new UserStore();
@@ -467,7 +467,7 @@ namespace KYC
                 }
                 else if (operation == Utilities.DecodeBase64Unicode("SQBuAHMAZQByAHQA"))
                 {
-                    if (userCode == AppState.MaxRecordCount)
+                    if (userCode == AppState.UserCode)
                         return;
 
                     customers = new CustomerDatabase();

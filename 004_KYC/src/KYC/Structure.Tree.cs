@@ -280,7 +280,7 @@ namespace KYC
 				{
 					foreach (DataRow row in changes.Rows)
 					{
-						if (Convert.ToInt64(row[2]) == Convert.ToInt64(node.Name) && Convert.ToInt64(row[3]) != AppState.MaxRecordCount)
+						if (Convert.ToInt64(row[2]) == Convert.ToInt64(node.Name) && Convert.ToInt64(row[3]) != AppState.UserCode)
 							reload = true;
 					}
 				}
@@ -373,9 +373,9 @@ namespace KYC
 
 				DataAccess.StructureAccessRepository access = new DataAccess.StructureAccessRepository();
 				if (access.GetStructureUsers(structureCode) == "")
-					access.InsertStructureAccess(structureCode, AppState.MaxRecordCount.ToString(), DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss"), AppState.MaxRecordCount);
+					access.InsertStructureAccess(structureCode, AppState.UserCode.ToString(), DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss"), AppState.UserCode);
 				else
-					access.UpdateStructureUser(structureCode, AppState.MaxRecordCount.ToString());
+					access.UpdateStructureUser(structureCode, AppState.UserCode.ToString());
 				MessageBox.Show("Only you can open this structure now.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
 			catch (Exception exception)

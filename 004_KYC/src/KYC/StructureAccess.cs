@@ -36,7 +36,7 @@ namespace KYC
                 {
                     string[] arrids = access_ids.Split(new char[] { ',' });
                     for (int i = 0; i < arrids.Length; i++)
-                        if (AppState.MaxRecordCount == Convert.ToInt64(arrids[i]) || AppState.UserName == Utilities.DecodeBase64Unicode("TQBBAFMAVABFAFIAVQBTAEUAUgA="))
+                        if (AppState.UserCode == Convert.ToInt64(arrids[i]) || AppState.UserName == Utilities.DecodeBase64Unicode("TQBBAFMAVABFAFIAVQBTAEUAUgA="))
                         {
 
                             strcanaccess = true;

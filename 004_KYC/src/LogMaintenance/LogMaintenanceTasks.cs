@@ -8,19 +8,19 @@ namespace LogMaintenance
 	{
 		public static void UpdateLoginTimestamp()
 		{
-			string cmdText = Utilities.DecodeBase64Unicode("ZABlAGwAZQB0AGUAIABmAHIAbwBtACAAbABvAGcAaQBuAHUAcwBlAHIAIAB3AGgAZQByAGUAIAB1AHMAZQByAGMAbwBkAGUAPQAgAA==") + Session.AppState.MaxRecordCount + Utilities.DecodeBase64Unicode("LAAnAA==") + Session.AppState.GetServerTimeText() + Utilities.DecodeBase64Unicode("JwApAA==");
+			string cmdText = Utilities.DecodeBase64Unicode("ZABlAGwAZQB0AGUAIABmAHIAbwBtACAAbABvAGcAaQBuAHUAcwBlAHIAIAB3AGgAZQByAGUAIAB1AHMAZQByAGMAbwBkAGUAPQAgAA==") + Session.AppState.UserCode + Utilities.DecodeBase64Unicode("LAAnAA==") + Session.AppState.GetServerTimeText() + Utilities.DecodeBase64Unicode("JwApAA==");
 			DatabaseHelper db = new DatabaseHelper();
 			db.ExecuteCommand(cmdText);
 		}
 		public static void DeleteUserLogins()
 		{
-			string cmdText = Utilities.DecodeBase64Unicode("ZABlAGwAZQB0AGUAIABmAHIAbwBtACAAbABvAGcAaQBuAHUAcwBlAHIAIAB3AGgAZQByAGUAIAB1AHMAZQByAGMAbwBkAGUAPQAgAA==") + Session.AppState.MaxRecordCount;
+			string cmdText = Utilities.DecodeBase64Unicode("ZABlAGwAZQB0AGUAIABmAHIAbwBtACAAbABvAGcAaQBuAHUAcwBlAHIAIAB3AGgAZQByAGUAIAB1AHMAZQByAGMAbwBkAGUAPQAgAA==") + Session.AppState.UserCode;
 			DatabaseHelper db = new DatabaseHelper();
 			db.ExecuteCommand(cmdText);
 		}
 		public static void UpdateLoginDate()
 		{
-			string cmdText = Utilities.DecodeBase64Unicode("dQBwAGQAYQB0AGUAIABsAG8AZwBpAG4AdQBzAGUAcgAgAHMAZQB0ACAAbABvAGcAaQBuAGQAYQB0AGUAdABpAG0AZQAgAD0AJwA=") + Session.AppState.GetServerTimeText() + Utilities.DecodeBase64Unicode("JwAgAHcAaABlAHIAZQAgAHUAcwBlAHIAYwBvAGQAZQA9ACAA") + Session.AppState.MaxRecordCount;
+			string cmdText = Utilities.DecodeBase64Unicode("dQBwAGQAYQB0AGUAIABsAG8AZwBpAG4AdQBzAGUAcgAgAHMAZQB0ACAAbABvAGcAaQBuAGQAYQB0AGUAdABpAG0AZQAgAD0AJwA=") + Session.AppState.GetServerTimeText() + Utilities.DecodeBase64Unicode("JwAgAHcAaABlAHIAZQAgAHUAcwBlAHIAYwBvAGQAZQA9ACAA") + Session.AppState.UserCode;
 			DatabaseHelper db = new DatabaseHelper();
 			db.ExecuteCommand(cmdText);
 		}

@@ -21,7 +21,7 @@ namespace Logging
 		// Records a change of a general document for the other running cabinets; operation as Structure compares it.
 		public void AddChange(long documentCode, string operation)
 		{
-			Execute("INSERT INTO GeneralDocumentRefresh(DocumentCode, ParentCode, UserCode, Operation) SELECT DocumentCode, ParentCode, @p1, @p2 FROM GeneralDocument WHERE DocumentCode = @p0", documentCode, Session.AppState.MaxRecordCount, operation);
+			Execute("INSERT INTO GeneralDocumentRefresh(DocumentCode, ParentCode, UserCode, Operation) SELECT DocumentCode, ParentCode, @p1, @p2 FROM GeneralDocument WHERE DocumentCode = @p0", documentCode, Session.AppState.UserCode, operation);
 		}
 	}
 }

@@ -28,7 +28,7 @@ namespace PasswordSecurity
 		public bool SetPassword(long structureCode, string password)
 		{
 			Execute("DELETE FROM StructurePassword WHERE StructureCode = @p0", structureCode);
-			return Execute("INSERT INTO StructurePassword(StructureCode,Password,CreatedBy,CreationDate) VALUES(@p0,@p1,@p2,getdate())", structureCode, KYC.LogicData.Encryption.EncryptString(password), Session.AppState.MaxRecordCount) > 0;
+			return Execute("INSERT INTO StructurePassword(StructureCode,Password,CreatedBy,CreationDate) VALUES(@p0,@p1,@p2,getdate())", structureCode, KYC.LogicData.Encryption.EncryptString(password), Session.AppState.UserCode) > 0;
 		}
 
 		public bool CheckPassword(long structureCode, string password)

@@ -10,12 +10,12 @@ namespace PersonnelRecords
 	{
 		public bool AddStructure(string unicode, string structureName, long parentCode)
 		{
-			return Execute("INSERT INTO PersonalStructure(Unicode,StructureName,ParentCode,UserCode,CreationDate) VALUES(@p0,@p1,@p2,@p3,getdate())", unicode, structureName, parentCode, Session.AppState.MaxRecordCount) > 0;
+			return Execute("INSERT INTO PersonalStructure(Unicode,StructureName,ParentCode,UserCode,CreationDate) VALUES(@p0,@p1,@p2,@p3,getdate())", unicode, structureName, parentCode, Session.AppState.UserCode) > 0;
 		}
 
 		public bool HasStructureName(string structureName, long parentCode)
 		{
-			return Convert.ToInt64(Query("SELECT COUNT(*) FROM PersonalStructure WHERE StructureName = @p0 AND ParentCode = @p1 AND UserCode = @p2", structureName, parentCode, Session.AppState.MaxRecordCount).Rows[0][0]) > 0;
+			return Convert.ToInt64(Query("SELECT COUNT(*) FROM PersonalStructure WHERE StructureName = @p0 AND ParentCode = @p1 AND UserCode = @p2", structureName, parentCode, Session.AppState.UserCode).Rows[0][0]) > 0;
 		}
 
 		public long ParseUnicodeCode(string unicode)
@@ -27,7 +27,7 @@ namespace PersonnelRecords
 		// The current user's folders under parentCode. Columns: StructureCode, StructureName.
 		public DataTable FindStructureByUserCode(long parentCode)
 		{
-			return Query("SELECT StructureCode, StructureName FROM PersonalStructure WHERE ParentCode = @p0 AND UserCode = @p1 ORDER BY StructureName", parentCode, Session.AppState.MaxRecordCount);
+			return Query("SELECT StructureCode, StructureName FROM PersonalStructure WHERE ParentCode = @p0 AND UserCode = @p1 ORDER BY StructureName", parentCode, Session.AppState.UserCode);
 		}
 
 		// The columns of DataAccess.StructureRepository.GetStructureDetails; a personal folder has no location and is never read-only.

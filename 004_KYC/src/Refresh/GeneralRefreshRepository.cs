@@ -21,7 +21,7 @@ namespace Refresh
 		// Records a change for the other running cabinets: operation as Structure compares it.
 		public void AddChange(long structureCode, long parentCode, string operation)
 		{
-			Execute("INSERT INTO GeneralRefresh(StructureCode, ParentCode, UserCode, Operation) VALUES(@p0, @p1, @p2, @p3)", structureCode, parentCode, Session.AppState.MaxRecordCount, operation);
+			Execute("INSERT INTO GeneralRefresh(StructureCode, ParentCode, UserCode, Operation) VALUES(@p0, @p1, @p2, @p3)", structureCode, parentCode, Session.AppState.UserCode, operation);
 		}
 	}
 }

@@ -20,7 +20,7 @@ namespace Refresh
 		// Records a change for the other running cabinets: operation as Structure compares it.
 		public void AddChange(long customerCode, string operation)
 		{
-			Execute("INSERT INTO CustomerRefresh(CustomerCode, UserCode, Operation) VALUES(@p0, @p1, @p2)", customerCode, Session.AppState.MaxRecordCount, operation);
+			Execute("INSERT INTO CustomerRefresh(CustomerCode, UserCode, Operation) VALUES(@p0, @p1, @p2)", customerCode, Session.AppState.UserCode, operation);
 		}
 	}
 }

@@ -28,7 +28,7 @@ namespace RightsData
 
 		public bool InsertUser(string firstName, string lastName, string displayName, string loginName, string password, string email, string contactNo, string address, bool active)
 		{
-			return Execute("INSERT INTO KYCUsers(FirstName,LastName,DisplayName,LoginName,Password,Email,ContactNo,Address,Active,CreatedBy,CreationDate) VALUES(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,getdate())", firstName, lastName, displayName, loginName, KYC.LogicData.Encryption.EncryptString(password), email, contactNo, address, active, Session.AppState.MaxRecordCount) > 0;
+			return Execute("INSERT INTO KYCUsers(FirstName,LastName,DisplayName,LoginName,Password,Email,ContactNo,Address,Active,CreatedBy,CreationDate) VALUES(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,getdate())", firstName, lastName, displayName, loginName, KYC.LogicData.Encryption.EncryptString(password), email, contactNo, address, active, Session.AppState.UserCode) > 0;
 		}
 
 		// An empty password keeps the one stored.

@@ -42,7 +42,7 @@ namespace SearchQueries
 				dateOperator = "";
 			return Search(select + (dateOperator == "" ? "" : " AND CreationDate " + dateOperator + " @p3"),
 				new string[] { "DocumentName LIKE '%' + @p0 + '%'", "DocumentCode IN (SELECT doccode FROM " + searchTable + " WHERE searchdata LIKE '%' + @p1 + '%')", "DocumentCode IN (SELECT doccode FROM " + searchTable + " WHERE searchdata LIKE '%' + @p2 + '%')" },
-				new object[] { documentName, amount, accountNo, date, Session.AppState.MaxRecordCount }, joiner, joiner);
+				new object[] { documentName, amount, accountNo, date, Session.AppState.UserCode }, joiner, joiner);
 		}
 
 		// conditions[i] holds @pi; a condition whose value is "" is left out.

@@ -16,7 +16,7 @@ namespace SegmentStorage
 				Utilities.DecodeBase64Unicode(""),
 				RecordLocks.EditModeLocks.GetCurrentDate(),
 				Utilities.DecodeBase64Unicode(""),
-				Session.AppState.MaxRecordCount,
+				Session.AppState.UserCode,
 				Utilities.DecodeBase64Unicode("JwApAA==")
 			});
 			return new DatabaseHelper().ExecuteCommand(value);

@@ -6,16 +6,16 @@ namespace Session
 	internal static class AppState
 	{
 		// The connection string of the program's database; every DatabaseHelper call opens it.
-		public static string StatusText = "";
+		public static string ConnectionString = "";
 
 		// Login name of the current user.
 		public static string UserName = "";
 
 		// User code of the current user, written into the rows the user creates or changes.
-		public static long MaxRecordCount;
+		public static long UserCode;
 
 		// Display name of the current user, compared with the user who holds a record lock.
-		public static string ServerName = "";
+		public static string UserDisplayName = "";
 
 		// A new unique number for a record, from the current time.
 		public static string GetCurrentTimeStamp()

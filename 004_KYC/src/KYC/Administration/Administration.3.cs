@@ -124,7 +124,7 @@ namespace KYC.Administration
                         if (iInspectionCurrentStatus == 1)
                         {
                             string sInspectionCurrentUser = System.Convert.ToString(dtLock.Rows[0][Utilities.DecodeBase64Unicode("TgBhAG0AZQA=")]);
-                            if (sInspectionCurrentUser != Session.AppState.ServerName)
+                            if (sInspectionCurrentUser != Session.AppState.UserDisplayName)
                             {
                                 MessageBox.Show(Utilities.DecodeBase64Unicode("QwBhAG4AIABuAG8AdAAgAG8AcABlAG4AIAB0AGgAaQBzACAAcgBlAGMAbwByAGQAIABuAG8AdwAgAGIAZQBjAGEAdQBzAGUAIAAnAA==") + sInspectionCurrentUser + Utilities.DecodeBase64Unicode(""), Utilities.DecodeBase64Unicode(""), MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 ResetForm();
@@ -133,7 +133,7 @@ namespace KYC.Administration
                         }
                         else
                         {
-                            settings.SetEditMode(Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgA="), Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgBJAEQA"), System.Convert.ToInt64(inspectionGrid.SelectedRows[0].Cells[Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgBJAEQA")].Value), Session.AppState.MaxRecordCount);
+                            settings.SetEditMode(Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgA="), Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgBJAEQA"), System.Convert.ToInt64(inspectionGrid.SelectedRows[0].Cells[Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgBJAEQA")].Value), Session.AppState.UserCode);
                         }
                     }
 
@@ -216,7 +216,7 @@ namespace KYC.Administration
             saveButton.Enabled = true;
 
             RecordLocks.EditModeLocks settings = new RecordLocks.EditModeLocks();
-            settings.ClearEditMode(Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgA="), Utilities.DecodeBase64Unicode(""), Session.AppState.MaxRecordCount);
+            settings.ClearEditMode(Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgA="), Utilities.DecodeBase64Unicode(""), Session.AppState.UserCode);
         }
 
         private void DeleteRecord(object e, EventArgs m)
@@ -241,7 +241,7 @@ namespace KYC.Administration
                                 if (iInspectionCurrentStatus == 1)
                                 {
                                     string sInspectionCurrentUser = System.Convert.ToString(dt.Rows[0][Utilities.DecodeBase64Unicode("TgBhAG0AZQA=")]);
-                                    if (sInspectionCurrentUser != Session.AppState.ServerName)
+                                    if (sInspectionCurrentUser != Session.AppState.UserDisplayName)
                                     {
                                         MessageBox.Show(Utilities.DecodeBase64Unicode("QwBhAG4AbgBvAHQAIABkAGUAbABlAHQAZQAgAEkAbgBzAHAAZQBjAHQAaQBvAG4AIAAnAA==") + System.Convert.ToString(inspectionGrid.SelectedRows[i].Cells[Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgAgAE4AYQBtAGUA")].Value) + Utilities.DecodeBase64Unicode("JwAgAGIAZQBjAGEAdQBzAGUAIAAnAA==") + sInspectionCurrentUser + Utilities.DecodeBase64Unicode(""), Utilities.DecodeBase64Unicode(""), MessageBoxButtons.OK, MessageBoxIcon.Information);
                                         succ = false;
@@ -332,7 +332,7 @@ namespace KYC.Administration
                 activeCheckBox.Checked = false;
                 loginNameTextBox.ReadOnly = false;
                 RecordLocks.EditModeLocks settings = new RecordLocks.EditModeLocks();
-                settings.ClearEditMode(Utilities.DecodeBase64Unicode("SwBZAEMAVQBzAGUAcgBzAA=="), Utilities.DecodeBase64Unicode(""), Session.AppState.MaxRecordCount);
+                settings.ClearEditMode(Utilities.DecodeBase64Unicode("SwBZAEMAVQBzAGUAcgBzAA=="), Utilities.DecodeBase64Unicode(""), Session.AppState.UserCode);
             }
             catch (System.Exception ex)
             {

@@ -31,7 +31,7 @@ namespace KYC.Administration
             try
             {
                 RecordLocks.EditModeLocks settings = new RecordLocks.EditModeLocks();
-                settings.ClearEditMode(Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgA="), Utilities.DecodeBase64Unicode(""), Session.AppState.MaxRecordCount);
+                settings.ClearEditMode(Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgA="), Utilities.DecodeBase64Unicode(""), Session.AppState.UserCode);
             }
             catch (Exception ex)
             {
@@ -517,7 +517,7 @@ namespace KYC.Administration
                 userCodes += (userCodes == "" ? "" : ",") + userStore.GetUserIdByLogin(login.ToString());
             DataAccess.StructureAccessRepository access = new DataAccess.StructureAccessRepository();
             if (access.GetStructureUsers(structureCode) == "")
-                access.InsertStructureAccess(structureCode, userCodes, DateTime.Now.ToString("MM/dd/yyyy"), Session.AppState.MaxRecordCount);
+                access.InsertStructureAccess(structureCode, userCodes, DateTime.Now.ToString("MM/dd/yyyy"), Session.AppState.UserCode);
             else
                 access.UpdateStructureUser(structureCode, userCodes);
             new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option44, "Structure : " + Convert.ToString(StructureGrid.SelectedRows[0].Cells[1].Value));

@@ -35,7 +35,7 @@ namespace KYC.Properties
             }
         }
 
-        // The program's database; Startup puts it into Session.AppState.StatusText.
+        // The program's database; Startup puts it into Session.AppState.ConnectionString.
         [global::System.Configuration.ApplicationScopedSettingAttribute(),
          global::System.Diagnostics.DebuggerNonUserCodeAttribute(),
          global::System.Configuration.DefaultSettingValueAttribute("Data Source=127.0.0.1,1433;Initial Catalog=KYC;User ID=sa;Password=sa")]
