@@ -5,7 +5,7 @@ create table GeneralRefresh (RefreshCode bigint identity(1,1) primary key, Struc
 GO
 create table GeneralDocumentRefresh (RefreshCode bigint identity(1,1) primary key, DocumentCode bigint, ParentCode bigint, UserCode bigint, Operation nvarchar(20))
 GO
--- The program's users (KYCUsers, as LicenseValidator and LogMaintenanceTasks name it); AccessRights is the list of
+-- The program's users (KYCUsers, as RightsRepository and LogMaintenanceTasks name it); AccessRights is the list of
 -- RightsCode the user holds; Password is Encryption.EncryptString of the password.
 create table KYCUsers (UserCode bigint identity(1,1) primary key, FirstName nvarchar(50), LastName nvarchar(50), DisplayName nvarchar(100), LoginName nvarchar(50), Password nvarchar(200), Email nvarchar(100), ContactNo nvarchar(50), Address nvarchar(200), Active bit default 1, AccessRights nvarchar(500) default '', CreatedBy bigint, CreationDate datetime, EditMode int default 0, ModifiedBy bigint default 0)
 GO

@@ -228,7 +228,7 @@ public class AdministrationTests : IDisposable
         string login = Unique("right");
         users.InsertUser("Right", "", "Right " + login, login, "pw", "", "", "", true);
         long user = Convert.ToInt64(users.GetUserIdByLogin(login));
-        DataRow[] rights = new LicenseChecks.LicenseValidator().GetRights().Select();
+        DataRow[] rights = new AccessRights.RightsRepository().GetRights().Select();
         string emptyName = Convert.ToString(rights.First(r => Convert.ToString(r[1]) == "")[0]);
         string other = Convert.ToString(rights.First(r => Convert.ToString(r[1]) != "")[0]);
 

@@ -37,7 +37,7 @@ namespace RightsData
 			return Execute("UPDATE KYCUsers SET FirstName = @p1, LastName = @p2, DisplayName = @p3, Password = CASE WHEN @p4 = '' THEN Password ELSE @p4 END, Email = @p5, ContactNo = @p6, Address = @p7, Active = @p8 WHERE UserCode = @p0", userCode, firstName, lastName, displayName, password == "" ? "" : KYC.LogicData.Encryption.EncryptString(password), email, contactNo, address, active) > 0;
 		}
 
-		// rightsCodes: the RightsCode list PermissionLoader reads back (LicenseValidator.GetUserName).
+		// rightsCodes: the RightsCode list PermissionLoader reads back (RightsRepository.GetAccessRights).
 		public bool SetAccessRights(long userCode, string rightsCodes)
 		{
 			return Execute("UPDATE KYCUsers SET AccessRights = @p1 WHERE UserCode = @p0", userCode, rightsCodes) > 0;

@@ -59,8 +59,8 @@ internal class PermissionLoader
 	{
 		try
 		{
-			LicenseChecks.LicenseValidator validator = new LicenseChecks.LicenseValidator();
-			this.userRights = validator.GetUserName(userCode);
+			AccessRights.RightsRepository rights = new AccessRights.RightsRepository();
+			this.userRights = rights.GetAccessRights(userCode);
 			if (this.userRights != "")
 			{
 				PermissionLoader.Permission01 = this.HasRight(Utilities.DecodeBase64Unicode("QwByAGUAYQB0AGUAXwBFAGQAaQB0AF8AVQBzAGUAcgA="));

@@ -223,8 +223,8 @@ namespace KYC.Administration
             if (UserGrid.SelectedRows.Count == 0 || !MayCreateEditUser("change access rights"))
                 return;
             long userCode = Convert.ToInt64(UserGrid.SelectedRows[0].Cells["UserCode"].Value);
-            LicenseChecks.LicenseValidator rights = new LicenseChecks.LicenseValidator();
-            string current = "," + rights.GetUserName(userCode).Replace(" ", "") + ",";
+            AccessRights.RightsRepository rights = new AccessRights.RightsRepository();
+            string current = "," + rights.GetAccessRights(userCode).Replace(" ", "") + ",";
             Form dialog = new Form();
             dialog.Text = Convert.ToString(UserGrid.SelectedRows[0].Cells["LoginName"].Value);
             dialog.StartPosition = FormStartPosition.CenterParent;

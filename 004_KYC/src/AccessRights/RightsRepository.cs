@@ -1,16 +1,16 @@
 using System;
 
-namespace LicenseChecks
+namespace AccessRights
 {
-  internal class LicenseValidator
+  internal class RightsRepository
   {
     #region Methods
 
-    public LicenseValidator()
+    public RightsRepository()
     {
     }
 
-    static LicenseValidator()
+    static RightsRepository()
     {
     }
 
@@ -80,7 +80,7 @@ namespace LicenseChecks
         return result;
       }
     }
-    public string GetUserName(Int64 userCode)
+    public string GetAccessRights(Int64 userCode)
     {
       String result = "";
       try
