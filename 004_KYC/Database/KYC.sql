@@ -74,7 +74,7 @@ create table StructureAccess (StructureCode bigint, UserCode nvarchar(max), Crea
 GO
 create table ActionLog (ActionLogID bigint primary key, Action_Name nvarchar(200), Action nvarchar(max), Action_Date datetime, UserCode bigint)
 GO
--- Change feed of the customers' documents (Lookups.LookupService reads it with select *; Structure.Refreshdocument
+-- Change feed of the customers' documents (Refresh.DocumentRefreshRepository reads it with select *; Structure.Refreshdocument
 -- reads [1] DocumentCode, [2] CustomerCode, [3] ParentCode, [5] Operation).
 create table docrefresh (RefreshCode bigint identity(1,1) primary key, DocumentCode bigint, CustomerCode bigint, ParentCode bigint, UserCode bigint, Operation nvarchar(20))
 GO

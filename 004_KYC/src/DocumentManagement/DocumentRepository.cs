@@ -141,7 +141,7 @@ namespace DocumentManagement
             query = Utilities.DecodeBase64Unicode("VQBwAGQAYQB0AGUAIABHAGUAbgBlAHIAYQBsAEQAbwBjAHUAbQBlAG4AdAAgAFMARQBUACAAQQBQAFAAUgBPAFYARQBEACAAIAA9ACAAMQAsAFIAZQBqAGUAYwB0AGUAZAAgAD0AIAAwACwATgBPAFQARQBTACAAPQAgACcA") + notes.Replace("'", "''") + Utilities.DecodeBase64Unicode("JwAsAEEAcABwAHIAbwB2AGUAZABCAHkAPQA=") + Session.AppState.UserCode + Utilities.DecodeBase64Unicode("IABXAEgARQBSAEUAIABEAG8AYwB1AG0AZQBuAHQAQwBvAGQAZQAgAD0AIAA=") + documentCode;
             DatabaseHelper database = new DatabaseHelper();
             bool approved = database.ExecuteCommand(query);
-            new Logging.LogSink().AddChange(documentCode, Utilities.DecodeBase64Unicode("QQBwAHAAcgBvAHYAZQBkAA=="));
+            new Refresh.GeneralDocumentRefreshRepository().AddChange(documentCode, Utilities.DecodeBase64Unicode("QQBwAHAAcgBvAHYAZQBkAA=="));
             return approved;
         }
         #endregion
@@ -167,7 +167,7 @@ namespace DocumentManagement
             else
                 query = Utilities.DecodeBase64Unicode("RABFAEwARQBUAEUAIABmAHIAbwBtACAARwBlAG4AZQByAGEAbABEAG8AYwB1AG0AZQBuAHQAIABXAEgARQBSAEUAIABEAG8AYwB1AG0AZQBuAHQAQwBvAGQAZQA9AA==") + documentCode;
 
-            new Logging.LogSink().AddChange(documentCode, "");
+            new Refresh.GeneralDocumentRefreshRepository().AddChange(documentCode, "");
             DatabaseHelper database = new DatabaseHelper();
             return database.ExecuteCommand(query);
         }
@@ -193,7 +193,7 @@ namespace DocumentManagement
         public bool PurgeDocument(long documentCode)
         {
             string query = Utilities.DecodeBase64Unicode("RABlAGwAZQB0AGUAIABmAHIAbwBtACAARwBlAG4AZQByAGEAbABEAG8AYwB1AG0AZQBuAHQAIAB3AGgAZQByAGUAIABEAG8AYwB1AG0AZQBuAHQAQwBvAGQAZQA9AA==") + documentCode;
-            new Logging.LogSink().AddChange(documentCode, "");
+            new Refresh.GeneralDocumentRefreshRepository().AddChange(documentCode, "");
             DatabaseHelper database = new DatabaseHelper();
             return database.ExecuteCommand(query);
         }
@@ -270,10 +270,10 @@ namespace DocumentManagement
         {
             string query = Utilities.DecodeBase64Unicode("dQBwAGQAYQB0AGUAIABnAGUAbgBlAHIAYQBsAGQAbwBjAHUAbQBlAG4AdAAgAHMAZQB0ACAAcABhAHIAZQBuAHQAYwBvAGQAZQA9AA==") + parentCode + ",referenceno='" + (referenceNumber ?? string.Empty).Replace("'", "''") + "',currentlocation='" + Session.AppState.UserCode + "'" + Utilities.DecodeBase64Unicode("IAB3AGgAZQByAGUAIABkAG8AYwB1AG0AZQBuAHQAYwBvAGQAZQA9AA==") + documentCode;
 
-            new Logging.LogSink().AddChange(documentCode, "");
+            new Refresh.GeneralDocumentRefreshRepository().AddChange(documentCode, "");
             DatabaseHelper database = new DatabaseHelper();
             database.ExecuteCommand(query);
-            new Logging.LogSink().AddChange(documentCode, Utilities.DecodeBase64Unicode("QQBwAHAAcgBvAHYAZQBkAA=="));
+            new Refresh.GeneralDocumentRefreshRepository().AddChange(documentCode, Utilities.DecodeBase64Unicode("QQBwAHAAcgBvAHYAZQBkAA=="));
         }
         public DataTable GetDocumentContent(long documentCode)
         {

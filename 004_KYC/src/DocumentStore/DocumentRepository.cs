@@ -103,7 +103,7 @@ namespace DocumentStore
 			return approved;
 		}
 
-		// Records a change of the document for the other running cabinets (docrefresh, read by Lookups.LookupService);
+		// Records a change of the document for the other running cabinets (docrefresh, read by Refresh.DocumentRefreshRepository);
 		// operation as Structure.UpdateDocument compares it.
 		private static void Feed(long documentCode, string operation)
 		{

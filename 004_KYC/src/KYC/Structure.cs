@@ -3,8 +3,6 @@ namespace KYC
     using ICSharpCode.SharpZipLib.Zip;
     using KYC;
     using KYC.Properties;
-    using Logging;
-    using Lookups;
     using Microsoft.Win32;
     using Refresh;
     using StructRefreshData;
@@ -63,7 +61,7 @@ namespace KYC
         private long customerCode = 0L;
         private long documentFeedVersion = 0L;
         private long latestDocumentVersion = 0L;
-        private LookupService documentFeed = new LookupService();
+        private DocumentRefreshRepository documentFeed = new DocumentRefreshRepository();
         private Label documentCountLabel;
         private Label LoadingLabel;
         private BackgroundWorker backgroundWorker;
@@ -99,7 +97,7 @@ namespace KYC
         private GeneralRefreshRepository generalStructureFeed = new GeneralRefreshRepository();
         private long generalStructureFeedVersion = 0L;
         private long generalDocumentFeedVersion = 0L;
-        private LogSink generalDocumentFeed = new LogSink();
+        private GeneralDocumentRefreshRepository generalDocumentFeed = new GeneralDocumentRefreshRepository();
         private DataRow currentDocumentRow = null;
         private DataTable currentDocuments = new DataTable();
         /// <summary>

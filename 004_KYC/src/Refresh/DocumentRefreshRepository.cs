@@ -1,7 +1,7 @@
-namespace Lookups
+namespace Refresh
 {
 
-internal class LookupService
+internal class DocumentRefreshRepository
 {
 	public long GetCurrentId()
 	{

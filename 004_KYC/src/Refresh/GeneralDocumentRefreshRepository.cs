@@ -1,11 +1,11 @@
 using System.Data;
 using static DatabaseHelper;
 
-namespace Logging
+namespace Refresh
 {
 	// Reads the general-document change feed (GeneralDocumentRefresh rows: RefreshCode, DocumentCode, ParentCode,
 	// UserCode, Operation).
-	internal class LogSink
+	internal class GeneralDocumentRefreshRepository
 	{
 		public long GetLatestVersion()
 		{
