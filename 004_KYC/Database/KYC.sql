@@ -26,7 +26,7 @@ GO
 -- Customers (CustomerData.CustomerDatabase); CustID as CUSTOMERSEGMENT names it. Active 0: taken off the list.
 create table Customer (CustID bigint identity(1,1) primary key, CustomerCode nvarchar(50), FormNo nvarchar(50), Address nvarchar(500), Phone nvarchar(50), CustomerName nvarchar(200), Title nvarchar(50), NationalID nvarchar(50), PANNo nvarchar(50), Gender int, AgentID bigint default 0, CategoryCode bigint default 0, Active bit default 1, Status int default 0, CreatedBy bigint, CreationDate datetime)
 GO
--- Customer documents (DocumentStore.DocumentRepository), shaped like GeneralDocument; StructureCode is a CustomerStructure.
+-- Customer documents (CustomerDocuments.DocumentRepository), shaped like GeneralDocument; StructureCode is a CustomerStructure.
 create table CustomerDocument (DocumentCode bigint identity(1,1) primary key, Unicode nvarchar(50), CustomerCode bigint, StructureCode bigint, DocumentName nvarchar(260), DocumentData varbinary(max), CreationDate datetime, FiledDate datetime, CurrentLocation nvarchar(1000), UserCode bigint, Approved int default 0, Rejected int default 0, Notes nvarchar(500), ApprovedBy bigint, Deleted bit default 0, DeletedBy bigint, DeletionDate datetime)
 GO
 create table CustomerDocsearchdata (doccode bigint, searchdata nvarchar(max))

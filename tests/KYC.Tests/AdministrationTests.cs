@@ -162,7 +162,7 @@ public class AdministrationTests : IDisposable
     [Fact]
     public void DeletedDocumentIsRestoredAndRejectedDocumentApproved()
     {
-        DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
+        GeneralDocuments.DocumentRepository documents = new GeneralDocuments.DocumentRepository();
         string unicode = Session.AppState.GetCurrentTimeStamp();
         documents.InsertDocumentFromBytes(unicode, unicode + ".pdf", new byte[] { 1, 2 }, OwnStructure(), DateTime.Now.ToString("MM/dd/yyyy"), "Tests");
         long code = documents.GetDocumentCodeByUnicode(unicode);
@@ -184,7 +184,7 @@ public class AdministrationTests : IDisposable
     [Fact]
     public void RejectedDocumentOpensInTheDocumentViewer()
     {
-        DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
+        GeneralDocuments.DocumentRepository documents = new GeneralDocuments.DocumentRepository();
         string unicode = Session.AppState.GetCurrentTimeStamp();
         documents.InsertDocumentFromBytes(unicode, unicode + ".pdf", new byte[] { 1, 2 }, OwnStructure(), DateTime.Now.ToString("MM/dd/yyyy"), "Tests");
         long code = documents.GetDocumentCodeByUnicode(unicode);

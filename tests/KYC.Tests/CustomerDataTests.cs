@@ -8,7 +8,7 @@ using Xunit;
 public class CustomerDataTests
 {
 	readonly CustomerData.CustomerDatabase customers = new CustomerData.CustomerDatabase();
-	readonly DocumentStore.DocumentRepository documents = new DocumentStore.DocumentRepository();
+	readonly CustomerDocuments.DocumentRepository documents = new CustomerDocuments.DocumentRepository();
 	readonly string code = "T" + Guid.NewGuid().ToString("N").Substring(0, 12);
 	readonly long id;
 

@@ -40,7 +40,7 @@ public class FolderDataTests
 		folders.InsertStructure(name, name, 0, "General");
 		long code = folders.GetStructureCode(name);
 		Assert.False(folders.HasActiveDocuments(code));
-		DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
+		GeneralDocuments.DocumentRepository documents = new GeneralDocuments.DocumentRepository();
 		string unicode = Session.AppState.GetCurrentTimeStamp();
 		Assert.True(documents.InsertDocumentFromBytes(unicode, name + ".tif", new byte[] { 1 }, code, "12/01/2026", "General"));
 		Assert.True(folders.HasActiveDocuments(code));
@@ -53,7 +53,7 @@ public class FolderDataTests
 	{
 		DataAccess.StructureRepository folders = new DataAccess.StructureRepository();
 		folders.InsertStructure(name, name, 0, "General");
-		DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
+		GeneralDocuments.DocumentRepository documents = new GeneralDocuments.DocumentRepository();
 		string unicode = Session.AppState.GetCurrentTimeStamp();
 		Assert.True(documents.InsertDocumentFromBytes(unicode, "Statement 03/" + name + ".tif", new byte[] { 4, 5 }, folders.GetStructureCode(name), "12/01/2026", "General"));
 		string path = documents.ExtractDocumentToTemp(documents.GetDocumentCodeByUnicode(unicode));

@@ -56,9 +56,9 @@ public class SearchTests
 	public void DocumentsOfEachKindAreFoundByNameTextAndCreationDay()
 	{
 		string file = Path.GetTempFileName();
-		DocumentStore.DocumentRepository customer = new DocumentStore.DocumentRepository();
-		DocumentManagement.DocumentRepository general = new DocumentManagement.DocumentRepository();
-		DocumentStorage.DocumentRepository personal = new DocumentStorage.DocumentRepository();
+		CustomerDocuments.DocumentRepository customer = new CustomerDocuments.DocumentRepository();
+		GeneralDocuments.DocumentRepository general = new GeneralDocuments.DocumentRepository();
+		PersonalDocuments.DocumentRepository personal = new PersonalDocuments.DocumentRepository();
 		Action<string, string, string>[] store =
 		{
 			(doc, day, text) => { customer.SaveDocumentBytes(doc, 0, 0, 1, doc, new byte[] { 1 }, day, ""); customer.InsertSearchData(doc, text); },

@@ -78,7 +78,7 @@ public class StructureTests : IDisposable
         string file = Path.GetTempFileName();
         File.WriteAllBytes(file, new byte[] { 1, 2, 3 });
         string unicode = Unique("3"), name = "moved " + unicode + ".tif";
-        DocumentManagement.DocumentRepository general = new DocumentManagement.DocumentRepository();
+        GeneralDocuments.DocumentRepository general = new GeneralDocuments.DocumentRepository();
         general.InsertApprovedDocumentFromText(unicode, name, file, 5, DateTime.Now.ToString("MM/dd/yyyy"), "General");
         long document = Convert.ToInt64(DatabaseHelper.Query("SELECT DocumentCode FROM GeneralDocument WHERE Unicode = @p0", unicode).Rows[0][0]);
         long customer = DateTime.Now.Ticks % 100000000, folder = customer + 1;
@@ -131,7 +131,7 @@ public class StructureTests : IDisposable
         File.WriteAllBytes(file, new byte[] { 1, 2, 3 });
         string unicode = Unique("6");
         long from = DateTime.Now.Ticks % 100000000, to = from + 1;
-        DocumentStorage.DocumentRepository personal = new DocumentStorage.DocumentRepository();
+        PersonalDocuments.DocumentRepository personal = new PersonalDocuments.DocumentRepository();
         personal.InsertDocument(unicode, "personal " + unicode + ".tif", from, DateTime.Now.ToString("MM/dd/yyyy"), file, "Personal");
         long document = personal.GetDocumentCode(unicode);
         Tree.SelectedNode = Add(Root("0"), to, Root("0"));

@@ -15,7 +15,7 @@ public class ViewerTests : IDisposable
 {
 	readonly Timer answer = new Timer { Interval = 50 };
 	readonly System.Collections.Generic.HashSet<Form> asked = new System.Collections.Generic.HashSet<Form>();
-	readonly DocumentStore.DocumentRepository documents = new DocumentStore.DocumentRepository();
+	readonly CustomerDocuments.DocumentRepository documents = new CustomerDocuments.DocumentRepository();
 	readonly string name = "V" + Guid.NewGuid().ToString("N").Substring(0, 10);
 	readonly long customer;
 

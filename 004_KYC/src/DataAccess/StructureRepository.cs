@@ -95,7 +95,7 @@ namespace DataAccess
 		// dateOperator "=", "<" or ">" compares the day of deletion with date; any other value takes every day.
 		public DataTable GetDeletedStructures(string dateOperator, DateTime date)
 		{
-			return Query("SELECT s.StructureCode, s.StructureName, s.Location, s.CreationDate, s.DeletionDate, u.DisplayName FROM GeneralStructure s LEFT JOIN KYCUsers u ON u.UserCode = s.DeletedBy WHERE s.Active = 0" + DocumentStore.DocumentRepository.DateFilter("s.DeletionDate", dateOperator, "@p0") + " ORDER BY s.StructureName", date.Date);
+			return Query("SELECT s.StructureCode, s.StructureName, s.Location, s.CreationDate, s.DeletionDate, u.DisplayName FROM GeneralStructure s LEFT JOIN KYCUsers u ON u.UserCode = s.DeletedBy WHERE s.Active = 0" + CustomerDocuments.DocumentRepository.DateFilter("s.DeletionDate", dateOperator, "@p0") + " ORDER BY s.StructureName", date.Date);
 		}
 
 		public bool RestoreStructure(long structureCode)

@@ -183,18 +183,18 @@ namespace KYC
                 if(docType ==0)
                 {
 
-                    DocumentStorage.DocumentRepository uploader = new DocumentStorage.DocumentRepository();
+                    PersonalDocuments.DocumentRepository uploader = new PersonalDocuments.DocumentRepository();
                     uploader.InsertDocument(emp_code, System.IO.Path.GetFileName(path), SelectedNodeID, creationtime.ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=")), path, location);
                 }
                 else if(docType==1)
                 {
-                    DocumentStore.DocumentRepository uploader = new DocumentStore.DocumentRepository();
+                    CustomerDocuments.DocumentRepository uploader = new CustomerDocuments.DocumentRepository();
                     uploader.SaveDocumentWithApproval(emp_code, StructGenCode, SelectedNodeID, 0, System.IO.Path.GetFileName(path), path, creationtime.ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=")), location);
 
                 }
                 else if(docType==2)
                 {
-                    DocumentManagement.DocumentRepository uploader = new DocumentManagement.DocumentRepository();
+                    GeneralDocuments.DocumentRepository uploader = new GeneralDocuments.DocumentRepository();
                     uploader.InsertDocumentFromText(emp_code, System.IO.Path.GetFileName(path), path, SelectedNodeID, 
                         creationtime.ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=")), location);
                 }

@@ -40,19 +40,19 @@ namespace KYC
 			bool stored;
 			if (kind == Utilities.DecodeBase64Unicode("UABlAHIAcwBvAG4AYQBsAA=="))
 			{
-				DocumentStorage.DocumentRepository documents = new DocumentStorage.DocumentRepository();
+				PersonalDocuments.DocumentRepository documents = new PersonalDocuments.DocumentRepository();
 				stored = documents.InsertDocument(unicode, documentName, structureCode, creationDate, file, location)
 					&& documents.AddDocumentSearchData(documents.GetDocumentCode(unicode), text);
 			}
 			else if (kind == Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAHMA"))
 			{
-				DocumentStore.DocumentRepository documents = new DocumentStore.DocumentRepository();
+				CustomerDocuments.DocumentRepository documents = new CustomerDocuments.DocumentRepository();
 				documents.SaveDocumentWithApproval(unicode, customerCode, structureCode, 1, documentName, file, creationDate, location);
 				stored = documents.InsertSearchData(unicode, text);
 			}
 			else
 			{
-				DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
+				GeneralDocuments.DocumentRepository documents = new GeneralDocuments.DocumentRepository();
 				stored = documents.InsertApprovedDocumentFromText(unicode, documentName, file, structureCode, creationDate, location)
 					&& documents.InsertSearchData(documents.GetDocumentCodeByUnicode(unicode), text);
 			}

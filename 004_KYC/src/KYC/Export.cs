@@ -56,11 +56,11 @@ namespace KYC
         {
             DataTable documents;
             if (Kind == Utilities.DecodeBase64Unicode("UABlAHIAcwBvAG4AYQBsAA=="))
-                documents = new DocumentStorage.DocumentRepository().GetDocumentList(StructureCode);
+                documents = new PersonalDocuments.DocumentRepository().GetDocumentList(StructureCode);
             else if (Kind == Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAHMA"))
-                documents = new DocumentStore.DocumentRepository().GetDocumentList(CustomerCode, StructureCode);
+                documents = new CustomerDocuments.DocumentRepository().GetDocumentList(CustomerCode, StructureCode);
             else
-                documents = new DocumentManagement.DocumentRepository().GetDocumentList(StructureCode);
+                documents = new GeneralDocuments.DocumentRepository().GetDocumentList(StructureCode);
             progressBar1.Maximum = documents.Rows.Count;
             foreach (DataRow row in documents.Rows)
             {
@@ -69,11 +69,11 @@ namespace KYC
                 long documentCode = Convert.ToInt64(row[0]);
                 string file;
                 if (Kind == Utilities.DecodeBase64Unicode("UABlAHIAcwBvAG4AYQBsAA=="))
-                    file = new DocumentStorage.DocumentRepository().SaveDocumentToTempFile(documentCode);
+                    file = new PersonalDocuments.DocumentRepository().SaveDocumentToTempFile(documentCode);
                 else if (Kind == Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAHMA"))
-                    file = new DocumentStore.DocumentRepository().ExtractDocumentToTemp(documentCode);
+                    file = new CustomerDocuments.DocumentRepository().ExtractDocumentToTemp(documentCode);
                 else
-                    file = new DocumentManagement.DocumentRepository().ExtractDocumentToTemp(documentCode);
+                    file = new GeneralDocuments.DocumentRepository().ExtractDocumentToTemp(documentCode);
                 File.Copy(file, Path.Combine(FolderPath, Path.GetFileName(file)), true);
                 progressBar1.Value++;
             }

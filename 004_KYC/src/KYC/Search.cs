@@ -1121,8 +1121,8 @@ namespace KYC
 
 
                 Int64 iDocumentID = Convert.ToInt64(dgrSearchResults.SelectedRows[0].Cells["DocumentCode"].Value);
-                DocumentStore.DocumentRepository docObj = new DocumentStore.DocumentRepository();
-                string sFileLocation = cmbDocumentType.SelectedIndex == 0 ? new DocumentStorage.DocumentRepository().SaveDocumentToTempFile(iDocumentID) : cmbDocumentType.SelectedIndex == 2 ? new DocumentManagement.DocumentRepository().ExtractDocumentToTemp(iDocumentID) : docObj.ExtractDocumentToTemp(iDocumentID);
+                CustomerDocuments.DocumentRepository docObj = new CustomerDocuments.DocumentRepository();
+                string sFileLocation = cmbDocumentType.SelectedIndex == 0 ? new PersonalDocuments.DocumentRepository().SaveDocumentToTempFile(iDocumentID) : cmbDocumentType.SelectedIndex == 2 ? new GeneralDocuments.DocumentRepository().ExtractDocumentToTemp(iDocumentID) : docObj.ExtractDocumentToTemp(iDocumentID);
                 DocumentViewer frmViewer = new DocumentViewer(sFileLocation, iDocumentID, Convert.ToInt32(cmbDocumentType.SelectedIndex));
                 frmViewer.WindowState = FormWindowState.Maximized;
                 frmViewer.MdiParent = MdiParent;

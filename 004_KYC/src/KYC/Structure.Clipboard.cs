@@ -49,14 +49,14 @@ namespace KYC
 										if(behaviourCode == 0)
 										{
 																					
-											DocumentStorage.DocumentRepository ob = new DocumentStorage.DocumentRepository();
+											PersonalDocuments.DocumentRepository ob = new PersonalDocuments.DocumentRepository();
 											if(ob.DeleteDocument(Convert.ToInt64(item.Name)) == true)
 											item.Remove();
 										}
 										else if(behaviourCode == 1)
 										{
 																						
-											DocumentStore.DocumentRepository ob1 = new DocumentStore.DocumentRepository();
+											CustomerDocuments.DocumentRepository ob1 = new CustomerDocuments.DocumentRepository();
 											if(ob1.DeleteDocument(Convert.ToInt64(item.Name),false) == true)
 											{
 												item.Remove();
@@ -67,7 +67,7 @@ namespace KYC
 										else if(behaviourCode == 2)
 										{
 																						
-											DocumentManagement.DocumentRepository ob2 = new DocumentManagement.DocumentRepository();
+											GeneralDocuments.DocumentRepository ob2 = new GeneralDocuments.DocumentRepository();
 											if(ob2.DeleteDocument(Convert.ToInt64(item.Name),false) == true)
 											{
 												item.Remove();
@@ -132,7 +132,7 @@ namespace KYC
 					customerCode = GetCustomerCodefromTreeNode(structureTree.SelectedNode,structureTree.SelectedNode.Level);
 				
 					clipboardItems.Clear();
-					DocumentStore.DocumentRepository dbMoveDocs = new DocumentStore.DocumentRepository();
+					CustomerDocuments.DocumentRepository dbMoveDocs = new CustomerDocuments.DocumentRepository();
 					
 					if(Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("UABlAHIAcwBvAG4AYQBsAA==")) // selection is for personal doc flag equals 0
 					clipboardSource = 0;
@@ -221,7 +221,7 @@ namespace KYC
 						}
 						else if(clipboardSource == 0 && destLevelBehaviour == 2)
 						{
-							DocumentStorage.DocumentRepository ob = new DocumentStorage.DocumentRepository();
+							PersonalDocuments.DocumentRepository ob = new PersonalDocuments.DocumentRepository();
 							DataTable dtDoc = ob.GetDocument(Convert.ToInt64(((ListViewItem)clipboardItems[x]).Name));
 							
 							this.Cursor = Cursors.WaitCursor;
@@ -231,7 +231,7 @@ namespace KYC
 								{
 									string timeStamp = Session.AppState.GetCurrentTimeStamp();
 								
-									DocumentManagement.DocumentRepository ob2 = new DocumentManagement.DocumentRepository();	
+									GeneralDocuments.DocumentRepository ob2 = new GeneralDocuments.DocumentRepository();	
 								
 									if(ob2.InsertDocumentFromBytes(timeStamp,Convert.ToString(dtDoc.Rows[0][0]),(byte[])dtDoc.Rows[0][1],scenarioCode,Convert.ToString(dtDoc.Rows[0][2]),structureTree.SelectedNode.FullPath) == true)
 									{	
@@ -253,7 +253,7 @@ namespace KYC
 						}
 						else if(clipboardSource == 2 && destLevelBehaviour == 1)
 						{
-							DocumentManagement.DocumentRepository ob2 = new DocumentManagement.DocumentRepository();
+							GeneralDocuments.DocumentRepository ob2 = new GeneralDocuments.DocumentRepository();
 							DataTable dtDoc = ob2.GetDocumentContent(Convert.ToInt64(((ListViewItem)clipboardItems[x]).Name));
 							
 							this.Cursor = Cursors.WaitCursor;
@@ -263,7 +263,7 @@ namespace KYC
 								{
 									string timeStamp = Session.AppState.GetCurrentTimeStamp();
 									
-									DocumentStore.DocumentRepository ob1 = new DocumentStore.DocumentRepository();	
+									CustomerDocuments.DocumentRepository ob1 = new CustomerDocuments.DocumentRepository();	
 									
 									if(ob1.SaveDocumentBytes(timeStamp,customerCode,scenarioCode,0,Convert.ToString(dtDoc.Rows[0][0]),(byte[])dtDoc.Rows[0][1],Convert.ToString(dtDoc.Rows[0][2]),structureTree.SelectedNode.FullPath) == true)
 									{	
@@ -294,19 +294,19 @@ namespace KYC
 						}
 						else if(destLevelBehaviour == 0)
 						{
-							DocumentStorage.DocumentRepository ob = new DocumentStorage.DocumentRepository();
+							PersonalDocuments.DocumentRepository ob = new PersonalDocuments.DocumentRepository();
 							ob.MoveDocument(Convert.ToInt64(((ListViewItem)clipboardItems[x]).Name),scenarioCode,structureTree.SelectedNode.FullPath);
 							actionLogger.CreateNewAuditUpdateLog(ActionLogging.ActionLogger.ActionLogOperation.Option32,Convert.ToString(Utilities.DecodeBase64Unicode("RABvAGMAdQBtAGUAbgB0ACAAOgAgAA==")) + structureTree.SelectedNode.FullPath + Utilities.DecodeBase64Unicode("XAA=")+((ListViewItem)clipboardItems[x]).Text);
 						}
 						else if(destLevelBehaviour == 1)
 						{
-							DocumentStore.DocumentRepository ob1 = new DocumentStore.DocumentRepository();
+							CustomerDocuments.DocumentRepository ob1 = new CustomerDocuments.DocumentRepository();
 							ob1.UpdateDocumentCustomer(customerCode,scenarioCode,structureTree.SelectedNode.FullPath,Convert.ToInt64(((ListViewItem)clipboardItems[x]).Name));
 							actionLogger.CreateNewAuditUpdateLog(ActionLogging.ActionLogger.ActionLogOperation.Option32,Convert.ToString(Utilities.DecodeBase64Unicode("RABvAGMAdQBtAGUAbgB0ACAAOgAgAA==")) + structureTree.SelectedNode.FullPath + Utilities.DecodeBase64Unicode("XAA=")+((ListViewItem)clipboardItems[x]).Text);
 						}
 						else if(destLevelBehaviour == 2)
 						{
-							DocumentManagement.DocumentRepository ob2 = new DocumentManagement.DocumentRepository();
+							GeneralDocuments.DocumentRepository ob2 = new GeneralDocuments.DocumentRepository();
 							ob2.MoveDocumentToParent(Convert.ToInt64(((ListViewItem)clipboardItems[x]).Name),scenarioCode,structureTree.SelectedNode.FullPath);
 							actionLogger.CreateNewAuditUpdateLog(ActionLogging.ActionLogger.ActionLogOperation.Option32,Convert.ToString(Utilities.DecodeBase64Unicode("RABvAGMAdQBtAGUAbgB0ACAAOgAgAA==")) + structureTree.SelectedNode.FullPath + Utilities.DecodeBase64Unicode("XAA=")+((ListViewItem)clipboardItems[x]).Text);
 						}
@@ -341,7 +341,7 @@ namespace KYC
 				{
 					if(Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("UABlAHIAcwBvAG4AYQBsAA==")) // selection is for personal doc flag equals 0
 					{	
-						DocumentStorage.DocumentRepository ob = new DocumentStorage.DocumentRepository();
+						PersonalDocuments.DocumentRepository ob = new PersonalDocuments.DocumentRepository();
 					
 						string documentName="";
 				
@@ -358,7 +358,7 @@ namespace KYC
 					}
 					else if(Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAHMA"))// selection is for customer doc flag equals 1
 					{
-						DocumentStore.DocumentRepository ob = new DocumentStore.DocumentRepository();
+						CustomerDocuments.DocumentRepository ob = new CustomerDocuments.DocumentRepository();
 					
 						string documentName="";
 				
@@ -375,7 +375,7 @@ namespace KYC
 					}
 					else if(Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAA=")) // selection is for general doc // flag equals 2
 					{
-						DocumentManagement.DocumentRepository ob = new DocumentManagement.DocumentRepository();
+						GeneralDocuments.DocumentRepository ob = new GeneralDocuments.DocumentRepository();
 					
 						string documentName="";
 				

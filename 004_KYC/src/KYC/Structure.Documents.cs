@@ -9,9 +9,9 @@ using RecordLocks;
 using Security;
 using Session;
 using static KYC.StructureAccess;
-using StorageDocumentRepository = DocumentStorage.DocumentRepository;
-using StoreDocumentRepository = DocumentStore.DocumentRepository;
-using ManagementDocumentRepository = DocumentManagement.DocumentRepository;
+using PersonalDocumentRepository = PersonalDocuments.DocumentRepository;
+using CustomerDocumentRepository = CustomerDocuments.DocumentRepository;
+using GeneralDocumentRepository = GeneralDocuments.DocumentRepository;
 
 namespace KYC
 {
@@ -142,17 +142,17 @@ namespace KYC
 						string content="";
 						if(iType==0)
 						{
-							StorageDocumentRepository obj = new StorageDocumentRepository();
+							PersonalDocumentRepository obj = new PersonalDocumentRepository();
 							content=obj.SaveDocumentToTempFile(id);
 						}
 						else if(iType==1)
 						{
-							StoreDocumentRepository obj2 = new StoreDocumentRepository();
+							CustomerDocumentRepository obj2 = new CustomerDocumentRepository();
 							content=obj2.ExtractDocumentToTemp(id);
 						}
 						else if(iType==2)
 						{
-							ManagementDocumentRepository obj3 = new ManagementDocumentRepository();
+							GeneralDocumentRepository obj3 = new GeneralDocumentRepository();
 							content=obj3.ExtractDocumentToTemp(id);
 						}
 						DocumentViewer dviewer=new DocumentViewer(content, id,iType);
@@ -308,7 +308,7 @@ namespace KYC
 		{			
 			int type=0;
 			ArrayList tifIds=new ArrayList();			
-			StoreDocumentRepository obj=new StoreDocumentRepository();
+			CustomerDocumentRepository obj=new CustomerDocumentRepository();
 			if(documentListView.SelectedItems.Count==0)
 			{
 				MessageBox.Show(Utilities.DecodeBase64Unicode("TgBvACAAZABvAGMAdQBtAGUAbgB0ACAAaABhAHMAIABiAGUAZQBuACAAcwBlAGwAZQBjAHQAZQBkAC4A"),

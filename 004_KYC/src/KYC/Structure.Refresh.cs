@@ -1,7 +1,7 @@
 using CustomerData;
 using CustomerStructures;
 using DataAccess;
-using DocumentStore;
+using CustomerDocuments;
 using RightsData;
 using Session;
 using static KYC.StructureAccess;

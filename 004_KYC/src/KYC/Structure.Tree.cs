@@ -140,11 +140,11 @@ namespace KYC
 				{
 					long parentCode = Convert.ToInt64(e.Node.Name);
 					if (kind == Utilities.DecodeBase64Unicode("UABlAHIAcwBvAG4AYQBsAA=="))
-						documents = new DocumentStorage.DocumentRepository().GetDocumentList(parentCode);
+						documents = new PersonalDocuments.DocumentRepository().GetDocumentList(parentCode);
 					else if (kind == Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAHMA"))
-						documents = new DocumentStore.DocumentRepository().GetDocumentList(GetCustomerCodefromTreeNode(e.Node, e.Node.Level), e.Node.Level == 1 ? 0 : parentCode);
+						documents = new CustomerDocuments.DocumentRepository().GetDocumentList(GetCustomerCodefromTreeNode(e.Node, e.Node.Level), e.Node.Level == 1 ? 0 : parentCode);
 					else if (kind == Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAA=") && CanAccess(parentCode) && (e.Node.IsExpanded || PasswordProtected(parentCode)))
-						documents = new DocumentManagement.DocumentRepository().GetDocumentList(parentCode);
+						documents = new GeneralDocuments.DocumentRepository().GetDocumentList(parentCode);
 				}
 
 				if (documents != null)

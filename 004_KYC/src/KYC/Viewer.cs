@@ -808,18 +808,18 @@ namespace KYC
             bool done = false;
             if (documentType == 0)
             {
-                global::DocumentStorage.DocumentRepository storageRepository = new global::DocumentStorage.DocumentRepository();
-                done = storageRepository.UpdateDocumentData(documentCode, documentPath);
+                global::PersonalDocuments.DocumentRepository personalRepository = new global::PersonalDocuments.DocumentRepository();
+                done = personalRepository.UpdateDocumentData(documentCode, documentPath);
             }
             else if (documentType == 1)
             {
-                global::DocumentStore.DocumentRepository storeRepository = new global::DocumentStore.DocumentRepository();
-                done = storeRepository.UpdateDocumentData(documentCode, documentPath);
+                global::CustomerDocuments.DocumentRepository customerRepository = new global::CustomerDocuments.DocumentRepository();
+                done = customerRepository.UpdateDocumentData(documentCode, documentPath);
             }
             else if (documentType == 2)
             {
-                global::DocumentManagement.DocumentRepository managementRepository = new global::DocumentManagement.DocumentRepository();
-                done = managementRepository.UpdateDocumentData(documentCode, documentPath);
+                global::GeneralDocuments.DocumentRepository generalRepository = new global::GeneralDocuments.DocumentRepository();
+                done = generalRepository.UpdateDocumentData(documentCode, documentPath);
             }
 
             if (done)
@@ -840,10 +840,10 @@ namespace KYC
                 return;
             }
 
-            global::DocumentStore.DocumentRepository storeRepository = new global::DocumentStore.DocumentRepository();
+            global::CustomerDocuments.DocumentRepository customerRepository = new global::CustomerDocuments.DocumentRepository();
             long CustomerCode = 0;
             if (documentType == 1)
-                CustomerCode = storeRepository.GetDocumentCustomerCode(documentCode);
+                CustomerCode = customerRepository.GetDocumentCustomerCode(documentCode);
             CustomerDetails customerDetails = new CustomerDetails(CustomerCode, thumbnailList.ImageList.ImageCount, System.Convert.ToInt32(pageNumber.Value), thumbnailList, documentType);
             customerDetails.StartPosition = FormStartPosition.CenterScreen;
             customerDetails.ShowDialog();
@@ -874,18 +874,18 @@ namespace KYC
                 bool saved = false;
                 if (documentType == 0)
                 {
-                    global::DocumentStorage.DocumentRepository storageRepository = new global::DocumentStorage.DocumentRepository();
-                    saved = storageRepository.UpdateDocumentData(documentCode, documentPath);
+                    global::PersonalDocuments.DocumentRepository personalRepository = new global::PersonalDocuments.DocumentRepository();
+                    saved = personalRepository.UpdateDocumentData(documentCode, documentPath);
                 }
                 else if (documentType == 1)
                 {
-                    global::DocumentStore.DocumentRepository storeRepository1 = new global::DocumentStore.DocumentRepository();
-                    saved = storeRepository1.UpdateDocumentData(documentCode, documentPath);
+                    global::CustomerDocuments.DocumentRepository customerRepository1 = new global::CustomerDocuments.DocumentRepository();
+                    saved = customerRepository1.UpdateDocumentData(documentCode, documentPath);
                 }
                 else if (documentType == 2)
                 {
-                    global::DocumentManagement.DocumentRepository managementRepository = new global::DocumentManagement.DocumentRepository();
-                    saved = managementRepository.UpdateDocumentData(documentCode, documentPath);
+                    global::GeneralDocuments.DocumentRepository generalRepository = new global::GeneralDocuments.DocumentRepository();
+                    saved = generalRepository.UpdateDocumentData(documentCode, documentPath);
                 }
                 if (!saved)
                     MessageBox.Show(Utilities.DecodeBase64Unicode("RgBhAGkAbABlAGQAIAB0AG8AIABhAHAAcABsAHkAIAB5AG8AdQByACAAYwBoAGEAbgBnAGUAcwAuAA=="), Utilities.DecodeBase64Unicode(""), MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -941,18 +941,18 @@ namespace KYC
                     bool saved = false;
                     if (documentType == 0)
                     {
-                        global::DocumentStorage.DocumentRepository storageRepository = new global::DocumentStorage.DocumentRepository();
-                        saved = storageRepository.UpdateDocumentData(documentCode, documentPath);
+                        global::PersonalDocuments.DocumentRepository personalRepository = new global::PersonalDocuments.DocumentRepository();
+                        saved = personalRepository.UpdateDocumentData(documentCode, documentPath);
                     }
                     else if (documentType == 1)
                     {
-                        global::DocumentStore.DocumentRepository storeRepository = new global::DocumentStore.DocumentRepository();
-                        saved = storeRepository.UpdateDocumentData(documentCode, documentPath);
+                        global::CustomerDocuments.DocumentRepository customerRepository = new global::CustomerDocuments.DocumentRepository();
+                        saved = customerRepository.UpdateDocumentData(documentCode, documentPath);
                     }
                     else if (documentType == 2)
                     {
-                        global::DocumentManagement.DocumentRepository managementRepository = new global::DocumentManagement.DocumentRepository();
-                        saved = managementRepository.UpdateDocumentData(documentCode, documentPath);
+                        global::GeneralDocuments.DocumentRepository generalRepository = new global::GeneralDocuments.DocumentRepository();
+                        saved = generalRepository.UpdateDocumentData(documentCode, documentPath);
                     }
                     if (!saved)
                         MessageBox.Show(Utilities.DecodeBase64Unicode("RgBhAGkAbABlAGQAIAB0AG8AIABhAHAAcABsAHkAIAB5AG8AdQByACAAYwBoAGEAbgBnAGUAcwAuAA=="), Utilities.DecodeBase64Unicode(""), MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -53,11 +53,11 @@ namespace KYC
                 long documentCode = Convert.ToInt64(code);
                 string tif;
                 if (DocumentType == 0)
-                    tif = new DocumentStorage.DocumentRepository().SaveDocumentToTempFile(documentCode);
+                    tif = new PersonalDocuments.DocumentRepository().SaveDocumentToTempFile(documentCode);
                 else if (DocumentType == 1)
-                    tif = new DocumentStore.DocumentRepository().ExtractDocumentToTemp(documentCode);
+                    tif = new CustomerDocuments.DocumentRepository().ExtractDocumentToTemp(documentCode);
                 else
-                    tif = new DocumentManagement.DocumentRepository().ExtractDocumentToTemp(documentCode);
+                    tif = new GeneralDocuments.DocumentRepository().ExtractDocumentToTemp(documentCode);
                 lblStatus.Text = "Converting " + Path.GetFileName(tif);
                 Application.DoEvents();
                 string pdf = Path.ChangeExtension(tif, ".pdf");

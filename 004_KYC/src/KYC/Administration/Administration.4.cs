@@ -597,13 +597,13 @@ namespace KYC.Administration
         private void ShowCustomerDocumentsClick(object sender, EventArgs e)
         {
             long customerCode = customerComboBox.SelectedValue == null ? 0 : Convert.ToInt64(customerComboBox.SelectedValue);
-            ArchiveGrid.DataSource = new DocumentStore.DocumentRepository().GetDeletedDocuments(customerCode, DateOperator(filterUserComboBox), DateFilterPicker.Value);
+            ArchiveGrid.DataSource = new CustomerDocuments.DocumentRepository().GetDeletedDocuments(customerCode, DateOperator(filterUserComboBox), DateFilterPicker.Value);
             ArchiveGrid.Columns[0].Visible = false;
         }
 
         private void RestoreArchivedClick(object sender, EventArgs e)
         {
-            DocumentStore.DocumentRepository documents = new DocumentStore.DocumentRepository();
+            CustomerDocuments.DocumentRepository documents = new CustomerDocuments.DocumentRepository();
             foreach (DataGridViewRow row in ArchiveGrid.SelectedRows)
                 if (documents.RestoreDocument(Convert.ToInt64(row.Cells[0].Value)))
                     new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option29, "Document : " + Convert.ToString(row.Cells[1].Value));
@@ -614,7 +614,7 @@ namespace KYC.Administration
         {
             if (ArchiveGrid.SelectedRows.Count == 0 || !Confirm("Are you sure to delete selected record/s?"))
                 return;
-            DocumentStore.DocumentRepository documents = new DocumentStore.DocumentRepository();
+            CustomerDocuments.DocumentRepository documents = new CustomerDocuments.DocumentRepository();
             foreach (DataGridViewRow row in ArchiveGrid.SelectedRows)
                 if (documents.DeleteDocument(Convert.ToInt64(row.Cells[0].Value), true))
                     new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option25, "Document : " + Convert.ToString(row.Cells[1].Value));
@@ -647,14 +647,14 @@ namespace KYC.Administration
 
         private void LoadDateFilteredGrid(object sender, EventArgs e)
         {
-            DocumentGrid2.DataSource = new DocumentManagement.DocumentRepository().GetDocumentHistory(DateOperator(filterRoleComboBox), fromDatePicker.Value.ToString("MM/dd/yyyy"));
+            DocumentGrid2.DataSource = new GeneralDocuments.DocumentRepository().GetDocumentHistory(DateOperator(filterRoleComboBox), fromDatePicker.Value.ToString("MM/dd/yyyy"));
             if (DocumentGrid2.Columns.Count > 0)
                 DocumentGrid2.Columns[0].Visible = false;
         }
 
         private void RestoreDocumentsClick(object sender, EventArgs e)
         {
-            DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
+            GeneralDocuments.DocumentRepository documents = new GeneralDocuments.DocumentRepository();
             foreach (DataGridViewRow row in DocumentGrid2.SelectedRows)
                 if (documents.RestoreDocument(Convert.ToInt64(row.Cells[0].Value)))
                     new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option30, "Document : " + Convert.ToString(row.Cells[1].Value));
@@ -665,7 +665,7 @@ namespace KYC.Administration
         {
             if (DocumentGrid2.SelectedRows.Count == 0 || !Confirm("Are you sure to delete selected record/s?"))
                 return;
-            DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
+            GeneralDocuments.DocumentRepository documents = new GeneralDocuments.DocumentRepository();
             foreach (DataGridViewRow row in DocumentGrid2.SelectedRows)
                 if (documents.PurgeDocument(Convert.ToInt64(row.Cells[0].Value)))
                     new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option26, "Document : " + Convert.ToString(row.Cells[1].Value));
@@ -680,7 +680,7 @@ namespace KYC.Administration
                 return;
             long code = Convert.ToInt64(grid.Rows[rowIndex].Cells[0].Value);
             int type = grid == ArchiveGrid || grid == DocumentGrid ? 1 : 2;
-            string path = type == 1 ? new DocumentStore.DocumentRepository().ExtractDocumentToTemp(code) : new DocumentManagement.DocumentRepository().ExtractDocumentToTemp(code);
+            string path = type == 1 ? new CustomerDocuments.DocumentRepository().ExtractDocumentToTemp(code) : new GeneralDocuments.DocumentRepository().ExtractDocumentToTemp(code);
             DocumentViewer viewer = new DocumentViewer(path, code, type);
             viewer.Text = Convert.ToString(grid.Rows[rowIndex].Cells[1].Value);
             viewer.MdiParent = MdiParent;
@@ -703,20 +703,20 @@ namespace KYC.Administration
         private void RefreshDocumentGrid(object sender, EventArgs e)
         {
             long customerCode = SectionCombo.SelectedValue == null ? 0 : Convert.ToInt64(SectionCombo.SelectedValue);
-            DocumentGrid.DataSource = new DocumentStore.DocumentRepository().GetRejectedDocuments(customerCode, DateOperator(DateOperatorCombo), CutoffDatePicker.Value);
+            DocumentGrid.DataSource = new CustomerDocuments.DocumentRepository().GetRejectedDocuments(customerCode, DateOperator(DateOperatorCombo), CutoffDatePicker.Value);
             DocumentGrid.Columns[0].Visible = false;
         }
 
         private void LoadRejectedGeneral()
         {
-            SecondaryGrid.DataSource = new DocumentManagement.DocumentRepository().GetRejectedDocuments();
+            SecondaryGrid.DataSource = new GeneralDocuments.DocumentRepository().GetRejectedDocuments();
             if (SecondaryGrid.Columns.Count > 0)
                 SecondaryGrid.Columns[0].Visible = false;
         }
 
         private void ApproveSelectedDocument(object sender, EventArgs e)
         {
-            DocumentStore.DocumentRepository documents = new DocumentStore.DocumentRepository();
+            CustomerDocuments.DocumentRepository documents = new CustomerDocuments.DocumentRepository();
             foreach (DataGridViewRow row in DocumentGrid.SelectedRows)
                 if (documents.ApproveDocument(Convert.ToInt64(row.Cells[0].Value), NoteBox.Text.Trim()))
                     new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option27, "Document : " + Convert.ToString(row.Cells[1].Value));
@@ -728,7 +728,7 @@ namespace KYC.Administration
         {
             if (DocumentGrid.SelectedRows.Count == 0 || !Confirm("Are you sure to delete selected record/s?"))
                 return;
-            DocumentStore.DocumentRepository documents = new DocumentStore.DocumentRepository();
+            CustomerDocuments.DocumentRepository documents = new CustomerDocuments.DocumentRepository();
             foreach (DataGridViewRow row in DocumentGrid.SelectedRows)
                 if (documents.DeleteDocument(Convert.ToInt64(row.Cells[0].Value), false))
                     new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option23, "Document : " + Convert.ToString(row.Cells[1].Value));
@@ -737,7 +737,7 @@ namespace KYC.Administration
 
         private void OnApproveDocumentClick(object sender, EventArgs e)
         {
-            DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
+            GeneralDocuments.DocumentRepository documents = new GeneralDocuments.DocumentRepository();
             foreach (DataGridViewRow row in SecondaryGrid.SelectedRows)
                 if (documents.ApproveDocument(Convert.ToInt64(row.Cells[0].Value), remarksTextBox.Text.Trim()))
                     new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option27, "Document : " + Convert.ToString(row.Cells[1].Value));
@@ -749,7 +749,7 @@ namespace KYC.Administration
         {
             if (SecondaryGrid.SelectedRows.Count == 0 || !Confirm("Are you sure to delete selected record/s?"))
                 return;
-            DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
+            GeneralDocuments.DocumentRepository documents = new GeneralDocuments.DocumentRepository();
             foreach (DataGridViewRow row in SecondaryGrid.SelectedRows)
                 if (documents.DeleteDocument(Convert.ToInt64(row.Cells[0].Value), false))
                     new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option24, "Document : " + Convert.ToString(row.Cells[1].Value));

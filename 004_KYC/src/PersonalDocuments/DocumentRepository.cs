@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 
-namespace DocumentStorage
+namespace PersonalDocuments
 {
 	internal class DocumentRepository
 	{

@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using System.IO;
 using static DatabaseHelper;
 
-namespace DocumentStore
+namespace CustomerDocuments
 {
 	// The customers' documents (CustomerDocument table), filed in the customer's folders.
 	internal class DocumentRepository

@@ -2,9 +2,9 @@ using System;
 using System.Data;
 using KYC;
 using System.Windows.Forms;
-using DocumentManagement;
+using GeneralDocuments;
 
-namespace DocumentManagement
+namespace GeneralDocuments
 {
     internal class DocumentRepository
     {
