@@ -20,7 +20,7 @@ GO
 -- The first user, to log in with on a new database: login admin, password admin.
 insert into KYCUsers (FirstName, LastName, DisplayName, LoginName, Password, Active, AccessRights) values ('System', 'Administrator', 'Administrator', 'admin', '4rjyA1tt09ffzE/2Wcg7pg==', 1, '1,2,3,4,5,6,7,8,9,10,11,12,13')
 GO
--- The data classes of the cabinet (issue 5). Errors the program catches (KYC.ErrorLogger).
+-- The data classes of the cabinet. Errors the program catches (KYC.ErrorLogger).
 create table ErrorLog (ErrorLogID bigint identity(1,1) primary key, Application nvarchar(100), Module nvarchar(100), Method nvarchar(100), Message nvarchar(max), UserCode bigint, LogDate datetime)
 GO
 -- Customers (CustomerData.CustomerDatabase); CustID as CUSTOMERSEGMENT names it. Active 0: taken off the list.
@@ -57,7 +57,7 @@ create table Category (CategoryCode bigint identity(1,1) primary key, CategoryNa
 GO
 create table Agent (AgentID bigint identity(1,1) primary key, AgentCode nvarchar(50))
 GO
--- Tables the first commit's data classes name (learnt from the stand-in's log) that the classes above read too.
+-- Tables the other data classes name that the classes above read too.
 create table GeneralDocument (DocumentCode bigint identity(1,1) primary key, Unicode nvarchar(50), DocumentName nvarchar(260), DocumentData varbinary(max), ParentCode bigint, CreatedBy bigint, CreationDate datetime, FiledDate datetime, CurrentLocation nvarchar(1000), ReferenceNo nvarchar(100), Approved int default 0, Rejected int default 0, Notes nvarchar(500), ApprovedBy bigint, RejectedBy bigint, App_RejDate datetime, Deleted bit default 0, DeletedBy bigint, DeletionDate datetime)
 GO
 create table PersonalDocument (DocumentCode bigint identity(1,1) primary key, Unicode nvarchar(50), DocumentName nvarchar(260), UserCode bigint, DocumentData varbinary(max), CreationDate datetime, FiledDate datetime, ParentCode bigint, CurrentLocation nvarchar(1000))

@@ -132,7 +132,7 @@ class DatabaseHelper
         return false;
     }
 
-    // Statements with their values as parameters @p0, @p1, ... (the data classes that the first version lacked).
+    // Statements with their values as parameters @p0, @p1, ...
     internal static DataTable Query(string sql, params object[] values)
     {
         using (SqlConnection connection = new SqlConnection(Session.AppState.ConnectionString))

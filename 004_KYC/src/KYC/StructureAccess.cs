@@ -4,7 +4,7 @@ using Session;
 
 namespace KYC
 {
-    // The structure checks both the cabinet (Structure) and CustomerDetails use, moved here from CustomerDetails.
+    // The structure checks both the cabinet (Structure) and CustomerDetails use.
     internal static class StructureAccess
     {
         /// <summary>
