@@ -16,13 +16,13 @@ namespace AccessRights
 
     public bool InsertUserRight(Int64 userCode, string rightsCode)
     {
-      String query = (Utilities.DecodeBase64Unicode("SQBOAFMARQBSAFQAIABJAE4AVABPACAAVQBzAGUAcgBSAGkAZwBoAHQAcwAoAFUAcwBlAHIAQwBvAGQAZQAsAFIAaQBnAGgAdABzAEMAbwBkAGUAKQAgAHYAYQBsAHUAZQBzACgA")) + userCode + (Utilities.DecodeBase64Unicode("LAAnAA==")) + (rightsCode ?? "").Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")) + (Utilities.DecodeBase64Unicode("JwApAA=="));
+      String query = Utilities.DecodeBase64Unicode("SQBOAFMARQBSAFQAIABJAE4AVABPACAAVQBzAGUAcgBSAGkAZwBoAHQAcwAoAFUAcwBlAHIAQwBvAGQAZQAsAFIAaQBnAGgAdABzAEMAbwBkAGUAKQAgAHYAYQBsAHUAZQBzACgA") + userCode + Utilities.DecodeBase64Unicode("LAAnAA==") + (rightsCode ?? "").Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")) + Utilities.DecodeBase64Unicode("JwApAA==");
       DatabaseHelper database = new DatabaseHelper();
       return database.ExecuteCommand(query);
     }
     public bool UpdateRightsCode(Int64 userCode, string rightsCode)
     {
-      String query = (Utilities.DecodeBase64Unicode("VQBQAEQAQQBUAEUAIABVAHMAZQByAFIAaQBnAGgAdABzACAAcwBlAHQAIABSAGkAZwBoAHQAcwBDAG8AZABlACAAPQAgACcA")) + (rightsCode ?? "").Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")) + (Utilities.DecodeBase64Unicode("")) + userCode + "";
+      String query = Utilities.DecodeBase64Unicode("VQBQAEQAQQBUAEUAIABVAHMAZQByAFIAaQBnAGgAdABzACAAcwBlAHQAIABSAGkAZwBoAHQAcwBDAG8AZABlACAAPQAgACcA") + (rightsCode ?? "").Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")) + Utilities.DecodeBase64Unicode("") + userCode;
       DatabaseHelper database = new DatabaseHelper();
       return database.ExecuteCommand(query);
     }
@@ -31,7 +31,7 @@ namespace AccessRights
       Int64 result = 0;
       try
         {
-        String query = (Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABSAGkAZwBoAHQAcwBDAG8AZABlACAARgBSAE8ATQAgAFIASQBHAEgAVABTACAAdwBoAGUAcgBlACAAUgBpAGcAaAB0AE4AYQBtAGUAIAA9ACAAJwA=")) + (rightName ?? "").Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")) + (Utilities.DecodeBase64Unicode("JwA="));
+        String query = Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABSAGkAZwBoAHQAcwBDAG8AZABlACAARgBSAE8ATQAgAFIASQBHAEgAVABTACAAdwBoAGUAcgBlACAAUgBpAGcAaAB0AE4AYQBtAGUAIAA9ACAAJwA=") + (rightName ?? "").Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")) + Utilities.DecodeBase64Unicode("JwA=");
 
         DatabaseHelper database = new DatabaseHelper();
         Object value = database.GetScalar(query);
@@ -49,7 +49,7 @@ namespace AccessRights
       String result = "";
       try
         {
-        String query = (Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABSAGkAZwBoAHQATgBhAG0AZQAgAEYAUgBPAE0AIABSAEkARwBIAFQAUwAgAHcAaABlAHIAZQAgAFIAaQBnAGgAdABzAEMAbwBkAGUAIAA9ACAA")) + rightsCode + "";
+        String query = Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABSAGkAZwBoAHQATgBhAG0AZQAgAEYAUgBPAE0AIABSAEkARwBIAFQAUwAgAHcAaABlAHIAZQAgAFIAaQBnAGgAdABzAEMAbwBkAGUAIAA9ACAA") + rightsCode;
 
         DatabaseHelper database = new DatabaseHelper();
         Object value = database.GetScalar(query);
@@ -67,7 +67,7 @@ namespace AccessRights
       bool result = false;
       try
         {
-        String query = (Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABDAE8AVQBOAFQAKAAqACkAIABGAFIATwBNACAAVQBzAGUAcgBSAGkAZwBoAHQAcwAgAFcASABFAFIARQAgAFUAcwBlAHIAQwBvAGQAZQAgAD0AIAA=")) + userCode + "";
+        String query = Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABDAE8AVQBOAFQAKAAqACkAIABGAFIATwBNACAAVQBzAGUAcgBSAGkAZwBoAHQAcwAgAFcASABFAFIARQAgAFUAcwBlAHIAQwBvAGQAZQAgAD0AIAA=") + userCode;
 
         DatabaseHelper database = new DatabaseHelper();
         Object value = database.GetScalar(query);
@@ -85,7 +85,7 @@ namespace AccessRights
       String result = "";
       try
         {
-        String query = (Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABBAGMAYwBlAHMAcwBSAGkAZwBoAHQAcwAgAEYAUgBPAE0AIABLAFkAQwBVAHMAZQByAHMAIABXAEgARQBSAEUAIABVAFMARQBSAEMATwBEAEUAIAA9ACAA")) + userCode + "";
+        String query = Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABBAGMAYwBlAHMAcwBSAGkAZwBoAHQAcwAgAEYAUgBPAE0AIABLAFkAQwBVAHMAZQByAHMAIABXAEgARQBSAEUAIABVAFMARQBSAEMATwBEAEUAIAA9ACAA") + userCode;
 
         DatabaseHelper database = new DatabaseHelper();
         Object value = database.GetScalar(query);

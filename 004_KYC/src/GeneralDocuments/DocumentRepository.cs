@@ -120,7 +120,7 @@ namespace GeneralDocuments
                 byte[] data = (byte[])table.Rows[0][1];
 
                 System.IO.FileStream stream = new System.IO.FileStream(System.IO.Path.GetTempPath() + documentName, System.IO.FileMode.Create);
-                stream.Write(data, 0, System.Convert.ToInt32(data.Length));
+                stream.Write(data, 0, data.Length);
                 stream.Seek(0, System.IO.SeekOrigin.Begin);
                 stream.Close();
 

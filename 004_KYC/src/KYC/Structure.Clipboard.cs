@@ -235,7 +235,7 @@ namespace KYC
 								
 									if(ob2.InsertDocumentFromBytes(timeStamp,Convert.ToString(dtDoc.Rows[0][0]),(byte[])dtDoc.Rows[0][1],scenarioCode,Convert.ToString(dtDoc.Rows[0][2]),structureTree.SelectedNode.FullPath) == true)
 									{	
-										actionLogger.CreateNewAuditUpdateLog(ActionLogging.ActionLogger.ActionLogOperation.Option32,Convert.ToString(Utilities.DecodeBase64Unicode("RABvAGMAdQBtAGUAbgB0ACAAOgAgAA==")) + structureTree.SelectedNode.FullPath + Utilities.DecodeBase64Unicode("XAA=")+Convert.ToString(dtDoc.Rows[0][0]));
+										actionLogger.CreateNewAuditUpdateLog(ActionLogging.ActionLogger.ActionLogOperation.Option32,Utilities.DecodeBase64Unicode("RABvAGMAdQBtAGUAbgB0ACAAOgAgAA==") + structureTree.SelectedNode.FullPath + Utilities.DecodeBase64Unicode("XAA=")+Convert.ToString(dtDoc.Rows[0][0]));
 										ob.DeleteDocument(Convert.ToInt64(((ListViewItem)clipboardItems[x]).Name));
 										
 									}
@@ -267,7 +267,7 @@ namespace KYC
 									
 									if(ob1.SaveDocumentBytes(timeStamp,customerCode,scenarioCode,0,Convert.ToString(dtDoc.Rows[0][0]),(byte[])dtDoc.Rows[0][1],Convert.ToString(dtDoc.Rows[0][2]),structureTree.SelectedNode.FullPath) == true)
 									{	
-										actionLogger.CreateNewAuditUpdateLog(ActionLogging.ActionLogger.ActionLogOperation.Option32,Convert.ToString(Utilities.DecodeBase64Unicode("RABvAGMAdQBtAGUAbgB0ACAAOgAgAA==")) + structureTree.SelectedNode.FullPath + Utilities.DecodeBase64Unicode("XAA=")+Convert.ToString(dtDoc.Rows[0][0]));
+										actionLogger.CreateNewAuditUpdateLog(ActionLogging.ActionLogger.ActionLogOperation.Option32,Utilities.DecodeBase64Unicode("RABvAGMAdQBtAGUAbgB0ACAAOgAgAA==") + structureTree.SelectedNode.FullPath + Utilities.DecodeBase64Unicode("XAA=")+Convert.ToString(dtDoc.Rows[0][0]));
 										ob2.PurgeDocument(Convert.ToInt64(((ListViewItem)clipboardItems[x]).Name));
 										
 									}
@@ -296,19 +296,19 @@ namespace KYC
 						{
 							PersonalDocuments.DocumentRepository ob = new PersonalDocuments.DocumentRepository();
 							ob.MoveDocument(Convert.ToInt64(((ListViewItem)clipboardItems[x]).Name),scenarioCode,structureTree.SelectedNode.FullPath);
-							actionLogger.CreateNewAuditUpdateLog(ActionLogging.ActionLogger.ActionLogOperation.Option32,Convert.ToString(Utilities.DecodeBase64Unicode("RABvAGMAdQBtAGUAbgB0ACAAOgAgAA==")) + structureTree.SelectedNode.FullPath + Utilities.DecodeBase64Unicode("XAA=")+((ListViewItem)clipboardItems[x]).Text);
+							actionLogger.CreateNewAuditUpdateLog(ActionLogging.ActionLogger.ActionLogOperation.Option32,Utilities.DecodeBase64Unicode("RABvAGMAdQBtAGUAbgB0ACAAOgAgAA==") + structureTree.SelectedNode.FullPath + Utilities.DecodeBase64Unicode("XAA=")+((ListViewItem)clipboardItems[x]).Text);
 						}
 						else if(destLevelBehaviour == 1)
 						{
 							CustomerDocuments.DocumentRepository ob1 = new CustomerDocuments.DocumentRepository();
 							ob1.UpdateDocumentCustomer(customerCode,scenarioCode,structureTree.SelectedNode.FullPath,Convert.ToInt64(((ListViewItem)clipboardItems[x]).Name));
-							actionLogger.CreateNewAuditUpdateLog(ActionLogging.ActionLogger.ActionLogOperation.Option32,Convert.ToString(Utilities.DecodeBase64Unicode("RABvAGMAdQBtAGUAbgB0ACAAOgAgAA==")) + structureTree.SelectedNode.FullPath + Utilities.DecodeBase64Unicode("XAA=")+((ListViewItem)clipboardItems[x]).Text);
+							actionLogger.CreateNewAuditUpdateLog(ActionLogging.ActionLogger.ActionLogOperation.Option32,Utilities.DecodeBase64Unicode("RABvAGMAdQBtAGUAbgB0ACAAOgAgAA==") + structureTree.SelectedNode.FullPath + Utilities.DecodeBase64Unicode("XAA=")+((ListViewItem)clipboardItems[x]).Text);
 						}
 						else if(destLevelBehaviour == 2)
 						{
 							GeneralDocuments.DocumentRepository ob2 = new GeneralDocuments.DocumentRepository();
 							ob2.MoveDocumentToParent(Convert.ToInt64(((ListViewItem)clipboardItems[x]).Name),scenarioCode,structureTree.SelectedNode.FullPath);
-							actionLogger.CreateNewAuditUpdateLog(ActionLogging.ActionLogger.ActionLogOperation.Option32,Convert.ToString(Utilities.DecodeBase64Unicode("RABvAGMAdQBtAGUAbgB0ACAAOgAgAA==")) + structureTree.SelectedNode.FullPath + Utilities.DecodeBase64Unicode("XAA=")+((ListViewItem)clipboardItems[x]).Text);
+							actionLogger.CreateNewAuditUpdateLog(ActionLogging.ActionLogger.ActionLogOperation.Option32,Utilities.DecodeBase64Unicode("RABvAGMAdQBtAGUAbgB0ACAAOgAgAA==") + structureTree.SelectedNode.FullPath + Utilities.DecodeBase64Unicode("XAA=")+((ListViewItem)clipboardItems[x]).Text);
 						}
 
 						if(!((clipboardSource == 0 && destLevelBehaviour == 2) || (clipboardSource == 2 && destLevelBehaviour == 1)))

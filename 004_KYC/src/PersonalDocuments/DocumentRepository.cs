@@ -64,7 +64,7 @@ namespace PersonalDocuments
 				}
 				byte[] array = (byte[])dataTable.Rows[0][1];
 				FileStream fileStream = new FileStream(fullPath, FileMode.Create);
-				fileStream.Write(array, 0, Convert.ToInt32(array.Length));
+				fileStream.Write(array, 0, array.Length);
 				fileStream.Seek(0L, SeekOrigin.Begin);
 				fileStream.Close();
 				result = fullPath;
