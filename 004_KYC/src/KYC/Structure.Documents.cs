@@ -135,8 +135,8 @@ namespace KYC
                     else if (Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAA="))
                         iType = 2;
                             
-					DeleteCheckUtilities classify = new DeleteCheckUtilities();
-					DataTable dt = classify.GetDocumentUsers(id, iType);
+					DeleteCheckUtilities documentUse = new DeleteCheckUtilities();
+					DataTable dt = documentUse.GetDocumentUsers(id, iType);
 					if(dt!=null && dt.Rows.Count==0)
 					{
 						string content="";
@@ -331,8 +331,8 @@ namespace KYC
                         type = 1;
                     else if (Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAA="))
                         type = 2;
-					DeleteCheckUtilities classify=new DeleteCheckUtilities();
-					DataTable dt=classify.GetDocumentUsers(Convert.ToInt64(documentListView.SelectedItems[0].Name),type);
+					DeleteCheckUtilities documentUse=new DeleteCheckUtilities();
+					DataTable dt=documentUse.GetDocumentUsers(Convert.ToInt64(documentListView.SelectedItems[0].Name),type);
 					if(dt!=null && dt.Rows.Count==0)
 					{
 						tifIds.Add(documentListView.SelectedItems[0].Name);
@@ -364,8 +364,8 @@ namespace KYC
 						{
 							if(lvi.Selected && (lvi.Text.ToUpper().EndsWith(".TIF") || lvi.Text.ToUpper().EndsWith(".TIFF")))
 							{
-								DeleteCheckUtilities classify=new DeleteCheckUtilities();
-								DataTable dt=classify.GetDocumentUsers(Convert.ToInt64(lvi.Name),type);
+								DeleteCheckUtilities documentUse=new DeleteCheckUtilities();
+								DataTable dt=documentUse.GetDocumentUsers(Convert.ToInt64(lvi.Name),type);
 								if(dt!=null && dt.Rows.Count==0)
 								{
 									tifIds.Add(lvi.Name);
