@@ -64,14 +64,14 @@ public class FolderDataTests
 	[Fact]
 	public void PersonalFoldersAreTheirOwnersOnly()
 	{
-		PersonnelRecords.PersonnelStore folders = new PersonnelRecords.PersonnelStore();
+		PersonalStructures.PersonalStructureRepository folders = new PersonalStructures.PersonalStructureRepository();
 		Assert.True(folders.AddStructure(name, name, 0));
-		long code = folders.ParseUnicodeCode(name);
+		long code = folders.GetStructureCode(name);
 		Assert.True(folders.HasStructureName(name, 0));
 		Assert.Contains(code, folders.FindStructureByUserCode(0).Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r[0])));
 		Session.AppState.UserCode = 7003;
 		Assert.False(folders.HasStructureName(name, 0));
 		Assert.DoesNotContain(code, folders.FindStructureByUserCode(0).Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r[0])));
-		Assert.Equal(0L, folders.ParseUnicodeCode(name + "x"));
+		Assert.Equal(0L, folders.GetStructureCode(name + "x"));
 	}
 }

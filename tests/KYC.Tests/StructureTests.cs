@@ -169,13 +169,13 @@ public class StructureTests : IDisposable
     public void DetailsShowTheStructureOfTheNodesOwnKind()
     {
         string unicode = Unique("7");
-        PersonnelRecords.PersonnelStore personal = new PersonnelRecords.PersonnelStore();
+        PersonalStructures.PersonalStructureRepository personal = new PersonalStructures.PersonalStructureRepository();
         personal.AddStructure(unicode, "own " + unicode, 0);
         long customer = DateTime.Now.Ticks % 100000000;
         CustomerStructures.CustomerStructureRepository folders = new CustomerStructures.CustomerStructureRepository();
         folders.InsertRecord("folder " + unicode, "", customer, 0);
 
-        Assert.Equal("own " + unicode, Detail(personal.ParseUnicodeCode(unicode), Root("0"), 0));
+        Assert.Equal("own " + unicode, Detail(personal.GetStructureCode(unicode), Root("0"), 0));
         Assert.Equal("folder " + unicode, Detail(Convert.ToInt64(folders.GetCodeByStructName("folder " + unicode)), Root("1"), customer));
     }
 

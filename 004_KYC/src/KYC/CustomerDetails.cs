@@ -3,7 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Data;
 using RenviTra.IEvolution;
-using PersonnelRecords;
+using PersonalStructures;
 using Microsoft.Win32;
 using CustomerStructures;
 using Session;
@@ -335,7 +335,7 @@ namespace KYC
                         ParentGenCode = 0;
                     else
                         ParentGenCode = Convert.ToInt64(e.Node.Name);
-                    PersonnelStore suc = new PersonnelStore();
+                    PersonalStructureRepository suc = new PersonalStructureRepository();
                     DataTable dt = suc.FindStructureByUserCode(ParentGenCode);
                     if (dt != null && dt.Rows.Count > 0)
                     {

@@ -15,7 +15,7 @@ namespace KYC
             {
                 bool general = kind == Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAA=");
                 DataTable details = general ? new DataAccess.StructureRepository().GetStructureDetails(structureCode)
-                    : kind == Utilities.DecodeBase64Unicode("UABlAHIAcwBvAG4AYQBsAA==") ? new PersonnelRecords.PersonnelStore().GetStructureDetails(structureCode)
+                    : kind == Utilities.DecodeBase64Unicode("UABlAHIAcwBvAG4AYQBsAA==") ? new PersonalStructures.PersonalStructureRepository().GetStructureDetails(structureCode)
                     : new CustomerStructures.CustomerStructureRepository().GetStructureDetails(customerCode, structureCode);
                 if (details.Rows.Count == 0)
                 {

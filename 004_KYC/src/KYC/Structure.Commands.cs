@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using CustomerStructures;
 using ActionLogging;
-using PersonnelRecords;
+using PersonalStructures;
 using CustomerData;
 using DataAccess;
 using Session;
@@ -240,7 +240,7 @@ namespace KYC
 					}
 					else if (Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("UABlAHIAcwBvAG4AYQBsAA=="))
 					{
-                        PersonnelStore mst_obj = new PersonnelStore();
+                        PersonalStructureRepository mst_obj = new PersonalStructureRepository();
 
 						long parentCode = 0;
 						if (structureTree.SelectedNode.Level == 0)
@@ -257,7 +257,7 @@ namespace KYC
 								new ActionLogger().SaveLogRecord(ActionLogger.ActionLogOperation.Option37, Utilities.DecodeBase64Unicode("UABlAHIAcwBvAG4AYQBsACAAOgAgAA==") + structureTree.SelectedNode.FullPath);
 								MessageBox.Show(Utilities.DecodeBase64Unicode("TgBlAHcAIABzAHQAcgB1AGMAdAB1AHIAZQAgAGEAZABkAGUAZAAgAHMAdQBjAGMAZQBzAHMAZgB1AGwAbAB5AC4A"), Utilities.DecodeBase64Unicode(""),
 									MessageBoxButtons.OK, MessageBoxIcon.Information);
-								long key = mst_obj.ParseUnicodeCode(newNumberID);
+								long key = mst_obj.GetStructureCode(newNumberID);
 								if (key != 0)
 								{
 									TreeNode tn = structureTree.SelectedNode.Nodes.Add(key.ToString(), child.strutcurename, 1);

@@ -5,7 +5,7 @@ using System.Timers;
 using System.Windows.Forms;
 using CustomerStructures;
 using DataAccess;
-using PersonnelRecords;
+using PersonalStructures;
 using Session;
 using static KYC.StructureAccess;
 
@@ -70,7 +70,7 @@ namespace KYC
 				if (kind == Utilities.DecodeBase64Unicode("UABlAHIAcwBvAG4AYQBsAA=="))
 				{
 					RemoveDumyNode(e.Node);
-					AddStructureNodes(e.Node, new PersonnelStore().FindStructureByUserCode(parentCode), kind);
+					AddStructureNodes(e.Node, new PersonalStructureRepository().FindStructureByUserCode(parentCode), kind);
 				}
 				else if (kind == Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAA="))
 				{

@@ -3,10 +3,10 @@ using System.Data;
 using System.Data.SqlClient;
 using static DatabaseHelper;
 
-namespace PersonnelRecords
+namespace PersonalStructures
 {
 	// Each user's own folders for personal documents (PersonalStructure table).
-	internal class PersonnelStore
+	internal class PersonalStructureRepository
 	{
 		public bool AddStructure(string unicode, string structureName, long parentCode)
 		{
@@ -18,7 +18,7 @@ namespace PersonnelRecords
 			return Convert.ToInt64(Query("SELECT COUNT(*) FROM PersonalStructure WHERE StructureName = @p0 AND ParentCode = @p1 AND UserCode = @p2", structureName, parentCode, Session.AppState.UserCode).Rows[0][0]) > 0;
 		}
 
-		public long ParseUnicodeCode(string unicode)
+		public long GetStructureCode(string unicode)
 		{
 			DataTable table = Query("SELECT StructureCode FROM PersonalStructure WHERE Unicode = @p0", unicode);
 			return table.Rows.Count == 0 ? 0L : Convert.ToInt64(table.Rows[0][0]);
