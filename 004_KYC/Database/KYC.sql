@@ -5,7 +5,7 @@ create table GeneralRefresh (RefreshCode bigint identity(1,1) primary key, Struc
 GO
 create table GeneralDocumentRefresh (RefreshCode bigint identity(1,1) primary key, DocumentCode bigint, ParentCode bigint, UserCode bigint, Operation nvarchar(20))
 GO
--- The program's users (KYCUsers, as LicenseValidator and LogMaintenanceTasks name it); AccessRights is the list of
+-- The program's users (KYCUsers, as RightsRepository and LogMaintenanceTasks name it); AccessRights is the list of
 -- RightsCode the user holds; Password is Encryption.EncryptString of the password.
 create table KYCUsers (UserCode bigint identity(1,1) primary key, FirstName nvarchar(50), LastName nvarchar(50), DisplayName nvarchar(100), LoginName nvarchar(50), Password nvarchar(200), Email nvarchar(100), ContactNo nvarchar(50), Address nvarchar(200), Active bit default 1, AccessRights nvarchar(500) default '', CreatedBy bigint, CreationDate datetime, EditMode int default 0, ModifiedBy bigint default 0)
 GO
@@ -20,13 +20,13 @@ GO
 -- The first user, to log in with on a new database: login admin, password admin.
 insert into KYCUsers (FirstName, LastName, DisplayName, LoginName, Password, Active, AccessRights) values ('System', 'Administrator', 'Administrator', 'admin', '4rjyA1tt09ffzE/2Wcg7pg==', 1, '1,2,3,4,5,6,7,8,9,10,11,12,13')
 GO
--- The data classes of the cabinet (issue 5). Errors the program catches (KYC.ErrorLogger).
+-- The data classes of the cabinet. Errors the program catches (KYC.ErrorLogger).
 create table ErrorLog (ErrorLogID bigint identity(1,1) primary key, Application nvarchar(100), Module nvarchar(100), Method nvarchar(100), Message nvarchar(max), UserCode bigint, LogDate datetime)
 GO
 -- Customers (CustomerData.CustomerDatabase); CustID as CUSTOMERSEGMENT names it. Active 0: taken off the list.
 create table Customer (CustID bigint identity(1,1) primary key, CustomerCode nvarchar(50), FormNo nvarchar(50), Address nvarchar(500), Phone nvarchar(50), CustomerName nvarchar(200), Title nvarchar(50), NationalID nvarchar(50), PANNo nvarchar(50), Gender int, AgentID bigint default 0, CategoryCode bigint default 0, Active bit default 1, Status int default 0, CreatedBy bigint, CreationDate datetime)
 GO
--- Customer documents (DocumentStore.DocumentRepository), shaped like GeneralDocument; StructureCode is a CustomerStructure.
+-- Customer documents (CustomerDocuments.DocumentRepository), shaped like GeneralDocument; StructureCode is a CustomerStructure.
 create table CustomerDocument (DocumentCode bigint identity(1,1) primary key, Unicode nvarchar(50), CustomerCode bigint, StructureCode bigint, DocumentName nvarchar(260), DocumentData varbinary(max), CreationDate datetime, FiledDate datetime, CurrentLocation nvarchar(1000), UserCode bigint, Approved int default 0, Rejected int default 0, Notes nvarchar(500), ApprovedBy bigint, Deleted bit default 0, DeletedBy bigint, DeletionDate datetime)
 GO
 create table CustomerDocsearchdata (doccode bigint, searchdata nvarchar(max))
@@ -41,7 +41,7 @@ GO
 -- Folders that ask for a password (PasswordSecurity.PasswordStore); Password as Encryption.EncryptString gives it.
 create table StructurePassword (StructureCode bigint primary key, Password nvarchar(200), CreatedBy bigint, CreationDate datetime)
 GO
--- Inspections (Inspections.InspectionRecords); EditMode/ModifiedBy: who edits the row (SettingsManager).
+-- Inspections (Inspections.InspectionRecords); EditMode/ModifiedBy: who edits the row (RecordLocks.EditModeLocks).
 create table Inspection (InspectionID bigint identity(1,1) primary key, StructureCodes nvarchar(max), UserCodes nvarchar(max), InspectionName nvarchar(200), Machine nvarchar(200), StartDate datetime, EndDate datetime, CreationDate datetime, CreatedBy bigint, EditMode int default 0, ModifiedBy bigint default 0)
 GO
 -- Who has a document open (DeleteCheckUtilities); DocumentType 0 personal, 1 customer, 2 general.
@@ -57,7 +57,7 @@ create table Category (CategoryCode bigint identity(1,1) primary key, CategoryNa
 GO
 create table Agent (AgentID bigint identity(1,1) primary key, AgentCode nvarchar(50))
 GO
--- Tables the first commit's data classes name (learnt from the stand-in's log) that the classes above read too.
+-- Tables the other data classes name that the classes above read too.
 create table GeneralDocument (DocumentCode bigint identity(1,1) primary key, Unicode nvarchar(50), DocumentName nvarchar(260), DocumentData varbinary(max), ParentCode bigint, CreatedBy bigint, CreationDate datetime, FiledDate datetime, CurrentLocation nvarchar(1000), ReferenceNo nvarchar(100), Approved int default 0, Rejected int default 0, Notes nvarchar(500), ApprovedBy bigint, RejectedBy bigint, App_RejDate datetime, Deleted bit default 0, DeletedBy bigint, DeletionDate datetime)
 GO
 create table PersonalDocument (DocumentCode bigint identity(1,1) primary key, Unicode nvarchar(50), DocumentName nvarchar(260), UserCode bigint, DocumentData varbinary(max), CreationDate datetime, FiledDate datetime, ParentCode bigint, CurrentLocation nvarchar(1000))
@@ -74,7 +74,7 @@ create table StructureAccess (StructureCode bigint, UserCode nvarchar(max), Crea
 GO
 create table ActionLog (ActionLogID bigint primary key, Action_Name nvarchar(200), Action nvarchar(max), Action_Date datetime, UserCode bigint)
 GO
--- Change feed of the customers' documents (Lookups.LookupService reads it with select *; Structure.Refreshdocument
+-- Change feed of the customers' documents (Refresh.DocumentRefreshRepository reads it with select *; Structure.Refreshdocument
 -- reads [1] DocumentCode, [2] CustomerCode, [3] ParentCode, [5] Operation).
 create table docrefresh (RefreshCode bigint identity(1,1) primary key, DocumentCode bigint, CustomerCode bigint, ParentCode bigint, UserCode bigint, Operation nvarchar(20))
 GO

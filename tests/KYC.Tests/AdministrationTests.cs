@@ -13,7 +13,7 @@ public class AdministrationTests : IDisposable
 
     public AdministrationTests()
     {
-        Session.AppState.StatusText = KYC.Properties.Settings.Default.ConnectionString;
+        Session.AppState.ConnectionString = KYC.Properties.Settings.Default.ConnectionString;
         form = new KYC.Administration.Administration();
         form.Show();
         // every message box the handlers show is answered Yes; the access-rights dialog is saved with every right checked
@@ -121,8 +121,8 @@ public class AdministrationTests : IDisposable
         new CustomerStructures.CustomerStructureRepository().InsertRecord(name + "s", "", 0, 0);
         RightsData.UserStore users = new RightsData.UserStore();
         users.InsertUser("Ins", "", "Ins " + name, name + "u", "pw", "", "", "", true);
-        Session.AppState.MaxRecordCount = Convert.ToInt64(users.GetUserIdByLogin(name + "u"));
-        Session.AppState.ServerName = "Ins " + name;
+        Session.AppState.UserCode = Convert.ToInt64(users.GetUserIdByLogin(name + "u"));
+        Session.AppState.UserDisplayName = "Ins " + name;
         Tab("inspectionTab");
         CheckedListBox structures = Control<CheckedListBox>("structuresCheckedList"), people = Control<CheckedListBox>("usersCheckedList");
         structures.SetItemChecked(structures.Items.IndexOf(name + "s"), true);
@@ -136,16 +136,16 @@ public class AdministrationTests : IDisposable
         Assert.NotNull(row);
 
         long code = Convert.ToInt64(row.Cells[0].Value);
-        JL4kBMIec9l5x2lJmX.SettingsManager locks = new JL4kBMIec9l5x2lJmX.SettingsManager();
+        RecordLocks.EditModeLocks locks = new RecordLocks.EditModeLocks();
         string table = "Inspection", key = "InspectionID";
         Handle("InspectionGridDoubleClick");
         // another user now holds the record: selecting it again leaves no edit of it open
-        locks.RecordSettingChange(table, key, code, 1);
+        locks.SetEditMode(table, key, code, 1);
         Handle("InspectionGridDoubleClick");
         Assert.False(Control<bool>("isEditing"));
         Assert.Equal("", Control<TextBox>("inspectionNameTextBox").Text);
 
-        locks.ClearSettingEditMode(table, key, code);
+        locks.ClearEditMode(table, key, code);
         Select(grid, ours);
         Handle("InspectionGridDoubleClick");
         Assert.True(Control<bool>("isEditing"));
@@ -162,7 +162,7 @@ public class AdministrationTests : IDisposable
     [Fact]
     public void DeletedDocumentIsRestoredAndRejectedDocumentApproved()
     {
-        DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
+        GeneralDocuments.DocumentRepository documents = new GeneralDocuments.DocumentRepository();
         string unicode = Session.AppState.GetCurrentTimeStamp();
         documents.InsertDocumentFromBytes(unicode, unicode + ".pdf", new byte[] { 1, 2 }, OwnStructure(), DateTime.Now.ToString("MM/dd/yyyy"), "Tests");
         long code = documents.GetDocumentCodeByUnicode(unicode);
@@ -184,7 +184,7 @@ public class AdministrationTests : IDisposable
     [Fact]
     public void RejectedDocumentOpensInTheDocumentViewer()
     {
-        DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
+        GeneralDocuments.DocumentRepository documents = new GeneralDocuments.DocumentRepository();
         string unicode = Session.AppState.GetCurrentTimeStamp();
         documents.InsertDocumentFromBytes(unicode, unicode + ".pdf", new byte[] { 1, 2 }, OwnStructure(), DateTime.Now.ToString("MM/dd/yyyy"), "Tests");
         long code = documents.GetDocumentCodeByUnicode(unicode);
@@ -194,7 +194,7 @@ public class AdministrationTests : IDisposable
         typeof(KYC.Administration.Administration).GetMethod("RejectedGeneralGridDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, new DataGridViewCellEventArgs(1, row.Index) });
         KYC.DocumentViewer viewer = Application.OpenForms.OfType<KYC.DocumentViewer>().Single(v => v.Text == unicode + ".pdf");
         // the viewer holds the general document (type 2) as in use until it closes
-        Assert.Equal(1, new JL4kBMIec9l5x2lJmX.DeleteCheckUtilities().GetDocumentUsers(code, 2).Rows.Count);
+        Assert.Equal(1, new RecordLocks.DeleteCheckUtilities().GetDocumentUsers(code, 2).Rows.Count);
         viewer.Close();
         documents.DeleteDocument(code, true);
     }
@@ -205,11 +205,11 @@ public class AdministrationTests : IDisposable
         RightsData.UserStore users = new RightsData.UserStore();
         string login = Unique("log");
         users.InsertUser("Log", "", "Log " + login, login, "pw", "", "", "", true);
-        Session.AppState.MaxRecordCount = Convert.ToInt64(users.GetUserIdByLogin(login));
+        Session.AppState.UserCode = Convert.ToInt64(users.GetUserIdByLogin(login));
         new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option15, "Login ID : " + login);
         Tab("actionLogTab");
         ComboBox user = Control<ComboBox>("actionUserCombo"), when = Control<ComboBox>("actionDateCombo");
-        user.SelectedValue = Session.AppState.MaxRecordCount;
+        user.SelectedValue = Session.AppState.UserCode;
         when.SelectedIndex = 1;
         Control<DateTimePicker>("actionDatePicker").Value = DateTime.Now;
         Handle("SearchActionLog");
@@ -228,7 +228,7 @@ public class AdministrationTests : IDisposable
         string login = Unique("right");
         users.InsertUser("Right", "", "Right " + login, login, "pw", "", "", "", true);
         long user = Convert.ToInt64(users.GetUserIdByLogin(login));
-        DataRow[] rights = new LicenseChecks.LicenseValidator().GetRights().Select();
+        DataRow[] rights = new AccessRights.RightsRepository().GetRights().Select();
         string emptyName = Convert.ToString(rights.First(r => Convert.ToString(r[1]) == "")[0]);
         string other = Convert.ToString(rights.First(r => Convert.ToString(r[1]) != "")[0]);
 

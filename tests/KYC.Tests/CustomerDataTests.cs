@@ -8,14 +8,14 @@ using Xunit;
 public class CustomerDataTests
 {
 	readonly CustomerData.CustomerDatabase customers = new CustomerData.CustomerDatabase();
-	readonly DocumentStore.DocumentRepository documents = new DocumentStore.DocumentRepository();
+	readonly CustomerDocuments.DocumentRepository documents = new CustomerDocuments.DocumentRepository();
 	readonly string code = "T" + Guid.NewGuid().ToString("N").Substring(0, 12);
 	readonly long id;
 
 	public CustomerDataTests()
 	{
-		Session.AppState.StatusText = KYC.Properties.Settings.Default.ConnectionString;
-		Session.AppState.MaxRecordCount = 7001;
+		Session.AppState.ConnectionString = KYC.Properties.Settings.Default.ConnectionString;
+		Session.AppState.UserCode = 7001;
 		customers.InsertCustomer(code, "F" + code, "Street 1", "555", "Name " + code, "Ms", "N" + code, "P" + code, 1);
 		id = Convert.ToInt64(customers.GetCustomerList().Select("CustomerCode = '" + code + "'")[0][0]);
 	}

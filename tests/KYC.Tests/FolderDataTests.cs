@@ -11,8 +11,8 @@ public class FolderDataTests
 
 	public FolderDataTests()
 	{
-		Session.AppState.StatusText = KYC.Properties.Settings.Default.ConnectionString;
-		Session.AppState.MaxRecordCount = 7002;
+		Session.AppState.ConnectionString = KYC.Properties.Settings.Default.ConnectionString;
+		Session.AppState.UserCode = 7002;
 	}
 
 	[Fact]
@@ -40,7 +40,7 @@ public class FolderDataTests
 		folders.InsertStructure(name, name, 0, "General");
 		long code = folders.GetStructureCode(name);
 		Assert.False(folders.HasActiveDocuments(code));
-		DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
+		GeneralDocuments.DocumentRepository documents = new GeneralDocuments.DocumentRepository();
 		string unicode = Session.AppState.GetCurrentTimeStamp();
 		Assert.True(documents.InsertDocumentFromBytes(unicode, name + ".tif", new byte[] { 1 }, code, "12/01/2026", "General"));
 		Assert.True(folders.HasActiveDocuments(code));
@@ -53,7 +53,7 @@ public class FolderDataTests
 	{
 		DataAccess.StructureRepository folders = new DataAccess.StructureRepository();
 		folders.InsertStructure(name, name, 0, "General");
-		DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
+		GeneralDocuments.DocumentRepository documents = new GeneralDocuments.DocumentRepository();
 		string unicode = Session.AppState.GetCurrentTimeStamp();
 		Assert.True(documents.InsertDocumentFromBytes(unicode, "Statement 03/" + name + ".tif", new byte[] { 4, 5 }, folders.GetStructureCode(name), "12/01/2026", "General"));
 		string path = documents.ExtractDocumentToTemp(documents.GetDocumentCodeByUnicode(unicode));
@@ -64,14 +64,14 @@ public class FolderDataTests
 	[Fact]
 	public void PersonalFoldersAreTheirOwnersOnly()
 	{
-		PersonnelRecords.PersonnelStore folders = new PersonnelRecords.PersonnelStore();
+		PersonalStructures.PersonalStructureRepository folders = new PersonalStructures.PersonalStructureRepository();
 		Assert.True(folders.AddStructure(name, name, 0));
-		long code = folders.ParseUnicodeCode(name);
+		long code = folders.GetStructureCode(name);
 		Assert.True(folders.HasStructureName(name, 0));
 		Assert.Contains(code, folders.FindStructureByUserCode(0).Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r[0])));
-		Session.AppState.MaxRecordCount = 7003;
+		Session.AppState.UserCode = 7003;
 		Assert.False(folders.HasStructureName(name, 0));
 		Assert.DoesNotContain(code, folders.FindStructureByUserCode(0).Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r[0])));
-		Assert.Equal(0L, folders.ParseUnicodeCode(name + "x"));
+		Assert.Equal(0L, folders.GetStructureCode(name + "x"));
 	}
 }

@@ -14,8 +14,8 @@ public class SearchTests
 
 	public SearchTests()
 	{
-		Session.AppState.StatusText = KYC.Properties.Settings.Default.ConnectionString;
-		Session.AppState.MaxRecordCount = 7010;
+		Session.AppState.ConnectionString = KYC.Properties.Settings.Default.ConnectionString;
+		Session.AppState.UserCode = 7010;
 	}
 
 	static long Scalar(string sql, params object[] values)
@@ -35,7 +35,7 @@ public class SearchTests
 		long id = new CustomerData.CustomerDatabase().GetCustomerId(name + suffix);
 		Scalar("UPDATE Customer SET AgentID = @p0, CategoryCode = @p1 WHERE CustID = @p2", agent, category, id);
 		if (segment != 0)
-			new DataAccess3.CustomerSegmentStore().InsertCustomerSegment(id, segment);
+			new SegmentStorage.CustomerSegmentStore().InsertCustomerSegment(id, segment);
 		return id;
 	}
 
@@ -56,9 +56,9 @@ public class SearchTests
 	public void DocumentsOfEachKindAreFoundByNameTextAndCreationDay()
 	{
 		string file = Path.GetTempFileName();
-		DocumentStore.DocumentRepository customer = new DocumentStore.DocumentRepository();
-		DocumentManagement.DocumentRepository general = new DocumentManagement.DocumentRepository();
-		DocumentStorage.DocumentRepository personal = new DocumentStorage.DocumentRepository();
+		CustomerDocuments.DocumentRepository customer = new CustomerDocuments.DocumentRepository();
+		GeneralDocuments.DocumentRepository general = new GeneralDocuments.DocumentRepository();
+		PersonalDocuments.DocumentRepository personal = new PersonalDocuments.DocumentRepository();
 		Action<string, string, string>[] store =
 		{
 			(doc, day, text) => { customer.SaveDocumentBytes(doc, 0, 0, 1, doc, new byte[] { 1 }, day, ""); customer.InsertSearchData(doc, text); },

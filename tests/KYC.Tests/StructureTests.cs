@@ -15,12 +15,12 @@ public class StructureTests : IDisposable
 
     public StructureTests()
     {
-        Session.AppState.StatusText = KYC.Properties.Settings.Default.ConnectionString;
+        Session.AppState.ConnectionString = KYC.Properties.Settings.Default.ConnectionString;
         Session.AppState.UserName = "cabinet tester";
-        Session.AppState.MaxRecordCount = Me;
+        Session.AppState.UserCode = Me;
         form = new KYC.Structure();
         form.Show();
-        foreach (string timer in new[] { "customerPollTimer", "customerPollTimer2", "structurePollTimer", "genRefreshPollTimer", "genDocPollTimer" })
+        foreach (string timer in new[] { "documentPollTimer", "customerPollTimer", "structurePollTimer", "genRefreshPollTimer", "genDocPollTimer" })
             Field<System.Timers.Timer>(timer).Enabled = false;
         // every message box the handlers show is answered
         answer.Tick += (s, e) => { foreach (Form open in Application.OpenForms.Cast<Form>().ToArray()) if (open != form && open.Modal) open.DialogResult = DialogResult.OK; };
@@ -55,9 +55,9 @@ public class StructureTests : IDisposable
     {
         DataAccess.StructureRepository structures = new DataAccess.StructureRepository();
         string theirs = Unique("1"), mine = Unique("2");
-        Session.AppState.MaxRecordCount = Other;
+        Session.AppState.UserCode = Other;
         structures.InsertStructure(theirs, "theirs " + theirs, 0, "General");
-        Session.AppState.MaxRecordCount = Me;
+        Session.AppState.UserCode = Me;
         structures.InsertStructure(mine, "mine " + mine, 0, "General");
         long code = structures.GetStructureCode(theirs);
 
@@ -65,9 +65,9 @@ public class StructureTests : IDisposable
         Assert.NotNull(Root("2").Nodes[code.ToString()]);
         Assert.Null(Root("2").Nodes[structures.GetStructureCode(mine).ToString()]);
 
-        Session.AppState.MaxRecordCount = Other;
+        Session.AppState.UserCode = Other;
         structures.DeleteStructure(code, "General");
-        Session.AppState.MaxRecordCount = Me;
+        Session.AppState.UserCode = Me;
         Call("RefreshGeneralStructures");
         Assert.Null(Root("2").Nodes[code.ToString()]);
     }
@@ -78,7 +78,7 @@ public class StructureTests : IDisposable
         string file = Path.GetTempFileName();
         File.WriteAllBytes(file, new byte[] { 1, 2, 3 });
         string unicode = Unique("3"), name = "moved " + unicode + ".tif";
-        DocumentManagement.DocumentRepository general = new DocumentManagement.DocumentRepository();
+        GeneralDocuments.DocumentRepository general = new GeneralDocuments.DocumentRepository();
         general.InsertApprovedDocumentFromText(unicode, name, file, 5, DateTime.Now.ToString("MM/dd/yyyy"), "General");
         long document = Convert.ToInt64(DatabaseHelper.Query("SELECT DocumentCode FROM GeneralDocument WHERE Unicode = @p0", unicode).Rows[0][0]);
         long customer = DateTime.Now.Ticks % 100000000, folder = customer + 1;
@@ -131,7 +131,7 @@ public class StructureTests : IDisposable
         File.WriteAllBytes(file, new byte[] { 1, 2, 3 });
         string unicode = Unique("6");
         long from = DateTime.Now.Ticks % 100000000, to = from + 1;
-        DocumentStorage.DocumentRepository personal = new DocumentStorage.DocumentRepository();
+        PersonalDocuments.DocumentRepository personal = new PersonalDocuments.DocumentRepository();
         personal.InsertDocument(unicode, "personal " + unicode + ".tif", from, DateTime.Now.ToString("MM/dd/yyyy"), file, "Personal");
         long document = personal.GetDocumentCode(unicode);
         Tree.SelectedNode = Add(Root("0"), to, Root("0"));
@@ -152,30 +152,30 @@ public class StructureTests : IDisposable
     [Fact]
     public void DocumentPollingGoesOnAfterARefreshThatFailed()
     {
-        Session.AppState.StatusText = new System.Data.SqlClient.SqlConnectionStringBuilder(Session.AppState.StatusText) { Password = "refused" }.ConnectionString;
+        Session.AppState.ConnectionString = new System.Data.SqlClient.SqlConnectionStringBuilder(Session.AppState.ConnectionString) { Password = "refused" }.ConnectionString;
         try
         {
             Call("Refreshdocument");
         }
         finally
         {
-            Session.AppState.StatusText = KYC.Properties.Settings.Default.ConnectionString;
+            Session.AppState.ConnectionString = KYC.Properties.Settings.Default.ConnectionString;
         }
-        Assert.True(Field<System.Timers.Timer>("customerPollTimer").Enabled);
-        Field<System.Timers.Timer>("customerPollTimer").Enabled = false;
+        Assert.True(Field<System.Timers.Timer>("documentPollTimer").Enabled);
+        Field<System.Timers.Timer>("documentPollTimer").Enabled = false;
     }
 
     [Fact]
     public void DetailsShowTheStructureOfTheNodesOwnKind()
     {
         string unicode = Unique("7");
-        PersonnelRecords.PersonnelStore personal = new PersonnelRecords.PersonnelStore();
+        PersonalStructures.PersonalStructureRepository personal = new PersonalStructures.PersonalStructureRepository();
         personal.AddStructure(unicode, "own " + unicode, 0);
         long customer = DateTime.Now.Ticks % 100000000;
         CustomerStructures.CustomerStructureRepository folders = new CustomerStructures.CustomerStructureRepository();
         folders.InsertRecord("folder " + unicode, "", customer, 0);
 
-        Assert.Equal("own " + unicode, Detail(personal.ParseUnicodeCode(unicode), Root("0"), 0));
+        Assert.Equal("own " + unicode, Detail(personal.GetStructureCode(unicode), Root("0"), 0));
         Assert.Equal("folder " + unicode, Detail(Convert.ToInt64(folders.GetCodeByStructName("folder " + unicode)), Root("1"), customer));
     }
 

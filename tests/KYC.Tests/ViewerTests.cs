@@ -15,14 +15,14 @@ public class ViewerTests : IDisposable
 {
 	readonly Timer answer = new Timer { Interval = 50 };
 	readonly System.Collections.Generic.HashSet<Form> asked = new System.Collections.Generic.HashSet<Form>();
-	readonly DocumentStore.DocumentRepository documents = new DocumentStore.DocumentRepository();
+	readonly CustomerDocuments.DocumentRepository documents = new CustomerDocuments.DocumentRepository();
 	readonly string name = "V" + Guid.NewGuid().ToString("N").Substring(0, 10);
 	readonly long customer;
 
 	public ViewerTests()
 	{
-		Session.AppState.StatusText = KYC.Properties.Settings.Default.ConnectionString;
-		Session.AppState.MaxRecordCount = 7009;
+		Session.AppState.ConnectionString = KYC.Properties.Settings.Default.ConnectionString;
+		Session.AppState.UserCode = 7009;
 		answer.Tick += (s, e) => { foreach (Form open in Application.OpenForms.Cast<Form>().ToArray()) if (open.Modal && asked.Add(open)) open.DialogResult = DialogResult.Yes; };
 		answer.Start();
 		CustomerData.CustomerDatabase customers = new CustomerData.CustomerDatabase();
@@ -69,14 +69,14 @@ public class ViewerTests : IDisposable
 		string path = documents.ExtractDocumentToTemp(code);
 		KYC.DocumentViewer form = new KYC.DocumentViewer(path, code, 1);
 		form.Show();
-		Assert.Single(new KYC.DocumentUsageQuery().GetDocumentUsers(code, 1).Rows);
+		Assert.Single(new RecordLocks.DeleteCheckUtilities().GetDocumentUsers(code, 1).Rows);
 		KYC.Viewer viewer = Field<KYC.Viewer>(form, "viewer");
 		Handle(viewer, "rotateRightButton_Click");
 		Handle(viewer, "saveChangesMenuItem_Click");
 		Field<NumericUpDown>(viewer, "pageNumber").Value = 2;
 		Handle(viewer, "deletePageMenuItem_Click");
 		form.Close();
-		Assert.Empty(new KYC.DocumentUsageQuery().GetDocumentUsers(code, 1).Rows);
+		Assert.Empty(new RecordLocks.DeleteCheckUtilities().GetDocumentUsers(code, 1).Rows);
 		Assert.False(File.Exists(path));
 		Assert.Equal(new[] { 50, 120 }, StoredWidths(code));
 	}
@@ -148,9 +148,9 @@ public class ViewerTests : IDisposable
 				Application.DoEvents();
 		};
 		// the database refuses the new document: the viewer keeps its pages
-		Session.AppState.StatusText = new System.Data.SqlClient.SqlConnectionStringBuilder(Session.AppState.StatusText) { Password = "refused" }.ConnectionString;
+		Session.AppState.ConnectionString = new System.Data.SqlClient.SqlConnectionStringBuilder(Session.AppState.ConnectionString) { Password = "refused" }.ConnectionString;
 		save(name + "x");
-		Session.AppState.StatusText = KYC.Properties.Settings.Default.ConnectionString;
+		Session.AppState.ConnectionString = KYC.Properties.Settings.Default.ConnectionString;
 		Assert.False(details.done);
 		Assert.Equal(3, pages.ImageList.ImageCount);
 		save(name + "x");

@@ -6,12 +6,12 @@ using static DatabaseHelper;
 namespace DataAccess
 {
 	// The folders of the general documents (GeneralStructure table). Who may open a folder is kept apart, by
-	// DataAccess2.StructureRepository (StructureAccess table).
+	// DataAccess.StructureAccessRepository (StructureAccess table).
 	internal class StructureRepository
 	{
 		public bool InsertStructure(string unicode, string structureName, long parentCode, string location)
 		{
-			bool inserted = Execute("INSERT INTO GeneralStructure(Unicode,StructureName,ParentCode,Location,ReadOnly,Active,CreatedBy,CreationDate) VALUES(@p0,@p1,@p2,@p3,0,1,@p4,getdate())", unicode, structureName, parentCode, location, Session.AppState.MaxRecordCount) > 0;
+			bool inserted = Execute("INSERT INTO GeneralStructure(Unicode,StructureName,ParentCode,Location,ReadOnly,Active,CreatedBy,CreationDate) VALUES(@p0,@p1,@p2,@p3,0,1,@p4,getdate())", unicode, structureName, parentCode, location, Session.AppState.UserCode) > 0;
 			if (inserted)
 				new Refresh.GeneralRefreshRepository().AddChange(GetStructureCode(unicode), parentCode, Utilities.DecodeBase64Unicode("SQBuAHMAZQByAHQA"));
 			return inserted;
@@ -69,7 +69,7 @@ namespace DataAccess
 		// A deleted folder keeps the path it was deleted from, for restoring.
 		public void DeleteStructure(long structureCode, string location)
 		{
-			Execute("UPDATE GeneralStructure SET Active = 0, Location = @p1, DeletedBy = @p2, DeletionDate = getdate() WHERE StructureCode = @p0", structureCode, location, Session.AppState.MaxRecordCount);
+			Execute("UPDATE GeneralStructure SET Active = 0, Location = @p1, DeletedBy = @p2, DeletionDate = getdate() WHERE StructureCode = @p0", structureCode, location, Session.AppState.UserCode);
 			DataTable parent = Query("SELECT ParentCode FROM GeneralStructure WHERE StructureCode = @p0", structureCode);
 			if (parent.Rows.Count > 0)
 				new Refresh.GeneralRefreshRepository().AddChange(structureCode, Convert.ToInt64(parent.Rows[0][0]), "");
@@ -83,7 +83,7 @@ namespace DataAccess
 
 		public bool SetReadOnly(long structureCode, bool readOnly)
 		{
-			return Execute("UPDATE GeneralStructure SET ReadOnly = @p1, ReadOnlyBy = @p2, ReadOnlyDate = getdate() WHERE StructureCode = @p0", structureCode, readOnly, Session.AppState.MaxRecordCount) > 0;
+			return Execute("UPDATE GeneralStructure SET ReadOnly = @p1, ReadOnlyBy = @p2, ReadOnlyDate = getdate() WHERE StructureCode = @p0", structureCode, readOnly, Session.AppState.UserCode) > 0;
 		}
 
 		// Every folder, with who may open it (StructureAccess) where that is limited.
@@ -95,7 +95,7 @@ namespace DataAccess
 		// dateOperator "=", "<" or ">" compares the day of deletion with date; any other value takes every day.
 		public DataTable GetDeletedStructures(string dateOperator, DateTime date)
 		{
-			return Query("SELECT s.StructureCode, s.StructureName, s.Location, s.CreationDate, s.DeletionDate, u.DisplayName FROM GeneralStructure s LEFT JOIN KYCUsers u ON u.UserCode = s.DeletedBy WHERE s.Active = 0" + DocumentStore.DocumentRepository.DateFilter("s.DeletionDate", dateOperator, "@p0") + " ORDER BY s.StructureName", date.Date);
+			return Query("SELECT s.StructureCode, s.StructureName, s.Location, s.CreationDate, s.DeletionDate, u.DisplayName FROM GeneralStructure s LEFT JOIN KYCUsers u ON u.UserCode = s.DeletedBy WHERE s.Active = 0" + CustomerDocuments.DocumentRepository.DateFilter("s.DeletionDate", dateOperator, "@p0") + " ORDER BY s.StructureName", date.Date);
 		}
 
 		public bool RestoreStructure(long structureCode)

@@ -3,7 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Data;
 using RenviTra.IEvolution;
-using PersonnelRecords;
+using PersonalStructures;
 using Microsoft.Win32;
 using CustomerStructures;
 using Session;
@@ -183,18 +183,18 @@ namespace KYC
                 if(docType ==0)
                 {
 
-                    DocumentStorage.DocumentRepository uploader = new DocumentStorage.DocumentRepository();
+                    PersonalDocuments.DocumentRepository uploader = new PersonalDocuments.DocumentRepository();
                     uploader.InsertDocument(emp_code, System.IO.Path.GetFileName(path), SelectedNodeID, creationtime.ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=")), path, location);
                 }
                 else if(docType==1)
                 {
-                    DocumentStore.DocumentRepository uploader = new DocumentStore.DocumentRepository();
+                    CustomerDocuments.DocumentRepository uploader = new CustomerDocuments.DocumentRepository();
                     uploader.SaveDocumentWithApproval(emp_code, StructGenCode, SelectedNodeID, 0, System.IO.Path.GetFileName(path), path, creationtime.ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=")), location);
 
                 }
                 else if(docType==2)
                 {
-                    DocumentManagement.DocumentRepository uploader = new DocumentManagement.DocumentRepository();
+                    GeneralDocuments.DocumentRepository uploader = new GeneralDocuments.DocumentRepository();
                     uploader.InsertDocumentFromText(emp_code, System.IO.Path.GetFileName(path), path, SelectedNodeID, 
                         creationtime.ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=")), location);
                 }
@@ -335,7 +335,7 @@ namespace KYC
                         ParentGenCode = 0;
                     else
                         ParentGenCode = Convert.ToInt64(e.Node.Name);
-                    PersonnelStore suc = new PersonnelStore();
+                    PersonalStructureRepository suc = new PersonalStructureRepository();
                     DataTable dt = suc.FindStructureByUserCode(ParentGenCode);
                     if (dt != null && dt.Rows.Count > 0)
                     {

@@ -4,7 +4,7 @@ using Session;
 
 namespace KYC
 {
-    // The structure checks both the cabinet (Structure) and CustomerDetails use, moved here from CustomerDetails.
+    // The structure checks both the cabinet (Structure) and CustomerDetails use.
     internal static class StructureAccess
     {
         /// <summary>
@@ -30,13 +30,13 @@ namespace KYC
             bool strcanaccess = false;
             try
             {
-                DataAccess2.StructureRepository acg = new DataAccess2.StructureRepository();
-                string access_ids = acg.GetStructureValue(StructureCode);
+                DataAccess.StructureAccessRepository acg = new DataAccess.StructureAccessRepository();
+                string access_ids = acg.GetStructureUsers(StructureCode);
                 if (access_ids != "")
                 {
                     string[] arrids = access_ids.Split(new char[] { ',' });
                     for (int i = 0; i < arrids.Length; i++)
-                        if (AppState.MaxRecordCount == Convert.ToInt64(arrids[i]) || AppState.UserName == Utilities.DecodeBase64Unicode("TQBBAFMAVABFAFIAVQBTAEUAUgA="))
+                        if (AppState.UserCode == Convert.ToInt64(arrids[i]) || AppState.UserName == Utilities.DecodeBase64Unicode("TQBBAFMAVABFAFIAVQBTAEUAUgA="))
                         {
 
                             strcanaccess = true;

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using j6pBdi14HaUab4Kfia;
 
 namespace SegmentStorage
 {
@@ -15,9 +14,9 @@ namespace SegmentStorage
 				Utilities.DecodeBase64Unicode(""),
 				description.Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")),
 				Utilities.DecodeBase64Unicode(""),
-				JL4kBMIec9l5x2lJmX.SettingsManager.GetCurrentDate(),
+				RecordLocks.EditModeLocks.GetCurrentDate(),
 				Utilities.DecodeBase64Unicode(""),
-				Session.AppState.MaxRecordCount,
+				Session.AppState.UserCode,
 				Utilities.DecodeBase64Unicode("JwApAA==")
 			});
 			return new DatabaseHelper().ExecuteCommand(value);

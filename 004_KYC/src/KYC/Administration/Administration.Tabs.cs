@@ -30,8 +30,8 @@ namespace KYC.Administration
             // release the record locks this user holds
             try
             {
-                JL4kBMIec9l5x2lJmX.SettingsManager settings = new JL4kBMIec9l5x2lJmX.SettingsManager();
-                settings.ClearSettingEditMode(Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgA="), Utilities.DecodeBase64Unicode(""), Session.AppState.MaxRecordCount);
+                RecordLocks.EditModeLocks settings = new RecordLocks.EditModeLocks();
+                settings.ClearEditMode(Utilities.DecodeBase64Unicode("SQBuAHMAcABlAGMAdABpAG8AbgA="), Utilities.DecodeBase64Unicode(""), Session.AppState.UserCode);
             }
             catch (Exception ex)
             {
@@ -223,8 +223,8 @@ namespace KYC.Administration
             if (UserGrid.SelectedRows.Count == 0 || !MayCreateEditUser("change access rights"))
                 return;
             long userCode = Convert.ToInt64(UserGrid.SelectedRows[0].Cells["UserCode"].Value);
-            LicenseChecks.LicenseValidator rights = new LicenseChecks.LicenseValidator();
-            string current = "," + rights.GetUserName(userCode).Replace(" ", "") + ",";
+            AccessRights.RightsRepository rights = new AccessRights.RightsRepository();
+            string current = "," + rights.GetAccessRights(userCode).Replace(" ", "") + ",";
             Form dialog = new Form();
             dialog.Text = Convert.ToString(UserGrid.SelectedRows[0].Cells["LoginName"].Value);
             dialog.StartPosition = FormStartPosition.CenterParent;
@@ -498,7 +498,7 @@ namespace KYC.Administration
         {
             if (e.RowIndex < 0)
                 return;
-            string users = "," + new DataAccess2.StructureRepository().GetStructureValue(Convert.ToInt64(restrictionGrid.Rows[e.RowIndex].Tag)) + ",";
+            string users = "," + new DataAccess.StructureAccessRepository().GetStructureUsers(Convert.ToInt64(restrictionGrid.Rows[e.RowIndex].Tag)) + ",";
             for (int i = 0; i < allowedUsersList.Items.Count; i++)
                 allowedUsersList.SetItemChecked(i, users.Contains("," + new RightsData.UserStore().GetUserIdByLogin(allowedUsersList.Items[i].ToString()) + ","));
         }
@@ -515,9 +515,9 @@ namespace KYC.Administration
             string userCodes = "";
             foreach (object login in allowedUsersList.CheckedItems)
                 userCodes += (userCodes == "" ? "" : ",") + userStore.GetUserIdByLogin(login.ToString());
-            DataAccess2.StructureRepository access = new DataAccess2.StructureRepository();
-            if (access.GetStructureValue(structureCode) == "")
-                access.InsertStructureAccess(structureCode, userCodes, DateTime.Now.ToString("MM/dd/yyyy"), Session.AppState.MaxRecordCount);
+            DataAccess.StructureAccessRepository access = new DataAccess.StructureAccessRepository();
+            if (access.GetStructureUsers(structureCode) == "")
+                access.InsertStructureAccess(structureCode, userCodes, DateTime.Now.ToString("MM/dd/yyyy"), Session.AppState.UserCode);
             else
                 access.UpdateStructureUser(structureCode, userCodes);
             new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option44, "Structure : " + Convert.ToString(restrictionGrid.SelectedRows[0].Cells[1].Value));
@@ -528,7 +528,7 @@ namespace KYC.Administration
         {
             if (restrictionGrid.SelectedRows.Count == 0)
                 return;
-            if (new DataAccess2.StructureRepository().DeleteStructure(Convert.ToInt64(restrictionGrid.SelectedRows[0].Tag)))
+            if (new DataAccess.StructureAccessRepository().DeleteStructureAccess(Convert.ToInt64(restrictionGrid.SelectedRows[0].Tag)))
                 new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option44, "Structure : " + Convert.ToString(restrictionGrid.SelectedRows[0].Cells[1].Value));
             ProtectionTabChanged(sender, e);
         }
@@ -597,13 +597,13 @@ namespace KYC.Administration
         private void ShowCustomerDocumentsClick(object sender, EventArgs e)
         {
             long customerCode = customerComboBox.SelectedValue == null ? 0 : Convert.ToInt64(customerComboBox.SelectedValue);
-            deletedCustomerDocumentGrid.DataSource = new DocumentStore.DocumentRepository().GetDeletedDocuments(customerCode, DateOperator(deletedCustomerDocumentDateCombo), deletedCustomerDocumentDatePicker.Value);
+            deletedCustomerDocumentGrid.DataSource = new CustomerDocuments.DocumentRepository().GetDeletedDocuments(customerCode, DateOperator(deletedCustomerDocumentDateCombo), deletedCustomerDocumentDatePicker.Value);
             deletedCustomerDocumentGrid.Columns[0].Visible = false;
         }
 
         private void RestoreCustomerDocumentsClick(object sender, EventArgs e)
         {
-            DocumentStore.DocumentRepository documents = new DocumentStore.DocumentRepository();
+            CustomerDocuments.DocumentRepository documents = new CustomerDocuments.DocumentRepository();
             foreach (DataGridViewRow row in deletedCustomerDocumentGrid.SelectedRows)
                 if (documents.RestoreDocument(Convert.ToInt64(row.Cells[0].Value)))
                     new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option29, "Document : " + Convert.ToString(row.Cells[1].Value));
@@ -614,7 +614,7 @@ namespace KYC.Administration
         {
             if (deletedCustomerDocumentGrid.SelectedRows.Count == 0 || !Confirm("Are you sure to delete selected record/s?"))
                 return;
-            DocumentStore.DocumentRepository documents = new DocumentStore.DocumentRepository();
+            CustomerDocuments.DocumentRepository documents = new CustomerDocuments.DocumentRepository();
             foreach (DataGridViewRow row in deletedCustomerDocumentGrid.SelectedRows)
                 if (documents.DeleteDocument(Convert.ToInt64(row.Cells[0].Value), true))
                     new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option25, "Document : " + Convert.ToString(row.Cells[1].Value));
@@ -647,14 +647,14 @@ namespace KYC.Administration
 
         private void LoadDeletedGeneralDocuments(object sender, EventArgs e)
         {
-            deletedGeneralDocumentGrid.DataSource = new DocumentManagement.DocumentRepository().GetDocumentHistory(DateOperator(deletedGeneralDocumentDateCombo), deletedGeneralDocumentDatePicker.Value.ToString("MM/dd/yyyy"));
+            deletedGeneralDocumentGrid.DataSource = new GeneralDocuments.DocumentRepository().GetDocumentHistory(DateOperator(deletedGeneralDocumentDateCombo), deletedGeneralDocumentDatePicker.Value.ToString("MM/dd/yyyy"));
             if (deletedGeneralDocumentGrid.Columns.Count > 0)
                 deletedGeneralDocumentGrid.Columns[0].Visible = false;
         }
 
         private void RestoreGeneralDocumentsClick(object sender, EventArgs e)
         {
-            DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
+            GeneralDocuments.DocumentRepository documents = new GeneralDocuments.DocumentRepository();
             foreach (DataGridViewRow row in deletedGeneralDocumentGrid.SelectedRows)
                 if (documents.RestoreDocument(Convert.ToInt64(row.Cells[0].Value)))
                     new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option30, "Document : " + Convert.ToString(row.Cells[1].Value));
@@ -665,7 +665,7 @@ namespace KYC.Administration
         {
             if (deletedGeneralDocumentGrid.SelectedRows.Count == 0 || !Confirm("Are you sure to delete selected record/s?"))
                 return;
-            DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
+            GeneralDocuments.DocumentRepository documents = new GeneralDocuments.DocumentRepository();
             foreach (DataGridViewRow row in deletedGeneralDocumentGrid.SelectedRows)
                 if (documents.PurgeDocument(Convert.ToInt64(row.Cells[0].Value)))
                     new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option26, "Document : " + Convert.ToString(row.Cells[1].Value));
@@ -680,7 +680,7 @@ namespace KYC.Administration
                 return;
             long code = Convert.ToInt64(grid.Rows[rowIndex].Cells[0].Value);
             int type = grid == deletedCustomerDocumentGrid || grid == rejectedCustomerDocumentGrid ? 1 : 2;
-            string path = type == 1 ? new DocumentStore.DocumentRepository().ExtractDocumentToTemp(code) : new DocumentManagement.DocumentRepository().ExtractDocumentToTemp(code);
+            string path = type == 1 ? new CustomerDocuments.DocumentRepository().ExtractDocumentToTemp(code) : new GeneralDocuments.DocumentRepository().ExtractDocumentToTemp(code);
             DocumentViewer viewer = new DocumentViewer(path, code, type);
             viewer.Text = Convert.ToString(grid.Rows[rowIndex].Cells[1].Value);
             viewer.MdiParent = MdiParent;
@@ -703,20 +703,20 @@ namespace KYC.Administration
         private void LoadRejectedCustomerDocuments(object sender, EventArgs e)
         {
             long customerCode = rejectedCustomerComboBox.SelectedValue == null ? 0 : Convert.ToInt64(rejectedCustomerComboBox.SelectedValue);
-            rejectedCustomerDocumentGrid.DataSource = new DocumentStore.DocumentRepository().GetRejectedDocuments(customerCode, DateOperator(rejectedCustomerDateCombo), rejectedCustomerDatePicker.Value);
+            rejectedCustomerDocumentGrid.DataSource = new CustomerDocuments.DocumentRepository().GetRejectedDocuments(customerCode, DateOperator(rejectedCustomerDateCombo), rejectedCustomerDatePicker.Value);
             rejectedCustomerDocumentGrid.Columns[0].Visible = false;
         }
 
         private void LoadRejectedGeneralDocuments()
         {
-            rejectedGeneralDocumentGrid.DataSource = new DocumentManagement.DocumentRepository().GetRejectedDocuments();
+            rejectedGeneralDocumentGrid.DataSource = new GeneralDocuments.DocumentRepository().GetRejectedDocuments();
             if (rejectedGeneralDocumentGrid.Columns.Count > 0)
                 rejectedGeneralDocumentGrid.Columns[0].Visible = false;
         }
 
         private void ApproveCustomerDocumentClick(object sender, EventArgs e)
         {
-            DocumentStore.DocumentRepository documents = new DocumentStore.DocumentRepository();
+            CustomerDocuments.DocumentRepository documents = new CustomerDocuments.DocumentRepository();
             foreach (DataGridViewRow row in rejectedCustomerDocumentGrid.SelectedRows)
                 if (documents.ApproveDocument(Convert.ToInt64(row.Cells[0].Value), rejectedCustomerRemarksTextBox.Text.Trim()))
                     new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option27, "Document : " + Convert.ToString(row.Cells[1].Value));
@@ -728,7 +728,7 @@ namespace KYC.Administration
         {
             if (rejectedCustomerDocumentGrid.SelectedRows.Count == 0 || !Confirm("Are you sure to delete selected record/s?"))
                 return;
-            DocumentStore.DocumentRepository documents = new DocumentStore.DocumentRepository();
+            CustomerDocuments.DocumentRepository documents = new CustomerDocuments.DocumentRepository();
             foreach (DataGridViewRow row in rejectedCustomerDocumentGrid.SelectedRows)
                 if (documents.DeleteDocument(Convert.ToInt64(row.Cells[0].Value), false))
                     new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option23, "Document : " + Convert.ToString(row.Cells[1].Value));
@@ -737,7 +737,7 @@ namespace KYC.Administration
 
         private void ApproveGeneralDocumentClick(object sender, EventArgs e)
         {
-            DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
+            GeneralDocuments.DocumentRepository documents = new GeneralDocuments.DocumentRepository();
             foreach (DataGridViewRow row in rejectedGeneralDocumentGrid.SelectedRows)
                 if (documents.ApproveDocument(Convert.ToInt64(row.Cells[0].Value), remarksTextBox.Text.Trim()))
                     new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option27, "Document : " + Convert.ToString(row.Cells[1].Value));
@@ -749,7 +749,7 @@ namespace KYC.Administration
         {
             if (rejectedGeneralDocumentGrid.SelectedRows.Count == 0 || !Confirm("Are you sure to delete selected record/s?"))
                 return;
-            DocumentManagement.DocumentRepository documents = new DocumentManagement.DocumentRepository();
+            GeneralDocuments.DocumentRepository documents = new GeneralDocuments.DocumentRepository();
             foreach (DataGridViewRow row in rejectedGeneralDocumentGrid.SelectedRows)
                 if (documents.DeleteDocument(Convert.ToInt64(row.Cells[0].Value), false))
                     new ActionLogging.ActionLogger().LogAction(ActionLogging.ActionLogger.ActionLogOperation.Option24, "Document : " + Convert.ToString(row.Cells[1].Value));

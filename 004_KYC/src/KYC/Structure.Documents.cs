@@ -5,13 +5,13 @@ using System.Windows.Forms;
 
 using ActionLogging;
 using DataAccess;
-using JL4kBMIec9l5x2lJmX;
+using RecordLocks;
 using Security;
 using Session;
 using static KYC.StructureAccess;
-using StorageDocumentRepository = DocumentStorage.DocumentRepository;
-using StoreDocumentRepository = DocumentStore.DocumentRepository;
-using ManagementDocumentRepository = DocumentManagement.DocumentRepository;
+using PersonalDocumentRepository = PersonalDocuments.DocumentRepository;
+using CustomerDocumentRepository = CustomerDocuments.DocumentRepository;
+using GeneralDocumentRepository = GeneralDocuments.DocumentRepository;
 
 namespace KYC
 {
@@ -135,24 +135,24 @@ namespace KYC
                     else if (Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAA="))
                         iType = 2;
                             
-					DocumentUsageQuery classify = new DocumentUsageQuery();
-					DataTable dt = classify.GetDocumentUsers(id, iType);
+					DeleteCheckUtilities documentUse = new DeleteCheckUtilities();
+					DataTable dt = documentUse.GetDocumentUsers(id, iType);
 					if(dt!=null && dt.Rows.Count==0)
 					{
 						string content="";
 						if(iType==0)
 						{
-							StorageDocumentRepository obj = new StorageDocumentRepository();
+							PersonalDocumentRepository obj = new PersonalDocumentRepository();
 							content=obj.SaveDocumentToTempFile(id);
 						}
 						else if(iType==1)
 						{
-							StoreDocumentRepository obj2 = new StoreDocumentRepository();
+							CustomerDocumentRepository obj2 = new CustomerDocumentRepository();
 							content=obj2.ExtractDocumentToTemp(id);
 						}
 						else if(iType==2)
 						{
-							ManagementDocumentRepository obj3 = new ManagementDocumentRepository();
+							GeneralDocumentRepository obj3 = new GeneralDocumentRepository();
 							content=obj3.ExtractDocumentToTemp(id);
 						}
 						DocumentViewer dviewer=new DocumentViewer(content, id,iType);
@@ -163,7 +163,7 @@ namespace KYC
 					}
 					else if(dt!=null && dt.Rows.Count>0)
 					{
-                        if (Convert.ToInt64(dt.Rows[0][0]) == AppState.MaxRecordCount)    
+                        if (Convert.ToInt64(dt.Rows[0][0]) == AppState.UserCode)    
 						    MessageBox.Show(Utilities.DecodeBase64Unicode("U" + "w" + "B" + "l" + "A" + "G" + "w" + "A" + "Z" + "Q" + "A" + "A" + "Z" + "Q"
                             + "A" + "A" + "A" + "g" + "A" + "H" + "M" + "A" + "d" + "A" + "B" + "y" + "A" + "H" + "U" + "A" + "Y" + "w" + "A" + "d" + "A" + "B" + "1" + "A" + "H" + "I"
                             + "A" + "Z" + "Q"
@@ -308,7 +308,7 @@ namespace KYC
 		{			
 			int type=0;
 			ArrayList tifIds=new ArrayList();			
-			StoreDocumentRepository obj=new StoreDocumentRepository();
+			CustomerDocumentRepository obj=new CustomerDocumentRepository();
 			if(documentListView.SelectedItems.Count==0)
 			{
 				MessageBox.Show(Utilities.DecodeBase64Unicode("TgBvACAAZABvAGMAdQBtAGUAbgB0ACAAaABhAHMAIABiAGUAZQBuACAAcwBlAGwAZQBjAHQAZQBkAC4A"),
@@ -331,15 +331,15 @@ namespace KYC
                         type = 1;
                     else if (Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAA="))
                         type = 2;
-					DocumentUsageQuery classify=new DocumentUsageQuery();
-					DataTable dt=classify.GetDocumentUsers(Convert.ToInt64(documentListView.SelectedItems[0].Name),type);
+					DeleteCheckUtilities documentUse=new DeleteCheckUtilities();
+					DataTable dt=documentUse.GetDocumentUsers(Convert.ToInt64(documentListView.SelectedItems[0].Name),type);
 					if(dt!=null && dt.Rows.Count==0)
 					{
 						tifIds.Add(documentListView.SelectedItems[0].Name);
 					}
 					else
 					{
-						if(Convert.ToInt64(dt.Rows[0][0]) == AppState.MaxRecordCount)
+						if(Convert.ToInt64(dt.Rows[0][0]) == AppState.UserCode)
 							MessageBox.Show(documentListView.SelectedItems[0].Text  + Utilities.DecodeBase64Unicode("IABpAHMAIABvAHAAZQBuAC4AIABDAGEAbgBuAG8AdAAgAGMAbwBuAHYAZQByAHQAIABpAHQAIABhAHMAIABwAGQAZgAuAA=="),
 								Utilities.DecodeBase64Unicode(""),MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 						else
@@ -364,15 +364,15 @@ namespace KYC
 						{
 							if(lvi.Selected && (lvi.Text.ToUpper().EndsWith(".TIF") || lvi.Text.ToUpper().EndsWith(".TIFF")))
 							{
-								DocumentUsageQuery classify=new DocumentUsageQuery();
-								DataTable dt=classify.GetDocumentUsers(Convert.ToInt64(lvi.Name),type);
+								DeleteCheckUtilities documentUse=new DeleteCheckUtilities();
+								DataTable dt=documentUse.GetDocumentUsers(Convert.ToInt64(lvi.Name),type);
 								if(dt!=null && dt.Rows.Count==0)
 								{
 									tifIds.Add(lvi.Name);
 								}
 								else
 								{
-									if(Convert.ToInt64(dt.Rows[0][0]) == AppState.MaxRecordCount)
+									if(Convert.ToInt64(dt.Rows[0][0]) == AppState.UserCode)
 										MessageBox.Show(lvi.Text + Utilities.DecodeBase64Unicode("IABpAHMAIABvAHAAZQBuAC4AIABDAGEAbgBuAG8AdAAgAGMAbwBuAHYAZQByAHQAIABpAHQAIABhAHMAIABwAGQAZgAuAAoAQwBsAGkAYwBrACAAbwBrACAAdABvACAAYwBvAG4AdABpAG4AdQBlACAAdwBpAHQAaAAgAHQAaABlACAAbgBlAHgAdAAgAGQAbwBjAHUAbQBlAG4AdAAuAA=="),
 											Utilities.DecodeBase64Unicode(""),MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 									else

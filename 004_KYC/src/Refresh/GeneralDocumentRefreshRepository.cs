@@ -1,11 +1,11 @@
 using System.Data;
 using static DatabaseHelper;
 
-namespace Logging
+namespace Refresh
 {
 	// Reads the general-document change feed (GeneralDocumentRefresh rows: RefreshCode, DocumentCode, ParentCode,
 	// UserCode, Operation).
-	internal class LogSink
+	internal class GeneralDocumentRefreshRepository
 	{
 		public long GetLatestVersion()
 		{
@@ -21,7 +21,7 @@ namespace Logging
 		// Records a change of a general document for the other running cabinets; operation as Structure compares it.
 		public void AddChange(long documentCode, string operation)
 		{
-			Execute("INSERT INTO GeneralDocumentRefresh(DocumentCode, ParentCode, UserCode, Operation) SELECT DocumentCode, ParentCode, @p1, @p2 FROM GeneralDocument WHERE DocumentCode = @p0", documentCode, Session.AppState.MaxRecordCount, operation);
+			Execute("INSERT INTO GeneralDocumentRefresh(DocumentCode, ParentCode, UserCode, Operation) SELECT DocumentCode, ParentCode, @p1, @p2 FROM GeneralDocument WHERE DocumentCode = @p0", documentCode, Session.AppState.UserCode, operation);
 		}
 	}
 }

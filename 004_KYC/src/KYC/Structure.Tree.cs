@@ -5,7 +5,7 @@ using System.Timers;
 using System.Windows.Forms;
 using CustomerStructures;
 using DataAccess;
-using PersonnelRecords;
+using PersonalStructures;
 using Session;
 using static KYC.StructureAccess;
 
@@ -25,13 +25,13 @@ namespace KYC
 				AddRootNode("1", Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAHMA"), 0);
 				AddRootNode("2", Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAA="), 5);
 
-				customersStamp = customerTracker.GetCurrentId();
-				documentsStamp = cacheIndex.GetLatestVersion();
-				lastStructureVersion = searchFilter.GetRefreshCode();
-				genDocsStamp = exportWriter.GetLatestVersion();
-				latestGenDocsStamp = genDocTracker.GetLatestVersion();
+				documentFeedVersion = documentFeed.GetCurrentId();
+				customerFeedVersion = customerFeed.GetLatestVersion();
+				structureFeedVersion = structureFeed.GetRefreshCode();
+				generalStructureFeedVersion = generalStructureFeed.GetLatestVersion();
+				generalDocumentFeedVersion = generalDocumentFeed.GetLatestVersion();
+				documentPollTimer.Enabled = true;
 				customerPollTimer.Enabled = true;
-				customerPollTimer2.Enabled = true;
 				structurePollTimer.Enabled = true;
 				genRefreshPollTimer.Enabled = true;
 				genDocPollTimer.Enabled = true;
@@ -54,8 +54,8 @@ namespace KYC
 
 		private void OnStructureClosed(object sender, FormClosedEventArgs e)
 		{
+			documentPollTimer.Enabled = false;
 			customerPollTimer.Enabled = false;
-			customerPollTimer2.Enabled = false;
 			structurePollTimer.Enabled = false;
 			genRefreshPollTimer.Enabled = false;
 			genDocPollTimer.Enabled = false;
@@ -70,7 +70,7 @@ namespace KYC
 				if (kind == Utilities.DecodeBase64Unicode("UABlAHIAcwBvAG4AYQBsAA=="))
 				{
 					RemoveDumyNode(e.Node);
-					AddStructureNodes(e.Node, new PersonnelStore().FindStructureByUserCode(parentCode), kind);
+					AddStructureNodes(e.Node, new PersonalStructureRepository().FindStructureByUserCode(parentCode), kind);
 				}
 				else if (kind == Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAA="))
 				{
@@ -140,11 +140,11 @@ namespace KYC
 				{
 					long parentCode = Convert.ToInt64(e.Node.Name);
 					if (kind == Utilities.DecodeBase64Unicode("UABlAHIAcwBvAG4AYQBsAA=="))
-						documents = new DocumentStorage.DocumentRepository().GetDocumentList(parentCode);
+						documents = new PersonalDocuments.DocumentRepository().GetDocumentList(parentCode);
 					else if (kind == Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAHMA"))
-						documents = new DocumentStore.DocumentRepository().GetDocumentList(GetCustomerCodefromTreeNode(e.Node, e.Node.Level), e.Node.Level == 1 ? 0 : parentCode);
+						documents = new CustomerDocuments.DocumentRepository().GetDocumentList(GetCustomerCodefromTreeNode(e.Node, e.Node.Level), e.Node.Level == 1 ? 0 : parentCode);
 					else if (kind == Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAA=") && CanAccess(parentCode) && (e.Node.IsExpanded || PasswordProtected(parentCode)))
-						documents = new DocumentManagement.DocumentRepository().GetDocumentList(parentCode);
+						documents = new GeneralDocuments.DocumentRepository().GetDocumentList(parentCode);
 				}
 
 				if (documents != null)
@@ -200,8 +200,8 @@ namespace KYC
 
 		private void OnStructurePollElapsed(object sender, ElapsedEventArgs e)
 		{
-			elapsedTicks = searchFilter.GetRefreshCode();
-			if (elapsedTicks > lastStructureVersion)
+			latestStructureVersion = structureFeed.GetRefreshCode();
+			if (latestStructureVersion > structureFeedVersion)
 			{
 				structurePollTimer.Enabled = false;
 				try
@@ -216,8 +216,8 @@ namespace KYC
 
 		private void OnGeneralStructurePollElapsed(object sender, ElapsedEventArgs e)
 		{
-			matchCount = exportWriter.GetLatestVersion();
-			if (matchCount > genDocsStamp)
+			latestGeneralStructureVersion = generalStructureFeed.GetLatestVersion();
+			if (latestGeneralStructureVersion > generalStructureFeedVersion)
 			{
 				genRefreshPollTimer.Enabled = false;
 				try
@@ -232,8 +232,8 @@ namespace KYC
 
 		private void OnGeneralDocumentPollElapsed(object sender, ElapsedEventArgs e)
 		{
-			errorCount = genDocTracker.GetLatestVersion();
-			if (errorCount > latestGenDocsStamp)
+			latestGeneralDocumentVersion = generalDocumentFeed.GetLatestVersion();
+			if (latestGeneralDocumentVersion > generalDocumentFeedVersion)
 			{
 				genDocPollTimer.Enabled = false;
 				try
@@ -251,14 +251,14 @@ namespace KYC
 		{
 			try
 			{
-				DataTable changes = exportWriter.GetRowsSince(genDocsStamp);
+				DataTable changes = generalStructureFeed.GetRowsSince(generalStructureFeedVersion);
 				if (changes != null)
 				{
 					foreach (DataRow row in changes.Rows)
 						ApplyStructureChange(Convert.ToInt64(row[1]), Convert.ToInt64(row[2]), Convert.ToInt64(row[3]), Convert.ToString(row[4]));
 				}
 
-				genDocsStamp = exportWriter.GetLatestVersion();
+				generalStructureFeedVersion = generalStructureFeed.GetLatestVersion();
 				genRefreshPollTimer.Enabled = true;
 			}
 			catch (Exception exception)
@@ -273,21 +273,21 @@ namespace KYC
 		{
 			try
 			{
-				DataTable changes = genDocTracker.GetRowsSince(latestGenDocsStamp);
+				DataTable changes = generalDocumentFeed.GetRowsSince(generalDocumentFeedVersion);
 				TreeNode node = structureTree.SelectedNode;
 				bool reload = false;
 				if (changes != null && node != null && node.Level > 0 && Convert.ToString(node.Tag) == Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAA="))
 				{
 					foreach (DataRow row in changes.Rows)
 					{
-						if (Convert.ToInt64(row[2]) == Convert.ToInt64(node.Name) && Convert.ToInt64(row[3]) != AppState.MaxRecordCount)
+						if (Convert.ToInt64(row[2]) == Convert.ToInt64(node.Name) && Convert.ToInt64(row[3]) != AppState.UserCode)
 							reload = true;
 					}
 				}
 
 				if (reload)
 					OnTreeAfterSelect(this, new TreeViewEventArgs(node));
-				latestGenDocsStamp = genDocTracker.GetLatestVersion();
+				generalDocumentFeedVersion = generalDocumentFeed.GetLatestVersion();
 				genDocPollTimer.Enabled = true;
 			}
 			catch (Exception exception)
@@ -371,11 +371,11 @@ namespace KYC
 				if (!CanAccess(structureCode))
 					return;
 
-				DataAccess2.StructureRepository access = new DataAccess2.StructureRepository();
-				if (access.GetStructureValue(structureCode) == "")
-					access.InsertStructureAccess(structureCode, AppState.MaxRecordCount.ToString(), DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss"), AppState.MaxRecordCount);
+				DataAccess.StructureAccessRepository access = new DataAccess.StructureAccessRepository();
+				if (access.GetStructureUsers(structureCode) == "")
+					access.InsertStructureAccess(structureCode, AppState.UserCode.ToString(), DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss"), AppState.UserCode);
 				else
-					access.UpdateStructureUser(structureCode, AppState.MaxRecordCount.ToString());
+					access.UpdateStructureUser(structureCode, AppState.UserCode.ToString());
 				MessageBox.Show("Only you can open this structure now.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
 			catch (Exception exception)
@@ -393,7 +393,7 @@ namespace KYC
 				if (!CanAccess(structureCode))
 					return;
 
-				new DataAccess2.StructureRepository().DeleteStructure(structureCode);
+				new DataAccess.StructureAccessRepository().DeleteStructureAccess(structureCode);
 				MessageBox.Show("Every user can open this structure now.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
 			catch (Exception exception)
