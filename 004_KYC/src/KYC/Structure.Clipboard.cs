@@ -49,15 +49,15 @@ namespace KYC
 										if(behaviourCode == 0)
 										{
 																					
-											PersonalDocuments.DocumentRepository ob = new PersonalDocuments.DocumentRepository();
-											if(ob.DeleteDocument(Convert.ToInt64(item.Name)) == true)
+											PersonalDocuments.DocumentRepository personalDocuments = new PersonalDocuments.DocumentRepository();
+											if(personalDocuments.DeleteDocument(Convert.ToInt64(item.Name)) == true)
 											item.Remove();
 										}
 										else if(behaviourCode == 1)
 										{
 																						
-											CustomerDocuments.DocumentRepository ob1 = new CustomerDocuments.DocumentRepository();
-											if(ob1.DeleteDocument(Convert.ToInt64(item.Name),false) == true)
+											CustomerDocuments.DocumentRepository customerDocuments = new CustomerDocuments.DocumentRepository();
+											if(customerDocuments.DeleteDocument(Convert.ToInt64(item.Name),false) == true)
 											{
 												item.Remove();
 												actionLogger.CreateNewAuditUpdateLog(ActionLogging.ActionLogger.ActionLogOperation.Option23,Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByACAARABvAGMAdQBtAGUAbgB0ACAAOgAgAA==")+structureTree.SelectedNode.FullPath+Utilities.DecodeBase64Unicode("XAA=")+item.Text);
@@ -67,8 +67,8 @@ namespace KYC
 										else if(behaviourCode == 2)
 										{
 																						
-											GeneralDocuments.DocumentRepository ob2 = new GeneralDocuments.DocumentRepository();
-											if(ob2.DeleteDocument(Convert.ToInt64(item.Name),false) == true)
+											GeneralDocuments.DocumentRepository generalDocuments = new GeneralDocuments.DocumentRepository();
+											if(generalDocuments.DeleteDocument(Convert.ToInt64(item.Name),false) == true)
 											{
 												item.Remove();
 												actionLogger.CreateNewAuditUpdateLog(ActionLogging.ActionLogger.ActionLogOperation.Option24,Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAAgAEQAbwBjAHUAbQBlAG4AdAAgADoAIAA=")+structureTree.SelectedNode.FullPath+Utilities.DecodeBase64Unicode("XAA=")+item.Text);
@@ -221,8 +221,8 @@ namespace KYC
 						}
 						else if(clipboardSource == 0 && destLevelBehaviour == 2)
 						{
-							PersonalDocuments.DocumentRepository ob = new PersonalDocuments.DocumentRepository();
-							DataTable dtDoc = ob.GetDocument(Convert.ToInt64(((ListViewItem)clipboardItems[x]).Name));
+							PersonalDocuments.DocumentRepository personalDocuments = new PersonalDocuments.DocumentRepository();
+							DataTable dtDoc = personalDocuments.GetDocument(Convert.ToInt64(((ListViewItem)clipboardItems[x]).Name));
 							
 							this.Cursor = Cursors.WaitCursor;
 							if(dtDoc != null && dtDoc.Rows.Count > 0)
@@ -231,12 +231,12 @@ namespace KYC
 								{
 									string timeStamp = Session.AppState.GetCurrentTimeStamp();
 								
-									GeneralDocuments.DocumentRepository ob2 = new GeneralDocuments.DocumentRepository();	
+									GeneralDocuments.DocumentRepository generalDocuments = new GeneralDocuments.DocumentRepository();	
 								
-									if(ob2.InsertDocumentFromBytes(timeStamp,Convert.ToString(dtDoc.Rows[0][0]),(byte[])dtDoc.Rows[0][1],scenarioCode,Convert.ToString(dtDoc.Rows[0][2]),structureTree.SelectedNode.FullPath) == true)
+									if(generalDocuments.InsertDocumentFromBytes(timeStamp,Convert.ToString(dtDoc.Rows[0][0]),(byte[])dtDoc.Rows[0][1],scenarioCode,Convert.ToString(dtDoc.Rows[0][2]),structureTree.SelectedNode.FullPath) == true)
 									{	
 										actionLogger.CreateNewAuditUpdateLog(ActionLogging.ActionLogger.ActionLogOperation.Option32,Utilities.DecodeBase64Unicode("RABvAGMAdQBtAGUAbgB0ACAAOgAgAA==") + structureTree.SelectedNode.FullPath + Utilities.DecodeBase64Unicode("XAA=")+Convert.ToString(dtDoc.Rows[0][0]));
-										ob.DeleteDocument(Convert.ToInt64(((ListViewItem)clipboardItems[x]).Name));
+										personalDocuments.DeleteDocument(Convert.ToInt64(((ListViewItem)clipboardItems[x]).Name));
 										
 									}
 									else
@@ -253,8 +253,8 @@ namespace KYC
 						}
 						else if(clipboardSource == 2 && destLevelBehaviour == 1)
 						{
-							GeneralDocuments.DocumentRepository ob2 = new GeneralDocuments.DocumentRepository();
-							DataTable dtDoc = ob2.GetDocumentContent(Convert.ToInt64(((ListViewItem)clipboardItems[x]).Name));
+							GeneralDocuments.DocumentRepository generalDocuments = new GeneralDocuments.DocumentRepository();
+							DataTable dtDoc = generalDocuments.GetDocumentContent(Convert.ToInt64(((ListViewItem)clipboardItems[x]).Name));
 							
 							this.Cursor = Cursors.WaitCursor;
 							if(dtDoc != null && dtDoc.Rows.Count > 0)
@@ -263,12 +263,12 @@ namespace KYC
 								{
 									string timeStamp = Session.AppState.GetCurrentTimeStamp();
 									
-									CustomerDocuments.DocumentRepository ob1 = new CustomerDocuments.DocumentRepository();	
+									CustomerDocuments.DocumentRepository customerDocuments = new CustomerDocuments.DocumentRepository();	
 									
-									if(ob1.SaveDocumentBytes(timeStamp,customerCode,scenarioCode,0,Convert.ToString(dtDoc.Rows[0][0]),(byte[])dtDoc.Rows[0][1],Convert.ToString(dtDoc.Rows[0][2]),structureTree.SelectedNode.FullPath) == true)
+									if(customerDocuments.SaveDocumentBytes(timeStamp,customerCode,scenarioCode,0,Convert.ToString(dtDoc.Rows[0][0]),(byte[])dtDoc.Rows[0][1],Convert.ToString(dtDoc.Rows[0][2]),structureTree.SelectedNode.FullPath) == true)
 									{	
 										actionLogger.CreateNewAuditUpdateLog(ActionLogging.ActionLogger.ActionLogOperation.Option32,Utilities.DecodeBase64Unicode("RABvAGMAdQBtAGUAbgB0ACAAOgAgAA==") + structureTree.SelectedNode.FullPath + Utilities.DecodeBase64Unicode("XAA=")+Convert.ToString(dtDoc.Rows[0][0]));
-										ob2.PurgeDocument(Convert.ToInt64(((ListViewItem)clipboardItems[x]).Name));
+										generalDocuments.PurgeDocument(Convert.ToInt64(((ListViewItem)clipboardItems[x]).Name));
 										
 									}
 								}
@@ -294,20 +294,20 @@ namespace KYC
 						}
 						else if(destLevelBehaviour == 0)
 						{
-							PersonalDocuments.DocumentRepository ob = new PersonalDocuments.DocumentRepository();
-							ob.MoveDocument(Convert.ToInt64(((ListViewItem)clipboardItems[x]).Name),scenarioCode,structureTree.SelectedNode.FullPath);
+							PersonalDocuments.DocumentRepository personalDocuments = new PersonalDocuments.DocumentRepository();
+							personalDocuments.MoveDocument(Convert.ToInt64(((ListViewItem)clipboardItems[x]).Name),scenarioCode,structureTree.SelectedNode.FullPath);
 							actionLogger.CreateNewAuditUpdateLog(ActionLogging.ActionLogger.ActionLogOperation.Option32,Utilities.DecodeBase64Unicode("RABvAGMAdQBtAGUAbgB0ACAAOgAgAA==") + structureTree.SelectedNode.FullPath + Utilities.DecodeBase64Unicode("XAA=")+((ListViewItem)clipboardItems[x]).Text);
 						}
 						else if(destLevelBehaviour == 1)
 						{
-							CustomerDocuments.DocumentRepository ob1 = new CustomerDocuments.DocumentRepository();
-							ob1.UpdateDocumentCustomer(customerCode,scenarioCode,structureTree.SelectedNode.FullPath,Convert.ToInt64(((ListViewItem)clipboardItems[x]).Name));
+							CustomerDocuments.DocumentRepository customerDocuments = new CustomerDocuments.DocumentRepository();
+							customerDocuments.UpdateDocumentCustomer(customerCode,scenarioCode,structureTree.SelectedNode.FullPath,Convert.ToInt64(((ListViewItem)clipboardItems[x]).Name));
 							actionLogger.CreateNewAuditUpdateLog(ActionLogging.ActionLogger.ActionLogOperation.Option32,Utilities.DecodeBase64Unicode("RABvAGMAdQBtAGUAbgB0ACAAOgAgAA==") + structureTree.SelectedNode.FullPath + Utilities.DecodeBase64Unicode("XAA=")+((ListViewItem)clipboardItems[x]).Text);
 						}
 						else if(destLevelBehaviour == 2)
 						{
-							GeneralDocuments.DocumentRepository ob2 = new GeneralDocuments.DocumentRepository();
-							ob2.MoveDocumentToParent(Convert.ToInt64(((ListViewItem)clipboardItems[x]).Name),scenarioCode,structureTree.SelectedNode.FullPath);
+							GeneralDocuments.DocumentRepository generalDocuments = new GeneralDocuments.DocumentRepository();
+							generalDocuments.MoveDocumentToParent(Convert.ToInt64(((ListViewItem)clipboardItems[x]).Name),scenarioCode,structureTree.SelectedNode.FullPath);
 							actionLogger.CreateNewAuditUpdateLog(ActionLogging.ActionLogger.ActionLogOperation.Option32,Utilities.DecodeBase64Unicode("RABvAGMAdQBtAGUAbgB0ACAAOgAgAA==") + structureTree.SelectedNode.FullPath + Utilities.DecodeBase64Unicode("XAA=")+((ListViewItem)clipboardItems[x]).Text);
 						}
 
@@ -341,7 +341,7 @@ namespace KYC
 				{
 					if(Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("UABlAHIAcwBvAG4AYQBsAA==")) // selection is for personal doc flag equals 0
 					{	
-						PersonalDocuments.DocumentRepository ob = new PersonalDocuments.DocumentRepository();
+						PersonalDocuments.DocumentRepository personalDocuments = new PersonalDocuments.DocumentRepository();
 					
 						string documentName="";
 				
@@ -350,7 +350,7 @@ namespace KYC
 							if(item.Selected)
 							{
 						
-								documentName = ob.SaveDocumentToTempFile(Convert.ToInt64(item.Name));
+								documentName = personalDocuments.SaveDocumentToTempFile(Convert.ToInt64(item.Name));
 						
 								selectedDocuments.Add(documentName);
 							}
@@ -358,7 +358,7 @@ namespace KYC
 					}
 					else if(Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAHMA"))// selection is for customer doc flag equals 1
 					{
-						CustomerDocuments.DocumentRepository ob = new CustomerDocuments.DocumentRepository();
+						CustomerDocuments.DocumentRepository customerDocuments = new CustomerDocuments.DocumentRepository();
 					
 						string documentName="";
 				
@@ -367,7 +367,7 @@ namespace KYC
 							if(item.Selected)
 							{
 						
-								documentName = ob.ExtractDocumentToTemp(Convert.ToInt64(item.Name));
+								documentName = customerDocuments.ExtractDocumentToTemp(Convert.ToInt64(item.Name));
 						
 								selectedDocuments.Add(documentName);
 							}
@@ -375,7 +375,7 @@ namespace KYC
 					}
 					else if(Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAA=")) // selection is for general doc // flag equals 2
 					{
-						GeneralDocuments.DocumentRepository ob = new GeneralDocuments.DocumentRepository();
+						GeneralDocuments.DocumentRepository generalDocuments = new GeneralDocuments.DocumentRepository();
 					
 						string documentName="";
 				
@@ -383,7 +383,7 @@ namespace KYC
 						{
 							if(item.Selected)	
 							{
-								documentName = ob.ExtractDocumentToTemp(Convert.ToInt64(item.Name));
+								documentName = generalDocuments.ExtractDocumentToTemp(Convert.ToInt64(item.Name));
 						
 								selectedDocuments.Add(documentName);	
 							}

@@ -198,7 +198,7 @@ namespace KYC
 
 						structureTree.SelectedNode = currentNode;
 						
-						CustomerStructureRepository structure_obj = new CustomerStructureRepository();
+						CustomerStructureRepository customerStructures = new CustomerStructureRepository();
 
 						long customerCode = 0, parentCode = 0;
 						if (structureTree.SelectedNode.Level == 1)
@@ -212,10 +212,10 @@ namespace KYC
 							customerCode = GetCustomerCodefromTreeNode(structureTree.SelectedNode, structureTree.SelectedNode.Level);
 
 						
-						if (!structure_obj.StructureCodeExists(customerCode, parentCode, child.strutcurename))
+						if (!customerStructures.StructureCodeExists(customerCode, parentCode, child.strutcurename))
 						{
 							
-							if (structure_obj.InsertRecord(child.strutcurename, child.Description, customerCode, parentCode))
+							if (customerStructures.InsertRecord(child.strutcurename, child.Description, customerCode, parentCode))
 							{
 								new ActionLogger().SaveLogRecord(ActionLogger.ActionLogOperation.Option37, Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAHMAIAA6ACAA") + structureTree.SelectedNode.FullPath);
 								LoadStructure();
@@ -240,7 +240,7 @@ namespace KYC
 					}
 					else if (Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("UABlAHIAcwBvAG4AYQBsAA=="))
 					{
-                        PersonalStructureRepository mst_obj = new PersonalStructureRepository();
+                        PersonalStructureRepository personalStructures = new PersonalStructureRepository();
 
 						long parentCode = 0;
 						if (structureTree.SelectedNode.Level == 0)
@@ -249,15 +249,15 @@ namespace KYC
 							parentCode = Convert.ToInt64(structureTree.SelectedNode.Name);
 
 
-						if (!mst_obj.HasStructureName(child.strutcurename, parentCode))
+						if (!personalStructures.HasStructureName(child.strutcurename, parentCode))
 						{
 							string newNumberID = AppState.GetCurrentTimeStamp();
-							if (mst_obj.AddStructure(newNumberID, child.strutcurename, parentCode))
+							if (personalStructures.AddStructure(newNumberID, child.strutcurename, parentCode))
 							{
 								new ActionLogger().SaveLogRecord(ActionLogger.ActionLogOperation.Option37, Utilities.DecodeBase64Unicode("UABlAHIAcwBvAG4AYQBsACAAOgAgAA==") + structureTree.SelectedNode.FullPath);
 								MessageBox.Show(Utilities.DecodeBase64Unicode("TgBlAHcAIABzAHQAcgB1AGMAdAB1AHIAZQAgAGEAZABkAGUAZAAgAHMAdQBjAGMAZQBzAHMAZgB1AGwAbAB5AC4A"), Utilities.DecodeBase64Unicode(""),
 									MessageBoxButtons.OK, MessageBoxIcon.Information);
-								long key = mst_obj.GetStructureCode(newNumberID);
+								long key = personalStructures.GetStructureCode(newNumberID);
 								if (key != 0)
 								{
 									TreeNode tn = structureTree.SelectedNode.Nodes.Add(key.ToString(), child.strutcurename, 1);
@@ -290,7 +290,7 @@ namespace KYC
 					}
 					else if (Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAA="))
 					{
-						StructureRepository mst_obj = new StructureRepository();
+						StructureRepository generalStructures = new StructureRepository();
 
 						long parentCode = 0;
 						if (structureTree.SelectedNode.Level == 0)
@@ -299,16 +299,16 @@ namespace KYC
 							parentCode = Convert.ToInt64(structureTree.SelectedNode.Name);
 
 
-						if (!mst_obj.StructureNameExists(child.strutcurename, parentCode))
+						if (!generalStructures.StructureNameExists(child.strutcurename, parentCode))
 						{
 							string newNumberID = AppState.GetCurrentTimeStamp();
 
-							if (mst_obj.InsertStructure(newNumberID, child.strutcurename, parentCode, structureTree.SelectedNode.FullPath))
+							if (generalStructures.InsertStructure(newNumberID, child.strutcurename, parentCode, structureTree.SelectedNode.FullPath))
 							{
 								new ActionLogger().SaveLogRecord(ActionLogger.ActionLogOperation.Option37, Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAAgADoAIAA=") + structureTree.SelectedNode.FullPath);
 								MessageBox.Show(Utilities.DecodeBase64Unicode("TgBlAHcAIABzAHQAcgB1AGMAdQB0AHIAZQAgAGEAZABkAGUAZAAgAHMAdQBjAGMAZQBzAHMAZgB1AGwAbAB5AA=="), Utilities.DecodeBase64Unicode(""),
 									MessageBoxButtons.OK, MessageBoxIcon.Information);
-								long key = mst_obj.GetStructureCode(newNumberID);
+								long key = generalStructures.GetStructureCode(newNumberID);
 								if (key != 0)
 								{
 									TreeNode tn = structureTree.SelectedNode.Nodes.Add(key.ToString(), child.strutcurename, 1);
@@ -376,7 +376,7 @@ namespace KYC
 
 				RemoveDumyNode(structureTree.SelectedNode);
                 
-                CustomerStructureRepository structure_obj = new CustomerStructureRepository();
+                CustomerStructureRepository customerStructures = new CustomerStructureRepository();
 
                 long customerCode = 0;
                 if(structureTree.SelectedNode.Level == 1)
@@ -390,7 +390,7 @@ namespace KYC
                 else
                     parentCode = Convert.ToInt64(structureTree.SelectedNode.Name); //getting the chosen item as parent 
                 
-                DataTable dt = structure_obj.GetChildCustomers(customerCode, parentCode);
+                DataTable dt = customerStructures.GetChildCustomers(customerCode, parentCode);
 
                 if (dt != null && dt.Rows.Count > 0)
                 {

@@ -21,24 +21,24 @@ namespace KYC
 
 		{
 			bool hasChance=false;
-			StructureRepository dbq1=new StructureRepository();
+			StructureRepository generalStructures=new StructureRepository();
 
 			//upon return of HasActiveDocuments() the value of hasChance will be true if that structure/folder has any document 
-			if(dbq1.HasActiveDocuments(Convert.ToInt64(structureTree.SelectedNode.Name)))
+			if(generalStructures.HasActiveDocuments(Convert.ToInt64(structureTree.SelectedNode.Name)))
 				hasChance=true;
 		
 			                              
 			if(!hasChance)
 			{
-				if(dbq1.HasActiveChildStructures(Convert.ToInt64(structureTree.SelectedNode.Name)))
+				if(generalStructures.HasActiveChildStructures(Convert.ToInt64(structureTree.SelectedNode.Name)))
 				{
-					DataTable temp=dbq1.GetActiveChildStructures(Convert.ToInt64(structureTree.SelectedNode.Name));
+					DataTable temp=generalStructures.GetActiveChildStructures(Convert.ToInt64(structureTree.SelectedNode.Name));
 					if(temp!=null && temp.Rows.Count>0)
 					{
 						for (int i=0; i<temp.Rows.Count; i++)
 						{
 							//upon return of HasActiveDocuments() the value of hasChance will be true if that structure/folder has any document 
-							if(dbq1.HasActiveDocuments(Convert.ToInt64(structureTree.SelectedNode.Name)))
+							if(generalStructures.HasActiveDocuments(Convert.ToInt64(structureTree.SelectedNode.Name)))
 							{ 
 								hasChance = true;
 								break;
@@ -56,7 +56,7 @@ namespace KYC
 					else
 					{
 						//upon return of HasActiveDocuments() the value of hasChance will be true if that structure/folder has any document 
-						if(dbq1.HasActiveDocuments(Convert.ToInt64(structureTree.SelectedNode.Name)))
+						if(generalStructures.HasActiveDocuments(Convert.ToInt64(structureTree.SelectedNode.Name)))
 							hasChance=true;
 					}
 				}
@@ -64,7 +64,7 @@ namespace KYC
 			if(!hasChance)
 			{
 				TreeNode nTemp=structureTree.SelectedNode;
-                dbq1.DeleteStructure(Convert.ToInt64(structureTree.SelectedNode.Name), structureTree.SelectedNode.Parent.FullPath);
+                generalStructures.DeleteStructure(Convert.ToInt64(structureTree.SelectedNode.Name), structureTree.SelectedNode.Parent.FullPath);
 				structureTree.SelectedNode=structureTree.SelectedNode.Parent;
 				nTemp.Remove();
 			}
@@ -76,7 +76,7 @@ namespace KYC
 				if(dr==DialogResult.Yes)
 				{
 					TreeNode nTemp=structureTree.SelectedNode;
-                    dbq1.DeleteStructure(Convert.ToInt64(structureTree.SelectedNode.Name), structureTree.SelectedNode.Parent.FullPath);
+                    generalStructures.DeleteStructure(Convert.ToInt64(structureTree.SelectedNode.Name), structureTree.SelectedNode.Parent.FullPath);
 					structureTree.SelectedNode=structureTree.SelectedNode.Parent;
 					nTemp.Remove(); 
 				}
@@ -89,15 +89,15 @@ namespace KYC
 		public bool hasGeneralSubstructure(long ParentCode)
 		{
 			bool hasChance=false;
-			StructureRepository dbq2=new StructureRepository();
-			DataTable dt=dbq2.GetActiveChildStructures(ParentCode);
+			StructureRepository generalStructures=new StructureRepository();
+			DataTable dt=generalStructures.GetActiveChildStructures(ParentCode);
             // we found some sub structure here.lets check them
 			if(dt!=null && dt.Rows.Count>0)
 			{
 				for (int i=0; i<dt.Rows.Count; i++)
 				{
 					//upon return of HasActiveDocuments() the value of hasChance will be true if that structure/folder has any document 
-					if(dbq2.HasActiveDocuments(ParentCode))
+					if(generalStructures.HasActiveDocuments(ParentCode))
 					{ 
 						hasChance = true;
 						break;
@@ -115,7 +115,7 @@ namespace KYC
 			else
 			{
 				//upon return of HasActiveDocuments() the value of hasChance will be true if that structure/folder has any document 
-				if(dbq2.HasActiveDocuments(ParentCode))
+				if(generalStructures.HasActiveDocuments(ParentCode))
 					hasChance=true;
 			}
 			return hasChance;
@@ -142,18 +142,18 @@ namespace KYC
 						string content="";
 						if(iType==0)
 						{
-							PersonalDocumentRepository obj = new PersonalDocumentRepository();
-							content=obj.SaveDocumentToTempFile(id);
+							PersonalDocumentRepository personalDocuments = new PersonalDocumentRepository();
+							content=personalDocuments.SaveDocumentToTempFile(id);
 						}
 						else if(iType==1)
 						{
-							CustomerDocumentRepository obj2 = new CustomerDocumentRepository();
-							content=obj2.ExtractDocumentToTemp(id);
+							CustomerDocumentRepository customerDocuments = new CustomerDocumentRepository();
+							content=customerDocuments.ExtractDocumentToTemp(id);
 						}
 						else if(iType==2)
 						{
-							GeneralDocumentRepository obj3 = new GeneralDocumentRepository();
-							content=obj3.ExtractDocumentToTemp(id);
+							GeneralDocumentRepository generalDocuments = new GeneralDocumentRepository();
+							content=generalDocuments.ExtractDocumentToTemp(id);
 						}
 						DocumentViewer dviewer=new DocumentViewer(content, id,iType);
 						dviewer.Text=documentListView.SelectedItems[0].Text;
@@ -308,7 +308,6 @@ namespace KYC
 		{			
 			int type=0;
 			ArrayList tifIds=new ArrayList();			
-			CustomerDocumentRepository obj=new CustomerDocumentRepository();
 			if(documentListView.SelectedItems.Count==0)
 			{
 				MessageBox.Show(Utilities.DecodeBase64Unicode("TgBvACAAZABvAGMAdQBtAGUAbgB0ACAAaABhAHMAIABiAGUAZQBuACAAcwBlAGwAZQBjAHQAZQBkAC4A"),
