@@ -130,9 +130,9 @@ namespace KYC
                         Utilities.DecodeBase64Unicode(""), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                DialogResult drres = MessageBox.Show(Utilities.DecodeBase64Unicode("QQByAGUAIAB5AG8AdQAgAHMAdQByAGUAIAB5AG8AdQAgAHcAYQBuAHQAIAB0AG8AIABlAHgAdAByAGEAYwB0ACAAcwBlAGwAZQBjAHQAZQBkACAAcABhAGcAZQBzACAAZgByAG8AbQAgAHQAaABlACAAZABvAGMAdQBtAGUAbgB0AD8A"),
+                DialogResult confirmation = MessageBox.Show(Utilities.DecodeBase64Unicode("QQByAGUAIAB5AG8AdQAgAHMAdQByAGUAIAB5AG8AdQAgAHcAYQBuAHQAIAB0AG8AIABlAHgAdAByAGEAYwB0ACAAcwBlAGwAZQBjAHQAZQBkACAAcABhAGcAZQBzACAAZgByAG8AbQAgAHQAaABlACAAZABvAGMAdQBtAGUAbgB0AD8A"),
                     Utilities.DecodeBase64Unicode(""), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                if (drres == DialogResult.Yes)
+                if (confirmation == DialogResult.Yes)
                 {
                     progressBar1.Visible = true;
                     btnSave.Enabled = false;
@@ -150,7 +150,7 @@ namespace KYC
         {
             try
             {
-                IETIFFHandler tif_obj = new IETIFFHandler();
+                IETIFFHandler tiffWriter = new IETIFFHandler();
                 // the dialog's controls are read on the thread that owns them
                 string name = "", location = "";
                 int[] chkcoll = null;
@@ -167,35 +167,35 @@ namespace KYC
                 {
                     IEImage img = new IEImage();
                     multiImageViewer.ImageList.CopyTo(chkcoll[i], img);
-                    tif_obj.InsertPage(img, i);
+                    tiffWriter.InsertPage(img, i);
                     img.Dispose();
                     backgroundWorker1.ReportProgress((i + 1) * repetitionCount);
                 }
                 strErrorMsg = Utilities.DecodeBase64Unicode("");
                 backgroundWorker1.ReportProgress(1);
-                tif_obj.Write(path);
+                tiffWriter.Write(path);
                 strErrorMsg = Utilities.DecodeBase64Unicode("");
                 backgroundWorker1.ReportProgress(2);
 
-                string emp_code = AppState.GetCurrentTimeStamp();
-                FileInfo multifinfo = new FileInfo(path);
-                DateTime creationtime = multifinfo.CreationTime;
+                string documentUnicode = AppState.GetCurrentTimeStamp();
+                FileInfo fileInfo = new FileInfo(path);
+                DateTime creationtime = fileInfo.CreationTime;
                 if(docType ==0)
                 {
 
                     PersonalDocuments.DocumentRepository uploader = new PersonalDocuments.DocumentRepository();
-                    uploader.InsertDocument(emp_code, System.IO.Path.GetFileName(path), SelectedNodeID, creationtime.ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=")), path, location);
+                    uploader.InsertDocument(documentUnicode, System.IO.Path.GetFileName(path), SelectedNodeID, creationtime.ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=")), path, location);
                 }
                 else if(docType==1)
                 {
                     CustomerDocuments.DocumentRepository uploader = new CustomerDocuments.DocumentRepository();
-                    uploader.SaveDocumentWithApproval(emp_code, StructGenCode, SelectedNodeID, 0, System.IO.Path.GetFileName(path), path, creationtime.ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=")), location);
+                    uploader.SaveDocumentWithApproval(documentUnicode, StructGenCode, SelectedNodeID, 0, System.IO.Path.GetFileName(path), path, creationtime.ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=")), location);
 
                 }
                 else if(docType==2)
                 {
                     GeneralDocuments.DocumentRepository uploader = new GeneralDocuments.DocumentRepository();
-                    uploader.InsertDocumentFromText(emp_code, System.IO.Path.GetFileName(path), path, SelectedNodeID, 
+                    uploader.InsertDocumentFromText(documentUnicode, System.IO.Path.GetFileName(path), path, SelectedNodeID, 
                         creationtime.ToString(Utilities.DecodeBase64Unicode("TQBNAC8AZABkAC8AeQB5AHkAeQA=")), location);
                 }
                 // the pages leave the viewer once they are stored in their own document
@@ -264,8 +264,8 @@ namespace KYC
                     tn.Tag = Utilities.DecodeBase64Unicode("RwBlAG4AZQByAGEAbAA=");
                 }
 
-                CustomerData.CustomerDatabase sc = new CustomerData.CustomerDatabase();
-                RootNodeName = sc.GetCustomerName(StructGenCode);
+                CustomerData.CustomerDatabase customerDatabase = new CustomerData.CustomerDatabase();
+                RootNodeName = customerDatabase.GetCustomerName(StructGenCode);
             }
             catch (Exception ex)
             {
@@ -335,8 +335,8 @@ namespace KYC
                         ParentGenCode = 0;
                     else
                         ParentGenCode = Convert.ToInt64(e.Node.Name);
-                    PersonalStructureRepository suc = new PersonalStructureRepository();
-                    DataTable dt = suc.FindStructureByUserCode(ParentGenCode);
+                    PersonalStructureRepository userFolders = new PersonalStructureRepository();
+                    DataTable dt = userFolders.FindStructureByUserCode(ParentGenCode);
                     if (dt != null && dt.Rows.Count > 0)
                     {
                         for (int i = 0; i < dt.Rows.Count; i++)
@@ -361,10 +361,10 @@ namespace KYC
                     {
                         if (e.Node.Level >= 1)
                         {
-                            CustomerStructures.CustomerStructureRepository cd = new CustomerStructureRepository();
+                            CustomerStructures.CustomerStructureRepository customerFolders = new CustomerStructureRepository();
                             if (e.Node.Level == 1) // A particular Record of that  Level 
                             {
-                                DataTable dt = cd.GetStructuresByCustomer(StructGenCode);
+                                DataTable dt = customerFolders.GetStructuresByCustomer(StructGenCode);
                                 if (dt != null && dt.Rows.Count > 0)
                                 {
                                     RemoveDumyNode(e.Node);
@@ -385,7 +385,7 @@ namespace KYC
                             else //   ElseA General Level
                             {
                                 RemoveDumyNode(e.Node);
-                                DataTable dt = cd.GetChildCustomers(StructGenCode, Convert.ToInt64(e.Node.Name));
+                                DataTable dt = customerFolders.GetChildCustomers(StructGenCode, Convert.ToInt64(e.Node.Name));
                                 if (dt != null && dt.Rows.Count > 0)
                                 {
 
@@ -400,17 +400,17 @@ namespace KYC
                                             TreeNode tn = e.Node.Nodes.Add(Convert.ToString(dr[0]), Convert.ToString(dr[1]), 1);
                                             tn.Name = Convert.ToString(dr[0]);
                                             tn.Nodes.Add(tn_tmp1);
-                                            CustomerData.CustomerDatabase cd1 = new CustomerData.CustomerDatabase();
-                                            DataTable dt1 = cd1.GetDocumentNotes(StructGenCode, Convert.ToInt64(e.Node.Name));
-                                            if (dt1 != null && dt1.Rows.Count > 0)
+                                            CustomerData.CustomerDatabase customerData = new CustomerData.CustomerDatabase();
+                                            DataTable documentNotes = customerData.GetDocumentNotes(StructGenCode, Convert.ToInt64(e.Node.Name));
+                                            if (documentNotes != null && documentNotes.Rows.Count > 0)
                                             {
                                                 RemoveDumyNode(e.Node);
-                                                foreach (DataRow dr1 in dt1.Rows)
+                                                foreach (DataRow documentNote in documentNotes.Rows)
                                                 {
-                                                    if (!CheckifNodeExistsinList(e.Node, Convert.ToString(dr1[0])))
+                                                    if (!CheckifNodeExistsinList(e.Node, Convert.ToString(documentNote[0])))
                                                     {
-                                                        TreeNode tnDocNode = e.Node.Nodes.Add(Convert.ToString(dr1[0]), Convert.ToString(dr1[1]), 2);
-                                                        tnDocNode.Name = Convert.ToString(dr1[0]);
+                                                        TreeNode tnDocNode = e.Node.Nodes.Add(Convert.ToString(documentNote[0]), Convert.ToString(documentNote[1]), 2);
+                                                        tnDocNode.Name = Convert.ToString(documentNote[0]);
                                                     }
                                                 }
                                             }
@@ -459,8 +459,8 @@ namespace KYC
                             ParentGenCode = 0;
                         else
                             ParentGenCode = Convert.ToInt64(e.Node.Name);
-                        DataAccess.StructureRepository msc = new DataAccess.StructureRepository();
-                        DataTable dt = msc.GetChildStructures(ParentGenCode);
+                        DataAccess.StructureRepository generalFolders = new DataAccess.StructureRepository();
+                        DataTable dt = generalFolders.GetChildStructures(ParentGenCode);
                         if (dt != null && dt.Rows.Count > 0)
                         {
                             for (int i = 0; i < dt.Rows.Count; i++)
