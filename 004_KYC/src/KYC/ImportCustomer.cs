@@ -149,7 +149,7 @@ namespace KYC
             System.IO.TextReader readFile = null;
             try
             {
-                CustomerDatabase obj_tier = new CustomerDatabase();
+                CustomerDatabase customerRecords = new CustomerDatabase();
                 readFile = new StreamReader(varCustomerImportCSV);
                 string readLine;
                 int intReadCounter = 0;
@@ -218,11 +218,11 @@ namespace KYC
                     #endregion
 
                     #region Duplicate Validation
-                    else if (obj_tier.CustomerCodeExists(varCustomerCode.Trim())) 
+                    else if (customerRecords.CustomerCodeExists(varCustomerCode.Trim())) 
                         listBoxErrors.Items.Add(Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByACAAOgAgAA==") + varTitles + Utilities.DecodeBase64Unicode("IAAsACAAUgBlAGEAcwBvAG4AOgAgAEQAdQBwAGwAaQBjAGEAdABlACAAQwB1AHMAdABvAG0AZQByACAAQwBvAGQAZQAuAA=="));
-                    else if (obj_tier.FormNoExists(varForm.Trim())) 
+                    else if (customerRecords.FormNoExists(varForm.Trim())) 
                         listBoxErrors.Items.Add(Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByACAAOgAgAA==") + varTitles + Utilities.DecodeBase64Unicode("IAAsACAAUgBlAGEAcwBvAG4AOgAgAEQAdQBwAGwAaQBjAGEAdABlACAARgBvAHIAbQAgAE4AbwAuAA=="));
-                    else if (obj_tier.PanNoExists(varPAN_No.Trim()))
+                    else if (customerRecords.PanNoExists(varPAN_No.Trim()))
                         listBoxErrors.Items.Add(Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByACAAOgAgAA==") + varTitles + Utilities.DecodeBase64Unicode("IAAsACAAUgBlAGEAcwBvAG4AOgAgAEQAdQBwAGwAaQBjAGEAdABlACAAUABBAE4AIABOAG8ALgA="));
                     #endregion
 
@@ -237,7 +237,7 @@ namespace KYC
                             varGenderID = 1;
                         else
                             varGenderID = 0;
-                        obj_tier.InsertCustomer(varCustomerCode, varForm, varAddress, varPhone, varCustomerName, varTitles, varNationalID, varPAN_No, varGenderID);
+                        customerRecords.InsertCustomer(varCustomerCode, varForm, varAddress, varPhone, varCustomerName, varTitles, varNationalID, varPAN_No, varGenderID);
 
                         intReadCounter += 1;
                         System.Windows.Forms.Application.DoEvents();

@@ -21,7 +21,7 @@ namespace KYC.LogicData
 
         static bool ProcessEmail(MailMessage mail, bool useSsl, string host, string userName, string password, int port)
         {
-            bool bReturn = false;
+            bool delivered = false;
             if (host == "")
             {
                 MessageBox.Show(Utilities.DecodeBase64Unicode("UwBNAFQAUAAgAHMAZQByAHYAZQByACAAbgBvAHQAIABmAG8AdQBuAGQALgA="), Utilities.DecodeBase64Unicode(""), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -39,14 +39,14 @@ namespace KYC.LogicData
             try
             {
                 smtp.Send(mail);
-                bReturn = true;
+                delivered = true;
             }
             catch
             {
-                bReturn = false;
+                delivered = false;
             }
 
-            return bReturn;
+            return delivered;
 
         }
 

@@ -64,21 +64,20 @@ namespace KYC.LogicData
         private static string GetPasswdString()
         {
             string productName = Utilities.DecodeBase64Unicode("UwBPAEYAVABXAEEAUgBFAFwA") + Application.ProductName.ToUpper();
-            RegistryKey rk = Registry.LocalMachine;
-            RegistryKey sk = rk;
-            RegistryKey sk1 = sk.OpenSubKey(productName);
+            RegistryKey localMachine = Registry.LocalMachine;
+            RegistryKey productKey = localMachine.OpenSubKey(productName);
             string ValueName = Utilities.DecodeBase64Unicode("RQBuAGsAZQB5AA==");
-            if (sk1 == null)
+            if (productKey == null)
             {
-                RegistryKey key1 = sk.CreateSubKey(productName);
-                key1.SetValue(ValueName.ToUpper(), Utilities.DecodeBase64Unicode("QgAyADUAMwA3ADMAOQA1ADEAQQAxADIAOQBBAEMAOABDAEMAOABGAEQANwAwADcAMABFADUANQAwADcAMABEAEEAMwAxADAAQQA4ADYANQA0AEMARABEADIAQgA4ADMARQAwAEQANQAzADMARQBCAEYAQQA0ADQAOQA0ADMANwA="));
+                RegistryKey newProductKey = localMachine.CreateSubKey(productName);
+                newProductKey.SetValue(ValueName.ToUpper(), Utilities.DecodeBase64Unicode("QgAyADUAMwA3ADMAOQA1ADEAQQAxADIAOQBBAEMAOABDAEMAOABGAEQANwAwADcAMABFADUANQAwADcAMABEAEEAMwAxADAAQQA4ADYANQA0AEMARABEADIAQgA4ADMARQAwAEQANQAzADMARQBCAEYAQQA0ADQAOQA0ADMANwA="));
                 return Utilities.DecodeBase64Unicode("QgAyADUAMwA3ADMAOQA1ADEAQQAxADIAOQBBAEMAOABDAEMAOABGAEQANwAwADcAMABFADUANQAwADcAMABEAEEAMwAxADAAQQA4ADYANQA0AEMARABEADIAQgA4ADMARQAwAEQANQAzADMARQBCAEYAQQA0ADQAOQA0ADMANwA=");
             }
             else
             {
                 try
                 {
-                    return (string)sk1.GetValue(ValueName.ToUpper());
+                    return (string)productKey.GetValue(ValueName.ToUpper());
                 }
                 catch
                 {

@@ -13,7 +13,7 @@ namespace KYC.LogicData
     public class ZipUnzip
     {
         private Crc32 crc = new Crc32();
-        private ZipOutputStream s;
+        private ZipOutputStream zipStream;
 
         public ZipUnzip()
         {
@@ -21,7 +21,7 @@ namespace KYC.LogicData
 
         public void ZipFile(string FileToZip, string OutputFile)
         {
-            ZipOutputStream s = null;
+            ZipOutputStream zipStream = null;
             FileStream fs = null;
             try
             {
@@ -30,8 +30,8 @@ namespace KYC.LogicData
                 string filename = Path.GetFileName(FileToZip);
                 File.Copy(FileToZip, temp + Utilities.DecodeBase64Unicode("XAA=") + filename, true);
                 Crc32 crc = new Crc32();
-                s = new ZipOutputStream(File.Create(OutputFile));
-                s.SetLevel(7);
+                zipStream = new ZipOutputStream(File.Create(OutputFile));
+                zipStream.SetLevel(7);
                 fs = File.OpenRead(temp + Utilities.DecodeBase64Unicode("XAA=") + filename);
 
                 byte[] buffer = new byte[fs.Length];
@@ -50,10 +50,10 @@ namespace KYC.LogicData
 
                 entry.Crc = crc.Value;
 
-                s.PutNextEntry(entry);
+                zipStream.PutNextEntry(entry);
 
-                s.Write(buffer, 0, buffer.Length);
-                s.Close();
+                zipStream.Write(buffer, 0, buffer.Length);
+                zipStream.Close();
 
                 Directory.Delete(temp, true);
 
@@ -67,8 +67,8 @@ namespace KYC.LogicData
             {
                 if (fs != null)
                     fs.Close();
-                if (s != null)
-                    s.Close();
+                if (zipStream != null)
+                    zipStream.Close();
             }
         }
 
@@ -80,14 +80,14 @@ namespace KYC.LogicData
         void UNZIP(string FileToZip, string OutputFile)
         {
 
-            ZipInputStream s = new ZipInputStream(File.OpenRead(FileToZip));
+            ZipInputStream zipStream = new ZipInputStream(File.OpenRead(FileToZip));
             FileStream streamWriter = null;
             try
             {
 
                 ZipEntry theEntry;
 
-                while ((theEntry = s.GetNextEntry()) != null)
+                while ((theEntry = zipStream.GetNextEntry()) != null)
                 {
 
                     string directoryName = OutputFile;
@@ -112,16 +112,16 @@ namespace KYC.LogicData
                             if (!fullName.StartsWith(baseDir, StringComparison.OrdinalIgnoreCase))
                                 continue;
                             name = fullName;
-                            string directoryName1 = Path.GetDirectoryName(name);
-                            if (!Directory.Exists(directoryName1))
-                                Directory.CreateDirectory(directoryName1);
+                            string entryDirectory = Path.GetDirectoryName(name);
+                            if (!Directory.Exists(entryDirectory))
+                                Directory.CreateDirectory(entryDirectory);
 
                             streamWriter = File.Create(name);
                             int size = 2048;
                             byte[] data = new byte[2048];
                             while (true)
                             {
-                                size = s.Read(data, 0, data.Length);
+                                size = zipStream.Read(data, 0, data.Length);
                                 if (size > 0)
                                 {
                                     streamWriter.Write(data, 0, size);
@@ -142,7 +142,7 @@ namespace KYC.LogicData
             {
                 if (streamWriter != null)
                     streamWriter.Close();
-                s.Close();
+                zipStream.Close();
             }
         }
 
@@ -176,10 +176,10 @@ namespace KYC.LogicData
             entry.Crc = crc.Value;
 
             // Put this zip entry into the stream.
-            s.PutNextEntry(entry);
+            zipStream.PutNextEntry(entry);
 
             // Write the new entry to the stream.
-            s.Write(ubuffer, 0, ubuffer.Length);
+            zipStream.Write(ubuffer, 0, ubuffer.Length);
         }
 
 
@@ -191,19 +191,19 @@ namespace KYC.LogicData
             if (File.Exists(OutputPath))
                 File.Delete(OutputPath);
             // Create the filestream and the Zip stream.
-            s = new ZipOutputStream(File.Create(OutputPath));
+            zipStream = new ZipOutputStream(File.Create(OutputPath));
 
             // Set the compression level.
-            s.SetLevel(7);
+            zipStream.SetLevel(7);
 
             // Drill down recursively and add the files.
             ZipChildDirectory(DirToZip);
 
             // Must finish the ZipOutputStream.
-            s.Finish();
+            zipStream.Finish();
 
             // Close the stream
-            s.Close();
+            zipStream.Close();
         }
 
         public void ZipDirectoryWithPassword(String DirToZip, String OutputPath, string AttachPass)
@@ -214,20 +214,20 @@ namespace KYC.LogicData
             if (File.Exists(OutputPath))
                 File.Delete(OutputPath);
             // Create the filestream and the Zip stream.
-            s = new ZipOutputStream(File.Create(OutputPath));
+            zipStream = new ZipOutputStream(File.Create(OutputPath));
             if (AttachPass != "" && AttachPass != Utilities.DecodeBase64Unicode("RQBuAHQAZQByACAAUABhAHMAcwB3AG8AcgBkACAASABlAHIAZQA="))
-                s.Password = AttachPass;
+                zipStream.Password = AttachPass;
             // Set the compression level.
-            s.SetLevel(7);
+            zipStream.SetLevel(7);
 
             // Drill down recursively and add the files.
             ZipChildDirectory(DirToZip);
 
             // Must finish the ZipOutputStream.
-            s.Finish();
+            zipStream.Finish();
 
             // Close the stream
-            s.Close();
+            zipStream.Close();
         }
         void ZipChildDirectory(String DirToZip)
         {
@@ -247,26 +247,26 @@ namespace KYC.LogicData
         public void ZipMAINDirectoryOnly(String DirToZip, String OutputPath)
         {
             String[] filenames = Directory.GetFiles(DirToZip);
-            Crc32 crc1 = new Crc32();
-            ZipOutputStream s1 = new ZipOutputStream(File.Create(OutputPath));
+            Crc32 entryCrc = new Crc32();
+            ZipOutputStream zipOutput = new ZipOutputStream(File.Create(OutputPath));
 
             String[] filenames1 = Directory.GetFiles(DirToZip);
 
             // Set the compression level.
-            s1.SetLevel(7);
+            zipOutput.SetLevel(7);
 
             //Add files
             foreach (String file in filenames1)
-                WriteFlatZipEntry(file, s1, crc1);
+                WriteFlatZipEntry(file, zipOutput, entryCrc);
 
             // Must finish the ZipOutputStream.
-            s1.Finish();
+            zipOutput.Finish();
 
             // Close the stream
-            s1.Close();
+            zipOutput.Close();
         }
 
-        void WriteFlatZipEntry(String filename, ZipOutputStream s1, Crc32 crc1)
+        void WriteFlatZipEntry(String filename, ZipOutputStream zipOutput, Crc32 entryCrc)
         {
             FileStream streamReader = File.OpenRead(filename);
 
@@ -285,19 +285,19 @@ namespace KYC.LogicData
             streamReader.Close();
 
             // Reset the CRC.
-            crc1.Reset();
+            entryCrc.Reset();
 
             // Update the CRC.
-            crc1.Update(ubuffer);
+            entryCrc.Update(ubuffer);
 
             // Set the CRC as calculated.
-            entry.Crc = crc1.Value;
+            entry.Crc = entryCrc.Value;
 
             // Put this zip entry into the stream.
-            s1.PutNextEntry(entry);
+            zipOutput.PutNextEntry(entry);
 
             // Write the new entry to the stream.
-            s1.Write(ubuffer, 0, ubuffer.Length);
+            zipOutput.Write(ubuffer, 0, ubuffer.Length);
         }
     }
 }
