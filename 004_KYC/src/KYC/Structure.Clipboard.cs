@@ -132,7 +132,6 @@ namespace KYC
 					customerCode = GetCustomerCodefromTreeNode(structureTree.SelectedNode,structureTree.SelectedNode.Level);
 				
 					clipboardItems.Clear();
-					CustomerDocuments.DocumentRepository dbMoveDocs = new CustomerDocuments.DocumentRepository();
 					
 					if(Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("UABlAHIAcwBvAG4AYQBsAA==")) // selection is for personal doc flag equals 0
 					clipboardSource = 0;

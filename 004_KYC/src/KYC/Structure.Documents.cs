@@ -32,10 +32,10 @@ namespace KYC
 			{
 				if(generalStructures.HasActiveChildStructures(Convert.ToInt64(structureTree.SelectedNode.Name)))
 				{
-					DataTable temp=generalStructures.GetActiveChildStructures(Convert.ToInt64(structureTree.SelectedNode.Name));
-					if(temp!=null && temp.Rows.Count>0)
+					DataTable childStructures=generalStructures.GetActiveChildStructures(Convert.ToInt64(structureTree.SelectedNode.Name));
+					if(childStructures!=null && childStructures.Rows.Count>0)
 					{
-						for (int i=0; i<temp.Rows.Count; i++)
+						for (int i=0; i<childStructures.Rows.Count; i++)
 						{
 							//upon return of HasActiveDocuments() the value of hasChance will be true if that structure/folder has any document 
 							if(generalStructures.HasActiveDocuments(Convert.ToInt64(structureTree.SelectedNode.Name)))
@@ -45,7 +45,7 @@ namespace KYC
 							}
 							//finds sub-structures 
 							if(!hasChance)
-								hasChance = hasGeneralSubstructure(Convert.ToInt64(temp.Rows[i][0]));
+								hasChance = hasGeneralSubstructure(Convert.ToInt64(childStructures.Rows[i][0]));
 							//when the value of hasChance is true break the recursive loop 
 							if(hasChance)
 							{
@@ -63,10 +63,10 @@ namespace KYC
 			}
 			if(!hasChance)
 			{
-				TreeNode nTemp=structureTree.SelectedNode;
+				TreeNode removedNode=structureTree.SelectedNode;
                 generalStructures.DeleteStructure(Convert.ToInt64(structureTree.SelectedNode.Name), structureTree.SelectedNode.Parent.FullPath);
 				structureTree.SelectedNode=structureTree.SelectedNode.Parent;
-				nTemp.Remove();
+				removedNode.Remove();
 			}
 			else
 			{
@@ -75,10 +75,10 @@ namespace KYC
 					MessageBoxButtons.YesNo,MessageBoxIcon.Question);
 				if(dr==DialogResult.Yes)
 				{
-					TreeNode nTemp=structureTree.SelectedNode;
+					TreeNode removedNode=structureTree.SelectedNode;
                     generalStructures.DeleteStructure(Convert.ToInt64(structureTree.SelectedNode.Name), structureTree.SelectedNode.Parent.FullPath);
 					structureTree.SelectedNode=structureTree.SelectedNode.Parent;
-					nTemp.Remove(); 
+					removedNode.Remove(); 
 				}
 			}
 		}
@@ -155,11 +155,11 @@ namespace KYC
 							GeneralDocumentRepository generalDocuments = new GeneralDocumentRepository();
 							content=generalDocuments.ExtractDocumentToTemp(id);
 						}
-						DocumentViewer dviewer=new DocumentViewer(content, id,iType);
-						dviewer.Text=documentListView.SelectedItems[0].Text;
-						dviewer.MdiParent=this.MdiParent;
-						dviewer.WindowState=FormWindowState.Maximized;
-						dviewer.Show();
+						DocumentViewer documentViewer=new DocumentViewer(content, id,iType);
+						documentViewer.Text=documentListView.SelectedItems[0].Text;
+						documentViewer.MdiParent=this.MdiParent;
+						documentViewer.WindowState=FormWindowState.Maximized;
+						documentViewer.Show();
 					}
 					else if(dt!=null && dt.Rows.Count>0)
 					{
@@ -211,14 +211,14 @@ namespace KYC
 						{
 							if(Convert.ToString(structureTree.SelectedNode.Tag) == Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAHMA"))
 							{			
-								Import im=new Import(folderBrowser.SelectedPath, Convert.ToInt64(structureTree.SelectedNode.Name) );  
-								im.Owner=this;
-								im.StartPosition=FormStartPosition.CenterScreen;
-								im.ShowDialog();
-                                if (im.bSuccess)
+								Import importForm=new Import(folderBrowser.SelectedPath, Convert.ToInt64(structureTree.SelectedNode.Name) );  
+								importForm.Owner=this;
+								importForm.StartPosition=FormStartPosition.CenterScreen;
+								importForm.ShowDialog();
+                                if (importForm.bSuccess)
                                 {
-                                    ActionLogger oh = new ActionLogger();
-                                    oh.LogAction(ActionLogger.ActionLogOperation.StructureImported, Utilities.DecodeBase64Unicode("RABlAHMAdABpAG4AYQB0AGkAbwBuACAAUwB0AHIAdQBjAHQAdQByAGUAIAA6ACAAJwA="
+                                    ActionLogger importLog = new ActionLogger();
+                                    importLog.LogAction(ActionLogger.ActionLogOperation.StructureImported, Utilities.DecodeBase64Unicode("RABlAHMAdABpAG4AYQB0AGkAbwBuACAAUwB0AHIAdQBjAHQAdQByAGUAIAA6ACAAJwA="
                                         ) 
                                         + structureTree.SelectedNode.FullPath + Utilities.DecodeBase64Unicode("JwAgAEYAcgBvAG0AIAAnAA==") + folderBrowser.SelectedPath + Utilities.DecodeBase64Unicode("JwA="));
                                 }
@@ -230,20 +230,20 @@ namespace KYC
 									id=0;
 								else if(structureTree.SelectedNode.Level>0)
 									id=Convert.ToInt64(structureTree.SelectedNode.Name);
-								Import im=new Import(folderBrowser.SelectedPath, id, Convert.ToString(structureTree.SelectedNode.Tag) );  
-								im.Owner=this;
-								im.StartPosition=FormStartPosition.CenterScreen;
-								im.ShowDialog();	
-                                if (im.bSuccess)
+								Import importForm=new Import(folderBrowser.SelectedPath, id, Convert.ToString(structureTree.SelectedNode.Tag) );  
+								importForm.Owner=this;
+								importForm.StartPosition=FormStartPosition.CenterScreen;
+								importForm.ShowDialog();	
+                                if (importForm.bSuccess)
                                 {
-                                    ActionLogger oh = new ActionLogger();
-                                    oh.LogAction(ActionLogger.ActionLogOperation.StructureImported, Utilities.DecodeBase64Unicode("RABlAHMAdABpAG4AYQB0AGkAbwBuACAAUwB0AHIAdQBjAHQAdQByAGUAIAA6ACAAJwA="
+                                    ActionLogger importLog = new ActionLogger();
+                                    importLog.LogAction(ActionLogger.ActionLogOperation.StructureImported, Utilities.DecodeBase64Unicode("RABlAHMAdABpAG4AYQB0AGkAbwBuACAAUwB0AHIAdQBjAHQAdQByAGUAIAA6ACAAJwA="
                                         ) 
                                         + structureTree.SelectedNode.FullPath + Utilities.DecodeBase64Unicode("JwAgAEYAcgBvAG0AIAAnAA==") + folderBrowser.SelectedPath + Utilities.DecodeBase64Unicode("JwA="));
                                 }
 							}
-							TreeViewCancelEventArgs e1=new TreeViewCancelEventArgs(structureTree.SelectedNode, false, TreeViewAction.ByMouse);
-							OnTreeBeforeExpand(sender, e1);
+							TreeViewCancelEventArgs expandArgs=new TreeViewCancelEventArgs(structureTree.SelectedNode, false, TreeViewAction.ByMouse);
+							OnTreeBeforeExpand(sender, expandArgs);
 						}
 					}
 				}
@@ -267,11 +267,11 @@ namespace KYC
                 if (PermissionLoader.Permission03 || AppState.UserName == Utilities.DecodeBase64Unicode("TQBBAFMAVABFAFIAVQBTAEUAUgA="))
 				{
 					long nodeId=Convert.ToInt64(structureTree.SelectedNode.Name);
-					Customer_Popup cust_popup=new Customer_Popup(nodeId);
-					cust_popup.Owner=this ;
-					cust_popup.bFromSearch=false;
-					cust_popup.StartPosition=FormStartPosition.CenterScreen;
-					cust_popup.ShowDialog();
+					Customer_Popup customerPopup=new Customer_Popup(nodeId);
+					customerPopup.Owner=this ;
+					customerPopup.bFromSearch=false;
+					customerPopup.StartPosition=FormStartPosition.CenterScreen;
+					customerPopup.ShowDialog();
 				}
 				else
 				{
@@ -300,8 +300,8 @@ namespace KYC
 		{
 			if(e.Data.GetDataPresent(typeof(ListViewItem)))
 			{
-				ListViewItem lvitem =(ListViewItem)e.Data.GetData(typeof(ListViewItem));
-				MessageBox.Show(lvitem.Text);
+				ListViewItem droppedItem =(ListViewItem)e.Data.GetData(typeof(ListViewItem));
+				MessageBox.Show(droppedItem.Text);
 			}
 		}
 		private void ConvertSelectedToPdf(object sender, EventArgs e)
@@ -390,12 +390,12 @@ namespace KYC
 				}
 				else
 				{
-                    saveaspdf saveaspdfobj = new saveaspdf(GetCustomerCodefromTreeNode(structureTree.SelectedNode, structureTree.SelectedNode.Level),Convert.ToInt64(structureTree.SelectedNode.Name),tifIds, structureTree.SelectedNode.FullPath,type);
-					saveaspdfobj.Owner=this;
-					saveaspdfobj.StartPosition=FormStartPosition.CenterScreen;
-					saveaspdfobj.ShowDialog();
-					TreeViewEventArgs tvea=new TreeViewEventArgs(structureTree.SelectedNode);
-					OnTreeAfterSelect(sender, tvea);
+                    saveaspdf pdfForm = new saveaspdf(GetCustomerCodefromTreeNode(structureTree.SelectedNode, structureTree.SelectedNode.Level),Convert.ToInt64(structureTree.SelectedNode.Name),tifIds, structureTree.SelectedNode.FullPath,type);
+					pdfForm.Owner=this;
+					pdfForm.StartPosition=FormStartPosition.CenterScreen;
+					pdfForm.ShowDialog();
+					TreeViewEventArgs selectArgs=new TreeViewEventArgs(structureTree.SelectedNode);
+					OnTreeAfterSelect(sender, selectArgs);
 					documentCountLabel.Text= Utilities.DecodeBase64Unicode("VABvAHQAYQBsACAARABvAGMAdQBtAGUAbgB0AHMAIAA6ACAAWwAgAA==") + documentListView.Items.Count.ToString() + Utilities.DecodeBase64Unicode("IABdAA==");
 				}
 			}
@@ -405,8 +405,8 @@ namespace KYC
 		{
 			if(e.Button==System.Windows.Forms.MouseButtons.Right)
 			{
-				ListViewItem li=documentListView.GetItemAt(e.X,e.Y);
-				if(li==null)
+				ListViewItem pointedItem=documentListView.GetItemAt(e.X,e.Y);
+				if(pointedItem==null)
 					documentListView.ContextMenuStrip=null;
 				else
 					documentListView.ContextMenuStrip=documentContextMenu;

@@ -16,72 +16,72 @@ namespace KYC
         /// <returns></returns>
         public static bool CheckifNodeExistsinList(TreeNode ParentNode, string NodeKey)
         {
-            bool blnresults = false;
-            TreeNode[] tnsarry = ParentNode.Nodes.Find(NodeKey, false);
-            if (tnsarry.Length == 0)
-                blnresults = false;
+            bool nodeFound = false;
+            TreeNode[] matchingNodes = ParentNode.Nodes.Find(NodeKey, false);
+            if (matchingNodes.Length == 0)
+                nodeFound = false;
             else
-                blnresults = true;
+                nodeFound = true;
 
-            return blnresults;
+            return nodeFound;
         }
         public static bool CanAccess(long StructureCode)
         {
-            bool strcanaccess = false;
+            bool accessGranted = false;
             try
             {
-                DataAccess.StructureAccessRepository acg = new DataAccess.StructureAccessRepository();
-                string access_ids = acg.GetStructureUsers(StructureCode);
-                if (access_ids != "")
+                DataAccess.StructureAccessRepository structureAccess = new DataAccess.StructureAccessRepository();
+                string allowedUsers = structureAccess.GetStructureUsers(StructureCode);
+                if (allowedUsers != "")
                 {
-                    string[] arrids = access_ids.Split(new char[] { ',' });
-                    for (int i = 0; i < arrids.Length; i++)
-                        if (AppState.UserCode == Convert.ToInt64(arrids[i]) || AppState.UserName == Utilities.DecodeBase64Unicode("TQBBAFMAVABFAFIAVQBTAEUAUgA="))
+                    string[] allowedUserCodes = allowedUsers.Split(new char[] { ',' });
+                    for (int i = 0; i < allowedUserCodes.Length; i++)
+                        if (AppState.UserCode == Convert.ToInt64(allowedUserCodes[i]) || AppState.UserName == Utilities.DecodeBase64Unicode("TQBBAFMAVABFAFIAVQBTAEUAUgA="))
                         {
 
-                            strcanaccess = true;
+                            accessGranted = true;
                             break;
                         }
-                    if (strcanaccess == false)
+                    if (accessGranted == false)
                     {
                         MessageBox.Show(Utilities.DecodeBase64Unicode("WQBvAHUAIABkAG8AIABuAG8AdAAgAGgAYQB2AGUAIABwAGUAcgBtAGkAcwBzAGkAbwBuACAAdABvACAAYQBjAGMAZQBzAHMAIAB0AGgAaQBzACAAcwB0AHIAdQBjAHQAdQByAGUALgA="), Utilities.DecodeBase64Unicode(""), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        strcanaccess = false;
+                        accessGranted = false;
                     }
                 }
                 else
-                    strcanaccess = true;           
+                    accessGranted = true;           
 
-                return strcanaccess;
+                return accessGranted;
             }
             catch (Exception ex)
             {
                 ErrorLogger.addNewLogEntry(Utilities.DecodeBase64Unicode("SwBZAEMA"),
                 Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAEQAZQB0AGEAaQBsAHMA"), Utilities.DecodeBase64Unicode(""), ex.Message);
 
-                return strcanaccess;
+                return accessGranted;
             }
         }
         public static bool PasswordProtected(long structureCode)
         {
-            bool strpasswordvalid = true; ;
+            bool passwordAccepted = true; ;
             try
             {
-                PasswordSecurity.PasswordStore pp = new PasswordSecurity.PasswordStore();
-                if (pp.PasswordExists(structureCode) && AppState.UserName != Utilities.DecodeBase64Unicode("TQBBAFMAVABFAFIAVQBTAEUAUgA="))
+                PasswordSecurity.PasswordStore passwordStore = new PasswordSecurity.PasswordStore();
+                if (passwordStore.PasswordExists(structureCode) && AppState.UserName != Utilities.DecodeBase64Unicode("TQBBAFMAVABFAFIAVQBTAEUAUgA="))
                 {
-                    Password pw = new Password(true);
-                    pw.StructureCode = structureCode;
-                    pw.ShowDialog();
-                    if (pw.bSuccess == false)
-                        strpasswordvalid = false;                   
+                    Password passwordDialog = new Password(true);
+                    passwordDialog.StructureCode = structureCode;
+                    passwordDialog.ShowDialog();
+                    if (passwordDialog.bSuccess == false)
+                        passwordAccepted = false;                   
                 }         
-                return strpasswordvalid;
+                return passwordAccepted;
             }
             catch (Exception ex)
             {
                 ErrorLogger.addNewLogEntry(Utilities.DecodeBase64Unicode("SwBZAEMA"), Utilities.DecodeBase64Unicode("QwB1AHMAdABvAG0AZQByAEQAZQB0AGEAaQBsAHMA"),
                     Utilities.DecodeBase64Unicode("UABhAHMAcwB3AG8AcgBkAFAAcgBvAHQAZQBjAHQAZQBkAA=="), ex.Message);
-                return strpasswordvalid;
+                return passwordAccepted;
             }
         }
     }
