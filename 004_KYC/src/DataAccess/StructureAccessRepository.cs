@@ -23,22 +23,22 @@ internal class StructureAccessRepository
 
 	public string GetStructureUsers(long structureCode)
 	{
-		string text = "";
+		string userList = "";
 		string result;
 		try
 		{
 			string sql = Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABVAHMAZQByAEMAbwBkAGUAIABGAFIATwBNACAAUwB0AHIAdQBjAHQAdQByAGUAQQBjAGMAZQBzAHMAIABXAEgARQBSAEUAIABTAHQAcgB1AGMAdAB1AHIAZQBDAG8AZABlAD0AIAA=") + structureCode;
 			DatabaseHelper helper = new DatabaseHelper();
-			object obj = helper.GetScalar(sql);
-			if (System.Convert.ToString(obj) != "")
+			object structureUsers = helper.GetScalar(sql);
+			if (System.Convert.ToString(structureUsers) != "")
 			{
-				text = obj.ToString();
+				userList = structureUsers.ToString();
 			}
 			else
 			{
-				text = "";
+				userList = "";
 			}
-			result = text;
+			result = userList;
 		}
 		catch
 		{
@@ -51,8 +51,8 @@ internal class StructureAccessRepository
 	{
 		string sql = Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABVAHMAZQByAEMAbwBkAGUAIABGAFIATwBNACAAUwB0AHIAdQBjAHQAdQByAGUAQQBjAGMAZQBzAHMAIABXAEgARQBSAEUAIABTAHQAcgB1AGMAdAB1AHIAZQBDAG8AZABlAD0AIAA=") + structureCode;
 		DatabaseHelper helper = new DatabaseHelper();
-		object obj = helper.GetScalar(sql);
-		return System.Convert.ToString(obj);
+		object structureUsers = helper.GetScalar(sql);
+		return System.Convert.ToString(structureUsers);
 	}
 
 	public bool DeleteStructureAccess(long structureCode)

@@ -404,11 +404,11 @@ namespace KYC
 		{
 			TreeNode nodeCustomer = new TreeNode();
 
-			foreach(TreeNode obNode in structureTree.Nodes)
+			foreach(TreeNode topNode in structureTree.Nodes)
 			{
-				if(Convert.ToInt64(obNode.Name) == 1)
+				if(Convert.ToInt64(topNode.Name) == 1)
 				{
-					nodeCustomer = obNode ;
+					nodeCustomer = topNode ;
 					break;
 				}
 			}

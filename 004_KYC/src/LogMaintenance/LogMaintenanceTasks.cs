@@ -38,25 +38,25 @@ namespace LogMaintenance
 		}
 		public bool HasLoginRecords(long userCode)
 		{
-			bool def = false;
+			bool hasLogins = false;
 			string cmdText = Utilities.DecodeBase64Unicode("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAbABvAGcAaQBuAHUAcwBlAHIAIAB3AGgAZQByAGUAIAB1AHMAZQByAGMAbwBkAGUAIAA9AA==") + userCode;
 			DatabaseHelper db = new DatabaseHelper();
-			Object x = db.GetScalar(cmdText);
-			if (Convert.ToString(x) == "" || (Convert.ToInt32(x) == 0))
-				def = false;
-			else def = true;
-			return def;
+			Object loginCount = db.GetScalar(cmdText);
+			if (Convert.ToString(loginCount) == "" || (Convert.ToInt32(loginCount) == 0))
+				hasLogins = false;
+			else hasLogins = true;
+			return hasLogins;
 		}
 		public static int CountLogins()
 		{
-			int def;
+			int logins;
 			string cmdText = Utilities.DecodeBase64Unicode("");
 			DatabaseHelper db = new DatabaseHelper();
-			Object x = db.GetScalar(cmdText);
-			if (Convert.ToString(x) == "" || (Convert.ToInt32(x) == 0))
-				def = 0;
-			else def = Convert.ToInt32(x);
-			return def;
+			Object loginCount = db.GetScalar(cmdText);
+			if (Convert.ToString(loginCount) == "" || (Convert.ToInt32(loginCount) == 0))
+				logins = 0;
+			else logins = Convert.ToInt32(loginCount);
+			return logins;
 		}
 		public System.Data.DataTable GetLoginNames()
 		{

@@ -17,8 +17,8 @@ namespace PersonalDocuments
 		{
 			bool result = false;
 			string query = Utilities.DecodeBase64Unicode("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAcABlAHIAcwBvAG4AYQBsAGQAbwBjAHUAbQBlAG4AdAAgAHcAaABlAHIAZQAgAHAAYQByAGUAbgB0AGMAbwBkAGUAIAA9ACAA") + parentCode.ToString() + Utilities.DecodeBase64Unicode("IABkAG8AYwB1AG0AZQBuAHQAbgBhAG0AZQA9ACcA") + documentName.Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")) + Utilities.DecodeBase64Unicode("JwAgAGEAbgBkACAAdQBzAGUAcgBjAG8AZABlACAAPQA=") + Session.AppState.UserCode;
-			object obj = new DatabaseHelper().GetScalar(query);
-			if (Convert.ToString(obj) == "" || Convert.ToInt64(obj) == 0L)
+			object documentCount = new DatabaseHelper().GetScalar(query);
+			if (Convert.ToString(documentCount) == "" || Convert.ToInt64(documentCount) == 0L)
 			{
 				result = false;
 			}
@@ -50,21 +50,21 @@ namespace PersonalDocuments
 		public string SaveDocumentToTempFile(long documentCode)
 		{
 			string result = "";
-			string text = "";
+			string storedName = "";
 			string query = Utilities.DecodeBase64Unicode("cwBlAGwAZQBjAHQAIABkAG8AYwB1AG0AZQBuAHQAbgBhAG0AZQAsAGQAbwBjAHUAbQBlAG4AdABkAGEAdABhACAARgBSAE8ATQAgAHAAZQByAHMAbwBuAGEAbABkAG8AYwB1AG0AZQBuAHQAIABXAEgARQBSAEUAIABkAG8AYwB1AG0AZQBuAHQAYwBvAGQAZQA9AA==") + documentCode.ToString();
 			DataTable dataTable = new DatabaseHelper().GetDataTable(query);
 			if (dataTable.Rows.Count > 0)
 			{
-				text = dataTable.Rows[0][0].ToString();
+				storedName = dataTable.Rows[0][0].ToString();
 				string tempPath = Path.GetFullPath(Path.GetTempPath());
-				string fullPath = Path.GetFullPath(Path.Combine(tempPath, text));
+				string fullPath = Path.GetFullPath(Path.Combine(tempPath, storedName));
 				if (!fullPath.StartsWith(tempPath, StringComparison.OrdinalIgnoreCase))
 				{
 					return "";
 				}
-				byte[] array = (byte[])dataTable.Rows[0][1];
+				byte[] documentBytes = (byte[])dataTable.Rows[0][1];
 				FileStream fileStream = new FileStream(fullPath, FileMode.Create);
-				fileStream.Write(array, 0, array.Length);
+				fileStream.Write(documentBytes, 0, documentBytes.Length);
 				fileStream.Seek(0L, SeekOrigin.Begin);
 				fileStream.Close();
 				result = fullPath;

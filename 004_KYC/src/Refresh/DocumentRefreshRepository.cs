@@ -8,14 +8,14 @@ internal class DocumentRefreshRepository
 		long result = 0L;
 		string sql = Utilities.DecodeBase64Unicode("cwBlAGwAZQBjAHQAIABNAEEAWAAoAGMAbwBuAHYAZQByAHQAKABiAGkAZwBpAG4AdAAsAHIAZQBmAHIAZQBzAGgAYwBvAGQAZQApACkAIABmAHIAbwBtACAAZABvAGMAcgBlAGYAcgBlAHMAaAA=");
 		DatabaseHelper helper = new DatabaseHelper();
-		object obj = helper.GetScalar(sql);
-		if (System.Convert.ToString(obj) == "")
+		object maxCode = helper.GetScalar(sql);
+		if (System.Convert.ToString(maxCode) == "")
 		{
 			result = 0L;
 		}
 		else
 		{
-			result = System.Convert.ToInt64(obj);
+			result = System.Convert.ToInt64(maxCode);
 		}
 		return result;
 	}

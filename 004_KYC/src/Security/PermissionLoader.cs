@@ -132,8 +132,8 @@ internal class PermissionLoader
 				Utilities.DecodeBase64Unicode("KQA=")
 			});
 			DatabaseHelper helper = new DatabaseHelper();
-			object obj = helper.GetScalar(sql);
-			if (obj != null)
+			object grantedRight = helper.GetScalar(sql);
+			if (grantedRight != null)
 			{
 				return true;
 			}

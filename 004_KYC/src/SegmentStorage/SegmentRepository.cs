@@ -79,10 +79,10 @@ namespace SegmentStorage
 			long result = 0L;
 			try
 			{
-				object obj = new DatabaseHelper().GetScalar(Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABTAGUAZwBtAGUAbgB0AEMAbwBkAGUAIABGAFIATwBNACAAUwBlAGcAbQBlAG4AdAAgAFcASABFAFIARQAgAFMAZQBnAG0AZQBuAHQATgBhAG0AZQA9ACcA") + segmentName.Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")) + Utilities.DecodeBase64Unicode("JwA="));
-				if (Convert.ToString(obj) != "" || Convert.ToInt64(obj) != 0L)
+				object storedCode = new DatabaseHelper().GetScalar(Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABTAGUAZwBtAGUAbgB0AEMAbwBkAGUAIABGAFIATwBNACAAUwBlAGcAbQBlAG4AdAAgAFcASABFAFIARQAgAFMAZQBnAG0AZQBuAHQATgBhAG0AZQA9ACcA") + segmentName.Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")) + Utilities.DecodeBase64Unicode("JwA="));
+				if (Convert.ToString(storedCode) != "" || Convert.ToInt64(storedCode) != 0L)
 				{
-					result = Convert.ToInt64(obj);
+					result = Convert.ToInt64(storedCode);
 				}
 			}
 			catch
@@ -101,8 +101,8 @@ namespace SegmentStorage
 		{
 			bool result = false;
 			string query = Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABDAE8AVQBOAFQAKAAqACkAIABGAFIATwBNACAAQwB1AHMAdABvAG0AZQByAFMAZQBnAG0AZQBuAHQAIABXAEgARQBSAEUAIABTAEUARwBNAEUATgBUAEMATwBEAEUAPQA=") + segmentCode.ToString();
-			object obj = new DatabaseHelper().GetScalar(query);
-			if (Convert.ToString(obj) == "" || Convert.ToInt64(obj) == 0L)
+			object assignedCount = new DatabaseHelper().GetScalar(query);
+			if (Convert.ToString(assignedCount) == "" || Convert.ToInt64(assignedCount) == 0L)
 			{
 				result = false;
 			}
@@ -117,14 +117,14 @@ namespace SegmentStorage
 		{
 			long result = 0L;
 			string text = Utilities.DecodeBase64Unicode("UwBFAEwARQBDAFQAIABTAEUARwBNAEUATgBUAEMATwBEAEUAIABGAFIATwBNACAAUwBFAEcATQBFAE4AVAAgAFcASABFAFIARQAgAFMARQBHAE0ARQBOAFQATgBBAE0ARQA9ACcA") + segmentName.Replace(Utilities.DecodeBase64Unicode("JwA="), Utilities.DecodeBase64Unicode("JwAnAA==")) + Utilities.DecodeBase64Unicode("JwA=");
-			object obj = new DatabaseHelper().GetScalar(text);
-			if (Convert.ToString(obj) == "")
+			object storedCode = new DatabaseHelper().GetScalar(text);
+			if (Convert.ToString(storedCode) == "")
 			{
 				result = 0L;
 			}
 			else
 			{
-				result = Convert.ToInt64(obj);
+				result = Convert.ToInt64(storedCode);
 			}
 			return result;
 		}
