@@ -16,7 +16,7 @@ namespace KYC
 {
 	public partial class Structure : System.Windows.Forms.Form
 	{
-		private void UploadDocumentClick(object e, System.EventArgs m)
+		private void UploadDocumentClick(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -44,7 +44,7 @@ namespace KYC
 					structure.Owner = this;
 					structure.ShowDialog();
                     TreeViewEventArgs args = new TreeViewEventArgs(structureTree.SelectedNode);
-					OnTreeAfterSelect(e, args);
+					OnTreeAfterSelect(sender, args);
 
 					documentCountLabel.Text = Utilities.DecodeBase64Unicode("VABvAHQAYQBsACAARABvAGMAdQBtAGUAbgB0AHMAIAA6ACAAWwAgAA==") + documentListView.Items.Count.ToString() + Utilities.DecodeBase64Unicode("IABdAA==");
 				}
@@ -56,7 +56,7 @@ namespace KYC
 			}
 		}
 
-		private void ExportClick(object e, System.EventArgs m)
+		private void ExportClick(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -107,7 +107,7 @@ namespace KYC
 
 		}
 
-		private void NewCustomerClick(object e, System.EventArgs m)
+		private void NewCustomerClick(object sender, System.EventArgs e)
 		{
 			if (PermissionLoader.Permission03 || AppState.UserName == Utilities.DecodeBase64Unicode("TQBBAFMAVABFAFIAVQBTAEUAUgA="))
 			{
@@ -128,7 +128,7 @@ namespace KYC
 			LoadCustomersInNode(GetCustomerNode());
 		}
 
-		private void ScanClick(object e, System.EventArgs m)
+		private void ScanClick(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -158,7 +158,7 @@ namespace KYC
 				structure.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 				structure.ShowDialog();
                 TreeViewEventArgs args = new TreeViewEventArgs(structureTree.SelectedNode);
-				OnTreeAfterSelect(e, args);
+				OnTreeAfterSelect(sender, args);
 			}
 			catch (Exception ex)
 			{
@@ -169,7 +169,7 @@ namespace KYC
 
 
 
-		private void AddStructureClick(object e, System.EventArgs m)
+		private void AddStructureClick(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -364,7 +364,7 @@ namespace KYC
 			}
 		}
 
-		private void menu_tile_Click(object e, System.EventArgs m)
+		private void menu_tile_Click(object sender, System.EventArgs e)
 		{
 			this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
 		}

@@ -663,7 +663,7 @@ namespace KYC
 
         //
         #region ToolStrip Events
-        private void pageNumber_ValueChanged(object e, System.EventArgs m)
+        private void pageNumber_ValueChanged(object sender, System.EventArgs e)
         {
             if (thumbnailList.ImageList.ImageCount > 0)
             {
@@ -674,95 +674,95 @@ namespace KYC
             }
         }
 
-        private void FitToWidth(object e, System.EventArgs m)
+        private void FitToWidth(object sender, System.EventArgs e)
         {
             imageViewer.FitToWidth();
         }
 
-        private void FitImage(object e, System.EventArgs m)
+        private void FitImage(object sender, System.EventArgs e)
         {
             imageViewer.Fit();
         }
 
-        private void RotateLeft(object e, System.EventArgs m)
+        private void RotateLeft(object sender, System.EventArgs e)
         {
             imageViewer.Image.Rotate(90, false);
         }
 
-        private void RotateRight(object e, System.EventArgs m)
+        private void RotateRight(object sender, System.EventArgs e)
         {
             imageViewer.Image.Rotate(-90, false);
         }
 
-        private void ZoomOut(object e, System.EventArgs m)
+        private void ZoomOut(object sender, System.EventArgs e)
         {
             imageViewer.Zoom -= 10;
         }
 
-        private void ZoomIn(object e, System.EventArgs m)
+        private void ZoomIn(object sender, System.EventArgs e)
         {
             imageViewer.Zoom += 10;
         }
 
-        private void ResetZoom(object e, System.EventArgs m)
+        private void ResetZoom(object sender, System.EventArgs e)
         {
             imageViewer.Zoom = 100;
         }
 
-        private void thumbnailList_SelectImage(object e, RenviTra.IEvolution.IESelectImageEventArgs m)
+        private void thumbnailList_SelectImage(object sender, RenviTra.IEvolution.IESelectImageEventArgs e)
         {
-            thumbnailList.ImageList.CopyTo(m.Index, imageViewer.Image);
+            thumbnailList.ImageList.CopyTo(e.Index, imageViewer.Image);
             imageViewer.FitToWidth();
-            pageNumber.Value = System.Convert.ToDecimal(m.Index + 1);
+            pageNumber.Value = System.Convert.ToDecimal(e.Index + 1);
             statusLabel.Text = Utilities.DecodeBase64Unicode("UwBoAG8AdwBpAG4AZwAgAEkAbQBhAGcAZQA6ACAA") + pageNumber.Value + Utilities.DecodeBase64Unicode("IABvAGYAIAA=") + pageNumber.Maximum;
         }
         #endregion
         //
 
         #region ToolStrip Main Items
-        private void fitWidthButton_Click(object e, System.EventArgs m)
+        private void fitWidthButton_Click(object sender, System.EventArgs e)
         {
             if (documentCode == 0)
                 return;
 
             imageViewer.FitToWidth();
         }
-        private void fitButton_Click(object e, System.EventArgs m)
+        private void fitButton_Click(object sender, System.EventArgs e)
         {
             if (documentCode == 0)
                 return;
 
             imageViewer.Fit();
         }
-        private void rotateLeftButton_Click(object e, System.EventArgs m)
+        private void rotateLeftButton_Click(object sender, System.EventArgs e)
         {
             if (documentCode == 0)
                 return;
 
             imageViewer.Image.Rotate(90, false);
         }
-        private void rotateRightButton_Click(object e, System.EventArgs m)
+        private void rotateRightButton_Click(object sender, System.EventArgs e)
         {
             if (documentCode == 0)
                 return;
 
             imageViewer.Image.Rotate(-90, false);
         }
-        private void zoomOutButton_Click(object e, System.EventArgs m)
+        private void zoomOutButton_Click(object sender, System.EventArgs e)
         {
             if (documentCode == 0)
                 return;
 
             imageViewer.Zoom -= 10;
         }
-        private void zoomInButton_Click(object e, System.EventArgs m)
+        private void zoomInButton_Click(object sender, System.EventArgs e)
         {
             if (documentCode == 0)
                 return;
 
             imageViewer.Zoom += 10;
         }
-        private void normalSizeButton_Click(object e, System.EventArgs m)
+        private void normalSizeButton_Click(object sender, System.EventArgs e)
         {
             if (documentCode == 0)
                 return;
@@ -773,14 +773,14 @@ namespace KYC
         //
 
         #region Toolbar - Printer submenu events
-        private void printCurrentPageMenuItem_Click(object e, System.EventArgs m)
+        private void printCurrentPageMenuItem_Click(object sender, System.EventArgs e)
         {
             if (documentCode == 0)
                 return;
 
             imageViewer.Image.PrintPreviewDialog(RenviTra.IEvolution.IEImage.PrintDialogs.Both, "", true, Utilities.DecodeBase64Unicode("UAByAGkAbgB0AA=="));
         }
-        private void printAllPagesMenuItem_Click(object e, System.EventArgs m)
+        private void printAllPagesMenuItem_Click(object sender, System.EventArgs e)
         {
             if (documentCode == 0)
                 return;
@@ -793,7 +793,7 @@ namespace KYC
         #endregion
 
         #region Toolbar - Edit submenu events
-        private void saveChangesMenuItem_Click(object e, System.EventArgs m)
+        private void saveChangesMenuItem_Click(object sender, System.EventArgs e)
         {
             if (documentCode == 0)
             {
@@ -827,7 +827,7 @@ namespace KYC
             else
                 MessageBox.Show(Utilities.DecodeBase64Unicode("RgBhAGkAbABlAGQAIAB0AG8AIABhAHAAcABsAHkAIAB5AG8AdQByACAAYwBoAGEAbgBnAGUAcwAuAA=="), Utilities.DecodeBase64Unicode(""), MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
-        private void extractPageMenuItem_Click(object e, System.EventArgs m)
+        private void extractPageMenuItem_Click(object sender, System.EventArgs e)
         {
             if (documentCode == 0)
             {
@@ -891,7 +891,7 @@ namespace KYC
                     MessageBox.Show(Utilities.DecodeBase64Unicode("RgBhAGkAbABlAGQAIAB0AG8AIABhAHAAcABsAHkAIAB5AG8AdQByACAAYwBoAGEAbgBnAGUAcwAuAA=="), Utilities.DecodeBase64Unicode(""), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
-        private void deletePageMenuItem_Click(object e, System.EventArgs m)
+        private void deletePageMenuItem_Click(object sender, System.EventArgs e)
         {
             if (documentCode == 0)
             {
@@ -969,11 +969,11 @@ namespace KYC
         }
         #endregion
 
-        private void editSplitButton_ButtonClick(object e, System.EventArgs m)
+        private void editSplitButton_ButtonClick(object sender, System.EventArgs e)
         {
         }
 
-        private void printSplitButton_ButtonClick(object e, System.EventArgs m)
+        private void printSplitButton_ButtonClick(object sender, System.EventArgs e)
         {
             if (documentCode == 0)
                 return;
