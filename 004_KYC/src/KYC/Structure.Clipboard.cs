@@ -102,7 +102,7 @@ namespace KYC
 
 		private void OnFolderKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if(e.KeyValue == 27) // obj pressed is escape
+			if(e.KeyValue == 27) // key pressed is escape
 			{
 				clipboardItems.Clear(); // on escape cancel the selection of documents to be moved
 				rootNode2 = null; // clear the last selected node.
@@ -112,7 +112,7 @@ namespace KYC
 
 		private void OnDocumentKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if(e.KeyValue == 27) // obj pressed is escape
+			if(e.KeyValue == 27) // key pressed is escape
 			{
 				clipboardItems.Clear(); // on escape cancel the selection of documents to be moved
 				rootNode2 = null;// clear the last selected node.
@@ -128,7 +128,7 @@ namespace KYC
 				if(documentListView.SelectedItems.Count > 0 )
 				{
 					
-					rootNode2 = structureTree.SelectedNode; // save the one obj is moveing from 
+					rootNode2 = structureTree.SelectedNode; // save the node the documents are moved from 
 					customerCode = GetCustomerCodefromTreeNode(structureTree.SelectedNode,structureTree.SelectedNode.Level);
 				
 					clipboardItems.Clear();
